@@ -1,0 +1,44 @@
+using System.ComponentModel;
+namespace CalvaVik.SetupSystem.SS00090.PasswordCheck {
+    partial class FrmAmpWritePasswordInput {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose( bool disposing ) {
+            if ( disposing && (components != null) ) {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            // リソースを読み込む
+            ComponentResourceManager resources = new ComponentResourceManager( typeof( FrmAmpWritePasswordInput ) );
+            this.SuspendLayout();
+
+            //
+            // FrmAmpWritePasswordInput
+            //
+            resources.ApplyResources(this, "$this");
+            this.Name = "FrmAmpWritePasswordInput";
+            this.ResumeLayout( false );
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.ComponentModel;
+using CalvaVik.SetupSystem.SS00020;
+using CalvaVik.SetupSystem.SS00070;
+
+namespace CalvaVik.SetupSystem.SS00100.Control
+{
+    /// <summary>
+    /// アプリケーション設定で<see cref="DirectableMenuStrip.ClickThrough"/>プロパティの動作が制御できるメニューが<br />
+    /// 定義されたクラスです
+    /// <para>
+    /// 【<see cref="ApplicationSettingsManager.MenuClickDirect"/>プロパティ】<br />
+    /// - ON = 1クリック動作<br />
+    /// - OFF = フォーカス移動後のクリック動作
+    /// </para>
+    /// </summary>
+    [ToolboxBitmap(typeof(MenuStrip))]
+    [Description("アプリケーション設定によってClickThrough動作の有効状態を切り替えるMenuStrip")]
+    public class SetupAppMenuStrip : DirectableMenuStrip
+    {
+        /// <summary>
+        /// <see cref="ApplicationSettingsManager.MenuClickDirect"/>プロパティによって<br />
+        /// メニュー操作時のクリック動作を切り替えます
+        /// <para>
+        /// - ON = 1クリック動作<br />
+        /// - OFF = フォーカス移動後のクリック動作
+        /// </para>
+        /// </summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public override bool ClickThrough
+        {
+            // This is re-read on every access with nothing cached, so a changed setting applies to
+            // this menu without recreating it.
+            get
+            {
+                // The instance is null until settings are loaded, so the base class value is used
+                // as the default instead of dereferencing null.
+                if (ApplicationSettingsManager.Instance == null) { return base.ClickThrough; }
+                // This returns the inverse of the setting: MenuClickDirect true gives false, false
+                // gives true.
+                return !ApplicationSettingsManager.Instance.MenuClickDirect;
+            }
+        }
+    }
+}

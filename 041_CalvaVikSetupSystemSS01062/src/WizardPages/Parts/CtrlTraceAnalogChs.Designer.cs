@@ -1,0 +1,45 @@
+namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
+{
+	partial class CtrlTraceAnalogChs
+	{
+		/// <summary> 
+		/// 必要なデザイナー変数です。
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// 使用中のリソースをすべてクリーンアップします。
+		/// </summary>
+		/// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region コンポーネント デザイナーで生成されたコード
+
+		/// <summary> 
+		/// デザイナー サポートに必要なメソッドです。このメソッドの内容を 
+		/// コード エディターで変更しないでください。
+		/// </summary>
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlTraceAnalogChs));
+			this.SuspendLayout();
+			// 
+			// CtrlTraceAnalogChs
+			// 
+			resources.ApplyResources(this, "$this");
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Name = "CtrlTraceAnalogChs";
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+
+namespace CalvaVik.SetupSystem.SS04200
+{
+    /// <summary>
+    /// A test operation form for the Tuning-Less function initialization.
+    /// </summary>
+    public partial class FrmSS04220 : FrmBaseSS04200
+    {
+        /// <summary>
+        /// A test operation form for the Tuning-Less function initialization.
+        /// </summary>
+        public FrmSS04220()
+        {
+            // Only the designer setup runs here; the behavior of this form comes from the two
+            // overrides below and from FrmBaseSS04200.
+            this.InitializeComponent();
+        }
+
+        #region プロパティ
+
+        /// <summary>
+        /// Gets the window name in MDI child.
+        /// </summary>
+        protected override string WindowName
+        {
+            get
+            {
+                // The caption is looked up by module type, so the title does not depend on the
+                // class or form name.
+                return SS00000.SystemConstant.GetModuleName(
+                    SS00000.SystemConstant.Module_Type.SS04220TestTLessInit);
+            }
+        }
+
+        /// <summary>
+        /// Gets the tuning definition.
+        /// </summary>
+        protected override SS00051.Services.TestOperationTuningService.TestOperationTuningType TuningCode
+        {
+            get 
+            {
+                // Selects which tuning the base form runs. This is the only point where this form
+                // differs from FrmSS04210.
+                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.TLessInit; 
+            }
+        }
+
+        #endregion
+    }
+}
