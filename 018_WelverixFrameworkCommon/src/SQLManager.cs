@@ -18,7 +18,7 @@ namespace Welverix.Framework.Common
 			theSQL.Append("Select * ");
 			theSQL.Append("From  " + SystemTables.SYS_MST_Code + " ");
 			// Rows marked as deleted are left out of every code query.
-			theSQL.Append("Where   " + SYS_MST_Code.Status + " <> " + (int)Status.Delete);
+			theSQL.Append("Where   " + SYS_MST_Code.Status + " <> " + (int)StatusType.Invalid);
 
 			return theSQL.ToString();
 		}
@@ -36,7 +36,7 @@ namespace Welverix.Framework.Common
 			// The division is a number and goes in unquoted; only the text code is quoted and
 			// escaped.
 			theSQL.Append("Where " + SYS_MST_Code.Division + " = " + division + " ");
-			theSQL.Append("And   " + SYS_MST_Code.Status + " <> " + (int)Status.Delete);
+			theSQL.Append("And   " + SYS_MST_Code.Status + " <> " + (int)StatusType.Invalid);
 
 			return theSQL.ToString();
 		}
@@ -56,7 +56,7 @@ namespace Welverix.Framework.Common
 			// Doubling single quotes keeps a quote inside the code from ending the SQL string
 			// literal.
 			theSQL.Append("And   " + SYS_MST_Code.Code + " = '" + (code == null ? null : code.Replace("'", "''")) + "' ");
-			theSQL.Append("And   " + SYS_MST_Code.Status + " <> " + (int)Status.Delete);
+			theSQL.Append("And   " + SYS_MST_Code.Status + " <> " + (int)StatusType.Invalid);
 
 			return theSQL.ToString();
 		}
