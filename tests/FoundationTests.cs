@@ -1,0 +1,18 @@
+using System;
+using CalvaVik.SetupSystem.SS00001;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    public class FoundationTests
+    {
+        [Fact]
+        public void HexTextRoundTripsThroughSignedAndScaledValues()
+        {
+            Assert.Equal(-2.00m, ConvertUtil.ToNumber("FF38", 2, true));
+            Assert.Equal(653.36m, ConvertUtil.ToNumber("FF38", 2, false));
+            Assert.Equal("FF38", System.Text.Encoding.ASCII.GetString(ConvertUtil.ToBytes(-2.00m, 2, true, 2)));
+            Assert.Throws<ArgumentException>(() => ConvertUtil.ToNumber("FFF", 0, false));
+        }
+    }
+}
