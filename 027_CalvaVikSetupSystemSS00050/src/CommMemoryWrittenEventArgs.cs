@@ -152,7 +152,7 @@ namespace CalvaVik.SetupSystem.SS00050
             var resp = CalvaVik.SetupSystem.SS00051.Services.SafetyMemoryWriteDecisionService.ParseStatus(recv);
             if (resp == null)
               continue;
-            if (resp.Status != CalvaVik.SetupSystem.SS00051.Services.SafetyMemoryWriteDecisionService.UpdateStatus.Updated)
+            if (resp.Status != CalvaVik.SetupSystem.SS00051.Services.SafetyMemoryWriteDecisionService.UpdateStatus.Successful)
               continue;
 
             // Value is hex text, so its length halves to bytes; "A1B2" is 2 bytes.

@@ -742,7 +742,7 @@ namespace CalvaVik.SetupSystem.SS00050
             }
 
             WriteComError(req);
-            MessageManager.Show(GetComErrorMessage(req), TITLE_COMMUNICATION_ERROR, MessageManager.MessageType.ERROR);
+            MessageManager.Show(GetComErrorMessage(req), TITLE_COMMUNICATION_ERROR, MessageManager.MessageType.Error);
         }
 
         /// <summary>

@@ -390,11 +390,11 @@ namespace CalvaVik.SetupSystem.SS00050
 
 				mCurrentRequest.ErrorPacket = null;
 				// Reads accumulate in recvByteList until the packet check reports something other
-				// than Continue.
+				// than None.
 				CommunicationResult result
 					= Packet.CheckRecvComplete( readBuffer, (uint)rlength, recvByteList, mCurrentRequest.Axis );
 
-				if (result != CommunicationResult.Continue)
+				if (result != CommunicationResult.None)
 				{
 					if (result == CommunicationResult.Success)
 					{

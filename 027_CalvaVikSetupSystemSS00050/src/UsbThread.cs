@@ -160,9 +160,9 @@ namespace CalvaVik.SetupSystem.SS00050
                 return false;
 
             // エンドポイントの設定条件が変わることが無いのであれば、あらかじめ構築時に終わらせることもできそう
-            if (!mUsbDevice.SetReadEndpoint(mInEndpoint, WinUsbDevice.PipeType.TYPE_INTERRUPT))
+            if (!mUsbDevice.SetReadEndpoint(mInEndpoint, WinUsbDevice.PipeType.Interrupt))
                 return false;
-            if (!mUsbDevice.SetWriteEndpoint(mOutEndpoint, WinUsbDevice.PipeType.TYPE_INTERRUPT))
+            if (!mUsbDevice.SetWriteEndpoint(mOutEndpoint, WinUsbDevice.PipeType.Interrupt))
                 return false;
 
             beginThread();
@@ -484,7 +484,7 @@ namespace CalvaVik.SetupSystem.SS00050
                 transferred = 0;
                 lock (mUsbDevice)
                 {
-                    recvResult = mUsbDevice.Read(buff, ref transferred);
+                    recvResult = mUsbDevice.Read(buff, out transferred);
                 }
 
                 if (recvResult == false)
