@@ -14,5 +14,13 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal("FF38", System.Text.Encoding.ASCII.GetString(ConvertUtil.ToBytes(-2.00m, 2, true, 2)));
             Assert.Throws<ArgumentException>(() => ConvertUtil.ToNumber("FFF", 0, false));
         }
+
+        [Fact]
+        public void CsvLineSplitsBackIntoTheValuesItWasMadeOf()
+        {
+            string[] values = { "Pn100", "a,b", "say \"hi\"", " padded ", "5'", "'quoted'" };
+            string line = CsvUtils.CreateCsvLine(true, values);
+            Assert.Equal(values, CsvUtils.SplitCsvValue(line));
+        }
     }
 }

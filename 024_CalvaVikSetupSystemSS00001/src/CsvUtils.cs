@@ -180,11 +180,10 @@ namespace CalvaVik.SetupSystem.SS00001
             string result = csvtext;
             // Only a value quoted at both ends is changed; one with a quote at one end only is
             // returned as is.
-            if (result.StartsWith(SingleQuotion.ToString())
+            if (result.Length >= 2 && result.StartsWith(SingleQuotion.ToString())
                     && result.EndsWith(SingleQuotion.ToString()))
             {
-                result = result.TrimStart(SingleQuotion);
-                result = result.TrimEnd(SingleQuotion);
+                result = result.Substring(1, result.Length - 2);
             }
             return result;
         }
