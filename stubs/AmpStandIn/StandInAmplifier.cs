@@ -1,0 +1,524 @@
+// Stand-in for the servo amplifier device (NOT part of the product). No amplifier is at hand, so this
+// small TCP server on 127.0.0.1 answers the frame protocol of 027 Packet.cs
+// (STX, axis, ctrl, service, [CRC-16 for safety codes], ETX, BCC) from its own simulated state:
+// amplifier ID, a byte memory, servo on/off, JOG/test operation moving a simulated position,
+// trace and scroll samples computed from that motion, and an alarm history.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace AmpStandIn
+{
+  /// <summary>
+  /// サーボアンプの代役（TCPサーバ）。軸ごとに状態を持ち、受けたサービスにその状態から応答する。
+  /// </summary>
+  public sealed class StandInAmplifier : IDisposable
+  {
+    #region 定数
+    /// <summary>接続(02)で返すアンプID。Database/AmpDescription.sql の TBL_010_Amp の行（メイン"0096"、サブ"0001"）</summary>
+    public const string AmpId = "00960001";
+    /// <summary>切断(03)で返す3文字（シリアル番号）</summary>
+    public const string SerialNo = "001";
+    public const string AmpModel = "STANDIN-AMP";
+    public const string MotorModel = "STANDIN-MOTOR";
+
+    // メモリマップ（ビッグエンディアン）。DBの TBL_500 の行がこのアドレスを指す。
+    public const int AddrTraceNowIndex = 0x00F000;      // 160/120 (4 bytes)
+    public const int AddrTraceTriggerIndex = 0x00F004;  // 160/121 (4 bytes)
+    public const int AddrTraceLastIndex = 0x00F008;     // 160/122 (4 bytes)
+    public const int AddrTraceBuffer = 0x010000;        // 160/123: 点ごとに 位置,速度,トルク,デジタル (各4 bytes)
+    public const int TracePoints = 1000;                // 1 ms 周期
+    public const int TracePointBytes = 16;
+    public const int AddrPosition = 0x00F100;           // 4 bytes
+    public const int AddrSpeed = 0x00F104;              // 4 bytes
+    public const int AddrTorque = 0x00F108;             // 4 bytes
+    public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
+    public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
+    public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
+    public const int AlarmHistoryCount = 16;
+    public const int AddrAmpModel = 0x00F300;           // 16 bytes ASCII
+    public const int AddrMotorModel = 0x00F320;         // 16 bytes ASCII
+    public const int ModelBytes = 16;
+
+    public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
+    public const int SoftLimit = 10000;                 // JOG で 10 s
+    public const int JogSpeed = 1000;                   // 単位/s
+    public const int PositionJogDistance = 1000;
+
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31 };  // A0
+    private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
+    private const byte STX = 0x02, ETX = 0x03;
+    #endregion
+
+    /// <summary>1軸（1台）分の状態</summary>
+    private sealed class Axis
+    {
+      public readonly Dictionary<int, byte> Memory = new Dictionary<int, byte>();
+      public string Password = "";
+      public bool Unlocked = true;
+      public bool Ready, ServoOn, Moving;
+      public int OpType;
+      public double Position;
+      public int Speed;
+      public double? Target;
+      public string DoneResult;   // 位置決め完了などで次の 06/07 に返す結果
+      public byte Alarm;
+      public readonly List<byte> AlarmHistory = new List<byte>();
+      public bool Tracing, TraceDone;
+      public int TraceCount;
+      public bool Scrolling;
+      public int ScrollCount;
+      public long LastTick;
+    }
+
+    private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
+    private readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+    private readonly List<TcpClient> clients = new List<TcpClient>();
+    private readonly int requestedPort;
+    private TcpListener listener;
+    private volatile bool running;
+
+    /// <summary>port 0 なら空きポートを選ぶ（Start 後に Port で分かる）。axisNos 省略時は軸1のみ。</summary>
+    public StandInAmplifier(int port, params int[] axisNos)
+    {
+      requestedPort = port;
+      foreach (int no in (axisNos.Length == 0 ? new[] { 1 } : axisNos))
+      {
+        Axis a = new Axis();
+        WriteText(a, AddrAmpModel, AmpModel);
+        WriteText(a, AddrMotorModel, MotorModel);
+        axes[no] = a;
+      }
+    }
+
+    /// <summary>待ち受けポート</summary>
+    public int Port { get; private set; }
+
+    public StandInAmplifier Start()
+    {
+      listener = new TcpListener(IPAddress.Loopback, requestedPort);
+      listener.Start();
+      Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+      running = true;
+      new Thread(AcceptLoop) { IsBackground = true, Name = "AmpStandIn accept" }.Start();
+      return this;
+    }
+
+    public void Stop()
+    {
+      running = false;
+      if (listener != null) listener.Stop();
+      lock (clients)
+      {
+        foreach (TcpClient c in clients) c.Close();
+        clients.Clear();
+      }
+    }
+
+    public void Dispose() { Stop(); }
+
+    #region 通信
+    private void AcceptLoop()
+    {
+      while (running)
+      {
+        TcpClient client;
+        try { client = listener.AcceptTcpClient(); }
+        catch (SocketException) { break; }
+        catch (ObjectDisposedException) { break; }
+        lock (clients) clients.Add(client);
+        new Thread(() => Serve(client)) { IsBackground = true, Name = "AmpStandIn client" }.Start();
+      }
+    }
+
+    /// <summary>STX から ETX の次の BCC までを1フレームとして受け、1フレームで応答する。</summary>
+    private void Serve(TcpClient client)
+    {
+      try
+      {
+        NetworkStream stream = client.GetStream();
+        List<byte> frame = new List<byte>();
+        bool inFrame = false, afterEtx = false;
+        byte[] buffer = new byte[1024];
+        int n;
+        while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+        {
+          for (int i = 0; i < n; i++)
+          {
+            byte b = buffer[i];
+            if (afterEtx)
+            {
+              frame.Add(b);
+              inFrame = afterEtx = false;
+              byte[] reply = Answer(frame.ToArray());
+              if (reply != null) stream.Write(reply, 0, reply.Length);
+            }
+            else if (b == STX)
+            {
+              frame.Clear();
+              frame.Add(b);
+              inFrame = true;
+            }
+            else if (inFrame)
+            {
+              frame.Add(b);
+              if (b == ETX) afterEtx = true;
+              else if (b < 0x20) inFrame = false;   // フレーム内の制御文字は破棄
+            }
+          }
+        }
+      }
+      catch (IOException) { }
+      catch (ObjectDisposedException) { }
+      catch (InvalidOperationException) { }
+      finally
+      {
+        lock (clients) clients.Remove(client);
+        client.Close();
+      }
+    }
+
+    /// <summary>フレームを検査して応答フレームを返す。BCC/CRC不正、存在しない軸には応答しない（null）。</summary>
+    private byte[] Answer(byte[] f)
+    {
+      if (f.Length < 8) return null;
+      byte bcc = 0;
+      for (int i = 1; i <= f.Length - 2; i++) bcc ^= f[i];
+      if (bcc != f[f.Length - 1]) return null;
+      int axisNo;
+      if (!int.TryParse(((char)f[1]).ToString(), NumberStyles.HexNumber, null, out axisNo)) return null;
+      if (f[2] != '0' || f[3] != '0') return null;
+
+      string service = Encoding.ASCII.GetString(f, 4, f.Length - 6);
+      if (IsSafety(service.Substring(0, 2)))
+      {
+        // CRC は軸からサービス末尾まで、ETX 直前に4桁16進
+        ushort crc;
+        if (service.Length < 6 || !ushort.TryParse(service.Substring(service.Length - 4), NumberStyles.HexNumber, null, out crc)) return null;
+        if (crc != Crc16(f, 1, 3 + service.Length - 4)) return null;
+        service = service.Substring(0, service.Length - 4);
+      }
+      string reply = Handle(axisNo, service.ToUpperInvariant());
+      return reply == null ? null : MakeFrame(f[1], reply);
+    }
+
+    /// <summary>応答フレーム: STX, 軸, "80", サービス, [CRC], ETX, BCC</summary>
+    internal static byte[] MakeFrame(byte axisChar, string service)
+    {
+      List<byte> f = new List<byte> { STX, axisChar, (byte)'8', (byte)'0' };
+      f.AddRange(Encoding.ASCII.GetBytes(service));
+      if (IsSafety(service.Substring(0, 2)))
+      {
+        byte[] body = f.ToArray();
+        f.AddRange(Encoding.ASCII.GetBytes(Crc16(body, 1, body.Length - 1).ToString("X4")));
+      }
+      f.Add(ETX);
+      byte bcc = 0;
+      for (int i = 1; i < f.Count; i++) bcc ^= f[i];
+      f.Add(bcc);
+      return f.ToArray();
+    }
+
+    private static bool IsSafety(string code) { return SafetyCodes.Contains(code); }
+
+    /// <summary>CRC-16 (多項式 0x8408 反転、初期値 0、最終XORなし) 027 Crc16.cs と同じ</summary>
+    internal static ushort Crc16(byte[] bin, int offset, int count)
+    {
+      ushort crc = 0;
+      for (int i = offset; i < offset + count; i++)
+      {
+        crc ^= bin[i];
+        for (int j = 0; j < 8; j++) crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0x8408) : (ushort)(crc >> 1);
+      }
+      return crc;
+    }
+    #endregion
+
+    #region サービス処理
+    /// <summary>サービス（コード+データ）に応答サービスを返す。null は無応答。</summary>
+    private string Handle(int axisNo, string service)
+    {
+      string code = service.Substring(0, 2);
+      string data = service.Substring(2);
+      if (code == "08") return "08" + string.Concat(axes.Keys.OrderBy(k => k).Select(k => k.ToString("X2")));
+      Axis a;
+      if (!axes.TryGetValue(axisNo, out a)) return null;
+      lock (a)
+      {
+        Update(a);
+        int addr, size, count, v;
+        switch (code)
+        {
+          case "01": return "01";
+          case "02": return "02" + AmpId;
+          case "03":
+            EndOperation(a);
+            a.Tracing = a.Scrolling = false;
+            a.Unlocked = a.Password.Length == 0;
+            return "03" + SerialNo;
+          case "06":
+            if (data.StartsWith("00")) return "0600" + (a.Unlocked ? "01" : "00");
+            if (data.StartsWith("01"))
+            {
+              bool ok = data.Substring(2) == a.Password;
+              if (ok) a.Unlocked = true;
+              return "0601" + (ok ? "01" : "00");
+            }
+            if (data.StartsWith("02"))
+            {
+              a.Password = data.Substring(2);
+              a.Unlocked = true;
+              return "060201";
+            }
+            return Error("05");
+          case "0A": return "0A" + AmpModel.Length.ToString("X2") + AmpModel;
+          case "0B": return "0B" + MotorModel.Length.ToString("X2") + MotorModel;
+          case "A0":
+            if (!Hex(data, 0, data.Length, out v)) return Error("05");
+            return "A0" + (SupportedFunctions.Contains(v) ? "01" : "00");
+          case "80":
+            if (!Hex(data, 0, 6, out addr) || !Hex(data, 6, 2, out size) || !Hex(data, 8, 2, out count)
+                || size == 0 || count == 0 || data.Length != 10 + size * count * 2) return Error("05");
+            if (!a.Unlocked) return Error("06");
+            byte[] values = new byte[size * count];
+            for (int i = 0; i < values.Length; i++)
+            {
+              if (!Hex(data, 10 + i * 2, 2, out v)) return Error("05");
+              values[i] = (byte)v;
+            }
+            for (int i = 0; i < values.Length; i++) a.Memory[addr + i] = values[i];
+            return "80";
+          case "81":
+            if (data.Length != 10 || !Hex(data, 0, 6, out addr) || !Hex(data, 6, 2, out size) || !Hex(data, 8, 2, out count)
+                || size == 0 || count == 0) return Error("05");
+            RefreshRegisters(a);
+            StringBuilder sb = new StringBuilder("81");
+            for (int i = 0; i < size * count; i++)
+            {
+              byte b;
+              a.Memory.TryGetValue(addr + i, out b);
+              sb.Append(b.ToString("X2"));
+            }
+            return sb.ToString();
+          case "21":
+            a.Alarm = 0;
+            return "21";
+          case "A4":
+            a.AlarmHistory.Clear();
+            return "A4";
+          case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
+          case "A6": return TestOperation(a, data);
+          case "A2":
+            if (data == "01")
+            {
+              a.Tracing = true;
+              a.TraceDone = false;
+              a.TraceCount = 0;
+            }
+            else if (data == "00") a.Tracing = false;
+            else return Error("05");
+            return "A2";
+          case "A3":
+            if (a.Tracing) return "A302" + (TracePoints - a.TraceCount).ToString("X4");
+            if (a.TraceDone) return "A300";
+            return Error("07");
+          case "A8":
+            if (data == "01")
+            {
+              a.Scrolling = true;
+              a.ScrollCount = 0;
+            }
+            else if (data == "00") a.Scrolling = false;
+            else return Error("05");
+            return "A8";
+          case "A9":
+            if (!a.Scrolling) return Error("07");
+            return "A9" + (a.ScrollCount++ & 0xFFFF).ToString("X4") + ((int)Math.Round(a.Position)).ToString("X8")
+              + a.Speed.ToString("X8") + Torque(a).ToString("X8") + Digital(a).ToString("D2");
+          default: return Error("02");
+        }
+      }
+    }
+
+    private static string Error(string reason) { return "0F" + reason; }
+
+    /// <summary>A6: 型TT+要求RR に 型TT+結果RC+状態ST（型32/50/51 は +4桁）で応答する。</summary>
+    private string TestOperation(Axis a, string data)
+    {
+      int type;
+      if (data.Length != 4 || !Hex(data, 0, 2, out type)) return Error("05");
+      string result = TestOperationResult(a, type, data.Substring(2, 2));
+      if (result == null) return Error("05");
+      int status = (a.Ready ? 1 : 0) | (a.ServoOn ? 2 : 0) | (a.Moving ? 4 : 0);
+      string extra = (type == 0x32 || type == 0x50 || type == 0x51) ? "0000" : "";
+      return "A6" + type.ToString("X2") + result + status.ToString("X2") + extra;
+    }
+
+    private string TestOperationResult(Axis a, int type, string request)
+    {
+      string done;
+      switch (request)
+      {
+        case "01":  // Ready
+          if (type < 1 || type > 3) return "02";
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = type;
+          return "00";
+        case "00":  // End
+          EndOperation(a);
+          return "00";
+        case "03":  // ServoOn
+          if (!a.Ready) return "01";
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+        case "02":  // ServoOff
+          StopMotion(a);
+          a.ServoOn = false;
+          return "00";
+        case "04":  // Plus
+        case "05":  // Minus
+          if (!a.Ready) return "01";
+          if (a.Alarm != 0) return "07";
+          if (!a.ServoOn) return "03";
+          int dir = request == "04" ? 1 : -1;
+          a.DoneResult = null;
+          a.Target = a.OpType == 2 ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
+          if (a.Target.HasValue)
+          {
+            if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
+            dir = Math.Sign(a.Target.Value - a.Position);
+          }
+          a.Speed = dir * JogSpeed;
+          a.Moving = true;
+          return "04";
+        case "06":  // Continue
+          if (TakeDone(a, out done)) return done;
+          return a.Moving ? "04" : "03";
+        case "07":  // Stop
+          if (TakeDone(a, out done)) return done;
+          if (!a.Moving) return "05";
+          StopMotion(a);
+          return "00";
+        default: return null;
+      }
+    }
+
+    private static bool TakeDone(Axis a, out string done)
+    {
+      done = a.DoneResult;
+      a.DoneResult = null;
+      return done != null;
+    }
+
+    private static void StopMotion(Axis a)
+    {
+      a.Moving = false;
+      a.Speed = 0;
+      a.Target = null;
+    }
+
+    private static void EndOperation(Axis a)
+    {
+      StopMotion(a);
+      a.ServoOn = false;
+      a.Ready = false;
+      a.DoneResult = null;
+    }
+    #endregion
+
+    #region 模擬動作
+    /// <summary>前回から経過した時間を 1 ms 刻みで進める（移動とトレースの取り込み）。</summary>
+    private void Update(Axis a)
+    {
+      long now = clock.ElapsedMilliseconds;
+      if (!a.Moving && !a.Tracing) a.LastTick = now;
+      for (; a.LastTick < now; a.LastTick++)
+      {
+        if (a.Moving) Step(a);
+        if (a.Tracing) Sample(a);
+      }
+    }
+
+    private static void Step(Axis a)
+    {
+      double next = a.Position + a.Speed / 1000.0;
+      if (a.Target.HasValue && (a.Speed > 0 ? next >= a.Target.Value : next <= a.Target.Value))
+      {
+        next = a.Target.Value;
+        a.DoneResult = a.OpType == 3 ? "05" : "0C";
+        StopMotion(a);
+      }
+      if (Math.Abs(next) > SoftLimit)
+      {
+        next = Math.Sign(next) * SoftLimit;
+        StopMotion(a);
+        a.ServoOn = false;
+        a.DoneResult = "09";
+        a.Alarm = AlarmOverTravel;
+        a.AlarmHistory.Insert(0, AlarmOverTravel);
+        if (a.AlarmHistory.Count > AlarmHistoryCount) a.AlarmHistory.RemoveAt(AlarmHistoryCount);
+      }
+      a.Position = next;
+    }
+
+    private static void Sample(Axis a)
+    {
+      int at = AddrTraceBuffer + a.TraceCount * TracePointBytes;
+      WriteValue(a, at, 4, (int)Math.Round(a.Position));
+      WriteValue(a, at + 4, 4, a.Speed);
+      WriteValue(a, at + 8, 4, Torque(a));
+      WriteValue(a, at + 12, 4, Digital(a));
+      if (++a.TraceCount < TracePoints) return;
+      a.Tracing = false;
+      a.TraceDone = true;
+      WriteValue(a, AddrTraceNowIndex, 4, 0);             // 次の書込み位置（一周して先頭）
+      WriteValue(a, AddrTraceTriggerIndex, 4, 0);         // 開始時に即トリガ
+      WriteValue(a, AddrTraceLastIndex, 4, TracePoints - 1);
+    }
+
+    private static int Torque(Axis a) { return a.Moving ? Math.Sign(a.Speed) * 100 : 0; }   // 摩擦分のみ
+
+    private static int Digital(Axis a) { return (a.ServoOn ? 1 : 0) | (a.Moving ? 2 : 0) | (a.Alarm != 0 ? 4 : 0); }
+
+    /// <summary>状態を表すレジスタをメモリに書き写す（読出し直前）。</summary>
+    private static void RefreshRegisters(Axis a)
+    {
+      WriteValue(a, AddrPosition, 4, (int)Math.Round(a.Position));
+      WriteValue(a, AddrSpeed, 4, a.Speed);
+      WriteValue(a, AddrTorque, 4, Torque(a));
+      WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
+      WriteValue(a, AddrAlarm, 1, a.Alarm);
+      for (int i = 0; i < AlarmHistoryCount; i++)
+      {
+        a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
+      }
+    }
+
+    private static void WriteValue(Axis a, int addr, int size, int value)
+    {
+      for (int i = 0; i < size; i++) a.Memory[addr + i] = (byte)(value >> (8 * (size - 1 - i)));
+    }
+
+    private static void WriteText(Axis a, int addr, string text)
+    {
+      byte[] b = Encoding.ASCII.GetBytes(text);
+      for (int i = 0; i < ModelBytes; i++) a.Memory[addr + i] = i < b.Length ? b[i] : (byte)0x20;
+    }
+
+    private static bool Hex(string s, int start, int length, out int value)
+    {
+      value = 0;
+      return length > 0 && length <= 8 && start + length <= s.Length
+        && int.TryParse(s.Substring(start, length), NumberStyles.HexNumber, null, out value);
+    }
+    #endregion
+  }
+}
