@@ -42,8 +42,8 @@ namespace AmpStandIn
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
     public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
     public const int AlarmHistoryCount = 16;
-    public const int AddrAmpModel = 0x00F300;           // 16 bytes ASCII
-    public const int AddrMotorModel = 0x00F320;         // 16 bytes ASCII
+    public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
+    public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
 
     public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
