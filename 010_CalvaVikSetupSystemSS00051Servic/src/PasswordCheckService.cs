@@ -27,6 +27,11 @@ namespace CalvaVik.SetupSystem.SS00051.Services
             Code_Setting = 2
         }
 
+        /// <summary>
+        /// ParseRecieveData の配列の位置: [2] 状態コード（"01" 書込み可／パスワード一致）
+        /// </summary>
+        public enum DataArrayElement { Code = 2 }
+
         public static string CreateSendServiceString()
         {
             // Each request is the service code plus the request code in two hex digits, e.g. "06"

@@ -43,6 +43,21 @@ namespace CalvaVik.SetupSystem.SS00051.Services
         /// </summary>
         public enum RequestCode { Code_00 = 0x00, Code_01 = 0x01, Code_02 = 0x02, Code_03 = 0x03, Code_04 = 0x04, Code_05 = 0x05, Code_06 = 0x06, Code_07 = 0x07, Code_08 = 0x08, Code_09 = 0x09, Code_10 = 0x10, Code_11 = 0x11, Code_14 = 0x14, Code_15 = 0x15, Code_24 = 0x24, Code_25 = 0x25, Code_34 = 0x34, Code_35 = 0x35, Code_44 = 0x44, Code_45 = 0x45, Code_50 = 0x50, Code_51 = 0x51, }
 
+        /// <summary>
+        /// ParseRecieveData の配列の位置: [2] 結果コード
+        /// </summary>
+        public static class IndexSendType { public enum Received { Result = 2 } }
+
+        /// <summary>
+        /// バックアップ/リカバリの継続応答の配列の位置: [4] 4桁の回転数（処理数）
+        /// </summary>
+        public static class IndexContinue { public enum Received { RotationNumber = 4 } }
+
+        /// <summary>
+        /// RequestProcess.RecvService の位置: 送った1サービスの応答は [0]
+        /// </summary>
+        public enum IndexService { ReceiveData = 0 }
+
         public string ServiceCode {
             get {
                 return SERVICE_CODE;

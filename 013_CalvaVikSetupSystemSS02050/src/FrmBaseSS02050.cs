@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS02050
         {
             get
             {
-                return TestOperationTuningService.TestOperationTuningType.Stop;
+                return TestOperationTuningService.TestOperationTuningType.None;
             }
         }
 
@@ -534,27 +534,27 @@ namespace CalvaVik.SetupSystem.SS02050
             }
 
             TestOperationTuningService.RequestCode code =
-                TestOperationTuningService.RequestCode.Stop;
+                TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
                 case SendType.End:
-                    code = TestOperationTuningService.RequestCode.Stop;
+                    code = TestOperationTuningService.RequestCode.Code_00;
                     break;
 
                 case SendType.Ready:
-                    code = TestOperationTuningService.RequestCode.Ready;
+                    code = TestOperationTuningService.RequestCode.Code_01;
                     break;
 
                 case SendType.Action:
-                    code = TestOperationTuningService.RequestCode.Normal;
+                    code = TestOperationTuningService.RequestCode.Code_04;
                     break;
 
                 case SendType.Continue:
-                    code = TestOperationTuningService.RequestCode.Continue;
+                    code = TestOperationTuningService.RequestCode.Code_06;
                     break;
 
                 case SendType.Stop:
-                    code = TestOperationTuningService.RequestCode.Interrupt;
+                    code = TestOperationTuningService.RequestCode.Code_07;
                     break;
 
                 case SendType.None:
@@ -599,7 +599,7 @@ namespace CalvaVik.SetupSystem.SS02050
         {
             this.Send(req);
 
-            if(req.Result == CommunicationResult.Performed)
+            if(req.Result == CommunicationResult.Success)
             {
                 return true;
             }

@@ -38,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS02050
             get
             {
                 // This type goes into every request and into the parsing of Continue replies.
-                return TestOperationTuningService.TestOperationTuningType.Anchored;
+                return TestOperationTuningService.TestOperationTuningType.Recover;
             }
         }
 

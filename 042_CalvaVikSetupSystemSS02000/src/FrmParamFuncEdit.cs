@@ -1457,7 +1457,7 @@ namespace CalvaVik.SetupSystem.SS02000
 				request.SendService.Add(sendCommand);
 
 				this.Send(request);
-				if (request.Result != CommunicationResult.SUCCESS)
+				if (request.Result != CommunicationResult.Success)
 				{
 					string message = CommunicationThreadManager.GetComErrorMessage(request);
 					throw new SetupApplicationException(message);
@@ -1665,7 +1665,7 @@ namespace CalvaVik.SetupSystem.SS02000
 					request.SendService.Add(sendCommand);
 
 					this.Send(request);
-					if (request.Result != CommunicationResult.SUCCESS)
+					if (request.Result != CommunicationResult.Success)
 					{
 						string message = CommunicationThreadManager.GetComErrorMessage(request);
 						throw new SetupApplicationException(message);
@@ -1710,7 +1710,7 @@ namespace CalvaVik.SetupSystem.SS02000
 				request.SendService.Add(sendCommand);
 
 				this.Send(request);
-				if (request.Result != CommunicationResult.SUCCESS)
+				if (request.Result != CommunicationResult.Success)
 				{
 					string message = CommunicationThreadManager.GetComErrorMessage(request);
 					throw new SetupApplicationException(message);

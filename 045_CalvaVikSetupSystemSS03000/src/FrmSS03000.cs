@@ -927,7 +927,7 @@ namespace CalvaVik.SetupSystem.SS03000
 					Send(req);
 					// The first failed request ends the pass with false, and Monitor then stops
 					// polling.
-					if (req.Result != CommunicationResult.SUCCESS)
+					if (req.Result != CommunicationResult.Success)
 					{
 						// 通信失敗（退避実装。 上位でエラーハンドリングが必要）
 						return false;
@@ -950,7 +950,7 @@ namespace CalvaVik.SetupSystem.SS03000
 			}
 			//受信データをもとに、モニタ画面を更新
 			//同期呼び出しによって実装(InvokeRequired)
-			if (req.Result == CommunicationResult.SUCCESS)
+			if (req.Result == CommunicationResult.Success)
 			{
 				if (dgvParamList.InvokeRequired)
 				{

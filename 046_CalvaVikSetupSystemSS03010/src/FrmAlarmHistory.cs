@@ -2356,7 +2356,7 @@ namespace CalvaVik.SetupSystem.SS03010
 
 			Send(req);
 			if (req.Result != CommunicationResult.Success)
-				return AlarmHistoryClearStatusService.ClearStatus.ERROR;
+				return AlarmHistoryClearStatusService.ClearStatus.Failure;
 
 			// The clear status is read from the first and only reply.
 			return AlarmHistoryClearStatusService.ParseRecieveData(req.RecvService[0]);
@@ -2774,11 +2774,11 @@ namespace CalvaVik.SetupSystem.SS03010
 						do
 						{
 							alarmHistClearStatus = this.SendAlermHistoryClearStatusRequest();
-							if (alarmHistClearStatus == AlarmHistoryClearStatusService.ClearStatus.Doing)
+							if (alarmHistClearStatus == AlarmHistoryClearStatusService.ClearStatus.WaitingForClear)
 							{
 								Thread.Sleep(100);
 							}
-							else if (alarmHistClearStatus == AlarmHistoryClearStatusService.ClearStatus.Finished)
+							else if (alarmHistClearStatus == AlarmHistoryClearStatusService.ClearStatus.Complete)
 							{
 								// After the clear finishes, one poll refreshes the grids. The
 								// overall result then depends on that poll succeeding.

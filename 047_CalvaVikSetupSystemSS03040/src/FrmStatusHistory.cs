@@ -398,7 +398,7 @@ namespace CalvaVik.SetupSystem.SS03040
             this.Send(req);
 
             // 備考：UIスレッドからコールされているので、Failedでも、ここではあえてダイアログメッセージの表示をしない
-            if (req.Result != CommunicationResult.Successful) {
+            if (req.Result != CommunicationResult.Success) {
                 return false;
             }
             Func<StatusHistoryParamManager.ParamType, int> getParamVal = paramType => {
@@ -449,7 +449,7 @@ namespace CalvaVik.SetupSystem.SS03040
             this.Send(req);
 
             // 備考：Failedの場合は、ここでメッセージダイアログの表示をしない(Monitorスレッドに描画処理を任せる)
-            if (req.Result != CommunicationResult.Successful) {
+            if (req.Result != CommunicationResult.Success) {
                 return false;
             }
 
@@ -1116,12 +1116,12 @@ namespace CalvaVik.SetupSystem.SS03040
         }
 
         private void sendServiceHistoryClear_Execute() {
-            string str = StatusHistoryClearService.MakeSendCommand(StatusHistoryClearService.RequestCode.Clear);
+            string str = StatusHistoryClearService.MakeSendCommand(StatusHistoryClearService.RequestCode.Execute);
             RequestProcess req = new RequestProcess(this.Axis.AxisNumber);
             req.SendService.Add(str);
             AxisUtils.LoggedCommandRequest(req);
 
-            if (req.Result != CommunicationResult.Successful) {
+            if (req.Result != CommunicationResult.Success) {
                 throw new SetupApplicationException(Resources.Msg_ProgressState_ClearFailed);
             }
 
@@ -1129,7 +1129,7 @@ namespace CalvaVik.SetupSystem.SS03040
                 (StatusHistoryClearService.StatusCode)StatusHistoryClearService.ParseStatus((string)req.RecvService[0]);
             // Any reply other than Ack fails the clear. The code is shown as two hex digits in the
             // message.
-            if (rcvCode != StatusHistoryClearService.StatusCode.Ack) {
+            if (rcvCode != StatusHistoryClearService.StatusCode.Execute) {
                 string rcvCodeStr = (((int)rcvCode).ToString("X2"));
                 string errMsg = Resources.Msg_ProgressState_ClearFailed + "\n"
                                 + string.Format(Resources.Msg_ClearFailed_Detail_RcvCode, rcvCodeStr);
@@ -1151,7 +1151,7 @@ namespace CalvaVik.SetupSystem.SS03040
             abortTh.Start();
 
             try {
-                string str = StatusHistoryClearService.MakeSendCommand(StatusHistoryClearService.RequestCode.Monitor);
+                string str = StatusHistoryClearService.MakeSendCommand(StatusHistoryClearService.RequestCode.Status);
                 RequestProcess req = new RequestProcess(this.Axis.AxisNumber);
                 req.SendService.Add(str);
                 while (true) {
@@ -1164,7 +1164,7 @@ namespace CalvaVik.SetupSystem.SS03040
                     }
 
                     AxisUtils.LoggedCommandRequest(req);
-                    if (req.Result != CommunicationResult.Successful) {
+                    if (req.Result != CommunicationResult.Success) {
                         throw new SetupApplicationException(Resources.Msg_ProgressState_ClearFailed);
                     }
 
@@ -1173,8 +1173,8 @@ namespace CalvaVik.SetupSystem.SS03040
                             (string) req.RecvService[0]);
                     // Busy means keep waiting, Complete ends the wait, and any other code fails
                     // with that code shown in the message.
-                    if (rcvCode != StatusHistoryClearService.StatusCode.Busy) {
-                        if (rcvCode == StatusHistoryClearService.StatusCode.Complete) {
+                    if (rcvCode != StatusHistoryClearService.StatusCode.Execute) {
+                        if (rcvCode == StatusHistoryClearService.StatusCode.Normal) {
                             break;
                         }
                         else {

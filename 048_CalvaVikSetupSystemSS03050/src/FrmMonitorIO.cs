@@ -1000,7 +1000,7 @@ namespace CalvaVik.SetupSystem.SS03050
         private bool switchOutputMode(bool toForcedOutputMode)
         {
             // The same service both enters and leaves forced mode; only the request code differs.
-            var RequestCode = (toForcedOutputMode) ? ForceOutputSignalService.RequestCode.ForceOutputOn : ForceOutputSignalService.RequestCode.ForceOutputOff;
+            var RequestCode = (toForcedOutputMode) ? ForceOutputSignalService.RequestCode.ToForceOutput : ForceOutputSignalService.RequestCode.ToNormal;
             string command = ForceOutputSignalService.MakeSendCommand(RequestCode);
 
             // 通信要求クラスのパラメータを設定する
@@ -1017,7 +1017,7 @@ namespace CalvaVik.SetupSystem.SS03050
             }
 
             var statusCode = ForceOutputSignalService.ParseStatus(request.RecvService[0]);
-            ForceOutputSignalService.StatusCode statusCodeSuccess = (toForcedOutputMode) ? ForceOutputSignalService.StatusCode.ForceOutputOnSuccess : ForceOutputSignalService.StatusCode.ForceOutputOffSuccess;
+            ForceOutputSignalService.StatusCode statusCodeSuccess = (toForcedOutputMode) ? ForceOutputSignalService.StatusCode.Forced : ForceOutputSignalService.StatusCode.Normal;
             // A successful transmission is not enough. The drive's status byte must match the
             // requested mode.
             if (statusCode != statusCodeSuccess)
@@ -1029,15 +1029,15 @@ namespace CalvaVik.SetupSystem.SS03050
 
                 switch (statusCode)
                 {
-                    case ForceOutputSignalService.StatusCode.ForceOutputOffSuccess:
+                    case ForceOutputSignalService.StatusCode.Normal:
                         causeMessage = Properties.Resources.Msg_InfoSwitchOutputModeFaildCause00;
                         faildMessage = string.Format(message, causeMessage);
                         break;
-                    case ForceOutputSignalService.StatusCode.ForceOutputOnSuccess:
+                    case ForceOutputSignalService.StatusCode.Forced:
                         causeMessage = Properties.Resources.Msg_InfoSwitchOutputModeFaildCause10;
                         faildMessage = string.Format(message, causeMessage);
                         break;
-                    case ForceOutputSignalService.StatusCode.ServoOn:
+                    case ForceOutputSignalService.StatusCode.Failed:
                         causeMessage = Properties.Resources.Msg_InfoSwitchOutputModeFaildCauseFF;
                         faildMessage = string.Format(message, causeMessage);
                         break;
@@ -1185,7 +1185,7 @@ namespace CalvaVik.SetupSystem.SS03050
         private bool confirmForceOutputMode()
         {
             // 確認コマンドを作る
-            var requestCode = ForceOutputSignalService.RequestCode.RequestForceOutputState;
+            var requestCode = ForceOutputSignalService.RequestCode.Status;
             string command = ForceOutputSignalService.MakeSendCommand(requestCode);
 
             // 通信要求クラスのパラメータを設定する
@@ -1202,7 +1202,7 @@ namespace CalvaVik.SetupSystem.SS03050
             var statusCode = ForceOutputSignalService.ParseStatus(request.RecvService[0]);
             // Any status other than ForceOutputOnSuccess means the drive is no longer in forced
             // mode.
-            if (statusCode != ForceOutputSignalService.StatusCode.ForceOutputOnSuccess)
+            if (statusCode != ForceOutputSignalService.StatusCode.Forced)
             {
                 return false;
             }
@@ -1228,7 +1228,7 @@ namespace CalvaVik.SetupSystem.SS03050
                         , MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 // 通常モードに戻す
-                string command = ForceOutputSignalService.MakeSendCommand(ForceOutputSignalService.RequestCode.ForceOutputOff);
+                string command = ForceOutputSignalService.MakeSendCommand(ForceOutputSignalService.RequestCode.ToNormal);
                 // The reply to this off request is not checked. The screen is returned to normal
                 // mode whatever the drive answers.
                 RequestProcess wRequest = new RequestProcess(this.Axis.AxisNumber);

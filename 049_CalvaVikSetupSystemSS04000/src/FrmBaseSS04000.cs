@@ -141,7 +141,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return TestOperationTuningService.TestOperationTuningType.InitialValue;
+                return TestOperationTuningService.TestOperationTuningType.None;
             }
         }
 
@@ -550,7 +550,7 @@ namespace CalvaVik.SetupSystem.SS04000
                 return true;
             }
             this.Send(request);
-            if (request.Result == CommunicationResult.Succeeded)
+            if (request.Result == CommunicationResult.Success)
             {
                 // The reply index counts only controls that have a DataRow, in the same order the
                 // requests were added. Both loops must use the same filter, or values go to the
@@ -988,7 +988,7 @@ namespace CalvaVik.SetupSystem.SS04000
                     try
                     {
                         base.Send(request);
-                        if (request.Result == CommunicationResult.Succeeded)
+                        if (request.Result == CommunicationResult.Success)
                         {
                             string strValue = AddressParameterReadService.ParseRecieveData(ctrl.DataLen, request.RecvService[0])[1];
                             if (ctrl.InvokeRequired)
@@ -1390,32 +1390,32 @@ namespace CalvaVik.SetupSystem.SS04000
                 return null;
             }
             TestOperationTuningService.TestOperationTuningType opcode = TestOperationCode;
-            TestOperationTuningService.RequestCode dbcode = TestOperationTuningService.RequestCode.InitialValue;
+            TestOperationTuningService.RequestCode dbcode = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
                 case SendType.End:
-                    dbcode = TestOperationTuningService.RequestCode.EndCode;
+                    dbcode = TestOperationTuningService.RequestCode.Code_00;
                     break;
                 case SendType.Ready:
-                    dbcode = TestOperationTuningService.RequestCode.Ready;
+                    dbcode = TestOperationTuningService.RequestCode.Code_01;
                     break;
                 case SendType.ServoOff:
-                    dbcode = TestOperationTuningService.RequestCode.ServoOff;
+                    dbcode = TestOperationTuningService.RequestCode.Code_02;
                     break;
                 case SendType.ServoOn:
-                    dbcode = TestOperationTuningService.RequestCode.ServoOn;
+                    dbcode = TestOperationTuningService.RequestCode.Code_03;
                     break;
                 case SendType.Plus:
-                    dbcode = TestOperationTuningService.RequestCode.PlusMove;
+                    dbcode = TestOperationTuningService.RequestCode.Code_04;
                     break;
                 case SendType.Minus:
-                    dbcode = TestOperationTuningService.RequestCode.MinusMove;
+                    dbcode = TestOperationTuningService.RequestCode.Code_05;
                     break;
                 case SendType.Continue:
-                    dbcode = TestOperationTuningService.RequestCode.Doing;
+                    dbcode = TestOperationTuningService.RequestCode.Code_06;
                     break;
                 case SendType.Stop:
-                    dbcode = TestOperationTuningService.RequestCode.Stop;
+                    dbcode = TestOperationTuningService.RequestCode.Code_07;
                     break;
                 default:
                     return null;
@@ -1441,7 +1441,7 @@ namespace CalvaVik.SetupSystem.SS04000
         protected bool SendMessage(RequestProcess req)
         {
             base.Send(req);
-            if (req.Result == CommunicationResult.Succeeded)
+            if (req.Result == CommunicationResult.Success)
             {
                 return true;
             }
@@ -1581,7 +1581,7 @@ namespace CalvaVik.SetupSystem.SS04000
 
             //メッセージ送信
             base.Send(setting);
-            if (setting.Result != CommunicationResult.Succeeded)
+            if (setting.Result != CommunicationResult.Success)
             {
                 MessageManager.Show("MSG_W062", Text, new string[] { WindowName });
                 this.DisposeWindow();
@@ -1777,7 +1777,7 @@ namespace CalvaVik.SetupSystem.SS04000
             // The end alarm is written as one data item to the address chosen in EndAlarmInit.
             setting.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strAddressEndAlarm, 1, value));
             base.Send(setting);
-            if (setting.Result != CommunicationResult.Succeeded)
+            if (setting.Result != CommunicationResult.Success)
             {
                 MessageManager.Show("MSG_W062", Text, new string[] { WindowName });
                 this.DisposeWindow();

@@ -140,7 +140,7 @@ namespace CalvaVik.SetupSystem.SS04000
                 // This screen starts its test operation with the servo off.
                 return new FrmBaseSS04002.TestOperationParameters()
                 {
-                    TestType = TestOperationTuningService.TestOperationTuningType.Positioning,
+                    TestType = TestOperationTuningService.TestOperationTuningType.PositionOperation,
                     InitialServoState = false,
                 };
             }

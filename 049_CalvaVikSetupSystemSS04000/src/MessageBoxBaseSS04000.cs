@@ -80,7 +80,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return TestOperationTuningService.TestOperationTuningType.SVPendent;
+                return TestOperationTuningService.TestOperationTuningType.None;
             }
         }
 
@@ -587,23 +587,23 @@ namespace CalvaVik.SetupSystem.SS04000
                     break;
 
                 case SendType.End:
-                    reqCode = TestOperationTuningService.RequestCode.End;
+                    reqCode = TestOperationTuningService.RequestCode.Code_00;
                     break;
 
                 case SendType.Ready:
-                    reqCode = TestOperationTuningService.RequestCode.Ready;
+                    reqCode = TestOperationTuningService.RequestCode.Code_01;
                     break;
 
                 case SendType.Action:
-                    reqCode = TestOperationTuningService.RequestCode.Action;
+                    reqCode = TestOperationTuningService.RequestCode.Code_04;
                     break;
 
                 case SendType.Continue:
-                    reqCode = TestOperationTuningService.RequestCode.Continue;
+                    reqCode = TestOperationTuningService.RequestCode.Code_06;
                     break;
 
                 case SendType.Stop:
-                    reqCode = TestOperationTuningService.RequestCode.Stop;
+                    reqCode = TestOperationTuningService.RequestCode.Code_07;
                     break;
 
                 case SendType.None:
@@ -653,7 +653,7 @@ namespace CalvaVik.SetupSystem.SS04000
 
             Send(req);
 
-            if (req.Result != CommunicationResult.SUCCESS)
+            if (req.Result != CommunicationResult.Success)
             {
                 StopTestOperation();
                 return false;

@@ -72,7 +72,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return TestOperationTuningService.TestOperationTuningType.Jog;
+                return TestOperationTuningService.TestOperationTuningType.JogOperation;
             }
         }
 
@@ -169,7 +169,7 @@ namespace CalvaVik.SetupSystem.SS04000
 
             Send(req);
 
-            if (req.Result == CommunicationResult.OK)
+            if (req.Result == CommunicationResult.Success)
             {
                 int idx = 0;
                 foreach (CtrlMoveCondition cmc in listMoveControl)

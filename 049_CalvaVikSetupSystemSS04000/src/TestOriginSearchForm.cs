@@ -68,7 +68,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return TestOperationTuningService.TestOperationTuningType.HomeSeach;
+                return TestOperationTuningService.TestOperationTuningType.OriginSearch;
             }
         }
 

@@ -154,7 +154,7 @@ namespace CalvaVik.SetupSystem.SS04100
         {
             get
             {
-                return CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.Continue;
+                return CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.None;
             }
         }
 
@@ -984,35 +984,35 @@ namespace CalvaVik.SetupSystem.SS04100
             }
 
             TestOperationTuningService.TestOperationTuningType autoTuningCode = this.AutoTuningCode;
-            TestOperationTuningService.RequestCode hex = TestOperationTuningService.RequestCode.End;
+            TestOperationTuningService.RequestCode hex = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
                 case SendType.End:
-                    hex = TestOperationTuningService.RequestCode.End;
+                    hex = TestOperationTuningService.RequestCode.Code_00;
                     break;
 
                 case SendType.Ready:
-                    hex = TestOperationTuningService.RequestCode.Ready;
+                    hex = TestOperationTuningService.RequestCode.Code_01;
                     break;
 
                 case SendType.ServoOff:
-                    hex = TestOperationTuningService.RequestCode.Servo_OFF;
+                    hex = TestOperationTuningService.RequestCode.Code_02;
                     break;
 
                 case SendType.ServoOn:
-                    hex = TestOperationTuningService.RequestCode.Servo_On;
+                    hex = TestOperationTuningService.RequestCode.Code_03;
                     break;
 
                 case SendType.Action:
-                    hex = TestOperationTuningService.RequestCode.Action;
+                    hex = TestOperationTuningService.RequestCode.Code_04;
                     break;
 
                 case SendType.Continue:
-                    hex = TestOperationTuningService.RequestCode.Continue;
+                    hex = TestOperationTuningService.RequestCode.Code_06;
                     break;
 
                 case SendType.Stop:
-                    hex = TestOperationTuningService.RequestCode.Stop;
+                    hex = TestOperationTuningService.RequestCode.Code_07;
                     break;
 
                 case SendType.None:

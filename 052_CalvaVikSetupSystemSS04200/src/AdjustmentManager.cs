@@ -257,7 +257,7 @@ namespace CalvaVik.SetupSystem.SS04200
             if (req == null)
                 return null;
             AxisUtils.LoggedCommandRequest(req);
-            if (req.Result != CommunicationResult.Successed)
+            if (req.Result != CommunicationResult.Success)
                 return null;
             return TestOperationTuningService.ParseRecieveData(req.RecvService[0]);
         }
@@ -429,32 +429,32 @@ namespace CalvaVik.SetupSystem.SS04200
 
         private TestOperationTuningService.RequestCode convertRequestCode(string requestCode)
         {
-            var reqCode = TestOperationTuningService.RequestCode.End;
+            var reqCode = TestOperationTuningService.RequestCode.Code_00;
             switch (requestCode)
             {
                 case RequestCode.End:
-                    reqCode = TestOperationTuningService.RequestCode.End;
+                    reqCode = TestOperationTuningService.RequestCode.Code_00;
                     break;
                 case RequestCode.Ready:
-                    reqCode = TestOperationTuningService.RequestCode.Ready;
+                    reqCode = TestOperationTuningService.RequestCode.Code_01;
                     break;
                 case RequestCode.ServoOff:
-                    reqCode = TestOperationTuningService.RequestCode.ServoOff;
+                    reqCode = TestOperationTuningService.RequestCode.Code_02;
                     break;
                 case RequestCode.ServoOn:
-                    reqCode = TestOperationTuningService.RequestCode.ServoOn;
+                    reqCode = TestOperationTuningService.RequestCode.Code_03;
                     break;
                 case RequestCode.Plus:
-                    reqCode = TestOperationTuningService.RequestCode.Start_Plus;
+                    reqCode = TestOperationTuningService.RequestCode.Code_04;
                     break;
                 case RequestCode.Minus:
-                    reqCode = TestOperationTuningService.RequestCode.Start_Minus;
+                    reqCode = TestOperationTuningService.RequestCode.Code_05;
                     break;
                 case RequestCode.Continue:
-                    reqCode = TestOperationTuningService.RequestCode.Continue;
+                    reqCode = TestOperationTuningService.RequestCode.Code_06;
                     break;
                 case RequestCode.Stop:
-                    reqCode = TestOperationTuningService.RequestCode.Stop;
+                    reqCode = TestOperationTuningService.RequestCode.Code_07;
                     break;
             }
             return reqCode;

@@ -449,23 +449,23 @@ namespace CalvaVik.SetupSystem.SS04200
                 return null;
             }
             TestOperationTuningService.TestOperationTuningType tci = TuningCode;
-            TestOperationTuningService.RequestCode rc = TestOperationTuningService.RequestCode.End;
+            TestOperationTuningService.RequestCode rc = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
                 case SendType.End:
-                    rc = TestOperationTuningService.RequestCode.End;
+                    rc = TestOperationTuningService.RequestCode.Code_00;
                     break;
                 case SendType.Ready:
-                    rc = TestOperationTuningService.RequestCode.Ready;
+                    rc = TestOperationTuningService.RequestCode.Code_01;
                     break;
                 case SendType.Action:
-                    rc = TestOperationTuningService.RequestCode.Action;
+                    rc = TestOperationTuningService.RequestCode.Code_04;
                     break;
                 case SendType.Continue:
-                    rc = TestOperationTuningService.RequestCode.Continue;
+                    rc = TestOperationTuningService.RequestCode.Code_06;
                     break;
                 case SendType.Stop:
-                    rc = TestOperationTuningService.RequestCode.Stop;
+                    rc = TestOperationTuningService.RequestCode.Code_07;
                     break;
                 case SendType.None:
                     return null;

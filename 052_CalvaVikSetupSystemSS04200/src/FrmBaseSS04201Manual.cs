@@ -115,7 +115,7 @@ namespace CalvaVik.SetupSystem.SS04200
             this.Send(proc);
 
             // 通信結果判断
-            if (proc.Result == CommunicationResult.ACK)
+            if (proc.Result == CommunicationResult.Success)
             {
                 // パラメータ処理取得
                 string[] val = AddressParameterReadService.ParseRecieveData(
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS04200
             this.Send(proc);
 
             // 通信結果判断
-            if (proc.Result != CommunicationResult.ACK)
+            if (proc.Result != CommunicationResult.Success)
             {
                 // The window is disposed here; callers return immediately when this gives false.
                 MessageManager.Show("MSG_W062", this.Text, this.WindowName);

@@ -113,19 +113,19 @@ namespace CalvaVik.SetupSystem.SS06100
                     #region Execute drive recorder data trace
                     // sendTraceExecute sends NotExecute and then Execute in one request, so every
                     // pass restarts the trace on the drive.
-                    if (!this.sendTraceExecute(TraceExecuteService.Instruct.Execute))
+                    if (!this.sendTraceExecute(TraceExecuteService.Instruct.Begin))
                     {
                         throw new SetupApplicationException(
                             MessageManager.GetMessage("MSG_W062", new string[] { this.moduleName }));
                     }
 
                     TraceExecutedService.TraceExecutedStatus state =
-                        TraceExecutedService.TraceExecutedStatus.Unknown;
+                        TraceExecutedService.TraceExecutedStatus.Non;
 
                     // Wait for trace trigger generated
                     if (!this.traceThread.CancellationPending)
                     {
-                        state = TraceExecutedService.TraceExecutedStatus.Waiting;
+                        state = TraceExecutedService.TraceExecutedStatus.WaitingForTrigger;
                         this.waitTraceTrigger(ref state);
 
                         // Wait for all buffering complete
@@ -138,13 +138,13 @@ namespace CalvaVik.SetupSystem.SS06100
                     // Cancel executing from user
                     if (this.traceThread.CancellationPending)
                     {
-                        this.sendTraceExecute(TraceExecuteService.Instruct.NotExecute);
+                        this.sendTraceExecute(TraceExecuteService.Instruct.Stop);
                         // Cleared so the read below is not cut short by this stop request.
                         this.traceStopRequired = false;
 
                         // If canceled when closing by user, forget measured data
                         if (this.traceStopOnClosing ||
-                            ((traceInfo.TriggerMode != TriggerMode.Normal) && (state < TraceExecutedService.TraceExecutedStatus.Buffering)))
+                            ((traceInfo.TriggerMode != TriggerMode.Normal) && (state < TraceExecutedService.TraceExecutedStatus.WaitingForBufferingComplete)))
                         {
                             break; 
                         }
@@ -158,7 +158,7 @@ namespace CalvaVik.SetupSystem.SS06100
                     // The constant Complete is passed, not the polled state, so the guard in
                     // readTraceData always passes here. A cancelled run that did not break above
                     // still reads the buffer.
-                    if (!this.readTraceData(TraceExecutedService.TraceExecutedStatus.Complete, out analogTraceData, out digitalTraceData))
+                    if (!this.readTraceData(TraceExecutedService.TraceExecutedStatus.TraceComplete, out analogTraceData, out digitalTraceData))
                     {
                         throw new SetupApplicationException(
                             MessageManager.GetMessage("MSG_W062", new string[] { this.moduleName }));
@@ -213,7 +213,7 @@ namespace CalvaVik.SetupSystem.SS06100
             // PollingTime_DrvRecSuspend. Any state other than Waiting ends the loop, including
             // Unknown after a communication failure.
             int sleepTime = 0;
-            while (status == TraceExecutedService.TraceExecutedStatus.Waiting)
+            while (status == TraceExecutedService.TraceExecutedStatus.WaitingForTrigger)
             {
                 Thread.Sleep(sleepTime);
                 if (this.traceThread.CancellationPending) { return; }
@@ -233,7 +233,7 @@ namespace CalvaVik.SetupSystem.SS06100
             int maxBufferPoints = traceInfo.TraceMode.GetBufferingPoints();
             int sleepTime = 0;
             // As in the trigger wait, Unknown from a failed poll also ends this loop.
-            while (status == TraceExecutedService.TraceExecutedStatus.Buffering)
+            while (status == TraceExecutedService.TraceExecutedStatus.WaitingForBufferingComplete)
             {
                 Thread.Sleep(sleepTime);
                 if (this.traceThread.CancellationPending) { return; }
@@ -264,7 +264,7 @@ namespace CalvaVik.SetupSystem.SS06100
             digitalTracePoints = null;
 
             // Only execute read trace data when status is  waveform buffer complete.
-            if (status != TraceExecutedService.TraceExecutedStatus.Complete)
+            if (status != TraceExecutedService.TraceExecutedStatus.TraceComplete)
             {
                 return false;
             }
@@ -555,7 +555,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 {
                     // Error while executing
                     // Stop trace executing
-                    this.sendTraceExecute(TraceExecuteService.Instruct.NotExecute);
+                    this.sendTraceExecute(TraceExecuteService.Instruct.Stop);
 
                     // Rewrapped so the catches below choose the display: a setup error shows its
                     // message text, and anything else shows the exception.
@@ -700,19 +700,19 @@ namespace CalvaVik.SetupSystem.SS06100
             // NotExecute is always sent first, and Execute is added in the same request. So
             // Execute means stop and then start, and NotExecute alone only stops.
             string srvStr = TraceExecuteService.CreateSendServiceString(
-                TraceExecuteService.Instruct.NotExecute);
+                TraceExecuteService.Instruct.Stop);
             req.SendService.Add(srvStr);
-            if (action == TraceExecuteService.Instruct.Execute)
+            if (action == TraceExecuteService.Instruct.Begin)
             {
                 string str = TraceExecuteService.CreateSendServiceString(
-                    TraceExecuteService.Instruct.Execute);
+                    TraceExecuteService.Instruct.Begin);
                 req.SendService.Add(str);
             }
 
             base.Send(req);
 
             // Only the communication result is checked, not the reply content.
-            return req.Result == CommunicationResult.OK;
+            return req.Result == CommunicationResult.Success;
         }
 
         /// <summary>
@@ -730,10 +730,10 @@ namespace CalvaVik.SetupSystem.SS06100
             base.Send(req);
 
             // Check send result and return state value
-            if (req.Result != CommunicationResult.OK)
+            if (req.Result != CommunicationResult.Success)
             {
                 // restBuffPoints is left unchanged on failure, and Unknown ends both wait loops.
-                return TraceExecutedService.TraceExecutedStatus.Unknown;
+                return TraceExecutedService.TraceExecutedStatus.Non;
             }
             else
             {
@@ -763,7 +763,7 @@ namespace CalvaVik.SetupSystem.SS06100
             request.SendService.Add(sendService);
             base.Send(request);
 
-            if (request.Result != CommunicationResult.OK)
+            if (request.Result != CommunicationResult.Success)
             {
                 string message = this.getCommErrorMessage(request);
                 // Unlike the other send helpers, a failure here throws instead of returning a

@@ -1733,7 +1733,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 Send(reqPrs);
 
                 // リクエスト結果の判定
-                if (reqPrs.Result != CommunicationResult.OK)
+                if (reqPrs.Result != CommunicationResult.Success)
                 {                    
                     return null;
                 }

@@ -397,7 +397,7 @@ namespace CalvaVik.SetupSystem.SS06300
             // パラメータ取得
             base.Send(proc);
             // If the read fails, the inputs keep the values they already have.
-            if (proc.Result == CommunicationResult.Compleate)
+            if (proc.Result == CommunicationResult.Success)
             {
                 int count = 0;
                 if (munParamValue1.Tag != null)
@@ -922,27 +922,27 @@ namespace CalvaVik.SetupSystem.SS06300
             switch (typ)
             {
                 case SendType.End:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Exit;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_00;
                     break;
                 case SendType.Ready:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Ready;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_01;
                     break;
                 case SendType.ServoOff:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.ServoOff;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_02;
                     break;
                 case SendType.ServoOn:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.ServoOn;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_03;
                     break;
                 case SendType.Action:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Action;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_04;
                     break;
                 case SendType.Continue:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Confirm;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_06;
                     break;
                 case SendType.None:
                     return null;
                 default:
-                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Exit;
+                    tunOpeReq = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode.Code_00;
                     break;
             }
 
@@ -972,7 +972,7 @@ namespace CalvaVik.SetupSystem.SS06300
         {
             base.Send(req);
 
-            if (req.Result == CalvaVik.SetupSystem.SS00050.CommunicationResult.Compleate)
+            if (req.Result == CalvaVik.SetupSystem.SS00050.CommunicationResult.Success)
             {
                 return true;
             }
@@ -1009,7 +1009,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 proc.SendService.Add(AddressParameterReadService.CreateSendServiceString(
                     iReadAddress.ToString("X"), iDataLen, iReadPointCount));
                 base.Send(proc);
-                if (proc.Result != CommunicationResult.Compleate)
+                if (proc.Result != CommunicationResult.Success)
                 {
                     return;
                 }
@@ -1029,7 +1029,7 @@ namespace CalvaVik.SetupSystem.SS06300
             procTrigger.SendService.Add(AddressParameterReadService.CreateSendServiceString(
                 this.rowAddressTriggerPoint.Address.ToString("X"), Byte.Parse(this.rowAddressTriggerPoint.DataLen)));
             base.Send(procTrigger);
-            if (procTrigger.Result != CommunicationResult.Compleate)
+            if (procTrigger.Result != CommunicationResult.Success)
             {
                 return;
             }
@@ -1040,7 +1040,7 @@ namespace CalvaVik.SetupSystem.SS06300
             procTrigger.SendService.Add(AddressParameterReadService.CreateSendServiceString(
                 this.rowAddressBeforeTrigger.Address.ToString("X"), Byte.Parse(this.rowAddressBeforeTrigger.DataLen)));
             base.Send(procTrigger);
-            if (procTrigger.Result != CommunicationResult.Compleate)
+            if (procTrigger.Result != CommunicationResult.Success)
             {
                 return;
             }
@@ -1196,7 +1196,7 @@ namespace CalvaVik.SetupSystem.SS06300
             base.Send(req);
 
             // A failed write closes the dialog with Cancel, so callers only need to return.
-            if (req.Result != CommunicationResult.Compleate)
+            if (req.Result != CommunicationResult.Success)
             {
                 this.DisposeWindow(DialogResult.Cancel);
                 return false;

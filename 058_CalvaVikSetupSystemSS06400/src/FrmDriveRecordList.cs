@@ -1272,7 +1272,7 @@ namespace CalvaVik.SetupSystem.SS06400
 		{
 			// The loop returns null only on cancel. A communication failure, an NG status or the
 			// timeout return false.
-			string request = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.SUSPEND);
+			string request = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.Suspend);
 			RequestProcess req = new RequestProcess(axisNo);
 			req.SendService.Add(request);
 
@@ -1290,19 +1290,19 @@ namespace CalvaVik.SetupSystem.SS06400
 				// ポーリング実施
 				AxisUtils.LoggedCommandRequest(req);
 				// 通信失敗も、タイムアウトも同じ失敗扱い
-				if (req.Result != CommunicationResult.SUCCESS)
+				if (req.Result != CommunicationResult.Success)
 				{
 					waitResult = false;
 					break;
 				}
 				// Only the first reply is parsed.
 				var recordStatus = DriveRecorderService.ParseDriveRecordStatus(req.RecvService[0]);
-				if (recordStatus == DriveRecorderService.DataStatus.OK)
+				if (recordStatus == DriveRecorderService.DataStatus.None)
 				{
 					waitResult = true;
 					break;
 				}
-				if (recordStatus == DriveRecorderService.DataStatus.NG)
+				if (recordStatus == DriveRecorderService.DataStatus.ClearError)
 				{
 					waitResult = false;
 					break;
@@ -2210,12 +2210,12 @@ namespace CalvaVik.SetupSystem.SS06400
 					case AxisUtils.DriveRecorderSuspendResult.Failed:
 						throw new SetupApplicationException(Resources.Msg_Notify_FailedFunctionConflict);
 					case AxisUtils.DriveRecorderSuspendResult.Success:
-						string eraseCommand = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.ERASE);
+						string eraseCommand = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.ClearStart);
 						RequestProcess clearReq = new RequestProcess(axisNo);
 						clearReq.SendService.Add(eraseCommand);
 						AxisUtils.LoggedCommandRequest(clearReq);
 						// A failed erase request returns false.
-						if (clearReq.Result != CommunicationResult.SUCCESS)
+						if (clearReq.Result != CommunicationResult.Success)
 						{
 							return false;
 						}
@@ -2229,7 +2229,7 @@ namespace CalvaVik.SetupSystem.SS06400
 						{
 							// After a cancel, WRITE_LATEST is sent without checking its result,
 							// and null is returned.
-							string resetLatestCommand = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.WRITE_LATEST); // エリアNOにゼロをセットするコマンド
+							string resetLatestCommand = DriveRecorderService.MakeSendCommand(DriveRecorderService.RequestCode.ClearStop); // エリアNOにゼロをセットするコマンド
 							var resetReq = new RequestProcess(axisNo);
 							resetReq.SendService.Add(resetLatestCommand);
 							AxisUtils.LoggedCommandRequest(resetReq);

@@ -80,7 +80,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 // AxisNo is read as hexadecimal, so "1A" gives 26; a value that does not parse
                 // throws and ends in the resume-connect warning.
                 byte hexAxisNo = byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
-                string commandString = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Echo);
+                string commandString = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
 
                 RequestProcess rp = new RequestProcess(hexAxisNo);
                 rp.SendService.Add(commandString);
@@ -91,7 +91,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 {
                     // Only the first received entry is inspected.
                     SoftResetService.StatusCode status = SoftResetService.ParseStatus(rp.RecvService[0]);
-                    if (status == SoftResetService.StatusCode.EchoResponseReceiving)
+                    if (status == SoftResetService.StatusCode.Normal)
                     {
                         checkResult = true;
                     }

@@ -216,7 +216,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 byte hexAxisNo = byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
                 checkAbort();
                 #region 1. ソフトウェアリセット開始
-                string requestString = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Start);
+                string requestString = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Prepare);
                 RequestProcess rp = new RequestProcess(hexAxisNo);
                 rp.SendService.Add(requestString);
                 // Busy replies are retried every 50 ms with no count limit; only the overall 30 s
@@ -234,7 +234,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
 
                     string message = null;
                     SoftResetService.StatusCode status = SoftResetService.ParseStatus(rp.RecvService[0]);
-                    if (status == SoftResetService.StatusCode.SlaveModeSuccess)
+                    if (status == SoftResetService.StatusCode.ResetReady)
                     {
                         break;
                     }
@@ -271,7 +271,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 checkAbort();
 
                 #region 2. ソフトウェアリセット指示
-                string requestString2 = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Resume);
+                string requestString2 = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Execute);
                 RequestProcess rp2 = new RequestProcess(hexAxisNo);
                 rp2.SendService.Add(requestString2);
                 while (true)
@@ -287,7 +287,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
 
                     string message = null;
                     SoftResetService.StatusCode status = SoftResetService.ParseStatus(rp2.RecvService[0]);
-                    if (status == SoftResetService.StatusCode.RebootSuccess)
+                    if (status == SoftResetService.StatusCode.ResetExecute)
                     {
                         break;
                     }
@@ -346,7 +346,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 #endregion
 
                 #region 5. 応答確認
-                string requestString3 = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Echo);
+                string requestString3 = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
                 RequestProcess rp3 = new RequestProcess(hexAxisNo);
                 rp3.SendService.Add(requestString3);
                 AxisUtils.LoggedCommandRequest(rp3);
@@ -359,7 +359,7 @@ namespace CalvaVik.SetupSystem.SS01060.Reboot
                 SoftResetService.StatusCode status2 = SoftResetService.ParseStatus(rp3.RecvService[0]);
 
                 // 応答受付中 以外であればエラーとする。
-                if (status2 != SoftResetService.StatusCode.EchoResponseReceiving)
+                if (status2 != SoftResetService.StatusCode.Normal)
                 {
                     throw new SetupApplicationException(
                         Resources.Msg_ErrRebootCmdFail);

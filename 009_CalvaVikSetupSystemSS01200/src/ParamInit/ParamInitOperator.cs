@@ -242,11 +242,11 @@ namespace CalvaVik.SetupSystem.SS01200.ParamInit
                     var result = requestInitStatus("E3");
                     // Initializing is the only status that keeps polling; there is no timeout, so
                     // only cancellation or disconnection ends a device that never finishes.
-                    if (result == SafetyParameterInitService.InitStatus.Initializing)
+                    if (result == SafetyParameterInitService.InitStatus.Executing)
                         continue;
 
                     // Any status other than Initializing or FinishedSuccess counts as failure.
-                    if (result != SafetyParameterInitService.InitStatus.FinishedSuccess)
+                    if (result != SafetyParameterInitService.InitStatus.Successful)
                         throw new ParamInitException("E4");
                     else
                         break;

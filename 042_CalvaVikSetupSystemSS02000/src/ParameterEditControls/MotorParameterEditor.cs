@@ -444,18 +444,18 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             }
             //データ通信
             //16進文字をbyteに変換する定型処理()
-            TestOperationTuningService.RequestCode reqCode = TestOperationTuningService.RequestCode.End;
+            TestOperationTuningService.RequestCode reqCode = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
-                case SendType.End: reqCode = TestOperationTuningService.RequestCode.End; break;
-                case SendType.Ready: reqCode = TestOperationTuningService.RequestCode.Ready; break;
-                case SendType.Run: reqCode = TestOperationTuningService.RequestCode.Run; break;
+                case SendType.End: reqCode = TestOperationTuningService.RequestCode.Code_00; break;
+                case SendType.Ready: reqCode = TestOperationTuningService.RequestCode.Code_01; break;
+                case SendType.Run: reqCode = TestOperationTuningService.RequestCode.Code_04; break;
                 case SendType.Continue:
-                    reqCode = TestOperationTuningService.RequestCode.Continue;
+                    reqCode = TestOperationTuningService.RequestCode.Code_06;
                     break;
-                case SendType.Stop: reqCode = TestOperationTuningService.RequestCode.Stop; break;
-                case SendType.SetOK: reqCode = TestOperationTuningService.RequestCode.SetOK; break;
-                case SendType.SetNG: reqCode = TestOperationTuningService.RequestCode.SetNG; break;
+                case SendType.Stop: reqCode = TestOperationTuningService.RequestCode.Code_07; break;
+                case SendType.SetOK: reqCode = TestOperationTuningService.RequestCode.Code_10; break;
+                case SendType.SetNG: reqCode = TestOperationTuningService.RequestCode.Code_11; break;
                 default: return null;
             }
             // AxisNo is parsed as hexadecimal into a byte, e.g. "0A" gives 10. More than two

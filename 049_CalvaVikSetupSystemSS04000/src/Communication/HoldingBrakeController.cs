@@ -453,7 +453,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
             TestOperationCode   = "A6";
             // The function code is written as two uppercase hex digits so it compares as a string
             // with the reply field checked in requestTestOperation.
-            TestOperationFunc   = ((byte)TestOperationTuningService.TestOperationTuningType.HoldingBreakControl).ToString("X2");
+            TestOperationFunc   = ((byte)TestOperationTuningService.TestOperationTuningType.BrakeControl).ToString("X2");
         }
 
 
@@ -702,7 +702,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
         private ResponseData requestTestOperation(byte axisNum, RequestCode reqCode)
         {
             // コマンド初期化
-            var tuningType = TestOperationTuningService.TestOperationTuningType.HoldingBreakControl;
+            var tuningType = TestOperationTuningService.TestOperationTuningType.BrakeControl;
             // The request byte is cast straight to the service's enum, so RequestCode values must
             // match that enum's numbers.
             var code = (TestOperationTuningService.RequestCode)reqCode.Value;

@@ -791,32 +791,32 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
         {
             TestOperationTuningService.TestOperationTuningType opType = this.operationType;
 
-            TestOperationTuningService.RequestCode rqCode = TestOperationTuningService.RequestCode.End;
+            TestOperationTuningService.RequestCode rqCode = TestOperationTuningService.RequestCode.Code_00;
             switch (requestCode)
             {
                 case RequestCode.Ready:
-                    rqCode = TestOperationTuningService.RequestCode.Ready;
+                    rqCode = TestOperationTuningService.RequestCode.Code_01;
                     break;
                 case RequestCode.End:
-                    rqCode = TestOperationTuningService.RequestCode.End;
+                    rqCode = TestOperationTuningService.RequestCode.Code_00;
                     break;
                 case RequestCode.ServoOn:
-                    rqCode = TestOperationTuningService.RequestCode.ServoOn;
+                    rqCode = TestOperationTuningService.RequestCode.Code_03;
                     break;
                 case RequestCode.ServoOff:
-                    rqCode = TestOperationTuningService.RequestCode.ServoOff;
+                    rqCode = TestOperationTuningService.RequestCode.Code_02;
                     break;
                 case RequestCode.Plus:
-                    rqCode = TestOperationTuningService.RequestCode.Plus;
+                    rqCode = TestOperationTuningService.RequestCode.Code_04;
                     break;
                 case RequestCode.Minus:
-                    rqCode = TestOperationTuningService.RequestCode.Minus;
+                    rqCode = TestOperationTuningService.RequestCode.Code_05;
                     break;
                 case RequestCode.Continue:
-                    rqCode = TestOperationTuningService.RequestCode.Continue;
+                    rqCode = TestOperationTuningService.RequestCode.Code_06;
                     break;
                 case RequestCode.Stop:
-                    rqCode = TestOperationTuningService.RequestCode.Stop;
+                    rqCode = TestOperationTuningService.RequestCode.Code_07;
                     break;
                 // Unknown codes return null, which callers treat as a communication failure.
                 default:

@@ -560,7 +560,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             request.SendService.Add(Services.AddressParameterReadService.CreateSendServiceString(row.Address.ToString("X2"), byte.Parse(row.DataLen)));
             Send(request);
             // Callers treat an empty string as a failed read.
-            if (request.Result != CommunicationResult.Normal)
+            if (request.Result != CommunicationResult.Success)
             {
                 return string.Empty;
             }
@@ -974,14 +974,14 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             // The tuning type is always GAIN_CHANGE. Only the request code depends on typ.
             TestOperationTuningService.TestOperationTuningType type = TestOperationTuningService.TestOperationTuningType.GAIN_CHANGE;
-            TestOperationTuningService.RequestCode code = TestOperationTuningService.RequestCode.NONVOLATILE_END;
+            TestOperationTuningService.RequestCode code = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
-                case SendType.End:      code = TestOperationTuningService.RequestCode.NONVOLATILE_END; break;
-                case SendType.Ready:    code = TestOperationTuningService.RequestCode.READYSTATE;      break;
-                case SendType.Action:   code = TestOperationTuningService.RequestCode.EXECUTE;         break;
-                case SendType.Continue: code = TestOperationTuningService.RequestCode.CONTINUE;        break;
-                case SendType.Stop:     code = TestOperationTuningService.RequestCode.FORCED_END;      break;
+                case SendType.End:      code = TestOperationTuningService.RequestCode.Code_00; break;
+                case SendType.Ready:    code = TestOperationTuningService.RequestCode.Code_01;      break;
+                case SendType.Action:   code = TestOperationTuningService.RequestCode.Code_04;         break;
+                case SendType.Continue: code = TestOperationTuningService.RequestCode.Code_06;        break;
+                case SendType.Stop:     code = TestOperationTuningService.RequestCode.Code_07;      break;
                 // None sends nothing and returns null, and TimerThread skips it.
                 case SendType.None: return null;
                 default: break;
@@ -1008,7 +1008,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         private bool SendMessage(RequestProcess req)
         {
             Send(req);
-            if (req.Result == CommunicationResult.Normal)
+            if (req.Result == CommunicationResult.Success)
             {
                 return true;
             }
@@ -1132,7 +1132,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
                 var request20 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
                 request20.SendService.Add(Services.AddressParameterWriteService.CreateSendServiceString(strSaveParamAddress, bySaveParamDatalen, cmbSaveParam.SelectedValue.ToString()));
                 Send(request20);
-                if (request20.Result != CommunicationResult.Normal)
+                if (request20.Result != CommunicationResult.Success)
                 {
                     //送信エラー
                     MessageManager.Show("MSG_04130_W001", Text);
@@ -1150,7 +1150,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
                 var request21 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
                 request21.SendService.Add(Services.AddressParameterWriteService.CreateSendServiceString(strAutoTuningResponseAddress, byAutoTuningResponseDatalen, edhiAutoTuningResponse.TextX));
                 Send(request21);
-                if (request21.Result != CommunicationResult.Normal)
+                if (request21.Result != CommunicationResult.Success)
                 {
                     //送信エラー
                     MessageManager.Show("MSG_04130_W001", Text);

@@ -2021,7 +2021,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // the code must exist in tbl500. Only SUCCESS counts as written.
             process.SendService.Add(serviceString);
             this.Send(process);
-            return process.Result == CommunicationResult.SUCCESS ? true : false;
+            return process.Result == CommunicationResult.Success ? true : false;
         }
 
         /// <summary>
@@ -2264,7 +2264,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             string serviceString = this.MakeReadServiceCommand(recs[0]);
             process.SendService.Add(serviceString);
             this.Send(process);
-            return process.Result == CommunicationResult.SUCCESS ?
+            return process.Result == CommunicationResult.Success ?
                 this.ReceiveData(process.SendService[0], process.RecvService[0]) : string.Empty;
         }
 

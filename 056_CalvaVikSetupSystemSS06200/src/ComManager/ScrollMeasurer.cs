@@ -151,7 +151,7 @@ namespace CalvaVik.SetupSystem.SS06200.ComManager {
             comMgr.EntryRequestProcess(req);
             // A communication error stops this tick's reading; axes still left in the loop get no
             // data this time.
-            if (req.Result != CommunicationResult.NoError) {
+            if (req.Result != CommunicationResult.Success) {
               raiseScrollingError(ScrollingErrorEventArgs.ErrorTypeEnum.ComError, null);
               return;
             }
@@ -181,14 +181,14 @@ namespace CalvaVik.SetupSystem.SS06200.ComManager {
 
     private bool startScrolling() {
       CommunicationThreadManager comMgr = ApplicationSettingsManager.Instance.CommunicationManager;
-      string startInstructionString = ScrollExecuteService.CreateSendServiceString(ScrollExecuteService.Instruct.Start);
+      string startInstructionString = ScrollExecuteService.CreateSendServiceString(ScrollExecuteService.Instruct.Begin);
 
       RequestProcess req;
       foreach(KeyValuePair<byte, string> kvp in axisScrollCommands){
         req = new RequestProcess(kvp.Key);
         req.SendService.Add(startInstructionString);
         comMgr.EntryRequestProcess(req);
-        if (req.Result != CommunicationResult.NoError) { return false; }
+        if (req.Result != CommunicationResult.Success) { return false; }
       }
       return true;
     }

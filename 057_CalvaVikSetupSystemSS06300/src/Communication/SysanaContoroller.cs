@@ -546,10 +546,10 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
         {
             switch (type)
             {
-                case Type.Normal:       return TestOperationTuningService.TestOperationTuningType.TYPE_NOMAL;
-                case Type.SysAnaOpen:   return TestOperationTuningService.TestOperationTuningType.TYPE_SYSANA_OPEN;
-                case Type.SysAnaClose:  return TestOperationTuningService.TestOperationTuningType.TYPE_SYSANA_CLOSE;
-                case Type.SysAnaCLoop:  return TestOperationTuningService.TestOperationTuningType.TYPE_SYSANA_CLOOP;
+                case Type.Normal:       return TestOperationTuningService.TestOperationTuningType.SystemIdentification;
+                case Type.SysAnaOpen:   return TestOperationTuningService.TestOperationTuningType.ExtSysAnaOpen;
+                case Type.SysAnaClose:  return TestOperationTuningService.TestOperationTuningType.ExtSysAnaClose;
+                case Type.SysAnaCLoop:  return TestOperationTuningService.TestOperationTuningType.ExtSysAnaLoop;
                 case Type.All:          return TestOperationTuningService.TestOperationTuningType.TYPE_ALL;
                 // Unknown types fall back to TYPE_ALL.
                 default:                return TestOperationTuningService.TestOperationTuningType.TYPE_ALL;
@@ -560,16 +560,16 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
         {
             switch (req)
             {
-                case Request.SysAnaEnd: return TestOperationTuningService.RequestCode.REQ_CODE_SYSANA_END;
+                case Request.SysAnaEnd: return TestOperationTuningService.RequestCode.Code_00;
                 // AllEnd sends the same code as SysAnaEnd; only the type (Type.All in
                 // StartSysanaControl) differs.
-                case Request.AllEnd:    return TestOperationTuningService.RequestCode.REQ_CODE_SYSANA_END;
-                case Request.Ready:     return TestOperationTuningService.RequestCode.REQ_CODE_READY;
-                case Request.ServoOff:  return TestOperationTuningService.RequestCode.REQ_CODE_SERVOFF;
-                case Request.ServoOn:   return TestOperationTuningService.RequestCode.REQ_CODE_SERVOON;
-                case Request.Action:    return TestOperationTuningService.RequestCode.REQ_CODE_ACTION;
-                case Request.Continue:  return TestOperationTuningService.RequestCode.REQ_CODE_CONTINUE;
-                default:                return TestOperationTuningService.RequestCode.REQ_CODE_SYSANA_END;
+                case Request.AllEnd:    return TestOperationTuningService.RequestCode.Code_00;
+                case Request.Ready:     return TestOperationTuningService.RequestCode.Code_01;
+                case Request.ServoOff:  return TestOperationTuningService.RequestCode.Code_02;
+                case Request.ServoOn:   return TestOperationTuningService.RequestCode.Code_03;
+                case Request.Action:    return TestOperationTuningService.RequestCode.Code_04;
+                case Request.Continue:  return TestOperationTuningService.RequestCode.Code_06;
+                default:                return TestOperationTuningService.RequestCode.Code_00;
             }
         }
 
@@ -627,7 +627,7 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
             if (operationType == Type.Normal && req == Request.Continue)
             {
                 // Only the first received service string is parsed.
-                return TestOperationTuningService.ParseRecieveData(request.RecvService[0], TestOperationTuningService.TestOperationTuningType.TYPE_NOMAL);
+                return TestOperationTuningService.ParseRecieveData(request.RecvService[0], TestOperationTuningService.TestOperationTuningType.SystemIdentification);
             }
             return TestOperationTuningService.ParseRecieveData(request.RecvService[0]);
         }

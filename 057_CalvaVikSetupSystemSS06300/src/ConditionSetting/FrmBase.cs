@@ -385,7 +385,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             base.Send(write);
 
             // A failed write closes the whole dialog with Cancel, not just this parameter.
-            if (write.Result != CommunicationResult.OK)
+            if (write.Result != CommunicationResult.Success)
             {
                 DisposeWindow(DialogResult.Cancel);
                 return false;

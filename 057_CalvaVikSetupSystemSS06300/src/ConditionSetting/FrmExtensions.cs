@@ -491,7 +491,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
 
             // If communication fails, nothing is parsed. The controls and the stored thresholds
             // keep whatever values they already had.
-            if (req.Result == CommunicationResult.NORMAL)
+            if (req.Result == CommunicationResult.Success)
             {
                 // The replies come back in the same order the requests were added. The index must
                 // advance in step with each SendService.Add above, or values will land in the
@@ -554,7 +554,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 byte.Parse(this.mRowDevWarningLevel.DataLen)));
             this.Send(req);
 
-            if (req.Result == CommunicationResult.NORMAL)
+            if (req.Result == CommunicationResult.Success)
             {
                 int index = 0;
                 string[] recvData;
@@ -599,7 +599,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 byte.Parse(this.mRowVelCmdOffset.DataLen)));
             this.Send(req);
 
-            if (req.Result == CommunicationResult.NORMAL)
+            if (req.Result == CommunicationResult.Success)
             {
                 int index = 0;
                 string[] recvData;
@@ -629,7 +629,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 byte.Parse(this.mRowCurrentCmd.DataLen)));
             this.Send(req);
 
-            if (req.Result == CommunicationResult.NORMAL)
+            if (req.Result == CommunicationResult.Success)
             {
                 int index = 0;
                 string[] recvData;

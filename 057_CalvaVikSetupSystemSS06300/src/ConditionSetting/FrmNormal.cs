@@ -317,7 +317,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
 
           this.Send(process);
 
-          if (process.Result != CommunicationResult.SUCCESS) {
+          if (process.Result != CommunicationResult.Success) {
             return;
           }
 
@@ -731,7 +731,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
 
             this.Send(process);
 
-            if (process.Result != CommunicationResult.SUCCESS) {
+            if (process.Result != CommunicationResult.Success) {
               return;
             }
 
@@ -756,7 +756,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
 
           this.Send(processTriggerPoint);
 
-          if (processTriggerPoint.Result != CommunicationResult.SUCCESS) {
+          if (processTriggerPoint.Result != CommunicationResult.Success) {
             return;
           }
 
@@ -776,7 +776,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
 
           this.Send(processBeforeTrigger);
 
-          if (processBeforeTrigger.Result != CommunicationResult.SUCCESS) {
+          if (processBeforeTrigger.Result != CommunicationResult.Success) {
             return;
           }
 

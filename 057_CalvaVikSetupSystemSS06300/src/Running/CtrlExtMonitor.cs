@@ -252,7 +252,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
 
                     request.SendService.Add(kv.Value.Command);
                     AxisUtils.LoggedCommandRequest(request);
-                    if (request.Result != CommunicationResult.Completed)
+                    if (request.Result != CommunicationResult.Success)
                     {
                         return;
                     }
@@ -280,7 +280,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
                     request.SendService.Add(kv.Value.Command);
                     AxisUtils.LoggedCommandRequest(request);
 
-                    if (request.Result != CommunicationResult.Completed)
+                    if (request.Result != CommunicationResult.Success)
                     {
                         return;
                     }
@@ -307,7 +307,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             request.SendService.Add(lamp.Command);
             AxisUtils.LoggedCommandRequest(request);
 
-            if (request.Result != CommunicationResult.Completed)
+            if (request.Result != CommunicationResult.Success)
             {
                 return;
             }

@@ -177,7 +177,7 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages {
             string strErr = string.Empty;
 
             switch(sts){
-            case DataUploadService.StatusCode.CodeFaild:
+            case DataUploadService.StatusCode.Failed:
                 strErr = Properties.Resources.Msg_StatusCodeFaild;
                 break;
             case DataUploadService.StatusCode.NotSupported:

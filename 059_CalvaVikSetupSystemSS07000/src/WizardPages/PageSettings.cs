@@ -266,14 +266,14 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages
             var data = DataUploadService.CreateReadyServiceData();
             proc.SendService.Add(data);
             Send(proc);
-            if (proc.Result != CommunicationResult.Normal)
+            if (proc.Result != CommunicationResult.Success)
             {
                 return false;
             }
             //受信処理
             var rData = DataUploadService.ParseRecieveData(proc.RecvService[0]
-                , DataUploadService.Operation.ReadySetting);
-            if (rData.Status != DataUploadService.StatusCode.Nomal)
+                , DataUploadService.Operation.Ready);
+            if (rData.Status != DataUploadService.StatusCode.Success)
             {
                 string msgStatus = GetMessageErrStatus(rData.Status);
                 MessageManager.Show("MSG_W063", WizardHost.InitialTitle,
@@ -303,15 +303,15 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages
             // Replies are read by position. Index 0 is the management address and 1..n are the
             // items in list order, so send and receive order must match.
             int count = 0;
-            if (proc.Result != CommunicationResult.Normal)
+            if (proc.Result != CommunicationResult.Success)
             {
                 return false;
             }
 
             DataUploadService.ReadData tmp = DataUploadService.ParseRecieveData(
                 proc.RecvService[count++],
-                DataUploadService.Operation.GetManageAddress);
-            if (tmp.Status != DataUploadService.StatusCode.Nomal)
+                DataUploadService.Operation.GetAddrMng);
+            if (tmp.Status != DataUploadService.StatusCode.Success)
             {
                 string msgStatus = GetMessageErrStatus(tmp.Status);
                 MessageManager.Show("MSG_W063", WizardHost.InitialTitle,
@@ -325,8 +325,8 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages
             {
                 tmp = DataUploadService.ParseRecieveData(
                 proc.RecvService[count++],
-                DataUploadService.Operation.GetWriteAddress);
-                if (tmp.Status != DataUploadService.StatusCode.Nomal)
+                DataUploadService.Operation.GetAddrTgt);
+                if (tmp.Status != DataUploadService.StatusCode.Success)
                 {
                     string msgStatus = GetMessageErrStatus(tmp.Status);
                     MessageManager.Show("MSG_W063", WizardHost.InitialTitle,

@@ -1117,64 +1117,64 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
 			switch (requestCode)
 			{
 				case RequestCode.End:
-					request = TestOperationTuningService.RequestCode.End;
+					request = TestOperationTuningService.RequestCode.Code_00;
 					break;
 				case RequestCode.Ready:
-					request = TestOperationTuningService.RequestCode.Ready;
+					request = TestOperationTuningService.RequestCode.Code_01;
 					break;
 				case RequestCode.ServoOff:
-					request = TestOperationTuningService.RequestCode.ServoOff;
+					request = TestOperationTuningService.RequestCode.Code_02;
 					break;
 				case RequestCode.ServoOn:
-					request = TestOperationTuningService.RequestCode.ServoOn;
+					request = TestOperationTuningService.RequestCode.Code_03;
 					break;
 				case RequestCode.Continue:
-					request = TestOperationTuningService.RequestCode.Continue;
+					request = TestOperationTuningService.RequestCode.Code_06;
 					break;
 				case RequestCode.Stop:
-					request = TestOperationTuningService.RequestCode.Stop;
+					request = TestOperationTuningService.RequestCode.Code_07;
 					break;
 				case RequestCode.Pause:
-					request = TestOperationTuningService.RequestCode.Pause;
+					request = TestOperationTuningService.RequestCode.Code_08;
 					break;
 				case RequestCode.Restart:
-					request = TestOperationTuningService.RequestCode.Restart;
+					request = TestOperationTuningService.RequestCode.Code_10;
 					break;
 				case RequestCode.Jog_HighSpeedPlus:
-					request = TestOperationTuningService.RequestCode.Jog_HighSpeedPlus;
+					request = TestOperationTuningService.RequestCode.Code_14;
 					break;
 				case RequestCode.Jog_HighSpeedMinus:
-					request = TestOperationTuningService.RequestCode.Jog_HighSpeedMinus;
+					request = TestOperationTuningService.RequestCode.Code_15;
 					break;
 				case RequestCode.Jog_SlowSpeedPlus:
-					request = TestOperationTuningService.RequestCode.Jog_SlowSpeedPlus;
+					request = TestOperationTuningService.RequestCode.Code_24;
 					break;
 				case RequestCode.Jog_SlowSpeedMinus:
-					request = TestOperationTuningService.RequestCode.Jog_SlowSpeedMinus;
+					request = TestOperationTuningService.RequestCode.Code_25;
 					break;
 				case RequestCode.OneStep_HighSpeedPlus:
-					request = TestOperationTuningService.RequestCode.OneStep_HighSpeedPlus;
+					request = TestOperationTuningService.RequestCode.Code_34;
 					break;
 				case RequestCode.OneStep_HighSpeedMinus:
-					request = TestOperationTuningService.RequestCode.OneStep_HighSpeedMinus;
+					request = TestOperationTuningService.RequestCode.Code_35;
 					break;
 				case RequestCode.OneStep_SlowSpeedPlus:
-					request = TestOperationTuningService.RequestCode.OneStep_SlowSpeedPlus;
+					request = TestOperationTuningService.RequestCode.Code_44;
 					break;
 				case RequestCode.OneStep_SlowSpeedMinus:
-					request = TestOperationTuningService.RequestCode.OneStep_SlowSpeedMinus;
+					request = TestOperationTuningService.RequestCode.Code_45;
 					break;
 				case RequestCode.Start_ReturnOrigin:
-					request = TestOperationTuningService.RequestCode.Start_ReturnOrigin;
+					request = TestOperationTuningService.RequestCode.Code_11;
 					break;
 				case RequestCode.Start_PointMove:
-					request = TestOperationTuningService.RequestCode.Start_PointMove;
+					request = TestOperationTuningService.RequestCode.Code_09;
 					break;
 				case RequestCode.OverrideStart:
-					request = TestOperationTuningService.RequestCode.OverrideStart;
+					request = TestOperationTuningService.RequestCode.Code_50;
 					break;
 				case RequestCode.OverrideStop:
-					request = TestOperationTuningService.RequestCode.OverrideStop;
+					request = TestOperationTuningService.RequestCode.Code_51;
 					break;
 				// Unknown codes give null, which requestTestOperation passes on as a failed
 				// request.

@@ -127,7 +127,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
                 request.SendService.Add(serviceStr);
 
                 AxisUtils.LoggedCommandRequest(request);
-                if (request.Result != CommunicationResult.RequestSuccess)
+                if (request.Result != CommunicationResult.Success)
                     throw new IOException("Parameter read error.");
 
                 string value = PointdataReadOneItemService.GetValueString(request.RecvService[0]);
@@ -220,7 +220,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
             request.SendService.Add(serviceStr);
 
             AxisUtils.LoggedCommandRequest(request);
-            if (request.Result != CommunicationResult.RequestSuccess)
+            if (request.Result != CommunicationResult.Success)
                 throw new IOException("Parameter write error.");
 
             raiseEventWriteOnePointData();
@@ -261,7 +261,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
                 request.SendService.Add(serviceStr);
 
                 AxisUtils.LoggedCommandRequest(request);
-                if (request.Result != CommunicationResult.RequestSuccess)
+                if (request.Result != CommunicationResult.Success)
                     throw new IOException("Parameter write error.");
 
                 // 次のポイントの開始アドレスに移動
@@ -309,7 +309,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
                     request.SendService.Add(serviceStr);
 
                     AxisUtils.LoggedCommandRequest(request);
-                    if (request.Result != CommunicationResult.RequestSuccess)
+                    if (request.Result != CommunicationResult.Success)
                         throw new IOException("Parameter write error.");
 
                     raiseEventWriteOnePointData();

@@ -361,7 +361,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
 
             // Abortされる異常とスレッド処理が衝突するのでログにやや余分の情報入力
-            if (req.Result != CommunicationResult.Normal)
+            if (req.Result != CommunicationResult.Success)
             {
                 StringBuilder errMessage = new StringBuilder();
                 errMessage.Append("[");
@@ -1108,11 +1108,11 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         /// </summary>
         private void sendServiceHistoryClear_Execute()
         {
-            string sendCommand = OriginSettingService.MakeSendCommand(OriginSettingService.RequestCode.OriginAttribute2NCRequest);
+            string sendCommand = OriginSettingService.MakeSendCommand(OriginSettingService.RequestCode.Execute);
             RequestProcess process = new RequestProcess(Axis.AxisNumber);
             process.SendService.Add(sendCommand);
             AxisUtils.LoggedCommandRequest(process);
-            if (process.Result != CommunicationResult.Normal)
+            if (process.Result != CommunicationResult.Success)
             {
                 throw new SetupApplicationException(Resources.Msg_OriginSettingState_Failed);
             }
@@ -1120,7 +1120,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             OriginSettingService.StatusCode st = OriginSettingService.ParseStatus(process.RecvService[0]);
             // Right after the clear the amplifier must report HomePositionNotSet. Any other status
             // means the clear did not take effect, and origin setting is not started.
-            if (st != OriginSettingService.StatusCode.HomePositionNotSet)
+            if (st != OriginSettingService.StatusCode.Execute)
             {
                 string code = ((int)st).ToString("X2");
                 string msg = Resources.Msg_OriginSettingState_Failed + "\n" + string.Format(Resources.Msg_OriginSettingFailed_Detail_RcvCode,code);
@@ -1142,7 +1142,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             timer.Start();
             try
             {
-                string sendCommand = OriginSettingService.MakeSendCommand(OriginSettingService.RequestCode.RefHomeOffsetPositionNCRequest);
+                string sendCommand = OriginSettingService.MakeSendCommand(OriginSettingService.RequestCode.Status);
                 RequestProcess process = new RequestProcess(Axis.AxisNumber);
                 process.SendService.Add(sendCommand);
                 while (true)
@@ -1157,7 +1157,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                         throw new SetupApplicationException(msg);
                     }
                     AxisUtils.LoggedCommandRequest(process);
-                    if (process.Result != CommunicationResult.Normal)
+                    if (process.Result != CommunicationResult.Success)
                     {
                         throw new SetupApplicationException(Resources.Msg_OriginSettingState_Failed);
                     }
@@ -1165,9 +1165,9 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                     // HomePositionNotSet means origin setting is still in progress and the loop
                     // keeps polling. SuccessStatus ends the wait, and any other status fails with
                     // its code shown as two hex digits (status 26 shows as "1A").
-                    if (st != OriginSettingService.StatusCode.HomePositionNotSet)
+                    if (st != OriginSettingService.StatusCode.Execute)
                     {
-                        if (st == OriginSettingService.StatusCode.SuccessStatus)
+                        if (st == OriginSettingService.StatusCode.Normal)
                         {
                             break;
                         }

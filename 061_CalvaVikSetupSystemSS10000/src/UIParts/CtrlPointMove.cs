@@ -68,7 +68,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         {
             InitializeComponent();
 
-            OpeType = TestOperationTuningService.TestOperationTuningType.POINT_MOVE;
+            OpeType = TestOperationTuningService.TestOperationTuningType.PointDataPointStart;
 
             TargetCheckBox.Add(chkPointMoveOverride);
 
@@ -870,7 +870,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             RequestProcess req = new RequestProcess(Axis.AxisNumber, PriorityLevel.NORMAL);
             req.SendService = this.ParamCommands;
             Send(req);
-            if (req.Result != CommunicationResult.OK)
+            if (req.Result != CommunicationResult.Success)
             {
                 return false;
             }
@@ -916,7 +916,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             string tempSendStr = AddressParameterReadService.CreateSendServiceString(tempAddress.ToString("X6"), 1, this.HistorySize);
             req.SendService.Add(tempSendStr);
             Send(req);
-            if (req.Result != CommunicationResult.OK)
+            if (req.Result != CommunicationResult.Success)
             {
                 return false;
             }

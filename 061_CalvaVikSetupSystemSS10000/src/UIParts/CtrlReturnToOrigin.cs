@@ -29,7 +29,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         public CtrlReturnToOrigin()
         {
             InitializeComponent();
-            OpeType = TestOperationTuningService.TestOperationTuningType.ReturnToOrigin;
+            OpeType = TestOperationTuningService.TestOperationTuningType.PointDataReturnToOrigin;
 
             // オーバーライドの生存チェックボックスを操作対象コントロールとして設定
             // 動作開始時に、この配列に含まれるコントロールのChecked値をリセット（＝false）にする

@@ -60,7 +60,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 
 				// CheckRebootCompleted
 				byte dAxisNo = byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
-				string command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Current);
+				string command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
 				RequestProcess process = new RequestProcess(dAxisNo);
 				process.SendService.Add(command);
 				AxisUtils.LoggedCommandRequest(process);
@@ -70,7 +70,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				{
 					SoftResetService.StatusCode status = SoftResetService.ParseStatus(process.RecvService[0]);
 
-					if (status == SoftResetService.StatusCode.NoMemError)
+					if (status == SoftResetService.StatusCode.StatCodeDetect)
 					{
 						restarted = true;
 					}

@@ -164,7 +164,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				waitAbort();
 
 				// SW正常リセット (p.29)
-				string command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Normal);
+				string command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Prepare);
 				RequestProcess process = new RequestProcess(axisNo);
 				process.SendService.Add(command);
 
@@ -182,15 +182,15 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 
 					string fmt = null;
 					SoftResetService.StatusCode status = SoftResetService.ParseStatus(process.RecvService[0]);
-					if (status == SoftResetService.StatusCode.Success) { break; } // 正常
+					if (status == SoftResetService.StatusCode.ResetReady) { break; } // 正常
 					else if (status != SoftResetService.StatusCode.Busy)
 					{
 						// BUSY以外の場合は異常 (サーボアンプにアクセスできない場合だと思われる)
-						if (status == SoftResetService.StatusCode.ConfigurationError)
+						if (status == SoftResetService.StatusCode.ErrServoOn)
 						{
 							fmt = Resources.Msg_ErrRebootServoStat;
 						}
-						else if ((status & SoftResetService.StatusCode.NoMemError) == SoftResetService.StatusCode.ConfigurationError)
+						else if ((status & SoftResetService.StatusCode.StatCodeDetect) == SoftResetService.StatusCode.ErrServoOn)
 						{
 							fmt = Resources.Msg_ErrRebootServoReset;
 						}
@@ -209,7 +209,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				waitAbort();
 
 				// EEPROMデータ確定ライトを実行 (p.31)
-				command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Commit);
+				command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Execute);
 				process = new RequestProcess(axisNo);
 				process.SendService.Add(command);
 
@@ -225,15 +225,15 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 
 					string fmt = null;
 					SoftResetService.StatusCode status = SoftResetService.ParseStatus(process.RecvService[0]);
-					if (status == SoftResetService.StatusCode.Confirm) { break; } // 正常
+					if (status == SoftResetService.StatusCode.ResetExecute) { break; } // 正常
 					else if (status != SoftResetService.StatusCode.Busy)
 					{
 						// BUSY以外の場合は異常 (サーボアンプにアクセスできない場合だと思われる)
-						if (status == SoftResetService.StatusCode.ConfigurationError)
+						if (status == SoftResetService.StatusCode.ErrServoOn)
 						{
 							fmt = Resources.Msg_ErrRebootServoStat;
 						}
-						else if ((status & SoftResetService.StatusCode.NoMemError) == SoftResetService.StatusCode.ConfigurationError)
+						else if ((status & SoftResetService.StatusCode.StatCodeDetect) == SoftResetService.StatusCode.ErrServoOn)
 						{
 							fmt = Resources.Msg_ErrRebootServoReset;
 						}
@@ -272,7 +272,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				}
 
 				// CheckRebootCompleted
-				command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Current);
+				command = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
 				process = new RequestProcess(axisNo);
 				process.SendService.Add(command);
 				AxisUtils.LoggedCommandRequest(process);
@@ -286,7 +286,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				// リセット確認
 				SoftResetService.StatusCode status_ = SoftResetService.ParseStatus(process.RecvService[0]);
 				// A drive still answering Confirm after reconnecting is taken as not restarted.
-				if (status_ == SoftResetService.StatusCode.Confirm)
+				if (status_ == SoftResetService.StatusCode.ResetExecute)
 				{
 					// 再起動失敗
 					throw new SetupApplicationException(Resources.Msg_ErrRebootCmdFail);

@@ -74,17 +74,17 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages.Reboot
 
                 // AxisNo is read as hex, for example "1A" gives station 26.
                 byte sid = byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
-                string cmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.GetRstStatus);
+                string cmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
 
                 RequestProcess p = new RequestProcess(sid);
                 p.SendService.Add(cmd);
                 AxisUtils.LoggedCommandRequest(p);
 
                 bool result = false;
-                if (p.Result == CommunicationResult.Completed)
+                if (p.Result == CommunicationResult.Success)
                 {
                     SoftResetService.StatusCode st = SoftResetService.ParseStatus(p.RecvService[0]);
-                    if (st == SoftResetService.StatusCode.Done)
+                    if (st == SoftResetService.StatusCode.Normal)
                     {
                         result = true;
                     }

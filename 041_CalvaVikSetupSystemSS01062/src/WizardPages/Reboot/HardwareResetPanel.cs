@@ -82,7 +82,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
 				// AxisNo is read as hexadecimal, so "1F" gives axis 31; a non-hex value throws and
 				// ends in the reconnect warning.
 				byte	axisno = Byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
-				string	sndText = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.StatusReq);
+				string	sndText = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
 				RequestProcess	rp;
 				
 				rp = new RequestProcess(axisno);
@@ -93,7 +93,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
 				bool	parse_ok = false;
 				if (rp.Result == CommunicationResult.Success)
 				{
-					if (SoftResetService.ParseStatus(rp.RecvService[0]) == SoftResetService.StatusCode.RestAfterRebootWait)
+					if (SoftResetService.ParseStatus(rp.RecvService[0]) == SoftResetService.StatusCode.Normal)
 					{
 						// 正常
 						parse_ok = true;

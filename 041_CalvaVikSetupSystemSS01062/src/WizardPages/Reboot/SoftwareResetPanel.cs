@@ -172,7 +172,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
 
                 pollResetBusy();
 
-                string sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.ApplySetting);
+                string sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Prepare);
                 RequestProcess proc = new RequestProcess(deviceNo);
                 proc.SendService.Add(sendCmd);
 
@@ -182,7 +182,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                     // request, not one left from an earlier Busy round.
                     proc.RecvService.Clear();
                     AxisUtils.LoggedCommandRequest(proc);
-                    if (proc.Result != CommunicationResult.AllSuccess)
+                    if (proc.Result != CommunicationResult.Success)
                     {
                         // コマンド送信がエラーになる
                         throw new SetupApplicationException(Properties.Resources.Msg_ErrRebootCmdFail);
@@ -190,7 +190,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                     // リセットコマンドの反映状態の確認
                     String msg = null;
                     var status = SoftResetService.ParseStatus(proc.RecvService[0]);
-                    if (status == SoftResetService.StatusCode.Success)
+                    if (status == SoftResetService.StatusCode.ResetReady)
                     {
                         break;
                     }
@@ -199,7 +199,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                         waitSleep(SoftwareResetBusyPollTime);
                         continue;
                     }
-                    else if (status == SoftResetService.StatusCode.ErrorStat)
+                    else if (status == SoftResetService.StatusCode.ErrServoOn)
                     {
                         msg = Properties.Resources.Msg_ErrRebootServoStat;
                     }
@@ -221,7 +221,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                 pollResetBusy();
 
                 // リセットコマンドの適用リクエストのパケットを作成
-                sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.UpdateSetting);
+                sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Execute);
                 proc = new RequestProcess(deviceNo);
                 proc.SendService.Add(sendCmd);
 
@@ -229,7 +229,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                 {
                     proc.RecvService.Clear();
                     AxisUtils.LoggedCommandRequest(proc);
-                    if (proc.Result != CommunicationResult.AllSuccess)
+                    if (proc.Result != CommunicationResult.Success)
                     {
                         // コマンド送信がエラーになる
                         throw new SetupApplicationException(Properties.Resources.Msg_ErrRebootCmdFail);
@@ -237,7 +237,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                     // リセットコマンドの適用可否の確認
                     String msg = null;
                     var status = SoftResetService.ParseStatus(proc.RecvService[0]);
-                    if (status == SoftResetService.StatusCode.Ready)
+                    if (status == SoftResetService.StatusCode.ResetExecute)
                     {
                         break;
                     }
@@ -246,7 +246,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                         waitSleep(SoftwareResetBusyPollTime);
                         continue;
                     }
-                    else if (status == SoftResetService.StatusCode.ErrorStat)
+                    else if (status == SoftResetService.StatusCode.ErrServoOn)
                     {
                         msg = Properties.Resources.Msg_ErrRebootServoStat;
                     }
@@ -285,19 +285,19 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Reboot
                 }
 
                 // WLR単位設定を行う最後のコマンド。応答はエラーとなる。
-                sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.WLR);
+                sendCmd = SoftResetService.MakeSendCommand(SoftResetService.RequestCode.Status);
                 proc = new RequestProcess(deviceNo);
                 proc.SendService.Add(sendCmd);
 
                 AxisUtils.LoggedCommandRequest(proc);
-                if (proc.Result != CommunicationResult.AllSuccess)
+                if (proc.Result != CommunicationResult.Success)
                 {
                     // コマンド送信がエラーになる
                     throw new SetupApplicationException(Properties.Resources.Msg_ErrRebootCmdFail);
                 }
                 var resultStatus = SoftResetService.ParseStatus(proc.RecvService[0]);
                 // Any status other than Ready counts as success.
-                if (resultStatus == SoftResetService.StatusCode.Ready)
+                if (resultStatus == SoftResetService.StatusCode.ResetExecute)
                 {
                     // 実行した通信が失敗している
                     throw new SetupApplicationException(Properties.Resources.Msg_ErrRebootCmdFail);

@@ -457,7 +457,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             // trace is still being captured.
             if (direction == Direction.First)
             {
-                bool result = sendTraceExecute(TraceExecuteService.Instruct.OpeTrace);
+                bool result = sendTraceExecute(TraceExecuteService.Instruct.Begin);
                 if (result == false)
                 {
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W062", new string[] { Properties.Resources.Title_PositionTuningDialog }));
@@ -512,7 +512,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
 
         public void SyncRequestSuspendTrace()
         {
-            bool result = sendTraceExecute(TraceExecuteService.Instruct.BufferSuspend);
+            bool result = sendTraceExecute(TraceExecuteService.Instruct.Stop);
             if (result == false)
             {
                 throw new SetupApplicationException(MessageManager.GetMessage("MSG_W062", new string[] { Properties.Resources.Title_PositionTuningDialog }));
@@ -542,7 +542,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
 
         public void SyncRequestStopTrace()
         {
-            bool result = sendTraceExecute(TraceExecuteService.Instruct.BufferSuspend);
+            bool result = sendTraceExecute(TraceExecuteService.Instruct.Stop);
             if (result == false)
             {
                 throw new SetupApplicationException(MessageManager.GetMessage("MSG_W062", new string[] { Properties.Resources.Title_PositionTuningDialog }));
@@ -895,7 +895,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
         {
             string restBuffPoints = String.Empty;
             TraceExecutedService.TraceExecutedStatus status = sendReadTraceState(ref restBuffPoints);
-            if (status == TraceExecutedService.TraceExecutedStatus.Accumulation)
+            if (status == TraceExecutedService.TraceExecutedStatus.TraceComplete)
             {
                 completeTrace = true;
             }
@@ -906,12 +906,12 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             RequestProcess comproc = new RequestProcess(AxisNo);
 
             // トレース実行終了
-            string traceExecutionsvParamStr = TraceExecuteService.CreateSendServiceString(TraceExecuteService.Instruct.BufferSuspend);
+            string traceExecutionsvParamStr = TraceExecuteService.CreateSendServiceString(TraceExecuteService.Instruct.Stop);
             comproc.SendService.Add(traceExecutionsvParamStr);
-            if (action == TraceExecuteService.Instruct.OpeTrace)
+            if (action == TraceExecuteService.Instruct.Begin)
             {
                 // トレース実行
-                traceExecutionsvParamStr = TraceExecuteService.CreateSendServiceString(TraceExecuteService.Instruct.OpeTrace);
+                traceExecutionsvParamStr = TraceExecuteService.CreateSendServiceString(TraceExecuteService.Instruct.Begin);
                 comproc.SendService.Add(traceExecutionsvParamStr);
             }
             AxisUtils.LoggedCommandRequest(comproc);
@@ -933,7 +933,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             {
                 // A failed read gives Error rather than throwing, so the caller simply keeps
                 // polling.
-                return TraceExecutedService.TraceExecutedStatus.Error;
+                return TraceExecutedService.TraceExecutedStatus.Non;
             }
 
             return TraceExecutedService.ParseRecieveData(comproc.RecvService[0], ref restBuffPoints);
