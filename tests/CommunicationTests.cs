@@ -100,6 +100,14 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal(new[] { "01F4", "FF38" }, AddressParameterReadService.ParseRecieveValue(2, read.RecvService[0]));
                     Assert.Equal(-2.00m, ConvertUtil.ToNumber(AddressParameterReadService.ParseRecieveValue(2, read.RecvService[0])[1], 2, true));
 
+                    // An unknown code gets the 0F error reply: reported, but the axis stays connected.
+                    var unknown = new RequestProcess(1);
+                    unknown.SendService.Add("8A");
+                    manager.EntryRequestProcess(unknown);
+                    Assert.Equal(CommunicationResult.ServiceResponseError, unknown.Result);
+                    Assert.Equal("0F02", Encoding.ASCII.GetString(unknown.ErrorPacket, 4, 4));
+                    Assert.True(manager.IsOnlineAxis(1));
+
                     manager.DisconnectAxis(1);
                     Assert.False(manager.IsOnlineAxis(1));
                 }
