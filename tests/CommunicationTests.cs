@@ -119,6 +119,15 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void UsbListIsEmptyWhereWinUsbIsMissing()
+        {
+            // The connect check of FunctionManager lists USB amplifiers first; without setupapi.dll that list is empty.
+            var manager = new CommunicationThreadManager();
+            Assert.Empty(manager.GetUsbAmplifiers(true));
+            Assert.Empty(manager.GetUsbAmplifiers(true));
+        }
+
+        [Fact]
         public void SilentAxisTimesOutAndIsNotConnected()
         {
             // The amplifier holds axis 1 only and stays silent for axis 2.

@@ -92,7 +92,7 @@ namespace CalvaVik.SetupSystem.SS00052
         public DeviceChangeListener()
         {
             // WM_DEVICECHANGEメッセージを受信するようにしておく
-            CreateHandle(new System.Windows.Forms.CreateParams());
+            CreateHandle(new System.Windows.Forms.CreateParams() { Caption = string.Empty });
         }
         ~DeviceChangeListener()
         {

@@ -202,7 +202,10 @@ namespace CalvaVik.SetupSystem.SS00052
                 // The set is filled for the one class GUID given. The handle is released after
                 // enumeration, and if the call returns zero, the method returns false without
                 // changing the GUID already stored.
-                IntPtr handleDevSet = SetupDiGetClassDevs(ref this.mEnumDeviceGuid, null, System.IntPtr.Zero, flags);
+                IntPtr handleDevSet;
+                // setupapi.dll の無い環境 (Mono on Linux) ではデバイス集合を取れないので、取得失敗と同じに扱う
+                try { handleDevSet = SetupDiGetClassDevs(ref this.mEnumDeviceGuid, null, System.IntPtr.Zero, flags); }
+                catch (DllNotFoundException) { return false; }
                 if (handleDevSet == System.IntPtr.Zero)
                     return false; //error
 
