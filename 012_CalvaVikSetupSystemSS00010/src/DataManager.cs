@@ -1,6 +1,7 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
 
 
 namespace CalvaVik.SetupSystem.SS00010
@@ -15,7 +16,7 @@ namespace CalvaVik.SetupSystem.SS00010
 		/// set DatabasePath before creating an instance; changing it later does not affect existing
 		/// instances.
 		/// </summary>
-		private OleDbConnection con = new OleDbConnection();
+		private SqliteConnection con = new SqliteConnection();
 		private int iTimeout = 30;
 		#endregion
 
@@ -34,9 +35,10 @@ namespace CalvaVik.SetupSystem.SS00010
 		#region Constructor
 		public DataManager()
 		{
-		    OleDbConnectionStringBuilder sb = new OleDbConnectionStringBuilder();
+		    SqliteConnectionStringBuilder sb = new SqliteConnectionStringBuilder();
 		    sb.DataSource = DatabasePath;
-		    sb.Provider = "Microsoft.Jet.OLEDB.4.0";		
+		    // Jet と同じく、ファイルが無ければ開けない（新しいファイルを作らない）
+		    sb["FailIfMissing"] = true;
 		    con.ConnectionString = sb.ToString();
 		}
 		#endregion
@@ -177,6 +179,14 @@ namespace CalvaVik.SetupSystem.SS00010
 			ExecuteSelect(strSQL, ds, strTableName, isAcceptChanges);
 		}
 
+		/// <summary>
+		/// パラメータ付きの選択 SQL を実行します。SQL 中の ? に values を順に割り当てます。
+		/// </summary>
+		public void ExecuteSelectSQL(string strSQL, DataSet ds, string strTableName, params object[] values)
+		{
+			ExecuteSelect(strSQL, ds, strTableName, true, values);
+		}
+
 		public DataSet ExecuteSelectSQL(string[] strSQLs, string[] strTableNames)
 		{
 			return ExecuteSelectSQL(strSQLs, strTableNames, true);
@@ -223,10 +233,10 @@ namespace CalvaVik.SetupSystem.SS00010
 		/// The connection is not opened here, so Open must be called first and kept open until the
 		/// returned reader is finished; the reader has no close tied to it.
 		/// </summary>
-		public OleDbDataReader ExecuteReaderSQL(string strSQL)
+		public SqliteDataReader ExecuteReaderSQL(string strSQL)
 		{
-			OleDbCommand cmd = CreateCommand(strSQL);
-			OleDbDataReader reader = cmd.ExecuteReader();
+			SqliteCommand cmd = CreateCommand(strSQL);
+			SqliteDataReader reader = cmd.ExecuteReader();
 			return reader;
 		}
 
@@ -236,7 +246,7 @@ namespace CalvaVik.SetupSystem.SS00010
 			try
 			{
 				isOpen = ContinueOpen();
-				OleDbCommand cmd = CreateCommand(strSQL);
+				SqliteCommand cmd = CreateCommand(strSQL);
 				Object obj = cmd.ExecuteScalar();
 				return obj;
 			}
@@ -261,9 +271,9 @@ namespace CalvaVik.SetupSystem.SS00010
 		/// </summary>
 		private class OpenException : Exception
 		{
-			public OpenException(OleDbConnection oleDbConn, Exception innerEx) : 
+			public OpenException(SqliteConnection sqliteConn, Exception innerEx) : 
 				base(string.Format("Can't open database. State={0}, ConnectionString='{1}",
-				oleDbConn.State, oleDbConn.ConnectionString), innerEx)
+				sqliteConn.State, sqliteConn.ConnectionString), innerEx)
 			{            
 			}
 		}
@@ -337,15 +347,32 @@ namespace CalvaVik.SetupSystem.SS00010
 			return strSQL;
 		}
 
-		private OleDbDataAdapter CreateAdapter(string strSQL)
+		private SqliteDataAdapter CreateAdapter(string strSQL, object[] values)
 		{
-			OleDbDataAdapter adapter = new OleDbDataAdapter(CreateCommand(strSQL));
+			SqliteCommand cmd = CreateCommand(strSQL);
+			if(values != null)
+			{
+				foreach(object value in values)
+				{
+					cmd.Parameters.Add(new SqliteParameter { Value = value ?? DBNull.Value });
+				}
+			}
+			SqliteDataAdapter adapter = new SqliteDataAdapter(cmd);
 			return adapter;
 		}
 
-		private OleDbCommand CreateCommand(string strSQL)
+		/// <summary>
+		/// Jet の "select top n ..." を SQLite の "select ... limit n" に書き換えます。
+		/// </summary>
+		private static string ToSqliteDialect(string strSQL)
 		{
-			OleDbCommand cmd = new OleDbCommand(strSQL, con);
+			return Regex.Replace(strSQL, @"^\s*select\s+top\s+(\d+)\s+(.*?)\s*;?\s*$", "select $2 limit $1",
+				RegexOptions.IgnoreCase | RegexOptions.Singleline);
+		}
+
+		private SqliteCommand CreateCommand(string strSQL)
+		{
+			SqliteCommand cmd = new SqliteCommand(ToSqliteDialect(strSQL), con);
 			// Every command gets the current Timeout value in seconds, 30 unless changed.
 			cmd.CommandTimeout = iTimeout;
 			return cmd;
@@ -356,7 +383,7 @@ namespace CalvaVik.SetupSystem.SS00010
 			return ExecuteSelect(strSQL, ds, strTableName, true);
 		}
 
-		private int ExecuteSelect(string strSQL, DataSet ds, string strTableName, bool isAcceptChanges)
+		private int ExecuteSelect(string strSQL, DataSet ds, string strTableName, bool isAcceptChanges, params object[] values)
 		{
 			bool isOpen = false;
 			try
@@ -366,7 +393,7 @@ namespace CalvaVik.SetupSystem.SS00010
 				// reopening the database file for each table.
 				isOpen = ContinueOpen();
 
-				OleDbDataAdapter adapter = CreateAdapter(strSQL);
+				SqliteDataAdapter adapter = CreateAdapter(strSQL, values);
 				// With false, loaded rows stay in the Added state, so a later update would treat
 				// them as new rows.
 				adapter.AcceptChangesDuringFill = isAcceptChanges;

@@ -1,0 +1,137 @@
+-- アンプ記述データベース（Database/AmpDescription.db3 の元）。ビルド時に sqlite3 で .db3 に変換する。
+-- 型は Access の型に合わせる: テキスト=TEXT, バイト型=TINYINT(Byte), 整数型=SMALLINT(Int16), 長整数型=INT(Int32)。
+-- 他のパートの行は、このファイルの末尾に "-- <area>: rows for ..." の節として追加する。
+
+-- ===== スキーマ =====
+CREATE TABLE TBL_000_OperationLevel (OperationCode TEXT, OperationName TEXT, Authority TINYINT, DisplayNo TINYINT,
+  Engineer TINYINT, Maintenance TINYINT, ParameterBit TEXT, Defualt TINYINT);
+CREATE TABLE TBL_000_ParameterClass (No TINYINT, ParameterClassCode TEXT, ParameterClassName TEXT, GeneralParameter TINYINT,
+  SystemParameter TINYINT, MotorParameter TINYINT, DirectMode1 TINYINT, DirectMode2 TINYINT, DirectMode3 TINYINT,
+  MaintenanceFlag TINYINT, ParamCompare TINYINT);
+CREATE TABLE TBL_001_Language (LanguageCode TINYINT, LanguageLocale INT);
+CREATE TABLE TBL_800_Version (MakeDate TEXT, Version SMALLINT, Revision SMALLINT);
+
+-- アンプ型式（アドレスは16進テキスト、ByteOrder 0=ビッグ 1=リトルエンディアン）
+CREATE TABLE TBL_010_Amp (AmpMainID TEXT, AmpSubID TEXT, PatternCode TEXT, EEPROMFrom TEXT, EEPROMTo TEXT,
+  RAMFrom TEXT, RAMTo TEXT, ROMFrom TEXT, ROMTo TEXT, ByteOrder TINYINT);
+-- アプリケーション区分/コード -> アドレス（DatabaseConstants.AppDivision / AppCode）
+CREATE TABLE TBL_500_SetupApplicationAddress (AmpMainID TEXT, AmpSubID TEXT, AppDivision TEXT, AppCode TEXT, Address INT);
+-- アドレス -> パラメータコード（AreaKbn 1=アプリケーション 2=その他）
+CREATE TABLE TBL_100_MemoryMap (AmpMainID TEXT, AmpSubID TEXT, Address INT, ParameterCode SMALLINT, AreaKbn TINYINT,
+  CheckProperty INT, CombinationAddress INT, DummyAddress INT);
+-- パラメータ定義（AmpMainID '' = 全アンプ共通）。LimitLower/LimitUpper/StandardValue は 10進型なら小数点位置込みの10進、16進型なら16進
+CREATE TABLE TBL_030_Parameter (PatternCode TEXT, AmpMainID TEXT, ParameterCode SMALLINT, ParameterNo TEXT, DataLen TINYINT,
+  DataTypeCode TEXT, PointUnderLen TINYINT, LimitLower TEXT, LimitUpper TEXT, StandardValue TEXT, Unit TEXT, Symbol TEXT,
+  MasterCode TEXT, HelpCode SMALLINT, ParameterLevel TEXT, ReadOnlyFlg TEXT,
+  EnableControlPosition TINYINT, EnableControlSpeed TINYINT, EnableControlTorque TINYINT);
+-- 名称（Division 1=テーブル 2=ヘルプ 3=パラメータ 4=グループ; AmpMainID '' = 共通）
+CREATE TABLE TBL_901_DataName (Division TINYINT, PatternCode TEXT, AmpMainID TEXT, KanriID SMALLINT, SubID TEXT,
+  LanguageCode TINYINT, NameString TEXT);
+CREATE TABLE TBL_902_HelpImage (PatternCode TEXT, AmpMainID TEXT, HelpCode SMALLINT, LanguageCode TINYINT, HelpImage BLOB);
+-- テーブル項目（Code = 2文字16進の連結, Symbol = タブ区切り）
+CREATE TABLE TBL_022_TableItem (PatternCode TEXT, AmpMainID TEXT, KanriID SMALLINT, Code TEXT, Symbol TEXT);
+CREATE TABLE TBL_021_MolecDenom (PatternCode TEXT, AmpMainID TEXT, MasterCode SMALLINT, Condition TEXT);
+CREATE TABLE TBL_025_StatusRamp (PatternCode TEXT, AmpMainID TEXT, No SMALLINT,
+  Bit0Ramp TINYINT, Bit0Symbol TEXT, Bit1Ramp TINYINT, Bit1Symbol TEXT, Bit2Ramp TINYINT, Bit2Symbol TEXT,
+  Bit3Ramp TINYINT, Bit3Symbol TEXT, Bit4Ramp TINYINT, Bit4Symbol TEXT, Bit5Ramp TINYINT, Bit5Symbol TEXT,
+  Bit6Ramp TINYINT, Bit6Symbol TEXT, Bit7Ramp TINYINT, Bit7Symbol TEXT);
+CREATE TABLE TBL_120_RelationDisableValue (AmpMainID TEXT, AmpSubID TEXT, ParentParameterAddress INT,
+  ChildParameterAddress INT, DisableParameterValue TEXT);
+CREATE TABLE TBL_121_AmpTableItemValue (AmpMainID TEXT, AmpSubID TEXT, TableKanriID SMALLINT, TableValue TEXT);
+CREATE TABLE TBL_122_ParentTableItemValue (AmpMainID TEXT, AmpSubID TEXT, ParentAddress INT, ParentValue TEXT,
+  Address INT, ChildKanriID SMALLINT, ChildValue TEXT, ChildTableItemValue TEXT);
+CREATE TABLE TBL_123_AmpTableItemInit (AmpMainID TEXT, AmpSubID TEXT, ParentParameterAddress INT, ParentParameterValue TEXT,
+  ChildParameterAddress INT, ChildParameterValue TEXT);
+-- グループ（アドレス -> グループ番号とグループ内番号）と名称
+CREATE TABLE TBL_200_Group (AmpMainID TEXT, AmpSubID TEXT, Address INT, GroupID TINYINT, GroupParamID TINYINT);
+CREATE TABLE TBL_200_GroupName (AmpMainID TEXT, AmpSubID TEXT, GroupID TINYINT, LanguageCode TINYINT, GroupName TEXT);
+-- 選択可能なチャンネル（ListDivision "161" トレース / "171" スクロール / "191" ドライブレコーダ）
+CREATE TABLE TBL_400_AddressList (AmpMainID TEXT, AmpSubID TEXT, ListDivision TEXT, ParamID TINYINT, Address INT);
+-- パラメータ変換
+CREATE TABLE TBL_050_ConversionMap (DestAmpMainID TEXT, DestAmpSubID TEXT, SrcAmpMainID TEXT, SrcAmpSubID TEXT,
+  Address TEXT, ConversionType TINYINT, ConditionID INT, CharacteristicType TINYINT, DefaultConversionType TINYINT,
+  DefaultConditionID INT, DefaultValue TEXT);
+CREATE TABLE TBL_051_ConversionConditionType1 (ConditionID INT, Address TEXT);
+CREATE TABLE TBL_052_ConversionConditionType2 (ConditionID INT, Address TEXT, Mask TEXT, Operator TINYINT, Operand TEXT);
+CREATE TABLE TBL_053_ConversionConditionType3 (ConditionID INT, Priority TINYINT, Address TEXT, Operator1 TINYINT,
+  Operand1 TEXT, Operator2 TINYINT, Operand2 TEXT, EndPointID TINYINT, Value TEXT);
+CREATE TABLE TBL_054_ConversionConditionType4 (ConditionID INT, Priority TINYINT, Address TEXT, Operator1 TINYINT,
+  Operand1 TEXT, Operator2 TINYINT, Operand2 TEXT, ConversionType TINYINT, ChainingConditionID INT);
+CREATE TABLE TBL_055_ConversionConditionType5 (ConditionID INT, Address TEXT, Position TINYINT);
+
+-- ===== 共通の行 =====
+INSERT INTO TBL_000_OperationLevel VALUES ('01', 'User', 0, 1, 0, 0, '10', 1);
+INSERT INTO TBL_000_OperationLevel VALUES ('02', 'Engineer', 1, 1, 1, 0, '11', NULL);
+INSERT INTO TBL_000_OperationLevel VALUES ('03', 'Maintenance', 2, 1, 1, 1, '111', NULL);
+INSERT INTO TBL_000_ParameterClass VALUES (1, '1', 'General', 1, 0, 0, 0, 0, 0, 0, 1);
+INSERT INTO TBL_000_ParameterClass VALUES (2, '2', 'System', 0, 1, 0, 0, 0, 0, 0, 1);
+INSERT INTO TBL_000_ParameterClass VALUES (3, '3', 'Maintenance', 0, 0, 0, 0, 0, 0, 1, 0);
+INSERT INTO TBL_001_Language VALUES (1, 1033);
+INSERT INTO TBL_001_Language VALUES (2, 1041);
+INSERT INTO TBL_800_Version VALUES ('2026-01-01', 1, 0);
+
+-- ===== アンプ 0096/0001（スタンドインが報告する "00960001"）=====
+-- EEPROM(NV) 0000-03FF: パラメータ, RAM 1000-1FFF, ROM 2000-2FFF: アンプ情報
+INSERT INTO TBL_010_Amp VALUES ('0096', '0001', '01', '0000', '03FF', '1000', '1FFF', '2000', '2FFF', 0);
+
+-- アンプ情報 (AppDivision 100): 型式・機番は "30"(テキスト, DataLen = 文字数), モジュールVer. は1バイト x 6
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '010', 8192);  -- 2000 アンプ型式
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '011', 8208);  -- 2010 アンプ機番
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '020', 8224);  -- 2020 モータ型式
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '021', 8240);  -- 2030 モータ機番
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '030', 8256);  -- 2040 ソフトウェアVer.
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '100', '040', 8264);  -- 2048 モジュールVer.
+
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8192, 101, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8208, 102, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8224, 103, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8240, 104, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8256, 105, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8264, 106, 2, NULL, NULL, NULL);
+
+-- パラメータ (EEPROM, AreaKbn 1)
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 0, 1, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 2, 2, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4, 3, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 6, 4, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8, 5, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 10, 6, 1, NULL, NULL, NULL);
+
+-- PatternCode, AmpMainID, ParameterCode, ParameterNo, DataLen, DataTypeCode, PointUnderLen, LimitLower, LimitUpper,
+-- StandardValue, Unit, Symbol, MasterCode, HelpCode, ParameterLevel, ReadOnlyFlg, EnableControlPosition/Speed/Torque
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1, '01', 2, '02', 0, '1', '3000', '30', '1/s', 'KP1', NULL, NULL, '1', '0', 1, 0, 0);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 2, '02', 2, '02', 0, '1', '2000', '50', 'Hz', 'KVP1', NULL, NULL, '1', '0', 1, 1, 0);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3, '03', 2, '02', 1, '0.5', '1000.0', '20.0', 'ms', 'TVI1', NULL, NULL, '1', '0', 1, 1, 0);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4, '04', 2, '02', 0, '0', '5000', '600', 'Hz', 'TCFIL1', NULL, NULL, '1', '0', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5, '05', 2, '01', 0, '-1000', '1000', '0', 'mV', 'AOFS', NULL, NULL, '2', '0', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6, '06', 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'FUNC', NULL, NULL, '2', '0', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 101, NULL, 16, '30', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 102, NULL, 16, '30', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 103, NULL, 16, '30', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 104, NULL, 16, '30', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 105, NULL, 5, '30', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 106, NULL, 1, '04', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+
+-- パラメータ名称 (Division 3, KanriID = ParameterCode, 英語 LanguageCode 1)
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1, '00', 1, 'Position loop gain');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 2, '00', 1, 'Speed loop proportional gain');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3, '00', 1, 'Speed loop integral time constant');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4, '00', 1, 'Torque command filter');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5, '00', 1, 'Analog input offset');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6, '00', 1, 'Function select');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 101, '00', 1, 'Amplifier model');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 102, '00', 1, 'Amplifier serial number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 103, '00', 1, 'Motor model');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 104, '00', 1, 'Motor serial number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 105, '00', 1, 'Software version');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 106, '00', 1, 'Module version');
+
+-- グループ 01 サーボゲイン / 02 機能
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 0, 1, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 2, 1, 1);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 4, 1, 2);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 6, 1, 3);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 8, 2, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 10, 2, 1);
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 1, 1, 'Servo gain');
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 2, 1, 'Function');
