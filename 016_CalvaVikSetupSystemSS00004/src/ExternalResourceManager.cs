@@ -28,9 +28,9 @@ namespace CalvaVik.SetupSystem.SS00004
         private static String convertDirectoryPath(String value)
         {
             // Ensures a separator so the file name appends as a path, e.g. "C:\app" becomes
-            // "C:\app\".
-            if (!value.EndsWith("\\")) {
-                value += "\\";
+            // "C:\app\" ("/app" becomes "/app/" where the separator is '/').
+            if (!value.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                value += Path.DirectorySeparatorChar;
             }
             return value;
         }

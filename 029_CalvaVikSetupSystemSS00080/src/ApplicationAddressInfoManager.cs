@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CalvaVik.HelpData;
 using System.Collections;
 using CalvaVik.SetupSystem.SS00001;
 
