@@ -8,7 +8,6 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 
-using CalvaVik.SetupSystem.SS00080.DSAmpInfoTableAdapters;
 
 namespace CalvaVik.SetupSystem.SS04200
 {

@@ -5,10 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
+using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.Data.DSTraceInfo;
+using static CalvaVik.SetupSystem.SS06000.Data.DSTraceInfo;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06100.ChCtrl;

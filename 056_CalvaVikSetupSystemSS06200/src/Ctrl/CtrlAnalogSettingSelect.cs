@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
+using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.Data.DSTraceInfo;
+using static CalvaVik.SetupSystem.SS06000.Data.DSTraceInfo;
 using CalvaVik.SetupSystem.SS06000.Util;
 
 

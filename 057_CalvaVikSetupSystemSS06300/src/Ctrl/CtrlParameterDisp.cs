@@ -2,7 +2,7 @@ namespace CalvaVik.SetupSystem.SS06300.Ctrl
 {
     using System;
     using System.Windows.Forms;
-    using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
+    using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 
     /// <summary>
     /// Class for parameter display for Motor and Amplifier Parameter.

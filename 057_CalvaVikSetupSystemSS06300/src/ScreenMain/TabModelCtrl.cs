@@ -7,7 +7,7 @@ using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
+using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using CalvaVik.SetupSystem.SS00090;
 
 namespace CalvaVik.SetupSystem.SS06300.ScreenMain

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00051.Services;
-using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
-using CalvaVik.SetupSystem.SS00080.Row;
+using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using CalvaVik.SetupSystem.SS10000.Communication;
 using AxisManager = CalvaVik.SetupSystem.SS00090.AxisManager;
 

@@ -7,7 +7,7 @@ using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00001.WinForms;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS00081.DSParameter;
+using static CalvaVik.SetupSystem.SS00081.DSParameter;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS02000.Common.EditControls;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
