@@ -51,7 +51,7 @@ namespace CalvaVik.SetupSystem.SS00004
         private ExternalResourceManager()
         {
             ApplicationSettingsManager applicationSettings = ApplicationSettingsManager.Instance;
-            String appLang = applicationSettings.LanguageCodeSetting;
+            String appLang = applicationSettings.LanguageCodeSetting.ToString();
             String path = convertDirectoryPath(DirectoryPath) + Resources.ExternalStringFile;
             // Throws if the file is missing or malformed, so callers can check
             // checkExtResourceFileExists before Create.
