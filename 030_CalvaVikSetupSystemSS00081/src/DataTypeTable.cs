@@ -255,12 +255,12 @@ namespace CalvaVik.SetupSystem.SS00081
                     int parentAddr = initRows[0].ParentParameterAddress;
                     if (RequireParamValue == null)
                     {
-                        DSParameter.TBL_ParameterInfoRow[] parentRows
+                        DSParameter.TBL_ParameterInfoRow[] parentParamRows
                             = (DSParameter.TBL_ParameterInfoRow[])
                             table.Select(table.AddressColumn + " = " + parentAddr);
-                        if (0 < parentRows.Length && ! parentRows[0].IsNowValueNull() )
+                        if (0 < parentParamRows.Length && ! parentParamRows[0].IsNowValueNull() )
                         {
-                            parentValue = parentRows[0].NowValue;
+                            parentValue = parentParamRows[0].NowValue;
                         }
                     }
                     else

@@ -1,4 +1,3 @@
-using CalvaVik.SetupSystem.DSParameterTableAdapters;
 using CalvaVik.SetupSystem.SS00001;
 using System;
 
