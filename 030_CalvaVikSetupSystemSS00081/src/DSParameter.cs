@@ -81,11 +81,6 @@ namespace CalvaVik.SetupSystem.SS00081
                 this.PatternCode, this.AmpMainID, this.PatternCode, this.LanguageCode, this.LanguageCode,
                 this.AmpMainID, this.AmpSubID, appDivision });
 
-            // 区分のリストはアプリケーション（NV）エリアのパラメータ
-            foreach (TBL_ParameterInfoRow row in this.TBL_ParameterInfo)
-            {
-                row.AreaKbn = 1;
-            }
         }
 
         /// <summary>
@@ -101,7 +96,8 @@ namespace CalvaVik.SetupSystem.SS00081
         /// パターンコード、メインID、パターンコード、言語コード、言語コード。
         /// </summary>
         internal const string ParameterInfoSelect =
-              "SELECT M.Address AS Address, M.DummyAddress AS DummyAddress,"
+              "SELECT M.Address AS Address, M.AreaKbn AS AreaKbn, M.CheckProperty AS CheckProperty,"
+            + " M.CombinationAddress AS CombinationAddress, M.DummyAddress AS DummyAddress,"
             + " P.ParameterCode AS ParameterCode, P.DataTypeCode AS DataTypeCode, P.DataLen AS DataLen,"
             + " P.PointUnderLen AS PointUnderLen, P.LimitLower AS LimitLower, P.LimitUpper AS LimitUpper,"
             + " P.StandardValue AS StandardValue, P.Unit AS Unit, P.Symbol AS Symbol, P.MasterCode AS MasterCode,"
@@ -568,6 +564,7 @@ namespace CalvaVik.SetupSystem.SS00081
 
             public bool IsAddressNull() { return this.IsNull(this.tableTBL_ParameterInfo.AddressColumn); }
             public void SetAddressNull() { this[this.tableTBL_ParameterInfo.AddressColumn] = Convert.DBNull; }
+            public bool IsAreaKbnNull() { return this.IsNull(this.tableTBL_ParameterInfo.AreaKbnColumn); }
             public bool IsCheckPropertyNull() { return this.IsNull(this.tableTBL_ParameterInfo.CheckPropertyColumn); }
             public bool IsCombinationAddressNull() { return this.IsNull(this.tableTBL_ParameterInfo.CombinationAddressColumn); }
             public bool IsDataLenNull() { return this.IsNull(this.tableTBL_ParameterInfo.DataLenColumn); }

@@ -54,13 +54,9 @@ namespace CalvaVik.SetupSystem.SS00081
                                             string parentValue, byte languageCode)
         {
             DataManager dm = new DataManager();
-            // 子テーブルの全項目値は TBL_121 の値（2 桁ずつ）を連結した文字列にする
             dm.ExecuteSelectSQL(
-                "SELECT T.Address AS Address, T.ChildKanriID AS ChildKanriID, T.ChildValue AS ChildValue,"
-                + " (SELECT group_concat(I.TableValue, '') FROM TBL_121_AmpTableItemValue AS I"
-                + " WHERE I.AmpMainID = T.AmpMainID AND I.AmpSubID = T.AmpSubID AND I.TableKanriID = T.ChildKanriID) AS ChildTableItemValue"
-                + " FROM TBL_122_ParentTableItemValue AS T"
-                + " WHERE T.AmpMainID = ? AND T.AmpSubID = ? AND T.ParentAddress = ? AND T.ParentValue = ?",
+                "SELECT Address, ChildKanriID, ChildValue, ChildTableItemValue FROM TBL_122_ParentTableItemValue"
+                + " WHERE AmpMainID = ? AND AmpSubID = ? AND ParentAddress = ? AND ParentValue = ?",
                 this, this.TBL_122_ParentTableItemValue.TableName, new object[] { mainId, subId, parentAddress, parentValue });
 
             foreach (TBL_122_ParentTableItemValueRow row in this.TBL_122_ParentTableItemValue)

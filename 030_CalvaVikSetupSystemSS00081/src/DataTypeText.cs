@@ -14,12 +14,25 @@ namespace CalvaVik.SetupSystem.SS00081{
 
         public override string GetParameterDiplayString(string valHex, byte decimalPlace, string kanriid)
         {
-            return ConvertUtil.ToAscii(valHex);
+            return ToDisplayText(valHex);
         }
 
         protected override string GetDisplayName(DSParameter.TBL_ParameterInfoRow row)
         {
-            return ConvertUtil.ToAscii(GetNowValue(row));
+            return ToDisplayText(GetNowValue(row));
+        }
+
+        /// <summary>
+        /// 末尾の埋め文字（0x00）を除いて ASCII 文字列にする
+        /// </summary>
+        private static string ToDisplayText(string valHex)
+        {
+            int length = valHex.Length;
+            while (length >= 2 && valHex.Substring(length - 2, 2) == "00")
+            {
+                length -= 2;
+            }
+            return ConvertUtil.ToAscii(valHex.Substring(0, length));
         }
 
         /// <summary>

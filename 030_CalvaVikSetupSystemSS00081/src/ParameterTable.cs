@@ -81,7 +81,6 @@ namespace CalvaVik.SetupSystem.SS00081
 
         /// <summary>
         /// このアンプのメモリマップ全体のパラメータ定義を読み込む。
-        /// EEPROM 範囲のアドレスはアプリケーション（NV）エリア、それ以外は RAM エリアとする。
         /// </summary>
         public void Load()
         {
@@ -91,9 +90,13 @@ namespace CalvaVik.SetupSystem.SS00081
                 this.PatternCode, this.dsParameter.AmpMainID, this.PatternCode, this.LanguageCode, this.LanguageCode,
                 this.dsParameter.AmpMainID, this.dsParameter.AmpSubID });
 
+            // メモリマップにエリアの無いアドレスは、EEPROM 範囲ならアプリケーション（NV）エリア、それ以外は RAM エリアとする
             foreach (DSParameter.TBL_ParameterInfoRow row in this.dsParameter.TBL_ParameterInfo)
             {
-                row.AreaKbn = (byte)((this.eepromFrom <= row.Address && row.Address <= this.eepromTo) ? 1 : 2);
+                if (row.IsAreaKbnNull())
+                {
+                    row.AreaKbn = (byte)((this.eepromFrom <= row.Address && row.Address <= this.eepromTo) ? 1 : 2);
+                }
             }
             this.dsParameter.TBL_ParameterInfo.AcceptChanges();
         }

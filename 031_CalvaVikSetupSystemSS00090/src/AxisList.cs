@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CalvaVik.Windows.Forms;
 using CalvaVik.SetupSystem;
-using CalvaVik.SetupSystem.SMP;
 using CalvaVik.SetupSystem.SS00031; 
 using CalvaVik.SetupSystem.SS00051; 
 using CalvaVik.SetupSystem.SS00081; 

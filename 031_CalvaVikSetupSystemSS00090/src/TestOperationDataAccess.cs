@@ -78,8 +78,4 @@ namespace CalvaVik.SetupSystem.SS00090
 		}
 	}
 
-	/// <summary>
-	/// DataFileChangedEventHandlerデリゲート
-	/// </summary>
-	public delegate void DataFileChangedEventHandler(object sender, DataFileChangedEventArgs e);
 }

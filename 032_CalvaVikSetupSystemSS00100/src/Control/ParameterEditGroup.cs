@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00001.WinForms;
-using CalvaVik.SetupSystem.SS00070.TranslateUtility;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100.Properties;
 using CalvaVik.SetupSystem.SS00100.Utils;
