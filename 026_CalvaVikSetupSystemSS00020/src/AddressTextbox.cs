@@ -9,7 +9,7 @@ namespace CalvaVik.SetupSystem.SS00020
     /// <summary>
     /// アドレス専用テキストボックス(キャレットオーバーライト有)
     /// </summary>
-    public class AddressTextbox : Framework.Controls.Windows.ExtTextBoxOverWrite
+    public class AddressTextbox : ExtTextBoxOverWrite
     {
         /// <summary>
         /// 編集モード

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Framework.Controls.Windows;
 
 using CalvaVik.SetupSystem.SS00001.Extensions;
 

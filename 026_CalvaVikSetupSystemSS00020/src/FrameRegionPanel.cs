@@ -650,7 +650,7 @@ namespace CalvaVik.SetupSystem.SS00020
             }
 
             // 次の枠形状
-            this.framePath = ((RectangleF)r).GetRoundRectPath(this.RoundSize);
+            this.framePath = GraphicsExtension.GetRoundRectPath((RectangleF)r, this.RoundSize);
 
             // 次のRegion形状
             this.Region = new Region(this.framePath);

@@ -563,8 +563,8 @@ namespace CalvaVik.SetupSystem.SS00020
                             // it only shows where Padding leaves room above the bar.
                             var topDownTriangleRect = new Rectangle(valuePos - halfWidth, barRect.Top - KnobGuideProtrusion, halfWidth * 2 + 1, halfWidth + 1);
                             var bottomUpTriangleRect = new Rectangle(valuePos - halfWidth, rightBottom.Y - this.KnobWidth, halfWidth * 2 + 1, halfWidth + 1);
-                            canvas.FillTriangle(barBrush, topDownTriangleRect, GraphicsExtension.TipDir.Bottom);
-                            canvas.FillTriangle(barBrush, bottomUpTriangleRect, GraphicsExtension.TipDir.Top);
+                            canvas.FillTriangle(barBrush, topDownTriangleRect, GraphicsExtension.TipDir.Down);
+                            canvas.FillTriangle(barBrush, bottomUpTriangleRect, GraphicsExtension.TipDir.Up);
                         }
                         else
                         {   // ノブのガイドを描画する(縦向きバー時)

@@ -602,15 +602,15 @@ namespace CalvaVik
                     switch (b)
                     {
                         case 1:
-                            return ByteLength.OneByte;
+                            return ByteLength.One;
                         case 2:
-                            return ByteLength.TwoByte;
+                            return ByteLength.Two;
                         case 4:
-                            return ByteLength.FourByte;
+                            return ByteLength.Four;
                         case 8:
-                            return ByteLength.EightByte;
+                            return ByteLength.Eight;
                     }
-                    return ByteLength.FourByte;
+                    return ByteLength.Four;
                 }
 
                 #endregion
@@ -850,7 +850,7 @@ namespace CalvaVik
                     this.hexData.ContextMenuStrip = this.menuRightClick;
                     resources.ApplyResources(this.hexData, "hexData");
                     this.hexData.ExtAutoZeroPadding = true;
-                    this.hexData.ExtByteLength = Welverix.Framework.Controls.Windows.ByteLength.OneByte;
+                    this.hexData.ExtByteLength = Welverix.Framework.Controls.Windows.ByteLength.One;
                     this.hexData.ExtIsCheck = false;
                     this.hexData.ExtIsCheckEmpty = false;
                     this.hexData.ExtIsHexTextRange = false;
