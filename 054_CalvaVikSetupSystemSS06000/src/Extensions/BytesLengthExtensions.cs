@@ -15,45 +15,45 @@ namespace CalvaVik.SetupSystem.SS06000.Extensions {
         static BytesLengthExtensions() {
             ExtensionInfo.Add(BytesLength.Byte1_OffSign, new BytesLengthInfo {
                 IsSigned = false, MaxValue = 0xff, MinValue = 0, DataLength = 1,
-                AppDataType = DataType.UInt08, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.Byte, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte1_OnSign, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0x7f, MinValue = -0x80, DataLength = 1,
-                AppDataType = DataType.Int08, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.SByte, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte2_OffSign, new BytesLengthInfo {
                 IsSigned = false, MaxValue = 0xffff, MinValue = 0, DataLength = 2,
-                AppDataType = DataType.UInt16, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.UShort, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte2_OnSign, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0x7fff, MinValue = -0x8000, DataLength = 2,
-                AppDataType = DataType.Int16, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.Short, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte4_OffSign, new BytesLengthInfo {
                 IsSigned = false, MaxValue = 0xffffffff, MinValue = 0, DataLength = 4,
-                AppDataType = DataType.UInt32, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.UInt, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte4_OnSign, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0x7fffffff, MinValue = -0x80000000, DataLength = 4,
-                AppDataType = DataType.Int32, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.Int, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte8_OffSign, new BytesLengthInfo {
                 IsSigned = false, MaxValue = 0xffffffffffffffff, MinValue = 0, DataLength = 8,
-                AppDataType = DataType.UInt64, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.ULong, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             ExtensionInfo.Add(BytesLength.Byte8_OnSign, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0x7fffffffffffffff, MinValue = long.MinValue, DataLength = 8,
-                AppDataType = DataType.Int64, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
+                AppDataType = SS00020.DataType.Long, IsFloatingPoint = false, DMaxValue = 0, DMinValue = 0,
             });
             // Floating formats keep zero integer bounds and carry their range in
             // DMaxValue/DMinValue; callers need IsFloatingPoint to know which pair applies.
             ExtensionInfo.Add(BytesLength.Byte4_Float, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0, MinValue = 0, DataLength = 4,
-                AppDataType = DataType.Int32, IsFloatingPoint = true, DMaxValue = float.MaxValue, DMinValue = float.MinValue,
+                AppDataType = SS00020.DataType.Int, IsFloatingPoint = true, DMaxValue = float.MaxValue, DMinValue = float.MinValue,
             });
             ExtensionInfo.Add(BytesLength.Byte8_Double, new BytesLengthInfo {
                 IsSigned = true, MaxValue = 0, MinValue = 0, DataLength = 8,
-                AppDataType = DataType.Int64, IsFloatingPoint = true, DMaxValue = double.MaxValue, DMinValue = double.MinValue,
+                AppDataType = SS00020.DataType.Long, IsFloatingPoint = true, DMaxValue = double.MaxValue, DMinValue = double.MinValue,
             });
 
             foreach (BytesLength enumValue in Enum.GetValues(typeof(BytesLength))) {
@@ -71,7 +71,7 @@ namespace CalvaVik.SetupSystem.SS06000.Extensions {
             /// </summary>
             public decimal MaxValue, MinValue;
             public byte DataLength;
-            public DataType AppDataType;
+            public SS00020.DataType AppDataType;
             public double DMaxValue, DMinValue;
             public bool IsFloatingPoint;
         }
@@ -111,10 +111,10 @@ namespace CalvaVik.SetupSystem.SS06000.Extensions {
             return ((byte)self).ToString("X2");
         }
 
-        public static DataType GetAppDataType(this BytesLength self) {
+        public static SS00020.DataType GetAppDataType(this BytesLength self) {
             // Unknown values fall back to UInt08, matching the 0..0xff defaults of GetMaxValue and
             // GetMinValue.
-            return self.getExtensionValue(info => info.AppDataType, DataType.UInt08);
+            return self.getExtensionValue(info => info.AppDataType, SS00020.DataType.Byte);
         }
 
         public static bool IsSigned(this BytesLength self) {

@@ -1,5 +1,4 @@
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS00090.Entities.DataSet;
 namespace CalvaVik.SetupSystem.SS06000.PrintManager
 {
     partial class FrmPrint

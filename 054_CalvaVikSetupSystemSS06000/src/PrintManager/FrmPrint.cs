@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS00001.Forms;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS06000.Util;

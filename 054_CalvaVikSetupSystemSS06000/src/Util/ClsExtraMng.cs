@@ -1,5 +1,3 @@
-using CalvaVik.SetupSystem.Frw;
-using CalvaVik.SetupSystem.SS00000.Utility;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS06000.Data;

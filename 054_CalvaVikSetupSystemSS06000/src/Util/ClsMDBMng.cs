@@ -1,5 +1,6 @@
 using System;
 using CalvaVik.SetupSystem.SS00080;
+using CalvaVik.SetupSystem.SS06000.Data;
 
 namespace CalvaVik.SetupSystem.SS06000.Util
 {

@@ -115,22 +115,22 @@ namespace CalvaVik.SetupSystem.SS06000.Util
                 byte datatype = Byte.Parse( rec.DataType, System.Globalization.NumberStyles.HexNumber );
                 switch ( datatype )
                 {
-                    case ( byte )BytesLength.Char:
-                    case ( byte )BytesLength.Unsigned_Char:
+                    case ( byte )BytesLength.Byte1_OnSign:
+                    case ( byte )BytesLength.Byte1_OffSign:
                         len = 1;
                         break;
-                    case ( byte )BytesLength.Short:
-                    case ( byte )BytesLength.Unsigned_Short:
+                    case ( byte )BytesLength.Byte2_OnSign:
+                    case ( byte )BytesLength.Byte2_OffSign:
                         len = 2;
                         break;
-                    case ( byte )BytesLength.Int:
-                    case ( byte )BytesLength.Unsigned_Int:
-                    case ( byte )BytesLength.Float:
+                    case ( byte )BytesLength.Byte4_OnSign:
+                    case ( byte )BytesLength.Byte4_OffSign:
+                    case ( byte )BytesLength.Byte4_Float:
                         len = 4;
                         break;
-                    case ( byte )BytesLength.Long:
-                    case ( byte )BytesLength.Unsigned_Long:
-                    case ( byte )BytesLength.Double:
+                    case ( byte )BytesLength.Byte8_OnSign:
+                    case ( byte )BytesLength.Byte8_OffSign:
+                    case ( byte )BytesLength.Byte8_Double:
                         len = 8;
                         break;
                     // For an unknown type code, len keeps the caller's value, but sign and
@@ -141,12 +141,12 @@ namespace CalvaVik.SetupSystem.SS06000.Util
                 }
                 switch ( datatype )
                 {
-                    case ( byte )BytesLength.Char:
-                    case ( byte )BytesLength.Short:
-                    case ( byte )BytesLength.Int:
-                    case ( byte )BytesLength.Long:
-                    case ( byte )BytesLength.Float:
-                    case ( byte )BytesLength.Double:
+                    case ( byte )BytesLength.Byte1_OnSign:
+                    case ( byte )BytesLength.Byte2_OnSign:
+                    case ( byte )BytesLength.Byte4_OnSign:
+                    case ( byte )BytesLength.Byte8_OnSign:
+                    case ( byte )BytesLength.Byte4_Float:
+                    case ( byte )BytesLength.Byte8_Double:
                         // Float and Double count as signed here.
                         sign = true;
                         break;
@@ -157,8 +157,8 @@ namespace CalvaVik.SetupSystem.SS06000.Util
                 decimalplace = ( byte )rec.PointUnderLen;
                 switch ( datatype )
                 {
-                    case ( byte )BytesLength.Float:
-                    case ( byte )BytesLength.Double:
+                    case ( byte )BytesLength.Byte4_Float:
+                    case ( byte )BytesLength.Byte8_Double:
                         floating = true;
                         break;
                     default:
@@ -228,9 +228,9 @@ namespace CalvaVik.SetupSystem.SS06000.Util
             Boolean data8 = false;
             switch ( type )
             {
-                case ( byte )BytesLength.Long:
-                case ( byte )BytesLength.Unsigned_Long:
-                case ( byte )BytesLength.Double:
+                case ( byte )BytesLength.Byte8_OnSign:
+                case ( byte )BytesLength.Byte8_OffSign:
+                case ( byte )BytesLength.Byte8_Double:
                     data8 = true;
                     break;
                 default:
