@@ -502,7 +502,7 @@ namespace CalvaVik.SetupSystem.SS00091
                 System.Collections.Generic.Dictionary<string, string> CommonCOMPort = new System.Collections.Generic.Dictionary<string, string>();
                 foreach (AxisManager ait in this.axislist.Values)
                 {
-                    if (ait.ConnectType == AxisManager.ConnectDeviceType.RS232C)
+                    if (ait.ConnectType == AxisManager.ConnectDeviceType.Serial)
                     {
                         // The baud rate has to be one the application lists. Comparison is ordinal
                         // on strings, so "9600" and "09600" are treated as different values.
@@ -744,7 +744,7 @@ namespace CalvaVik.SetupSystem.SS00091
             this.isChangedValue = true;
 
             // 変更前のファイル参照を保持
-            if (e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Remove || e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Replace)
+            if (e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Delete || e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Rename)
             {
                 // An entry here lists a file path relative to the DATA folder. That file is
                 // deleted on the next normal save unless an Add or Replace puts the same path back
@@ -756,7 +756,7 @@ namespace CalvaVik.SetupSystem.SS00091
             }
 
             // 変更後のファイル参照を削除リストから削除
-            if (e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Add || e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Replace)
+            if (e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Add || e.ChagnedType == DataFileChangedEventArgs.ChangedTypes.Rename)
             {
                 // A file that has been re-added is taken off the removal list, so deleting and
                 // then re-adding the same name keeps the file.
@@ -801,7 +801,7 @@ namespace CalvaVik.SetupSystem.SS00091
         public string GetTempFilePath(SystemConstant.FILE_KBN kbn, string axis)
         {
             //  共通区分はプロジェクトファイル直下のパスを返す
-            if (kbn == SystemConstant.FILE_KBN.Commun)
+            if (kbn == SystemConstant.FILE_KBN.Project)
             {
                 return Path.Combine(ApplicationSettingsManager.Instance.TempFolder, FOLDERNAME_TEMP_PROJECT);
             }
@@ -874,7 +874,7 @@ namespace CalvaVik.SetupSystem.SS00091
                     axisdata.SetAttribute(AXIS_ATTRIBUTE_NO, ait.AxisNo);
                     axisdata.SetAttribute(AXIS_ATTRIBUTE_ID, ait.AmpId);
                     axisdata.SetAttribute(AXIS_ATTRIBUTE_NAME, ait.AxisName);
-                    if (ait.ConnectType == AxisManager.ConnectDeviceType.USB)
+                    if (ait.ConnectType == AxisManager.ConnectDeviceType.Usb)
                     {
                         axisdata.SetAttribute(AXIS_ATTRIBUTE_TYPE, AXIS_VAL_TYPE_USB);
                         axisdata.SetAttribute(AXIS_ATTRIBUTE_DEVICEPATH, ait.UsbDevicePath);
@@ -1098,16 +1098,16 @@ namespace CalvaVik.SetupSystem.SS00091
                     bool kbnFolderisAxisNo = true;
 
                     // 認識されたフォルダが特型ファイルのフォルダの場合、そのフォルダ直下にあるファイルから処理を行う
-                    if (kbnfolder.Name.Equals(((SystemConstant.FILE_KBN.Ct1Motor).ToString())))
+                    if (kbnfolder.Name.Equals("Ct1Motor"))
                     {
                         // 位置決めファイルを探す
                         searchFileExtension = "*." + SystemConstant.FILE_EXT[3];
                     }
-                    else if (kbnfolder.Name.Equals(((SystemConstant.FILE_KBN.Ct4Motor).ToString())))
+                    else if (kbnfolder.Name.Equals("Ct4Motor"))
                     {
                         searchFileExtension = "*." + SystemConstant.FILE_EXT[5];
                     }
-                    else if (kbnfolder.Name.Equals(((SystemConstant.FILE_KBN.MotorSetup).ToString())))
+                    else if (kbnfolder.Name.Equals("MotorSetup"))
                     {
                         // モータ設定ファイル
                         searchFileExtension = "*." + SystemConstant.FILE_EXT[6];
@@ -1115,7 +1115,7 @@ namespace CalvaVik.SetupSystem.SS00091
                         // subfolders.
                         kbnFolderisAxisNo = false;
                     }
-                    else if (kbnfolder.Name.Equals(((SystemConstant.FILE_KBN.AmpSetup).ToString())))
+                    else if (kbnfolder.Name.Equals("AmpSetup"))
                     {
                         // ドライバ設定ファイル
                         searchFileExtension = "*." + SystemConstant.FILE_EXT[6];
@@ -1714,7 +1714,7 @@ namespace CalvaVik.SetupSystem.SS00091
             ait.AxisName = strAxisName;
             if (strType == AXIS_VAL_TYPE_USB)
             {
-                ait.ConnectType = AxisManager.ConnectDeviceType.USB;
+                ait.ConnectType = AxisManager.ConnectDeviceType.Usb;
                 ait.UsbDevicePath = strDevicePath;
                 ait.AmpModel = strAmpModel;
                 ait.MotorModel = strMotorModel;
@@ -1740,7 +1740,7 @@ namespace CalvaVik.SetupSystem.SS00091
             }
             else
             {
-                ait.ConnectType = AxisManager.ConnectDeviceType.RS232C;
+                ait.ConnectType = AxisManager.ConnectDeviceType.Serial;
                 ait.COMPort = strComPort;
                 ait.Baudrate = strBaudRate;
             }

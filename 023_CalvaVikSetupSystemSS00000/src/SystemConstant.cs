@@ -357,5 +357,14 @@ namespace CalvaVik.SetupSystem.SS00000
 			Cancel,          // キャンセル
 		}
 		#endregion
+
+		/// <summary>
+		/// ビット値
+		/// </summary>
+		public enum BIT
+		{
+			OFF = 0,
+			ON = 1,
+		}
 	}
 }

@@ -280,7 +280,7 @@ namespace CalvaVik.SetupSystem.SS00081
             // Substring(1) removes the leading dot. A path with no extension gives an empty
             // string, and Substring(1) then throws.
             string ext = Path.GetExtension(filePath).Substring(1);
-            if (ext == SystemConstant.FILE_EXT[(int)SystemConstant.FileExt.ParamFileLocal])
+            if (ext == SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.RS1Parameter])
             {
                 this.isOldTypeFile = true;
                 return;

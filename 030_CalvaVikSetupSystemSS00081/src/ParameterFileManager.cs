@@ -490,7 +490,7 @@ namespace CalvaVik.SetupSystem.SS00081
                 // header, otherwise W701 is raised. An empty file also raises W701.
                 if (lineString.Length >= 1)
                 {
-                    if (!lineString.Trim().Equals("FILE_KBN:" + SystemConstant.FILE_KBN.PARAMETER_FILE.ToString()))
+                    if (!lineString.Trim().Equals("FILE_KBN:" + SystemConstant.FILE_KBN.Parameter.ToString()))
                         throw new SetupApplicationException(MessageManager.GetMessage("MSG_W701"));
                     return;
                 }
@@ -1153,7 +1153,7 @@ namespace CalvaVik.SetupSystem.SS00081
                 throw new SetupApplicationException(MessageManager.GetMessage("MSG_W702"));
 
             // ヘッダを出力
-            this.sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.PARAMETER_FILE.ToString());
+            this.sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.Parameter.ToString());
 
             // ファイル情報を出力
             this.sw.WriteLine(FILE_INFO);

@@ -604,7 +604,7 @@ namespace CalvaVik.SetupSystem.SS00081
                 if (strFields != null
                      && strFields.Length >= 1)
                 {
-                    if (strFields[0].Equals("FILE_KBN:" + SystemConstant.FILE_KBN.ParameterCompareLog.ToString()))
+                    if (strFields[0].Equals("FILE_KBN:" + SystemConstant.FILE_KBN.ParameterCompareResult.ToString()))
                     {
                         // 一致だった場合、処理終了
                         return;
@@ -1080,7 +1080,7 @@ namespace CalvaVik.SetupSystem.SS00081
                 Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 
                 // Load requires this marker to be the first record of the file.
-                this.sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.ParameterCompareLog.ToString());
+                this.sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.ParameterCompareResult.ToString());
                 this.save_FileInfo();
                 bar.Value += jushin;
                 this.save_CompareInfo();

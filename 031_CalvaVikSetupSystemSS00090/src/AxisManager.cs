@@ -1448,28 +1448,27 @@ namespace CalvaVik.SetupSystem.SS00090
             {
                 ampSupportStatus.SuppressFunctions = new SupportFunctionReferenceService.SupportFunction[]
                 {
-                    SupportFunctionReferenceService.SupportFunction.ParameterSetting,
-                    SupportFunctionReferenceService.SupportFunction.ParameterForward,
-                    SupportFunctionReferenceService.SupportFunction.ParameterCompare,
-                    SupportFunctionReferenceService.SupportFunction.ParameterConversion,
                     SupportFunctionReferenceService.SupportFunction.Backup,
                     SupportFunctionReferenceService.SupportFunction.Recover,
-                    SupportFunctionReferenceService.SupportFunction.Monitor,
-                    SupportFunctionReferenceService.SupportFunction.JogOperation,
-                    SupportFunctionReferenceService.SupportFunction.PositionOperation,
+                    SupportFunctionReferenceService.SupportFunction.MonitorIO,
+                    SupportFunctionReferenceService.SupportFunction.VelocityJog,
+                    SupportFunctionReferenceService.SupportFunction.PositionJog,
                     SupportFunctionReferenceService.SupportFunction.OriginSearch,
-                    SupportFunctionReferenceService.SupportFunction.MagneticPole,
-                    SupportFunctionReferenceService.SupportFunction.AutoNotchFilter,
-                    SupportFunctionReferenceService.SupportFunction.AutoFrequency,
+                    SupportFunctionReferenceService.SupportFunction.MagneticPolePosition,
+                    SupportFunctionReferenceService.SupportFunction.ElectricNotchFrequencyTuning,
+                    SupportFunctionReferenceService.SupportFunction.SafFrequencyTuning,
                     SupportFunctionReferenceService.SupportFunction.AutoTuningResultSave,
-                    SupportFunctionReferenceService.SupportFunction.AnalogAutoOffset,
-                    SupportFunctionReferenceService.SupportFunction.AnalogAddAutoOffset,
-                    SupportFunctionReferenceService.SupportFunction.AnalogManualOffset,
-                    SupportFunctionReferenceService.SupportFunction.AnalogAddManualOffset,
-                    SupportFunctionReferenceService.SupportFunction.SystemAnalysis,
-                    SupportFunctionReferenceService.SupportFunction.OperationTrace,
-                    SupportFunctionReferenceService.SupportFunction.OperationScroll,
-                    SupportFunctionReferenceService.SupportFunction.ProgramOperation,
+                    SupportFunctionReferenceService.SupportFunction.AnalogAutoOffsetAdjustment,
+                    SupportFunctionReferenceService.SupportFunction.AnalogAddAutoOffsetAdjustment,
+                    SupportFunctionReferenceService.SupportFunction.AnalogManualOffsetAdjustment,
+                    SupportFunctionReferenceService.SupportFunction.AnalogAddManualOffsetAdjustment,
+                    SupportFunctionReferenceService.SupportFunction.SystemIdentification,
+                    SupportFunctionReferenceService.SupportFunction.SystemAnalysisOpen,
+                    SupportFunctionReferenceService.SupportFunction.SystemAnalysisClose,
+                    SupportFunctionReferenceService.SupportFunction.SystemAnalysisCLoop,
+                    SupportFunctionReferenceService.SupportFunction.DriveTrace,
+                    SupportFunctionReferenceService.SupportFunction.DriveScroll,
+                    SupportFunctionReferenceService.SupportFunction.PointData,
                 };
             }
             ampSupportStatus.SuppressFunctions = new SupportFunctionReferenceService.SupportFunction[]
@@ -1519,7 +1518,7 @@ namespace CalvaVik.SetupSystem.SS00090
             req.SendService.Add(command);
             AxisUtils.LoggedCommandRequest(req);
 
-            if (req.Result != CommunicationResult.Ok)
+            if (req.Result != CommunicationResult.Success)
             {
                 string message = MessageManager.GetMessage(Msg_SafetyModule_ConnectFailed);
                 throw new SetupApplicationException(message);
@@ -1572,7 +1571,7 @@ namespace CalvaVik.SetupSystem.SS00090
                     ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
 
                     // A failed read marks the axis Error and aborts, and with it the connect.
-                    if (req.Result != CommunicationResult.Ok)
+                    if (req.Result != CommunicationResult.Success)
                     {
                         constate = AxisConnectState.Error;
                         throw new SetupApplicationException(MessageManager.GetMessage("MSG_W500"));
@@ -1892,7 +1891,7 @@ namespace CalvaVik.SetupSystem.SS00090
             // the serial-number readers do. ConnectProc sets Connected again only at its end.
             ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(res);
 
-            if (res.Result != CommunicationResult.Ok)
+            if (res.Result != CommunicationResult.Success)
             {
                 constate = AxisConnectState.Error;
                 throw new SetupApplicationException(MessageManager.GetMessage("MSG_W500"));

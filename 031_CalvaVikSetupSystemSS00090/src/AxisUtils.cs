@@ -663,7 +663,7 @@ namespace CalvaVik.SetupSystem.SS00090
 
                 // ドライブレコーダサスペンド状態読取り
                 var cmd = DriveRecorderService.MakeSendCommand(
-                    DriveRecorderService.RequestCode.DataStatus);
+                    DriveRecorderService.RequestCode.InquiryStatus);
                 var proc = new RequestProcess(axisNo);
                 proc.SendService.Add(cmd);
                 LoggedCommandRequest(proc);
@@ -677,7 +677,7 @@ namespace CalvaVik.SetupSystem.SS00090
                 var status = DriveRecorderService.ParseDriveRecordStatus(proc.RecvService[0]);
                 // If the recorder is already Idle, success comes back without sending a suspend
                 // request.
-                if (status == DriveRecorderService.DataStatus.Idle)
+                if (status == DriveRecorderService.DataStatus.None)
                 {
                     // すでにIdleならOK
                     return DriveRecorderSuspendResult.Success;
@@ -696,7 +696,7 @@ namespace CalvaVik.SetupSystem.SS00090
 
                 // サスペンド要求実行
                 cmd = DriveRecorderService.MakeSendCommand(
-                    DriveRecorderService.RequestCode.SuspendRecordProcess);
+                    DriveRecorderService.RequestCode.Suspend);
                 var suspendProc = new RequestProcess(axisNo);
                 suspendProc.SendService.Add(cmd);
 
@@ -712,13 +712,13 @@ namespace CalvaVik.SetupSystem.SS00090
                         break;
                     }
                     status = DriveRecorderService.ParseDriveRecordStatus(suspendProc.RecvService[0]);
-                    if (status == DriveRecorderService.DataStatus.Idle)
+                    if (status == DriveRecorderService.DataStatus.None)
                     {
                         // Idle状態に落ち着いた
                         ret = DriveRecorderSuspendResult.Success;
                         break;
                     }
-                    else if (status == DriveRecorderService.DataStatus.Error)
+                    else if (status == DriveRecorderService.DataStatus.ClearError)
                     {
                         // エラー状態
                         ret = DriveRecorderSuspendResult.Failed;
@@ -770,7 +770,7 @@ namespace CalvaVik.SetupSystem.SS00090
                 {
                     // サスペンド要求解除
                     var cmd = DriveRecorderService.MakeSendCommand(
-                        DriveRecorderService.RequestCode.ResumeRecordProcess);
+                        DriveRecorderService.RequestCode.Resume);
                     var proc = new RequestProcess(axisNo);
                     proc.SendService.Add(cmd);
                     LoggedCommandRequest(proc);

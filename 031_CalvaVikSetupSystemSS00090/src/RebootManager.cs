@@ -9,13 +9,13 @@ namespace CalvaVik.SetupSystem.SS00090
     public static class RebootManager
     {
         /// <summary>
-        /// Returns false when the request fails or the amplifier reports NotSupport. Any other
+        /// Returns false when the request fails or the amplifier reports Impossible. Any other
         /// status counts as supported.
         /// </summary>
         public static bool IsSupportSoftwareReset( byte axisNo )
         {
             // リクエストを作成
-            string sendCommand = SoftResetService.MakeSendCommand( SoftResetService.RequestCode.GetSoftResetAvailability );
+            string sendCommand = SoftResetService.MakeSendCommand( SoftResetService.RequestCode.Status );
             RequestProcess request = new RequestProcess( axisNo );
             request.SendService.Add( sendCommand );
 
@@ -28,7 +28,7 @@ namespace CalvaVik.SetupSystem.SS00090
             }
 
             SoftResetService.StatusCode status = SoftResetService.ParseStatus( request.RecvService[0] );
-            return !(status == SoftResetService.StatusCode.NotSupport);
+            return !(status == SoftResetService.StatusCode.Impossible);
         }
     }
 }

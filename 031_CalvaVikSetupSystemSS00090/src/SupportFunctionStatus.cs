@@ -383,9 +383,9 @@ namespace CalvaVik.SetupSystem.SS00090
 			// it.
 			foreach (SupportFunctionReferenceService.SupportFunction func in Enum.GetValues(typeof(SupportFunctionReferenceService.SupportFunction)))
 			{
-				if (func != SupportFunctionReferenceService.SupportFunction.Unknown)
+				if (func != SupportFunctionReferenceService.SupportFunction.Non)
 				{
-					funcSupportStatus[func] = CalvaVik.SetupSystem.SS00051.Services.SupportFunctionReferenceService.SupportState.NotSupport;
+					funcSupportStatus[func] = CalvaVik.SetupSystem.SS00051.Services.SupportFunctionReferenceService.SupportState.NoSupport;
 				}
 			}
 		}
@@ -415,7 +415,7 @@ namespace CalvaVik.SetupSystem.SS00090
 				{
 					// Functions in the list are set to NotSupport without sending a request, which
 					// also replaces any earlier read result.
-					funcSupportStatus[func] = SupportFunctionReferenceService.SupportState.NotSupport;
+					funcSupportStatus[func] = SupportFunctionReferenceService.SupportState.NoSupport;
 					continue;
 				}
 
@@ -430,7 +430,7 @@ namespace CalvaVik.SetupSystem.SS00090
 				{
 					// Only the first received service is parsed; the device's answer decides the
 					// state.
-					case CommunicationResult.TransmitSucceeded:
+					case CommunicationResult.Success:
 						{
 							// コマンドを実行した結果状態を取得できたので結果を確認する
 							funcSupportStatus[func] = SupportFunctionReferenceService.ParseRecieveData(requestProcess.RecvService[0]);
@@ -438,10 +438,10 @@ namespace CalvaVik.SetupSystem.SS00090
 
 					// A timeout is treated as a firm NotSupport and the loop goes on to the next
 					// function.
-					case CommunicationResult.Timeout:
+					case CommunicationResult.FrameTimeout:
 						{
 							// 失敗(Timeoutで失敗の場合はNOTSUPPORTで確定する)
-							funcSupportStatus[func] = SupportFunctionReferenceService.SupportState.NotSupport;
+							funcSupportStatus[func] = SupportFunctionReferenceService.SupportState.NoSupport;
 						} break;
 
 					// Any other failure resets every function to NotSupport, so results from

@@ -678,7 +678,7 @@ namespace CalvaVik.SetupSystem.SS00100
 
             // Backup files are looked up in the axis's own file list, which needs an axis set. All
             // other kinds are looked up in the project list.
-            if (kbn == SystemConstant.FILE_KBN.BACKUP)
+            if (kbn == SystemConstant.FILE_KBN.SnapShot)
             {
                 ProjectFileInfo = axisMngr.DataFile.GetFile(kbn, fi.Name, axis);
             }

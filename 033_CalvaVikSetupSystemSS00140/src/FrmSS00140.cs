@@ -301,11 +301,11 @@ namespace CalvaVik.SetupSystem.SS00140 {
 			{
 				fileDialog.AddExtension = true;
 				fileDialog.CheckPathExists = true;
-				fileDialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KIND.PARAMETER];
+				fileDialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter];
 				fileDialog.DereferenceLinks = false;
 				// The filter reads "N(*.E)|*.E" for the parameter file kind's name N and extension
 				// E.
-				fileDialog.Filter = SystemConstant.FILE_NAME[ (int)SystemConstant.FILE_KIND.PARAMETER ] + "(*." + SystemConstant.FILE_EXT[ (int)SystemConstant.FILE_KIND.PARAMETER ] + ")|*." + SystemConstant.FILE_EXT[ (int)SystemConstant.FILE_KIND.PARAMETER ];
+				fileDialog.Filter = SystemConstant.FILE_NAME[ (int)SystemConstant.FILE_KBN.Parameter ] + "(*." + SystemConstant.FILE_EXT[ (int)SystemConstant.FILE_KBN.Parameter ] + ")|*." + SystemConstant.FILE_EXT[ (int)SystemConstant.FILE_KBN.Parameter ];
 				fileDialog.FilterIndex = 0;
 				fileDialog.RestoreDirectory = false;
 				fileDialog.ShowHelp = false;
@@ -2088,7 +2088,7 @@ namespace CalvaVik.SetupSystem.SS00140 {
                 LogManager.WriteErrorLog(e);
 
                 string simpleMessage = MessageManager.GetMessage(MsgID_ErrorWriteParamSafety, e.ThrowPoint);
-                MessageManager.Show(this, simpleMessage, this.Text, MessageManager.MessageType.PopupError);
+                MessageManager.Show(this, simpleMessage, this.Text, MessageManager.MessageType.Error);
                 return false;
             }
             catch (Exception e)
@@ -2097,7 +2097,7 @@ namespace CalvaVik.SetupSystem.SS00140 {
 
                 // Any other exception is shown with E0.
                 string simpleMessage = MessageManager.GetMessage(MsgID_ErrorWriteParamSafety, "E0");
-                MessageManager.Show(this, simpleMessage, this.Text, MessageManager.MessageType.PopupError);
+                MessageManager.Show(this, simpleMessage, this.Text, MessageManager.MessageType.Error);
                 return false;
             }
             

@@ -107,7 +107,7 @@ namespace CalvaVik.SetupSystem.SS00140
                             commMngr.EntryRequestProcess(readReq);
                             // A failed exchange aborts the whole dump; the file keeps whatever
                             // lines were already written.
-                            if (readReq.Result != CommunicationResult.Normal)
+                            if (readReq.Result != CommunicationResult.Success)
                                 throw new IOException();
                             var hexLen = len * 2;
                             var readData = readReq.RecvService[0];

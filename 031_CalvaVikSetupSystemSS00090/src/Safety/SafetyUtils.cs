@@ -70,7 +70,7 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				// 判定に失敗した場合は書込み失敗とする
 				throw new SafetyParameterWriteException("E6");
 			}
-			else if (request.Result != CommunicationResult.TransmitSucceeded)
+			else if (request.Result != CommunicationResult.Success)
 			{
 				// 判定要求が成功しなかった場合は例外発出
 				throw new SafetyParameterWriteException("E7");
@@ -142,11 +142,11 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				var request = new RequestProcess(axisNo);
 				request.SendService.Add(SafetyMemoryWriteDecisionService.MakeExecute());
 				AxisUtils.LoggedCommandRequest(request);
-				if (request.Result == CommunicationResult.TransmitSucceeded)
+				if (request.Result == CommunicationResult.Success)
 				{
 					// 要求成功→何もしない
 				}
-				else if (request.Result == CommunicationResult.Timeout)
+				else if (request.Result == CommunicationResult.FrameTimeout)
 				{
 					// Only a timeout on the execute command is retried; the stages are then sent
 					// again from the start.
@@ -193,10 +193,10 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				AxisUtils.LoggedCommandRequest(request);
 				// A timeout is retried; any other failed result returns false at once, and a
 				// mismatched echo also triggers a retry.
-				if (request.Result != CommunicationResult.TransmitSucceeded)
+				if (request.Result != CommunicationResult.Success)
 				{
 					// タイムアウト以外の場合は送信失敗
-					if (request.Result == CommunicationResult.Timeout)
+					if (request.Result == CommunicationResult.FrameTimeout)
 					{
 						continue;
 					}
@@ -235,7 +235,7 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 
 				// A Processing status leads to a sleep and another poll; Success returns the data;
 				// any other status or a parse failure returns null.
-				if (request.Result == CommunicationResult.TransmitSucceeded)
+				if (request.Result == CommunicationResult.Success)
 				{
 					// 要求成功時の判定
 					var result = SafetyMemoryWriteDecisionService.ParseStatus(request.RecvService.FirstOrDefault());
@@ -244,12 +244,12 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 						// パースエラー
 						return null;
 					}
-					else if (result.Status == SafetyMemoryWriteDecisionService.UpdateStatus.Success)
+					else if (result.Status == SafetyMemoryWriteDecisionService.UpdateStatus.Successful)
 					{
 						// 成功したので返す
 						return result;
 					}
-					else if (result.Status != SafetyMemoryWriteDecisionService.UpdateStatus.Processing)
+					else if (result.Status != SafetyMemoryWriteDecisionService.UpdateStatus.Executing)
 					{
 						// 成功でも待機中でもない→エラー
 						return null;
@@ -257,7 +257,7 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 					// 次回監視実施までウェイト
 					Thread.Sleep(SafetyUtils.safetyUpdateCheckInterval);
 				}
-				else if (request.Result == CommunicationResult.Timeout)
+				else if (request.Result == CommunicationResult.FrameTimeout)
 				{
 					// 書き込んだ値が正しいか判定できないのでリトライしない
 					return null;

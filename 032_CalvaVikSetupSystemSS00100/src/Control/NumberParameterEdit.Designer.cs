@@ -118,9 +118,9 @@ namespace CalvaVik.SetupSystem.SS00100.Control
             this.dNumberEdit.AllowsReadOnlyUpDown = false;
             this.dNumberEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.dNumberEdit.BackColor = System.Drawing.SystemColors.Window;
-            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32Hex;
+            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dNumberEdit.DecimalPlaces = 0;
-            this.dNumberEdit.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.DecimalHexa;
+            this.dNumberEdit.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dNumberEdit.ForeColor = System.Drawing.SystemColors.ControlText;
             this.dNumberEdit.HexaZeroPadding = true;
             this.dNumberEdit.HexLabelBackColor = System.Drawing.SystemColors.Window;

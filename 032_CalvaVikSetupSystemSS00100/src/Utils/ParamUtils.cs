@@ -95,8 +95,8 @@ namespace CalvaVik.SetupSystem.SS00100.Utils
                 } catch { }
             }
 
-            numEdit.ValueDisplayType = CommonUtil.IsDataTypeHex(addrInfo.DataType) ? ExtDecimalHexaInput.DecimalHexaType.HEXADECIMAL :
-                                       ExtDecimalHexaInput.DecimalHexaType.DECIMAL;
+            numEdit.ValueDisplayType = CommonUtil.IsDataTypeHex(addrInfo.DataType) ? ExtDecimalHexaInput.DecimalHexaType.Hexa :
+                                       ExtDecimalHexaInput.DecimalHexaType.Decimal;
             numEdit.UnitText = FormatParamUnit(addrInfo);
             numEdit.RangeText = FormatParamRange(addrInfo, true);
         }

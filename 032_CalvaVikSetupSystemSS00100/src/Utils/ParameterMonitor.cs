@@ -16,7 +16,7 @@ namespace CalvaVik.SetupSystem.SS00100.Utils
 		private const int Default_PollingInterval = 1000;
 		private const bool Default_BulkRequest = false;
 		private const bool Default_CommandOptimize = true;
-		private const PriorityLevel Default_RequestPriority = PriorityLevel.Communication;
+		private const PriorityLevel Default_RequestPriority = PriorityLevel.Usually;
 		/// <summary>
 		/// Upper limit on how many same-size consecutive parameters are merged into one read
 		/// command.
