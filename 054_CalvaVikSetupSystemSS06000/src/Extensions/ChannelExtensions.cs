@@ -21,56 +21,56 @@ namespace CalvaVik.SetupSystem.SS06000.Extensions {
         /// from Dictionary.Add.
         /// </summary>
         static ChannelExtensions() {
-            ExtensionInfo.Add(Channel.Analog1, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_1, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "030", TraceAddressCode = "040", TraceDataTypeCode = "050",
                 IsScrollable = true, ScrollSelectParamCode = "030", ScrollAddressCode = "040", ScrollDataTypeCode = "050",
                 IsRecordable = true, RecorderSelectParamCode = "020", RecorderAddressCode = "030", RecorderDataTypeCode = "040",
             });
-            ExtensionInfo.Add(Channel.Analog2, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_2, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "031", TraceAddressCode = "041", TraceDataTypeCode = "051",
                 IsScrollable = true, ScrollSelectParamCode = "031", ScrollAddressCode = "041", ScrollDataTypeCode = "051",
                 IsRecordable = true, RecorderSelectParamCode = "021", RecorderAddressCode = "031", RecorderDataTypeCode = "041",
             });
-            ExtensionInfo.Add(Channel.Analog3, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_3, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "032", TraceAddressCode = "042", TraceDataTypeCode = "052",
                 IsScrollable = true, ScrollSelectParamCode = "032", ScrollAddressCode = "042", ScrollDataTypeCode = "052",
                 IsRecordable = true, RecorderSelectParamCode = "022", RecorderAddressCode = "032", RecorderDataTypeCode = "042",
             });
             // Analog4 to Analog6 and Digital4 cannot scroll; their scroll codes are null, and the
             // scroll getters return null for them.
-            ExtensionInfo.Add(Channel.Analog4, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_4, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "033", TraceAddressCode = "043", TraceDataTypeCode = "053",
                 IsScrollable = false, ScrollSelectParamCode = null, ScrollAddressCode = null, ScrollDataTypeCode = null,
                 IsRecordable = true, RecorderSelectParamCode = "023", RecorderAddressCode = "033", RecorderDataTypeCode = "043",
             });
-            ExtensionInfo.Add(Channel.Analog5, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_5, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "034", TraceAddressCode = "044", TraceDataTypeCode = "054",
                 IsScrollable = false, ScrollSelectParamCode = null, ScrollAddressCode = null, ScrollDataTypeCode = null,
                 IsRecordable = true, RecorderSelectParamCode = "024", RecorderAddressCode = "034", RecorderDataTypeCode = "044",
             });
-            ExtensionInfo.Add(Channel.Analog6, new ChannelInfo {
+            ExtensionInfo.Add(Channel.AnalogChannel_6, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "035", TraceAddressCode = "045", TraceDataTypeCode = "055",
                 IsScrollable = false, ScrollSelectParamCode = null, ScrollAddressCode = null, ScrollDataTypeCode = null,
                 IsRecordable = true, RecorderSelectParamCode = "025", RecorderAddressCode = "035", RecorderDataTypeCode = "045",
             });
             // Digital scroll codes continue after the three scrollable analog channels ("033"
             // follows "032"), so they differ from the digital trace codes.
-            ExtensionInfo.Add(Channel.Digital1, new ChannelInfo {
+            ExtensionInfo.Add(Channel.DigitalChannel_1, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "036", TraceAddressCode = "046", TraceDataTypeCode = "060",
                 IsScrollable = true, ScrollSelectParamCode = "033", ScrollAddressCode = "043", ScrollDataTypeCode = "060",
                 IsRecordable = true, RecorderSelectParamCode = "026", RecorderAddressCode = "036", RecorderDataTypeCode = "046",
             });
-            ExtensionInfo.Add(Channel.Digital2, new ChannelInfo {
+            ExtensionInfo.Add(Channel.DigitalChannel_2, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "037", TraceAddressCode = "047", TraceDataTypeCode = "061",
                 IsScrollable = true, ScrollSelectParamCode = "034", ScrollAddressCode = "044", ScrollDataTypeCode = "061",
                 IsRecordable = true, RecorderSelectParamCode = "027", RecorderAddressCode = "037", RecorderDataTypeCode = "047",
             });
-            ExtensionInfo.Add(Channel.Digital3, new ChannelInfo {
+            ExtensionInfo.Add(Channel.DigitalChannel_3, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "038", TraceAddressCode = "048", TraceDataTypeCode = "062",
                 IsScrollable = true, ScrollSelectParamCode = "035", ScrollAddressCode = "045", ScrollDataTypeCode = "062",
                 IsRecordable = true, RecorderSelectParamCode = "028", RecorderAddressCode = "038", RecorderDataTypeCode = "048",
             });
-            ExtensionInfo.Add(Channel.Digital4, new ChannelInfo {
+            ExtensionInfo.Add(Channel.DigitalChannel_4, new ChannelInfo {
                 IsTraceable = true, TraceSelectParamCode = "039", TraceAddressCode = "049", TraceDataTypeCode = "063",
                 IsScrollable = false, ScrollSelectParamCode = null, ScrollAddressCode = null, ScrollDataTypeCode = null,
                 IsRecordable = true, RecorderSelectParamCode = "029", RecorderAddressCode = "039", RecorderDataTypeCode = "049",

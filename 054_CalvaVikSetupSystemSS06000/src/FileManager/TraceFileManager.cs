@@ -165,7 +165,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
         /// and 4 digital; instantaneous: 3 and 3), the sampling format and the database division
         /// used by the checks.
         /// </summary>
-        private FILE_KBN file_kbn = FILE_KBN.FILE_TRACE;
+        private FILE_KBN file_kbn = FILE_KBN.OperationTrace;
         /// <summary>
         /// Cache of database tables, keyed by amplifier ID, so that each amplifier's tables are
         /// read only once per manager instance. Each value is a Hashtable holding table 500 under
@@ -457,7 +457,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                 // given by the trace mode just read. Rows with a point number at or beyond this
                 // length end the read.
                 int iBufferPointLen = SS06000ConstVal.BufferlingPointScroll; // バッファ点の個数
-                if (file_kbn == FILE_KBN.FILE_TRACE)
+                if (file_kbn == FILE_KBN.OperationTrace)
                     iBufferPointLen = (int)clsTraceInfo.TraceMode.GetBufferingPoints(); // バッファ点の個数
                 ReadBufferPointInfo(iBufferPointLen, tblCHInfo, ref hashAnalog, ref hashDigital, sr, ref line, version);
 
@@ -496,9 +496,9 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
         private void ReadFileKbn(StreamReader sr, ref int line, bool isTrace)
         {
             string readLine = string.Empty;
-            file_kbn = FILE_KBN.FILE_TRACE;
+            file_kbn = FILE_KBN.OperationTrace;
             if (!isTrace)
-                file_kbn = FILE_KBN.FILE_INSTANTANEOUS;
+                file_kbn = FILE_KBN.OperationScroll;
 
             // Blank lines before the marker are skipped. Reaching end of file, or a first
             // non-blank line that is not "FILE_KBN:" plus the expected kind, raises MSG_W701. So a
@@ -740,7 +740,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                             escTraceInfo.TriggerIndex = Convert.ToInt32(vals[1]);
                             break;
                         case KEY_SAMPLING_CYCLE_TIME:
-                            if (file_kbn == FILE_KBN.FILE_TRACE)
+                            if (file_kbn == FILE_KBN.OperationTrace)
                             {
                                 if (vals.Length < 3)
                                     err = true;
@@ -816,7 +816,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
 
             int iAnalog = 3;
             int iDigital = 3;
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 iAnalog = 6;
                 iDigital = 4;
@@ -850,7 +850,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             version = 0;
             int iAnalog = 3;
             int iDigital = 3;
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 iAnalog = 6;
                 iDigital = 4;
@@ -1191,7 +1191,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             int iRowCount = 0;
             bool[] bAnalogCh = null;
             bool[] bDigitalCh = null;
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 bAnalogCh = new bool[6];
                 bDigitalCh = new bool[4];
@@ -1375,7 +1375,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
         /// </summary>
         private void CheckReadInfo(ClsTraceInfo clsTraceInfo)
         {
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 if (clsTraceInfo.SamplingCycle == 0 || clsTraceInfo.SamplingStandard == 0)
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W705"));
@@ -1397,21 +1397,21 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             DSTraceInfo.AxisInfoDataTable tblAxisInfo)
         {
             var is8BytesLen = false;
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 is8BytesLen = false;
-                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_1, "030");
-                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_2, "031", is8BytesLen))
+                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_1, "030");
+                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_2, "031", is8BytesLen))
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W714"));
             
                 is8BytesLen = false;
-                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_3, "032");
-                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_4, "033", is8BytesLen))
+                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_3, "032");
+                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_4, "033", is8BytesLen))
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W714"));
             
                 is8BytesLen = false;
-                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_5, "034");
-                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_6, "035", is8BytesLen))
+                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_5, "034");
+                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_6, "035", is8BytesLen))
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W714"));
             
                 CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.DigitalChannel_1, "036");
@@ -1422,14 +1422,14 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             else
             {
                 is8BytesLen = false;
-                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_1, "030");
-                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_2, "031", is8BytesLen))
+                is8BytesLen = CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_1, "030");
+                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_2, "031", is8BytesLen))
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W714"));
             
                 is8BytesLen = false;
                 // In instantaneous files, Analog_3 has no partner, so it is checked with no 8-byte
                 // carry.
-                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.Analog_3, "032", is8BytesLen))
+                if (CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.AnalogChannel_3, "032", is8BytesLen))
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_W714"));
             
                 CheckReadInfo_Channel(tblCHSel, tblAxisInfo, Channel.DigitalChannel_1, "033");
@@ -1482,7 +1482,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             string division = string.Empty;
             // Trace and instantaneous channels are looked up under different divisions, "160" and
             // "170".
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
                 division = "160";
             else
                 division = "170";
@@ -1495,7 +1495,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             }
             else
             {
-                if (file_kbn == FILE_KBN.FILE_TRACE)
+                if (file_kbn == FILE_KBN.OperationTrace)
                     SS06000MDBMng.ReadMDB_Table(PackID,
                         ref tbl500, ref tblEXT400,
                         true,
@@ -1653,7 +1653,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             // TraceModeSettingを書き込む
             sw.WriteLine(SECTION_TRACE_CONDITION_INFO);
 
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 line = CsvUtils.CreateCsvLine(true, new[]
                 {
@@ -1681,7 +1681,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
 
                 // Free-run mode has no trigger, so the trigger keys are left out. On reading,
                 // those values then keep their defaults.
-                if (clsTraceInfo.TriggerMode != TriggerMode.Free_RUN)
+                if (clsTraceInfo.TriggerMode != TriggerMode.Auto)
                 {
                     line = CsvUtils.CreateCsvLine(true, new[]
                     {
@@ -1739,7 +1739,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
             {
                 // Enum values up to Analog_6 are analog channels; the remaining values are digital
                 // channels from 128.
-                if ((byte)channel <= (byte)Channel.Analog_6)
+                if ((byte)channel <= (byte)Channel.AnalogChannel_6)
                 {
                     DSTraceInfo.ChannelSelectRow tcRow = tblCHSel.SelectChannelSelectRow(channel);
                     if (tcRow != null && !tcRow.IsValueNull())
@@ -1931,7 +1931,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                 sw.WriteLine(line);
             }
 
-            if (file_kbn == FILE_KBN.FILE_TRACE)
+            if (file_kbn == FILE_KBN.OperationTrace)
             {
                 line = CsvUtils.CreateCsvLine(true, new[]
                 {
@@ -2053,7 +2053,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                 foreach (Channel channel in Enum.GetValues(typeof(Channel)))
                 {
                     // Analog
-                    if (channel <= Channel.Analog_6)
+                    if (channel <= Channel.AnalogChannel_6)
                     {
                         DSTraceInfo.ChannelSelectRow tcRow = tblCHSel.SelectChannelSelectRow(channel);
                         if (tcRow == null || tcRow.IsValueNull())
@@ -2088,7 +2088,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                 foreach (Channel channel in Enum.GetValues(typeof(Channel)))
                 {
                     // Analog
-                    if (channel <= Channel.Analog_6)
+                    if (channel <= Channel.AnalogChannel_6)
                     {
                         DSTraceInfo.ChannelSelectRow tcRow = tblCHSel.SelectChannelSelectRow(channel);
                         if (tcRow == null)
@@ -2223,7 +2223,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
         public void CheckTraceData(ClsTraceInfo clsTraceInfo, DSTraceInfo.ChannelSelectDataTable tblCHSel
             , DSTraceInfo.AxisInfoDataTable tblAxisInfo)
         {
-            file_kbn = FILE_KBN.FILE_TRACE;
+            file_kbn = FILE_KBN.OperationTrace;
 
             // 未設定のチェック
             CheckReadInfo(clsTraceInfo);

@@ -53,9 +53,9 @@ namespace CalvaVik.SetupSystem.SS06000.PrintManager
         {
             #region グラフ外情報
             // Every type other than SingleAx takes the else branch.
-            if (pinfo.ExtDrivingType == SystemConstant.Type.SingleAx)
+            if (pinfo.ExtDrivingType == DrivingType.Trace)
             {
-                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.SS06020);
+                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_TRACE);
                 this.grpTrace.Size = new Size(297, 59);
 
                 this.pnlSamplingCycle.Visible = true;
@@ -76,7 +76,7 @@ namespace CalvaVik.SetupSystem.SS06000.PrintManager
             }
             else
             {
-                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.SS06030);
+                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_SCROLL);
                 this.grpTrace.Size = new Size(297, 31);
 
                 this.pnlSamplingCycle.Visible = false;

@@ -174,7 +174,7 @@ namespace CalvaVik.SetupSystem.SS06000.Util
                                 tblExt400,
                                 Convert.ToByte( rec.Value, 16 ) );
                 // This branch never assigns floating, so it keeps the caller's value.
-                len = selParamInfo.DataLen;
+                len = (byte)selParamInfo.DataLen;
                 // Every code except "02" and "04" counts as signed. IsChannelDataSigned accepts
                 // only "01" and "03", so the two can differ for other codes.
                 sign = !selParamInfo.DataTypeCode.Equals( "02" ) && !selParamInfo.DataTypeCode.Equals( "04" );
