@@ -1,5 +1,5 @@
 using System;
-using GraphFFT;
+using static CalvaVik.SetupSystem.SS05000.GraphFFT;
 
 namespace CalvaVik.SetupSystem.SS05000
 {

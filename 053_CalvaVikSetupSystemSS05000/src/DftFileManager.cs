@@ -20,7 +20,7 @@ namespace CalvaVik.SetupSystem.SS05000
         /// <summary>
         /// 振動解析結果ファイルに記録されるファイル種別表現
         /// </summary>
-        private const SS00000.SystemConstant.FILE_KBN FileTypeIdentifier = SS00000.SystemConstant.FILE_KBN.DAT;
+        private const SS00000.SystemConstant.FILE_KBN FileTypeIdentifier = SS00000.SystemConstant.FILE_KBN.DFT;
 
         /// <summary>
         /// 現バージョンで使用するフォーマットバージョン
@@ -796,7 +796,7 @@ namespace CalvaVik.SetupSystem.SS05000
             string fileHeader = string.Concat
             (
                "FILE_KBN:",
-               SS00000.SystemConstant.FILE_KBN.DAT.ToString()
+               SS00000.SystemConstant.FILE_KBN.DFT.ToString()
             );
 
             fileWriter.WriteLine(fileHeader);
@@ -1179,7 +1179,7 @@ namespace CalvaVik.SetupSystem.SS05000
                 string FileTypeDescription   = string.Concat
                 (
                    "FILE_KBN:",
-                   SS00000.SystemConstant.FILE_KBN.DAT.ToString()
+                   SS00000.SystemConstant.FILE_KBN.DFT.ToString()
                 );
                 
                 // The header line must be a single field exactly matching "FILE_KBN:" plus the DAT

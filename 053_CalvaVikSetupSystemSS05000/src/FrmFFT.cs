@@ -1401,8 +1401,8 @@ namespace CalvaVik.SetupSystem.SS05000
                 var settingsManager = ApplicationSettingsManager.Instance;
                 // Margins and paper come from the DFT page settings. Orientation is shared through
                 // the NONE entry, so the last orientation chosen anywhere is reused.
-                var pageSettings = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.DFT]; // 常に最新の設定値を使用したい
-                var pageSettings2 = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.NONE]; // 最後に設定した印刷方向を使用する
+                var pageSettings = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.FFT]; // 常に最新の設定値を使用したい
+                var pageSettings2 = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.Common]; // 最後に設定した印刷方向を使用する
                 dlg.PageSettings = pageSettings;
                 dlg.PageSettings.Landscape = pageSettings2.Landscape;
                 dlg.PrinterSettings = dlg.PageSettings.PrinterSettings;
@@ -1635,7 +1635,7 @@ namespace CalvaVik.SetupSystem.SS05000
             {
                 dlg.CheckPathExists = true; // 指定パスが存在しない場合、警告を表示する
                 dlg.CheckFileExists = true; // 指定したファイルが存在しない場合、警告を表示する
-                dlg.Filter = CommonUtil.MakeFileFilter(CONST.FILE_KBN.DFT, CONST.FILE_KBN.ALL);
+                dlg.Filter = CommonUtil.MakeFileFilter(new[] { CONST.FILE_KBN.DFT, CONST.FILE_KBN.All });
                 dlg.FilterIndex = 0; // 初期表示ファイルフィルターを表すインデックス(1からスタート)
 
                 var dr = dlg.ShowDialog(this);
@@ -1662,7 +1662,7 @@ namespace CalvaVik.SetupSystem.SS05000
             using (var dlg = new SaveFileDialog())
             {
                 dlg.DefaultExt = CONST.FILE_EXT[(int)CONST.FILE_KBN.DFT];
-                dlg.Filter = CommonUtil.MakeFileFilter(CONST.FILE_KBN.DFT, CONST.FILE_KBN.ALL);
+                dlg.Filter = CommonUtil.MakeFileFilter(new[] { CONST.FILE_KBN.DFT, CONST.FILE_KBN.All });
                 if (!String.IsNullOrEmpty(FilePath))
                 {
                     dlg.InitialDirectory = Path.GetDirectoryName(FilePath);
@@ -1737,7 +1737,7 @@ namespace CalvaVik.SetupSystem.SS05000
             {
                 // Application exceptions carry a message meant for the user and are shown as is.
                 // Any other failure is logged and shown as the generic load error.
-                MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType.BadUsage);
+                MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType.Warning);
                 result = null;
             }
             catch (Exception ex)
@@ -1823,7 +1823,7 @@ namespace CalvaVik.SetupSystem.SS05000
             }
             catch (SetupApplicationException ex)
             {
-                MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType.BadUsage);
+                MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType.Warning);
             }
             catch (Exception ex)
             {
@@ -2133,10 +2133,10 @@ namespace CalvaVik.SetupSystem.SS05000
             // 各々に設定された設定情報から用紙サイズなどの情報を取得
             // なお、「ページ設定」で編集できるのはページ余白のみです。
             var settingsManager = ApplicationSettingsManager.Instance;
-            var pageSettings = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.DFT];
+            var pageSettings = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.FFT];
             printDoc.DefaultPageSettings = pageSettings;
 
-            var pageSettings2 = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.NONE]; 
+            var pageSettings2 = settingsManager.PrintPageSettings[ApplicationSettingsManager.FuncType.Common]; 
             // The bitmap is built inside PrintPage, so each printed page reflects the form state
             // at the moment of printing.
             printDoc.DefaultPageSettings.Landscape = pageSettings2.Landscape;

@@ -101,7 +101,7 @@ namespace CalvaVik.SetupSystem.SS05000.Print
             this.dCaption = new System.Windows.Forms.Label();
             this.dAmpMotorModel = new CalvaVik.SetupSystem.SS00020.CtrlAmpMotorTypeName();
             this.dGraphPanel = new System.Windows.Forms.Panel();
-            this.dFFTGraph = new CalvaVik.SetupSystem.SS05000.Print.GraphFFT();
+            this.dFFTGraph = new CalvaVik.SetupSystem.SS05000.GraphFFT();
             this.dStateInfoLabel = new System.Windows.Forms.Label();
             this.dAmpInfoPanel = new System.Windows.Forms.Panel();
             this.dPrintDate = new System.Windows.Forms.Label();
@@ -589,7 +589,7 @@ namespace CalvaVik.SetupSystem.SS05000.Print
             this.dFFTGraph.Name = "dFFTGraph";
             this.dFFTGraph.VertCaptionSideways = true;
             this.dFFTGraph.VertCaptionText = "[NotShow] Vert Caption\r\n[Unit]";
-            this.dFFTGraph.VertScaleExpression = CalvaVik.SetupSystem.SS05000.Print.GraphFFT.ScaleExpression.Exponent;
+            this.dFFTGraph.VertScaleExpression = CalvaVik.SetupSystem.SS05000.GraphFFT.ScaleExpression.Exponent;
             // 
             // dStateInfoLabel
             // 
@@ -842,7 +842,7 @@ namespace CalvaVik.SetupSystem.SS05000.Print
         public System.Windows.Forms.Label dCaption;
         public CtrlAmpMotorTypeName dAmpMotorModel;
         public System.Windows.Forms.Panel dGraphPanel;
-        public CalvaVik.SetupSystem.SS05000.Print.GraphFFT dFFTGraph;
+        public CalvaVik.SetupSystem.SS05000.GraphFFT dFFTGraph;
         public System.Windows.Forms.Label dStateInfoLabel;
         public System.Windows.Forms.TextBox dGraphRangeValue;
         public System.Windows.Forms.TextBox dGraphOffsetValue;
