@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00051.Services;
-using CalvaVik.SetupSystem.SS00080.DSAmpInfo;
-using CalvaVik.SetupSystem.SS00080.Row;
+using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using CalvaVik.SetupSystem.SS10000.Communication;
 using AxisManager = CalvaVik.SetupSystem.SS00090.AxisManager;
 
@@ -29,7 +28,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         public CtrlReturnToOrigin()
         {
             InitializeComponent();
-            OpeType = TestOperationTuningService.TestOperationTuningType.ReturnToOrigin;
+            OpeType = TestOperationTuningService.TestOperationTuningType.PointDataReturnToOrigin;
 
             // オーバーライドの生存チェックボックスを操作対象コントロールとして設定
             // 動作開始時に、この配列に含まれるコントロールのChecked値をリセット（＝false）にする
