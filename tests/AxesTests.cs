@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00081;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00100.Utils;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    [Collection("Communication")]
+    public class AxesTests
+    {
+        public AxesTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            // ApplicationSettingsManager は実行ファイルの隣の setup.config と MotorFiles/MotorVersion を読む。
+            // dotnet test の実行ファイルは SDK の testhost なので、無ければテストの出力フォルダからそこへ置く。
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+        }
+
+        private static AxisManager NetworkAxis(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            return axis;
+        }
+
+        [Fact]
+        public void ConnectReadsParameterTableAndWrittenValueReadsBack()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = NetworkAxis(amp);
+                axis.Connect();
+                try
+                {
+                    Assert.True(axis.IsConnected);
+                    Assert.Equal("00960001", axis.AmpId);
+                    Assert.Equal(AmpStandIn.StandInAmplifier.AmpModel, axis.AmpModel);
+                    Assert.Equal(AmpStandIn.StandInAmplifier.MotorModel, axis.MotorModel);
+
+                    // 全パラメータの読み出し（アドレス順にまとめて読む）
+                    DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
+                    Assert.Equal(12, table.Count);
+                    Assert.All(table, row => Assert.False(row.IsNowValueNull()));
+
+                    // 速度ループ積分時定数（アドレス 4, 小数点以下 1 桁）に 12.5 を書き、読み返す
+                    DSParameter.TBL_ParameterInfoRow tvi = axis.ParameterTable.DSParameter.SelectRow(4);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 12.5m));
+                    Assert.Equal(12.5m, AxisUtils.ReadParameterValue(axis.AxisNumber, tvi));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+                Assert.False(axis.IsConnected);
+            }
+        }
+    }
+}
