@@ -1,10 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00010;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using Xunit;
 
@@ -68,6 +70,50 @@ namespace CalvaVik.SetupSystem.Tests
                     axis.DisConnect();
                 }
                 Assert.False(axis.IsConnected);
+            }
+        }
+        [Fact]
+        public void SavedProjectReopensWithItsAxisAndDataFiles()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "axes-project-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var project = new ProjectManager();
+                project.ProjectName = "Line 3";
+                var axis = new AxisManager("1");
+                axis.AxisName = "Feeder";
+                axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+                axis.NetworkConnect = "127.0.0.1";
+                axis.NetworkPort = "60000";
+                project.AxisInfo.Add(axis.AxisNo, axis);
+
+                // 機能画面が作るデータファイル: テンポラリの DATA/<区分>/<軸> に置き、プロジェクトの一覧へ登録する
+                string dataDir = project.GetTempFilePath(SystemConstant.FILE_KBN.Parameter, "1");
+                Directory.CreateDirectory(dataDir);
+                File.WriteAllText(Path.Combine(dataDir, "gain.ap1"), "FILE_KBN:Parameter");
+                project.DataFileInfo.Add(new DataFileInfo(SystemConstant.FILE_KBN.Parameter, "gain.ap1", "1"));
+
+                string file = Path.Combine(folder, "line3.prj");
+                project.Save(file, true);
+                Assert.False(project.IsChanged);
+                Assert.True(File.Exists(Path.Combine(folder, "DATA", "Parameter", "1", "gain.ap1")));
+
+                var reopened = new ProjectManager(file);
+                Assert.Equal("Line 3", reopened.ProjectName);
+                Assert.Equal(file, reopened.FilePath);
+                AxisManager loaded = reopened.AxisInfo["1"];
+                Assert.Equal("Feeder", loaded.AxisName);
+                Assert.Equal(AxisManager.ConnectDeviceType.Network, loaded.ConnectType);
+                Assert.Equal("127.0.0.1", loaded.NetworkConnect);
+                Assert.Equal("60000", loaded.NetworkPort);
+                DataFileInfo data = Assert.Single(reopened.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.Parameter));
+                Assert.Equal("gain.ap1", data.FILE_NAME);
+                Assert.True(File.Exists(Path.Combine(reopened.GetTempFilePath(SystemConstant.FILE_KBN.Parameter, "1"), "gain.ap1")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
     }
