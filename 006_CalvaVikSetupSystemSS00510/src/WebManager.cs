@@ -138,9 +138,11 @@ namespace CalvaVik.SetupSystem.SS00510
 
         private string StringValue_check(string value)
         {
-            if (false == value.EndsWith(@"\"))
+            // 区切り文字は実行環境のもの（Windows は "\"）
+            string separator = Path.DirectorySeparatorChar.ToString();
+            if (false == value.EndsWith(separator))
             {
-                value = value + @"\";
+                value = value + separator;
             }
             return value;
         }

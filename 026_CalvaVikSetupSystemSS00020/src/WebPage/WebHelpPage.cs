@@ -39,7 +39,11 @@ namespace CalvaVik.SetupSystem.SS00020.WebPage
         public void WebPage_Show(IWin32Window owner, string url)
         {
             this.showUrl = url;
-            this.dBrowser.Navigate(new Uri(url));
+            // ファイルパスと "#" 以降（ページ内の位置）を分けて URI にする
+            int sharp = url.IndexOf('#');
+            var uri = new UriBuilder(new Uri(sharp < 0 ? url : url.Substring(0, sharp)));
+            uri.Fragment = (sharp < 0) ? string.Empty : url.Substring(sharp + 1);
+            this.dBrowser.Navigate(uri.Uri);
             if (!this.Visible)
             {
                 this.Show(owner);
