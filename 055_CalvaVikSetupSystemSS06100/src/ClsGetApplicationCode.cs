@@ -1,9 +1,6 @@
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.ConfigMgrAdapter;
-using CalvaVik.SetupSystem.SS06000.ConfigMgrAdapter.DataSetRowExtensions;
 using CalvaVik.SetupSystem.SS06000.Extensions;
-using CalvaVik.SetupSystem.SS06000.INIMng;
 using CalvaVik.SetupSystem.SS06000.Util;
 
 namespace CalvaVik.SetupSystem.SS06100

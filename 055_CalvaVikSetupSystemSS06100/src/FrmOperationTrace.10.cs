@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Framework.Controls.Windows;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06000;

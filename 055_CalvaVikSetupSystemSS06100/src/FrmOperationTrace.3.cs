@@ -5,13 +5,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CalvaVik.Common.IO;
-using CalvaVik.Common.IO.Serial.Exception;
-using CalvaVik.Framework.Controls;
-using CalvaVik.Framework.IO;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00100;
-using CalvaVik.SetupSystem.SS00510.PRM;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
 using CalvaVik.SetupSystem.SS06000.Data;
@@ -22,73 +17,6 @@ using CalvaVik.SetupSystem.SS06100.Properties;
 
 namespace CalvaVik.SetupSystem.SS06100 {
 	public partial class FrmOperationTrace : FrmSS00101 {
-		#region Private 型宣言
-
-		/// <summary>
-		/// 画面表示状態の列挙体です。
-		/// </summary>
-		private enum DisplayStatus {
-			/// <summary>
-			/// なしの状態
-			/// </summary>
-			None,
-
-			/// <summary>
-			/// 無効な状態（GetRemoteParamが失敗した）
-			/// </summary>
-			Invalid,
-
-			/// <summary>
-			/// サーボからデータを取得した状態
-			/// </summary>
-			Axis,
-
-			/// <summary>
-			/// ファイルからデータを取得した状態
-			/// </summary>
-			DataFile
-		}
-
-		/// <summary>
-		/// トレース対象アンプの情報を格納するデータクラスです。
-		/// </summary>
-		private class TargetInfo {
-			#region Public プロパティ
-
-			/// <summary>アンプアドレス情報テーブル</summary>
-			public DSAppAddr.AppAddrTableDataTable AppAddrTable { get; private set; }
-
-			/// <summary>チャンネル情報テーブル</summary>
-			public DSChannelSelect.ChannelSelectParamTableDataTable ChannelSelectParamTable { get; private set; }
-
-			/// <summary>機能毎依存情報テーブル</summary>
-			public DSAmpDependItem.AmpDependItemTableDataTable AmpDependItemTable { get; private set; }
-
-			/// <summary>
-			/// アンプと同じinterval（計測周期）を元に作成される利用可能な最小トレース時間<para />
-			/// 通常は<see cref="AmpSettings.MIN_TRACE_TIME_FLATS"/>と等しい値になります。
-			/// </summary>
-			public int MinTraceTime { get; private set; }
-
-			#endregion
-
-			/// <summary>
-			/// トレース対象アンプの情報を格納した<see cref="TargetInfo"/>の新しいインスタンスを初期化します。
-			/// </summary>
-			/// <param name="uiTarget">
-			/// 対象となる<see cref="UiTarget"/>オブジェクト
-			/// </param>
-			public TargetInfo(UiTarget uiTarget) {
-				AppAddrTable = uiTarget.CommonRamData.AppAddrTable;
-				ChannelSelectParamTable = uiTarget.CommonRamData.ChSelectTable;
-				AmpDependItemTable = uiTarget.CommonRamData.AmpDependItemTable;
-				// Takes the interval from the first row only, so the dependency table must hold at
-				// least one row or indexing it throws.
-				MinTraceTime = calcMinTraceTime(AmpDependItemTable[0].Interval);
-			}
-		}
-		#endregion
-
 		#region View定義
 
 		#region 共通メソッド

@@ -19,7 +19,7 @@ using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS05000;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
-using CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
+using static CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Dialog;
 using CalvaVik.SetupSystem.SS06000.Extensions;

@@ -28,7 +28,6 @@ using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06100.Properties;
-using CalvaVik.SetupSystem.SS06100.Util;
 
 namespace CalvaVik.SetupSystem.SS06100
 {

@@ -21,7 +21,6 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Control;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
 using CalvaVik.SetupSystem.SS06000.Data;

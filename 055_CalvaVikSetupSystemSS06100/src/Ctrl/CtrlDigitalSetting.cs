@@ -10,11 +10,9 @@ using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Util;
-using CalvaVik.SetupSystem.SS06100.Command;
 
 namespace CalvaVik.SetupSystem.SS06100.Ctrl
 {

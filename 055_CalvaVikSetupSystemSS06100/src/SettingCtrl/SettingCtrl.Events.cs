@@ -4,7 +4,6 @@ using System.Drawing;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Util;
-using CalvaVik.SetupSystem.SS06100.GraphCtrl;
 
 namespace CalvaVik.SetupSystem.SS06100.SettingCtrl {
     /// <summary>
