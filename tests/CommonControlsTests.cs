@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00020;
+using CalvaVik.SetupSystem.SS00020.WebPage;
+using CalvaVik.SetupSystem.SS00510;
+using CalvaVik.SetupSystem.SS00510.Properties;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    public class CommonControlsTests
+    {
+        // データ長と符号からデータ型を選ぶ規則（1,2,4,8 以外は例外）
+        [Theory]
+        [InlineData(1, true, DataType.SByte)]
+        [InlineData(1, false, DataType.Byte)]
+        [InlineData(2, true, DataType.Short)]
+        [InlineData(2, false, DataType.UShort)]
+        [InlineData(4, true, DataType.Int)]
+        [InlineData(4, false, DataType.UInt)]
+        [InlineData(8, true, DataType.Long)]
+        [InlineData(8, false, DataType.ULong)]
+        public void DataTypeFollowsLengthAndSign(int len, bool sign, DataType expected)
+        {
+            DataType type = DataTypeUtil.GetDataType(len, sign);
+            Assert.Equal(expected, type);
+            Assert.Equal(sign, DataTypeUtil.GetSign(type));
+            var num = NumericClassBase.CreateNumericClass(type);
+            Assert.Equal(len, num.ByteSize);
+            Assert.Equal(sign, num.IsSigh);
+            Assert.Equal(len * 2, num.HexaMaxLength);
+        }
+
+        [Fact]
+        public void DataTypeRejectsOtherLengths()
+        {
+            Assert.Throws<ArgumentException>(() => DataTypeUtil.GetDataType(3, true));
+            Assert.Throws<ArgumentException>(() => DataTypeUtil.GetDataType(0, false));
+        }
+
+        // 16進の読み書き：符号付きは2の補数、小数は切り捨て、範囲外は例外、"h" 付きは16進として読む
+        [Fact]
+        public void HexConversionUsesTwosComplementAndTruncates()
+        {
+            var sbyteNum = NumericClassBase.CreateNumericClass(DataType.SByte);
+            Assert.Equal(-1m, sbyteNum.ParseFromHexa("FF"));
+            Assert.Equal(255m, NumericClassBase.CreateNumericClass(DataType.Byte).ParseFromHexa("FF"));
+            Assert.Equal("0C", NumericClassBase.CreateNumericClass(DataType.Byte).ToHexa(12.7m));
+            Assert.Equal("FFFFFFFF", NumericClassBase.CreateNumericClass(DataType.Int).ToHexa(-1m));
+            Assert.Throws<OverflowException>(() => NumericClassBase.CreateNumericClass(DataType.UShort).ToHexa(65536m));
+            Assert.Equal(31m, NumericClassBase.CreateNumericClass(DataType.Byte).Parse("1Fh", 0));
+            Assert.Equal(-2.00m, NumericClassBase.CreateNumericClass(DataType.Short).Parse("FF38h", 2));
+        }
+
+        // 入力コントロール：10進→16進、16進→10進（小数位あり）、範囲外はエラーで値を保つ
+        [Fact]
+        public void DecimalHexaInputConvertsBothWays()
+        {
+            using (var input = new ExtDecimalHexaInput())
+            {
+                input.DataType = DataType.Short;
+                Assert.Equal(32767m, input.MaxValue);
+                Assert.Equal(-32768m, input.MinValue);
+
+                input.Value = 1234;
+                Assert.Equal("04D2", input.TextX);
+                input.Value = -1;
+                Assert.Equal("FFFF", input.TextX);
+                Assert.False(input.IsError);
+
+                input.DecimalPlaces = 2;
+                input.DataType = DataType.Short;
+                Assert.Equal(327.67m, input.MaxValue);
+                input.TextX = "04D2";
+                Assert.Equal(12.34m, input.Value);
+                Assert.False(input.IsError);
+            }
+        }
+
+        [Fact]
+        public void DecimalHexaInputFlagsOutOfRangeAndKeepsValue()
+        {
+            using (var input = new ExtDecimalHexaInput())
+            {
+                input.DataType = DataType.Byte;
+                input.Value = 200;
+                input.Value = 300;
+                Assert.True(input.IsError);
+                Assert.Equal(200m, input.Value);
+                Assert.Equal("C8", input.TextX);
+
+                input.Value = 10;
+                Assert.False(input.IsError);
+                Assert.Equal("0A", input.TextX);
+            }
+        }
+
+        // Help ▸ Manual：同梱のヘルプページをヘルプ画面で開く
+        [Fact]
+        public void HelpManualOpensShippedPage()
+        {
+            string url = Resources_OperatingManual.Manual_Pnl_Communication;
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            Assert.True(File.Exists(Path.Combine(baseDir, url.Split('#')[0])));
+
+            Environment.CurrentDirectory = baseDir;
+            WebManager.Create();
+            using (var owner = new Form())
+            {
+                owner.Show();
+                WebManager.Instance.Exce_HelpPage(owner, url);
+                var page = Application.OpenForms.OfType<WebHelpPage>().Single();
+                Assert.True(page.Visible);
+                Assert.EndsWith("OperatingManual.html#Pnl_Communication", page.Show_Url());
+                WebManager.Instance.Close_WebPage();
+            }
+        }
+    }
+}
