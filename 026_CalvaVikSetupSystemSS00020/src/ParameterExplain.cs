@@ -16,7 +16,7 @@ namespace CalvaVik.SetupSystem.SS00020
         public ParameterExplain()
         {
             this.dExplainPnl = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.White };
-            this.dExplainText = new Label { AutoSize = true, Location = new Point(3, 3) };
+            this.dExplainText = new Label { AutoSize = false, Location = new Point(3, 3) };
             this.dExplainImage = new PictureBox { SizeMode = PictureBoxSizeMode.AutoSize, Visible = false };
             this.dExplainPnl.Controls.Add(this.dExplainText);
             this.dExplainPnl.Controls.Add(this.dExplainImage);
@@ -83,7 +83,9 @@ namespace CalvaVik.SetupSystem.SS00020
         {
             // 文はパネル幅で折り返し、画像はその下に置く
             int width = Math.Max(this.dExplainPnl.ClientSize.Width - 6 - SystemInformation.VerticalScrollBarWidth, 10);
-            this.dExplainText.MaximumSize = new Size(width, 0);
+            Size textSize = TextRenderer.MeasureText(this.dExplainText.Text, this.dExplainText.Font,
+                new Size(width, int.MaxValue), TextFormatFlags.WordBreak);
+            this.dExplainText.Size = new Size(width, textSize.Height);
             this.dExplainImage.Location = new Point(3, this.dExplainText.Bottom + 6);
         }
     }
