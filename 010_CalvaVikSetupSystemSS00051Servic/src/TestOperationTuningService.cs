@@ -28,6 +28,9 @@ namespace CalvaVik.SetupSystem.SS00051.Services
             AutoNotchFilter = 32,
             AutoFrequency = 33,
             AutoTuningResultSave = 34,
+            // 自動調整の続き（SS01050 内部指令オートチューニング・慣性モーメント計測、SS01062 JOG による位置調整）。
+            // 初版に符号の記載がないため 0x22 に続く値とする
+            Internal = 35, Inertia = 36, JogTuning = 37,
             SystemIdentification = 50,
             ExtSysAnaOpen = 51,
             ExtSysAnaClose = 52,

@@ -314,7 +314,7 @@ namespace CalvaVik.SetupSystem.SS01050
             // 
             // dMeasureInatiaHistValue
             // 
-            this.dMeasureInatiaHistValue.GraphAutoScale = CalvaVik.SetupSystem.SS00100.Control.HistoryGraph.GraphAutoScaleMode.Scale1;
+            this.dMeasureInatiaHistValue.GraphAutoScale = CalvaVik.SetupSystem.SS00100.Control.HistoryGraph.GraphAutoScaleMode.RangeScale;
             this.dMeasureInatiaHistValue.GraphScaleRanges = new decimal[] {
         100m,
         500m,

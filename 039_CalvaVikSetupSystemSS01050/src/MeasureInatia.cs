@@ -221,12 +221,12 @@ namespace CalvaVik.SetupSystem.SS01050
 		{
 			get {
 				return
-					SS00100.FrmSS00101.FORM_TYPE.JOG_OPE |
-					SS00100.FrmSS00101.FORM_TYPE.POINT_OPE |
-					SS00100.FrmSS00101.FORM_TYPE.TUNE_ANA |
-					SS00100.FrmSS00101.FORM_TYPE.TUNE_COND |
-					SS00100.FrmSS00101.FORM_TYPE.TUNE_INERTIA |
-					SS00100.FrmSS00101.FORM_TYPE.TUNE_OPE;
+					SS00100.FrmSS00101.FORM_TYPE.TestOperation |
+					SS00100.FrmSS00101.FORM_TYPE.TestOperation |
+					SS00100.FrmSS00101.FORM_TYPE.SystemAnalysis |
+					SS00100.FrmSS00101.FORM_TYPE.ServoTuning |
+					SS00100.FrmSS00101.FORM_TYPE.Autotuning |
+					SS00100.FrmSS00101.FORM_TYPE.Tuning;
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace CalvaVik.SetupSystem.SS01050
 		/// <returns>開いてよいかどうかを示す true/false 値。</returns>
 		public override bool IsNewFormOpen(FrmSS00101 openingForm)
 		{
-			if (openingForm.OpenKBN == OPEN_KBN.OPEN_FIRST && openingForm.Axis != null && openingForm.Axis.AxisNo == this.Axis.AxisNo) {
+			if (openingForm.OpenKBN == OPEN_KBN.AMP && openingForm.Axis != null && openingForm.Axis.AxisNo == this.Axis.AxisNo) {
 				// Bit 1 of ExclusiveForms is tested. A second instance of this same form is
 				// refused without a message.
 				if ((((int)openingForm.ExclusiveForms) & 1) == 1) {
@@ -290,9 +290,9 @@ namespace CalvaVik.SetupSystem.SS01050
 				status = true;
 			} catch (SetupApplicationException ex) {
 				var msgType =
-					ex.ErrorType == SetupApplicationException.ErrorLevel.WARNING ?
-					MessageManager.MessageType.WARNING :
-					MessageManager.MessageType.ERROR;
+					ex.ErrorType == SetupApplicationException.ErrorLevel.Warning ?
+					MessageManager.MessageType.Warning :
+					MessageManager.MessageType.Error;
 				MessageManager.Show(ex.Message, this.Text, msgType);
 			} catch (Exception ex) {
 				LogManager.WriteErrorLog(ex);
@@ -624,18 +624,18 @@ namespace CalvaVik.SetupSystem.SS01050
 			case "01":
 				if (this.isAlarmOccurred()) {
 					var message = MessageManager.GetMessage(MsgID_WarningCantExecAlarm, this.funcName);
-					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.WARNING);
+					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.Warning);
 				}
 				break;
 			case "02":
 				{
 					var message = MessageManager.GetMessage(MsgID_WarningCantExecNotSupport, this.funcName);
-					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.WARNING);
+					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.Warning);
 				}
 			default:
 				{
 					var message = MessageManager.GetMessage(MsgID_WarningCantExec, this.funcName);
-					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.WARNING);
+					throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.Warning);
 				}
 			case "00":
 			case "07":
@@ -645,7 +645,7 @@ namespace CalvaVik.SetupSystem.SS01050
 			}
 			{
 				var message = MessageManager.GetMessage(MsgID_WarningCantExecNotReady, this.funcName);
-				throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.WARNING);
+				throw new SetupApplicationException(message, SetupApplicationException.ErrorLevel.Warning);
 			}
 		}
 
@@ -1131,20 +1131,20 @@ namespace CalvaVik.SetupSystem.SS01050
 		/// <summary> 正方向位置決め開始要求を行う。</summary>
 		private void requestPlusPositioning()
 		{
-			this.testOperator.RequestOperation(TestOperationManager.Operation.PlusPositioning);
+			this.testOperator.RequestOperation(TestOperationManager.Operation.Plus);
 		}
 
 		/// <summary> 負方向位置決め開始要求を行う。</summary>
 		private void requestMinusPositioning()
 		{
-			this.testOperator.RequestOperation(TestOperationManager.Operation.MinusPositioning);
+			this.testOperator.RequestOperation(TestOperationManager.Operation.Minus);
 		}
 
 		/// <summary> 位置決め完了の応答を受けるまで、位置決め継続要求を繰り返し送信する。</summary>
 		private void requestPositioningContinue()
 		{
 			this.testOperator.RequestOperation(
-				TestOperationManager.Operation.PositioningContinue, PositioningContinueInterval,
+				TestOperationManager.Operation.Continue, PositioningContinueInterval,
 				(rspCode) => {
 					// The continue request keeps being resent every PositioningContinueInterval
 					// (50 ms) until the device answers "0C", which marks the positioning as
@@ -1157,7 +1157,7 @@ namespace CalvaVik.SetupSystem.SS01050
 		/// <summary> 動作中の検出負荷機能を中止する。</summary>
 		private void requestStop()
 		{
-			this.testOperator.RequestOperation(TestOperationManager.Operation.StopRequest);
+			this.testOperator.RequestOperation(TestOperationManager.Operation.Stop);
 		}
 
 		/// <summary> 停止要求後にサーボオフする。
@@ -1165,7 +1165,7 @@ namespace CalvaVik.SetupSystem.SS01050
 		private void requestStopAndServoOff()
 		{
 			this.testOperator.RequestOperation(
-				TestOperationManager.Operation.StopRequest, 500,
+				TestOperationManager.Operation.Stop, 500,
 				rspCode =>
 				{
 					bool nextRun;
@@ -1193,14 +1193,14 @@ namespace CalvaVik.SetupSystem.SS01050
 			case TestOperationManager.Operation.ServoOff:
 				this.onOperationResponse_ServoOff(rspData);
 				break;
-			case TestOperationManager.Operation.PlusPositioning:
-			case TestOperationManager.Operation.MinusPositioning:
+			case TestOperationManager.Operation.Plus:
+			case TestOperationManager.Operation.Minus:
 				this.onOperationResponse_PlusMinus(rspData);
 				break;
-			case TestOperationManager.Operation.PositioningContinue:
+			case TestOperationManager.Operation.Continue:
 				this.onOperationResponse_Continue(rspData);
 				break;
-			case TestOperationManager.Operation.StopRequest:
+			case TestOperationManager.Operation.Stop:
 				this.onOperationResponse_Stop(rspData);
 				break;
 			default:

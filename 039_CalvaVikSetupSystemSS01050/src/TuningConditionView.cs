@@ -108,7 +108,7 @@ namespace CalvaVik.SetupSystem.SS01050
 			var filePaths = dragData.GetData(DataFormats.FileDrop) as string[];
 			if (filePaths == null || filePaths.Length <= 0) { return null; }
 			var firstExt = System.IO.Path.GetExtension(filePaths[0]);
-			var targetExt = "." + SystemConstant.GetDataFileExtension(SystemConstant.FILE_KBN.TUNING_CONDITION);
+			var targetExt = "." + SystemConstant.GetDataFileExtension(SystemConstant.FILE_KBN.TuningCondition);
 			// Only the first dropped file is considered, and the extension comparison is
 			// case-sensitive.
 			if (firstExt != targetExt) { return null; }
@@ -122,7 +122,7 @@ namespace CalvaVik.SetupSystem.SS01050
 				dlg.AddExtension = true;
 				dlg.CheckFileExists = true;
 				dlg.CheckPathExists = true;
-				dlg.Filter = CommonUtil.MakeFileFilter(new [] { SystemConstant.FILE_KBN.TUNING_CONDITION, default(SystemConstant.FILE_KBN) });
+				dlg.Filter = CommonUtil.MakeFileFilter(new [] { SystemConstant.FILE_KBN.TuningCondition, default(SystemConstant.FILE_KBN) });
 				dlg.FilterIndex = 0;
 				dlg.Multiselect = false;
 				dlg.RestoreDirectory = true;

@@ -20,7 +20,6 @@ using CalvaVik.SetupSystem.SS00100.Dialog;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS01050.Data;
-using CalvaVik.SetupSystem.SS06100;
 using ResourcesS01050 = CalvaVik.SetupSystem.SS01050.Properties.Resources;
 using ResourcesOPMAN = CalvaVik.SetupSystem.SS00510.Properties.Resources_OperatingManual;
 using DSAddrInfo = CalvaVik.SetupSystem.SS00080.DSAmpInfo.TBL_500_SetupApplicationAddressRow;
@@ -73,7 +72,9 @@ namespace CalvaVik.SetupSystem.SS01050
         }
 
         // AmpExclusiveKBN enumerator.
-        public override FORM_TYPE ExclusiveForms { get { return FORM_TYPE.ALL & ~FORM_TYPE.T06110_MODEL_FOLLOWING_CTRL; } }
+        public override FORM_TYPE ExclusiveForms { get { return FORM_TYPE.TestOperation | FORM_TYPE.Autotuning | FORM_TYPE.Tuning | FORM_TYPE.SystemAnalysis
+            | FORM_TYPE.OperationTrace | FORM_TYPE.OperationScroll | FORM_TYPE.MotorAutoSetting | FORM_TYPE.BackupRecover
+            | FORM_TYPE.ListParameter | FORM_TYPE.FuncParameter | FORM_TYPE.ParamCompare | FORM_TYPE.ServoTuning | FORM_TYPE.ParamInit; } }
 
         public bool StartupConfirm { get; set; }
 
@@ -169,10 +170,10 @@ namespace CalvaVik.SetupSystem.SS01050
         /// <returns>If TRUE is opened, it becomes all exclusion</returns>
         public override Boolean IsNewFormOpen(FrmSS00101 openingForm)
         {
-            if (openingForm.OpenKBN == OPEN_KBN.NORMAL
+            if (openingForm.OpenKBN == OPEN_KBN.AMP
             && null != openingForm.Axis
             && openingForm.Axis.AxisNo == Axis.AxisNo
-            && 0 != (openingForm.ExclusiveForms & FORM_TYPE.T02010_APPLICATION_SETUP))
+            && 0 != (openingForm.ExclusiveForms & FORM_TYPE.ServoTuning))
             {
                 if (!GetType().Equals(openingForm.GetType()))
                 {
@@ -1569,7 +1570,7 @@ namespace CalvaVik.SetupSystem.SS01050
             // clicked group.
             switch (e.Operate)
             {
-                case ParameterEditGroup.Operation.Update:
+                case ParameterEditGroup.Operation.Dicide:
                     if (controller.ContainsError)
                     {
                         MessageManager.Show(this, MsgID_WarningInvalidValue, Text, dBasTuneParamGroup.Text);
@@ -1623,7 +1624,7 @@ namespace CalvaVik.SetupSystem.SS01050
             // 表示
             var frm = new FrmOperationTrace
             {
-                OpenKBN = OPEN_KBN.NORMAL,
+                OpenKBN = OPEN_KBN.AMP,
                 Axis = Axis,
             };
 
@@ -1721,7 +1722,7 @@ namespace CalvaVik.SetupSystem.SS01050
                         "  AND KanriID = {3} " +
                         "  AND SubID in ({4}) " +
                         "  AND LanguageCode = {5}",
-                        (Byte)DataNameDivision.PARAM_GROUP,
+                        (Byte)SS00000.DatabaseConstants.DataNameDivision.Group,
                         toSqlLiteral(patternCode),
                         toSqlLiteral(ampMainID),
                         tableID,

@@ -858,31 +858,31 @@ namespace CalvaVik.SetupSystem.SS01050
 
         private void requestPlusPositioning()
         {
-            testOperator.RequestOperation(TestOperation.Operation.PlusPositioning);
+            testOperator.RequestOperation(TestOperation.Operation.Plus);
         }
 
         private void requestMinusPositioning()
         {
-            testOperator.RequestOperation(TestOperation.Operation.MinusPositioning);
+            testOperator.RequestOperation(TestOperation.Operation.Minus);
         }
 
         private void requestPositioningContinue()
         {
             testOperator.RequestOperation(
-                TestOperation.Operation.PositioningContinue, PositioningContinueInterval,
+                TestOperation.Operation.Continue, PositioningContinueInterval,
                 rspCode => rspCode != "0C");
         }
 
         private void requestStop()
         {
-            testOperator.RequestOperation(TestOperation.Operation.StopRequest);
+            testOperator.RequestOperation(TestOperation.Operation.Stop);
         }
 
         private void requestStopAndServoOff()
         {
             // Retried every 500 ms. When "00" is returned the callback sends servo off and returns
             // false. Any other code returns true.
-            testOperator.RequestOperation(TestOperation.Operation.StopRequest, 500, rspCode =>
+            testOperator.RequestOperation(TestOperation.Operation.Stop, 500, rspCode =>
                 {
                     if (rspCode == "00")
                     {
@@ -906,16 +906,16 @@ namespace CalvaVik.SetupSystem.SS01050
                     onOperationResponse_ServoOff(rspData);
                     break;
 
-                case TestOperation.Operation.PlusPositioning:
-                case TestOperation.Operation.MinusPositioning:
+                case TestOperation.Operation.Plus:
+                case TestOperation.Operation.Minus:
                     onOperationResponse_PlusMinus(rspData);
                     break;
 
-                case TestOperation.Operation.PositioningContinue:
+                case TestOperation.Operation.Continue:
                     onOperationResponse_Continue(rspData);
                     break;
 
-                case TestOperation.Operation.StopRequest:
+                case TestOperation.Operation.Stop:
                     onOperationResponse_Stop(rspData);
                     break;
 

@@ -255,7 +255,7 @@ namespace CalvaVik.SetupSystem.SS01050
                 MessageManager.Show(
                     Properties.Resources.Msg_ErrCantExecProtect,
                     this.Text,
-                    MessageManager.MessageType.CommIshoukakFormClose);
+                    MessageManager.MessageType.Error);
             }
 
             return can;

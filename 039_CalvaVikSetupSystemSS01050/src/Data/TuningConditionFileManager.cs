@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS01050.Data
 {
     public class TuningConditionFileManager
     {
-        private const SystemConstant.FILE_KBN FileTypeIdentifier = SystemConstant.FILE_KBN.TUNINGCON;
+        private const SystemConstant.FILE_KBN FileTypeIdentifier = SystemConstant.FILE_KBN.TuningCondition;
 
         private const int FormatVersion = 1;
 
@@ -819,7 +819,7 @@ namespace CalvaVik.SetupSystem.SS01050.Data
                 }
 
                 // 内部表記を本体表記に変換し、設計どおりの表記のものと比較
-                string expectedField = SystemConstant.GetDataFileIdentifier(SystemConstant.FILE_KBN.TUNINGCON);
+                string expectedField = SystemConstant.GetDataFileIdentifier(SystemConstant.FILE_KBN.TuningCondition);
                 string keyName = lineFields[0].Trim();
                 if (keyName != expectedField)
                 {

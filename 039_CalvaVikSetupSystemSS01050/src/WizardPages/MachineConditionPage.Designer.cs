@@ -113,7 +113,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
 			resources.ApplyResources(this.dInPositionWidthValue, "dInPositionWidthValue");
 			this.dInPositionWidthValue.BackColor = System.Drawing.SystemColors.Window;
 			this.dInPositionWidthValue.BackgroundImage = null;
-			this.dInPositionWidthValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dInPositionWidthValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dInPositionWidthValue.DecimalPlaces = 0;
 			this.dInPositionWidthValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dInPositionWidthValue.Font = null;

@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.SS06100.Data;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS06300.Config;
 using TuningCommonInfoType = CalvaVik.SetupSystem.SS01050.Data.TuningCommonInfo;
 
 namespace CalvaVik.SetupSystem.SS01050.WizardPages
@@ -119,6 +117,15 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
 			var inPositionWidth = dInPositionWidthValue.Value;
 			WriteAppParameter(appAddrInfo, inPositionWidth);
 			data.MechInPositionWidth = dInPositionWidthValue.Value;
+		}
+
+		/// <summary>
+		/// Tag が value と等しいボタンを選択状態にする（getSelectItem の逆）。
+		/// </summary>
+		private void setSelectItem<T>(Control container, T value)
+		{
+			foreach (RadioButton radioButton in container.Controls.OfType<RadioButton>())
+				radioButton.Checked = Equals(radioButton.Tag, value);
 		}
 
 		/// <summary>

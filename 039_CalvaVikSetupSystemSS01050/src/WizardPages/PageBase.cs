@@ -350,7 +350,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
           numberBox.MinValue = AxisUtils.ParseNumericDataTypeValue( addrInfo.Row.LimitLower, addrInfo.Row );
         } catch { }
       }
-      numberBox.DisplayType = CommonUtil.IsDataTypeHex( addrInfo.DataType ) ? ExtDecimalHexaInput.DecimalHexaType.Hec : ExtDecimalHexaInput.DecimalHexaType.Dec;
+      numberBox.DisplayType = CommonUtil.IsDataTypeHex( addrInfo.DataType ) ? ExtDecimalHexaInput.DecimalHexaType.Hexa : ExtDecimalHexaInput.DecimalHexaType.Decimal;
     }
 
     protected void ShowParamHelp( ApplicationAddressInfoManager.AppAddrInfo addrInfo )

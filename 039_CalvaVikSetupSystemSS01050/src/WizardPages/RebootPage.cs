@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS01050.WizardPages.Reboot;
-using CalvaVik.SetupSystem.SS06300.Config;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00090;
 

@@ -106,7 +106,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
     private void dMeasureInatia_Click( object sender, EventArgs e )
     {
       using( var frm = new MeasureInatia() ) {
-        frm.OpenKBN = FrmSS00101.OPEN_KBN.MODELESS_FORM;
+        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
         frm.Axis = Axis;
         var ret = WizardHost.LaunchModalFunction( frm );
         // Only an accepted measurement replaces the value. It reaches the drive when the user

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using CalvaVik.SetupSystem.Unit;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS00510.Properties;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Control;
-using CalvaVik.SetupSystem.SS06300;
 using CalvaVik.SetupSystem.SS01050.Data;
 using CalvaVik.SetupSystem.SS01050.Properties;
 using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
@@ -199,7 +197,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
         {
             using (var dlg = new FrmSystemAnalysis())
             {
-                dlg.OpenKBN = FrmSS00101.OPEN_KBN.MODAL;
+                dlg.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
                 dlg.Axis = Axis;
                 dlg.Startup = FrmSystemAnalysis.OpenMode.TuningVibrate;
                 dlg.InitialAnalyzeFreq = sysAnaFreq;

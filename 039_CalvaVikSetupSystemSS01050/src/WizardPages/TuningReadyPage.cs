@@ -385,9 +385,9 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
             String path = null;
             using (var dialog = new SaveFileDialog())
             {
-                dialog.DefaultExt = SystemConstant.GetDataFileExtension(SystemConstant.FILE_KBN.Condition);
+                dialog.DefaultExt = SystemConstant.GetDataFileExtension(SystemConstant.FILE_KBN.TuningCondition);
                 // Offers only the condition file type besides the default kind.
-                dialog.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.Condition, default(SystemConstant.FILE_KBN));
+                dialog.Filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.TuningCondition, default(SystemConstant.FILE_KBN) });
                 var result = dialog.ShowDialog(this);
                 if (result == DialogResult.OK)
                 {

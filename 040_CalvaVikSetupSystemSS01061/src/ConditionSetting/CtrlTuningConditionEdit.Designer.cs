@@ -66,7 +66,7 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
             0,
             0});
             this.numEdit.ValueAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.numEdit.ValueDataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+            this.numEdit.ValueDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.numEdit.ValueDecimalPlaces = 0;
             this.numEdit.ValueDisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.numEdit.ValueHexZeroPadding = true;

@@ -10,7 +10,6 @@ using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS02000.Common.EditControls;
-using CalvaVik.SetupSystem.SS02000.Common.RadioButtonBox;
 
 namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
 {

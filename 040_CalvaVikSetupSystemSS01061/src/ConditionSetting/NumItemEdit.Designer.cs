@@ -36,7 +36,7 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
             // 
             this.dNumberEdit.AllowsReadOnlyUpDown = false;
             this.dNumberEdit.BackColor = System.Drawing.SystemColors.Window;
-            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dNumberEdit.DecimalPlaces = 0;
             this.dNumberEdit.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dNumberEdit.Dock = System.Windows.Forms.DockStyle.Left;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS01061.Util;
-using CalvaVik.SetupSystem.Wizard;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00070;
 

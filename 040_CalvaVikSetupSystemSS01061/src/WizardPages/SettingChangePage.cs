@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.MainData;
 using CalvaVik.SetupSystem.SS01061.Properties;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS01061;

@@ -331,7 +331,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts {
             this.dBaseVibrateSpecFrame.Controls.Add(this.dBaseVibrateSpecLabel);
             this.dBaseVibrateSpecFrame.Font = null;
             this.dBaseVibrateSpecFrame.FrameColor = Color.LightSteelBlue;
-            this.dBaseVibrateSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dBaseVibrateSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dBaseVibrateSpecFrame.Name = "dBaseVibrateSpecFrame";
             this.dBaseVibrateSpecFrame.TitleText = null;
             // 
@@ -366,7 +366,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts {
             this.dResonanceSpecFrame.Controls.Add(this.dResonanceSpecLabel);
             this.dResonanceSpecFrame.Font = null;
             this.dResonanceSpecFrame.FrameColor = Color.LightSteelBlue;
-            this.dResonanceSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dResonanceSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dResonanceSpecFrame.Name = "dResonanceSpecFrame";
             this.dResonanceSpecFrame.TitleText = null;
             // 
@@ -402,7 +402,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts {
             this.dLoadSpecFrame.Font = null;
             this.dLoadSpecFrame.ForeColor = Color.White;
             this.dLoadSpecFrame.FrameColor = Color.LightSteelBlue;
-            this.dLoadSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dLoadSpecFrame.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dLoadSpecFrame.Name = "dLoadSpecFrame";
             this.dLoadSpecFrame.TitleText = null;
             // 

@@ -101,7 +101,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts
             this.dSpecVibrateFrame.Controls.Add(this.dSpecVibrate_DumpingGroup);
             this.dSpecVibrateFrame.Font = null;
             this.dSpecVibrateFrame.FrameColor = System.Drawing.Color.DodgerBlue;
-            this.dSpecVibrateFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rectangle;
+            this.dSpecVibrateFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dSpecVibrateFrame.FrameWidth = 2;
             this.dSpecVibrateFrame.Name = "dSpecVibrateFrame";
             this.dSpecVibrateFrame.TitleText = null;
@@ -179,7 +179,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts
             this.dSpecMachineResonanceFrame.Controls.Add(this.dSpecMachineResonancePanel);
             this.dSpecMachineResonanceFrame.Font = null;
             this.dSpecMachineResonanceFrame.FrameColor = System.Drawing.Color.DodgerBlue;
-            this.dSpecMachineResonanceFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rectangle;
+            this.dSpecMachineResonanceFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dSpecMachineResonanceFrame.FrameWidth = 2;
             this.dSpecMachineResonanceFrame.Name = "dSpecMachineResonanceFrame";
             this.dSpecMachineResonanceFrame.TitleText = null;
@@ -230,7 +230,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts
             this.dSpecLoadFrame.Controls.Add(this.dSpecLoad_Inatia);
             this.dSpecLoadFrame.Font = null;
             this.dSpecLoadFrame.FrameColor = System.Drawing.Color.DodgerBlue;
-            this.dSpecLoadFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rectangle;
+            this.dSpecLoadFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dSpecLoadFrame.FrameWidth = 2;
             this.dSpecLoadFrame.Name = "dSpecLoadFrame";
             this.dSpecLoadFrame.TitleText = null;
@@ -291,7 +291,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Parts
             this.dMachineConditionFrame.Controls.Add(this.dMacCond_ControlCaption);
             this.dMachineConditionFrame.Font = null;
             this.dMachineConditionFrame.FrameColor = System.Drawing.Color.DodgerBlue;
-            this.dMachineConditionFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rectangle;
+            this.dMachineConditionFrame.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dMachineConditionFrame.FrameWidth = 2;
             this.dMachineConditionFrame.Name = "dMachineConditionFrame";
             this.dMachineConditionFrame.TitleText = null;

@@ -106,7 +106,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
             this.dhiRange.AllowsReadOnlyUpDown = false;
             resources.ApplyResources(this.dhiRange, "dhiRange");
             this.dhiRange.BackColor = global::System.Drawing.SystemColors.Window;
-            this.dhiRange.DataType = global::CalvaVik.SetupSystem.SS00020.DataType.UINT64;
+            this.dhiRange.DataType = global::CalvaVik.SetupSystem.SS00020.DataType.ULong;
             this.dhiRange.DecimalPlaces = 0;
             this.dhiRange.DisplayType = global::CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiRange.ForeColor = global::System.Drawing.SystemColors.ControlText;
@@ -150,7 +150,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
             this.dhiOffset.AllowsReadOnlyUpDown = false;
             resources.ApplyResources(this.dhiOffset, "dhiOffset");
             this.dhiOffset.BackColor = global::System.Drawing.SystemColors.Window;
-            this.dhiOffset.DataType = global::CalvaVik.SetupSystem.SS00020.DataType.SINT64;
+            this.dhiOffset.DataType = global::CalvaVik.SetupSystem.SS00020.DataType.Long;
             this.dhiOffset.DecimalPlaces = 0;
             this.dhiOffset.DisplayType = global::CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiOffset.ForeColor = global::System.Drawing.SystemColors.ControlText;

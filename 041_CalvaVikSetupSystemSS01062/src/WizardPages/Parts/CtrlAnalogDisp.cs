@@ -289,11 +289,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
                         if (string_is_Signed)
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.SINT8;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.SByte;
                         }
                         else
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.UINT8;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.Byte;
                         }
 
                         break;
@@ -302,11 +302,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
                         if (string_is_Signed)
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.SINT16;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.Short;
                         }
                         else
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.UINT16;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.UShort;
                         }
 
                         break;
@@ -315,11 +315,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
                         if (string_is_Signed)
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.SINT32;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.Int;
                         }
                         else
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.UINT32;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.UInt;
                         }
 
                         break;
@@ -328,11 +328,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
                         if (string_is_Signed)
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.SINT64;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.Long;
                         }
                         else
                         {
-                            type = CalvaVik.SetupSystem.SS00020.DataType.UINT64;
+                            type = CalvaVik.SetupSystem.SS00020.DataType.ULong;
                         }
 
                         break;
@@ -354,15 +354,15 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
                 // データタイプの設定
                 switch (Convert.ToByte(selectRow.DataType, 16))
                 {
-                    case 0x00: type = CalvaVik.SetupSystem.SS00020.DataType.SINT8; break;
-                    case 0x01: type = CalvaVik.SetupSystem.SS00020.DataType.UINT8; break;
-                    case 0x02: type = CalvaVik.SetupSystem.SS00020.DataType.SINT16; break;
-                    case 0x03: type = CalvaVik.SetupSystem.SS00020.DataType.UINT16; break;
-                    case 0x04: type = CalvaVik.SetupSystem.SS00020.DataType.SINT32; break;
-                    case 0x05: type = CalvaVik.SetupSystem.SS00020.DataType.UINT32; break;
-                    case 0x06: type = CalvaVik.SetupSystem.SS00020.DataType.SINT64; break;
-                    case 0x08: type = CalvaVik.SetupSystem.SS00020.DataType.UINT32; break;
-                    default: type = CalvaVik.SetupSystem.SS00020.DataType.UINT64; break;
+                    case 0x00: type = CalvaVik.SetupSystem.SS00020.DataType.SByte; break;
+                    case 0x01: type = CalvaVik.SetupSystem.SS00020.DataType.Byte; break;
+                    case 0x02: type = CalvaVik.SetupSystem.SS00020.DataType.Short; break;
+                    case 0x03: type = CalvaVik.SetupSystem.SS00020.DataType.UShort; break;
+                    case 0x04: type = CalvaVik.SetupSystem.SS00020.DataType.Int; break;
+                    case 0x05: type = CalvaVik.SetupSystem.SS00020.DataType.UInt; break;
+                    case 0x06: type = CalvaVik.SetupSystem.SS00020.DataType.Long; break;
+                    case 0x08: type = CalvaVik.SetupSystem.SS00020.DataType.UInt; break;
+                    default: type = CalvaVik.SetupSystem.SS00020.DataType.ULong; break;
                 }
 
                 // 単位の設定
@@ -539,20 +539,20 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
             // places.
             switch (type)
             {
-                case CalvaVik.SetupSystem.SS00020.DataType.SINT8:
-                case CalvaVik.SetupSystem.SS00020.DataType.UINT8:
+                case CalvaVik.SetupSystem.SS00020.DataType.SByte:
+                case CalvaVik.SetupSystem.SS00020.DataType.Byte:
                     min = calcRangeValue(10, 0, iPointUnderLen);
                     max = calcRangeValue(500, 0, iPointUnderLen);
                     break;
 
-                case CalvaVik.SetupSystem.SS00020.DataType.SINT16:
-                case CalvaVik.SetupSystem.SS00020.DataType.UINT16:
+                case CalvaVik.SetupSystem.SS00020.DataType.Short:
+                case CalvaVik.SetupSystem.SS00020.DataType.UShort:
                     min = calcRangeValue(10, 0, iPointUnderLen);
                     max = calcRangeValue(100, 3, iPointUnderLen);
                     break;
 
-                case CalvaVik.SetupSystem.SS00020.DataType.SINT32:
-                case CalvaVik.SetupSystem.SS00020.DataType.UINT32:
+                case CalvaVik.SetupSystem.SS00020.DataType.Int:
+                case CalvaVik.SetupSystem.SS00020.DataType.UInt:
                     min = calcRangeValue(10, 0, iPointUnderLen);
                     max = calcRangeValue(5000, 6, iPointUnderLen);
                     break;
