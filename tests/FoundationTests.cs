@@ -2,6 +2,9 @@ using System;
 using CalvaVik.SetupSystem.SS00001;
 using Xunit;
 
+// 通信・設定のシングルトンを共有するので、テストは順に走らせる
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CalvaVik.SetupSystem.Tests
 {
     public class FoundationTests
