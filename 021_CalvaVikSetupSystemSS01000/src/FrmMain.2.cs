@@ -15,7 +15,6 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00500;
 using CalvaVik.SetupSystem.SS00510;
-using CalvaVik.SetupSystem.SS01001.Util;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -24,9 +23,6 @@ using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS04200;
 using CalvaVik.SetupSystem.SS01040;
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS04200.LinkArea;
-using CalvaVik.SetupSystem.SS04200.Struct;
-using CalvaVik.SetupSystem.SS04200.Util;
 using CalvaVik.SetupSystem.SS09000;
 using CalvaVik.SetupSystem.SS01000.Properties;
 

@@ -11,8 +11,6 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00500;
-using CalvaVik.SetupSystem.SS00500.FileProcess;
-using CalvaVik.SetupSystem.SS00500.ProjectManager;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS01002;
 using CalvaVik.SetupSystem.SS04200;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-using CalvaVik.SetupSystem.IconResources;
 
 using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00010;

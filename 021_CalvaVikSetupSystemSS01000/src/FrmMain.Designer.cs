@@ -5,9 +5,7 @@ namespace CalvaVik.SetupSystem.SS01000
     using System.Drawing;
     using System.Windows.Forms;
 
-    using CalvaVik.Definition;
 
-    using CalvaVik.SetupSystem.SS00000.Share;
 
     public partial class FrmMain : Form
     {

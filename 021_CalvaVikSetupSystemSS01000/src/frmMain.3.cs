@@ -12,47 +12,7 @@ namespace CalvaVik.SetupSystem.SS01000
     using CalvaVik.SetupSystem.SS00002;
     using CalvaVik.SetupSystem.SS00020;
     using CalvaVik.SetupSystem.SS00070;
-    using CalvaVik.SetupSystem.SS00070.SizeSettings;
 
-    using S01000 = CalvaVik.SetupSystem.SS01000;
-    using S01001 = CalvaVik.SetupSystem.SS01001;
-    using S01010 = CalvaVik.SetupSystem.SS01010;
-    using S01011 = CalvaVik.SetupSystem.SS01011;
-    using S01012 = CalvaVik.SetupSystem.SS01012;
-    using S01020 = CalvaVik.SetupSystem.SS01020;
-    using S01021 = CalvaVik.SetupSystem.SS01021;
-    using S01022 = CalvaVik.SetupSystem.SS01022;
-    using S01023 = CalvaVik.SetupSystem.SS01023;
-    using S01030 = CalvaVik.SetupSystem.SS01030;
-    using S01040 = CalvaVik.SetupSystem.SS01040;
-    using S01050 = CalvaVik.SetupSystem.SS01050;
-    using S01053 = CalvaVik.SetupSystem.SS01053;
-    using S01060 = CalvaVik.SetupSystem.SS01060;
-    using S01061 = CalvaVik.SetupSystem.SS01061;
-    using S01062 = CalvaVik.SetupSystem.SS01062;
-    using S01063 = CalvaVik.SetupSystem.SS01063;
-    using S01066 = CalvaVik.SetupSystem.SS01066;
-    using S01070 = CalvaVik.SetupSystem.SS01070;
-    using S01080 = CalvaVik.SetupSystem.SS01080;
-    using S01090 = CalvaVik.SetupSystem.SS01090;
-    using S01100 = CalvaVik.SetupSystem.SS01100;
-    using S02000 = CalvaVik.SetupSystem.SS02000;
-    using S02002 = CalvaVik.SetupSystem.SS02002;
-    using S02003 = CalvaVik.SetupSystem.SS02003;
-    using S02004 = CalvaVik.SetupSystem.SS02004;
-    using S02005 = CalvaVik.SetupSystem.SS02005;
-    using S02006 = CalvaVik.SetupSystem.SS02006;
-    using S02007 = CalvaVik.SetupSystem.SS02007;
-    using S02020 = CalvaVik.SetupSystem.SS02020;
-    using S02026 = CalvaVik.SetupSystem.SS02026;
-    using S02028 = CalvaVik.SetupSystem.SS02028;
-    using S02030 = CalvaVik.SetupSystem.SS02030;
-    using S02036 = CalvaVik.SetupSystem.SS02036;
-    using S02040 = CalvaVik.SetupSystem.SS02040;
-    using S02050 = CalvaVik.SetupSystem.SS02050;
-    using S09010 = CalvaVik.SetupSystem.SS09010;
-    using S09030 = CalvaVik.SetupSystem.SS09030;
-    using S53010 = CalvaVik.SetupSystem.SS53010;
 
     /// <summary>
     /// This class represents the main program form.

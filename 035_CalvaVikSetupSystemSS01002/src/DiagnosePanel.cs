@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CalvaVik.Base.Common.Define;
 using CalvaVik.SetupSystem.SS00001.WinForms;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS04200;
