@@ -215,10 +215,10 @@ namespace CalvaVik.SetupSystem.SS00500
 				ofd.AddExtension = true;
 				ofd.CheckFileExists = true;
 				ofd.CheckPathExists = true;
-				ofd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString();
-				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PROJECT]
-					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString()
-					+ ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString();
+				ofd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString();
+				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Project]
+					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString()
+					+ ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString();
 				ofd.Multiselect = false;
 				ofd.RestoreDirectory = true;
 				ofd.ValidateNames = true;
@@ -320,9 +320,9 @@ namespace CalvaVik.SetupSystem.SS00500
 				ofd.CheckFileExists = true;
 				ofd.CheckPathExists = true;
 				ofd.DefaultExt = "*.*";
-				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PARAMETER]
-					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PARAMETER] + ")|*."
-					+ SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PARAMETER];
+				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Parameter]
+					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter] + ")|*."
+					+ SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter];
 
 				// File kinds 3 to 8 are added as extra filter entries after the parameter entry,
 				// in index order.
@@ -430,10 +430,10 @@ namespace CalvaVik.SetupSystem.SS00500
 
 				sfd.AddExtension = true;
 				sfd.CheckPathExists = true;
-				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString();
-				sfd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PROJECT]
-					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString() + ")"
-					+ "|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT].ToString();
+				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString();
+				sfd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Project]
+					+ "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString() + ")"
+					+ "|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project].ToString();
 				sfd.RestoreDirectory = true;
 				sfd.FileName = mProjectSetting.ProjectName;
 				// Saving happens inside FileOk, so a failed save keeps the dialog open instead of
@@ -681,7 +681,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_ParameterSetting(string axisno, string groupid)
 		{
 			CalvaVik.SetupSystem.SS02000.FrmParamListEdit frm = new CalvaVik.SetupSystem.SS02000.FrmParamListEdit();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			int gid;
 			// A group is preselected only when groupid parses as an integer.
@@ -721,13 +721,13 @@ namespace CalvaVik.SetupSystem.SS00500
 			{
 				if (toFile)
 				{
-					ptrans.TransferMode = CalvaVik.SetupSystem.SS00140.FrmSS00140.TypeTransferMode.File;
+					ptrans.TransferMode = CalvaVik.SetupSystem.SS00140.FrmSS00140.TypeTransferMode.ToFile;
 				}
 				else
 				{
-					ptrans.TransferMode = CalvaVik.SetupSystem.SS00140.FrmSS00140.TypeTransferMode.DSP;
+					ptrans.TransferMode = CalvaVik.SetupSystem.SS00140.FrmSS00140.TypeTransferMode.ToAmp;
 				}
-				ptrans.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				ptrans.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 				ptrans.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 				execFuncModal(ptrans);
@@ -852,7 +852,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			{
 				frm = new CalvaVik.SetupSystem.SS02050.FrmSS02052();
 			}
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 			if (!isBackup)
@@ -862,7 +862,7 @@ namespace CalvaVik.SetupSystem.SS00500
 				{
 					CalvaVik.SetupSystem.SS02000.FrmParamListEdit pc = childForm as CalvaVik.SetupSystem.SS02000.FrmParamListEdit;
 
-					if (pc != null && pc.OpenKBN == CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE && pc.Axis.AxisNo == axisno)
+					if (pc != null && pc.OpenKBN == CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP && pc.Axis.AxisNo == axisno)
 					{
 						// The cast is valid because the recovery path always creates FrmSS02052.
 						pc.BindBackupRecover((CalvaVik.SetupSystem.SS02050.FrmSS02052)frm);
@@ -870,7 +870,7 @@ namespace CalvaVik.SetupSystem.SS00500
 					else
 					{
 						CalvaVik.SetupSystem.SS02000.FrmParamFuncEdit pf = childForm as CalvaVik.SetupSystem.SS02000.FrmParamFuncEdit;
-						if (pf != null && pf.OpenKBN == CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE && pf.Axis.AxisNo == axisno)
+						if (pf != null && pf.OpenKBN == CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP && pf.Axis.AxisNo == axisno)
 						{
 							pf.BindBackupRecover((CalvaVik.SetupSystem.SS02050.FrmSS02052)frm);
 						}
@@ -888,7 +888,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_FunctionsParameterSetting(string axisno)
 		{
 			CalvaVik.SetupSystem.SS02000.FrmParamFuncEdit frm = new CalvaVik.SetupSystem.SS02000.FrmParamFuncEdit();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 			// 必要に応じて開いているフォームとの連携を行う
@@ -933,7 +933,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		{
 			using (CalvaVik.SetupSystem.SS01200.EditPermissionForm frm = new CalvaVik.SetupSystem.SS01200.EditPermissionForm())
 			{
-				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 				frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 				frm.StartPosition = FormStartPosition.CenterParent;
 
@@ -957,7 +957,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		{
 			using (CalvaVik.SetupSystem.SS01200.ParameterInitForm frm = new CalvaVik.SetupSystem.SS01200.ParameterInitForm())
 			{
-				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 				frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 				frm.StartPosition = FormStartPosition.CenterParent;
 
@@ -978,7 +978,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			{
 				// The snapshot file path is built from the axis's temporary SNAP folder and the
 				// data file's name.
-				frm.FilePath = Path.Combine(ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.SNAP, axisno), dfi.FILE_NAME);
+				frm.FilePath = Path.Combine(ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.SnapShot, axisno), dfi.FILE_NAME);
 				frm.ProjectFileInfo = dfi;
 			}
 			else
@@ -997,7 +997,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		{
 			CalvaVik.SetupSystem.SS03050.FrmMonitorIO frm = new CalvaVik.SetupSystem.SS03050.FrmMonitorIO();
 
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1009,7 +1009,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_StatusHistory(string axisno)
 		{
 			CalvaVik.SetupSystem.SS03040.FrmStatusHistory frm = new CalvaVik.SetupSystem.SS03040.FrmStatusHistory();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1030,7 +1030,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AlarmHistory(string axisno)
 		{
 			CalvaVik.SetupSystem.SS03010.FrmAlarmHistory frm = new CalvaVik.SetupSystem.SS03010.FrmAlarmHistory();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1042,7 +1042,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_WarningInfo(string axisno)
 		{
 			CalvaVik.SetupSystem.SS03020.FrmWarningInfo frm = new CalvaVik.SetupSystem.SS03020.FrmWarningInfo();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1054,7 +1054,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_LifeExpectancy(string axisno)
 		{
 			CalvaVik.SetupSystem.SS03030.FrmLifeExpectancy frm = new CalvaVik.SetupSystem.SS03030.FrmLifeExpectancy();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1066,7 +1066,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_JogOperation(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04010 frm = new CalvaVik.SetupSystem.SS04000.FrmSS04010();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1074,7 +1074,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_PositionOperation(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04026_PositioningSequence frm = new CalvaVik.SetupSystem.SS04000.FrmSS04026_PositioningSequence();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1086,7 +1086,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_OriginSearch(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04030 frm = new CalvaVik.SetupSystem.SS04000.FrmSS04030();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1098,7 +1098,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_MagneticPole(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04040 frm = new CalvaVik.SetupSystem.SS04000.FrmSS04040();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1112,7 +1112,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			// BUG-ID:S-635 [CGBLD実機]2モニタでアラームクリアを行うとサーボオフになる
 			using (CalvaVik.SetupSystem.SS03010.FrmAlarmHistory frm = new CalvaVik.SetupSystem.SS03010.FrmAlarmHistory())
 			{
-				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 				frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 				frm.CallAlarmClear(this.mMainForm);
 			}
@@ -1125,7 +1125,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_EncoderClear(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04050 frm = new CalvaVik.SetupSystem.SS04000.FrmSS04050();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1137,7 +1137,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_HoldingBrakeControl(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04060_HoldingBrake frm = new CalvaVik.SetupSystem.SS04000.FrmSS04060_HoldingBrake();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1149,7 +1149,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_EncoderBaudrateSetting(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04000.FrmSS04070_EncoderBaudrate frm = new CalvaVik.SetupSystem.SS04000.FrmSS04070_EncoderBaudrate();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1160,7 +1160,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AutoNotch(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04100.FrmSS04110 frm = new CalvaVik.SetupSystem.SS04100.FrmSS04110();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1172,7 +1172,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AutoFrequency(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04100.FrmSS04120 frm = new CalvaVik.SetupSystem.SS04100.FrmSS04120();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1180,7 +1180,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AutoTuningResultSave(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04130.FrmSS04130 frm = new CalvaVik.SetupSystem.SS04130.FrmSS04130();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1188,7 +1188,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AdaptNotchFilterSave(string axisno)
 		{
 			var frm = new CalvaVik.SetupSystem.SS04130.FrmSaveAdaptiveNotch();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1200,7 +1200,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AnalogAutoOffset(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04210 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04210();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1212,7 +1212,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AnalogAddAutoOffset(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04220 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04220();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1224,7 +1224,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AnalogManualOffset(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04230 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04230();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1236,7 +1236,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AnalogAddManualOffset(string axisno)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04240 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04240();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			execFuncModeless(frm);
 		}
@@ -1248,7 +1248,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AdjustmentCommonOffset(string axisNo, Action<CalvaVik.SetupSystem.SS04200.FrmSS04250> customizer)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04250 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04250();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisNo];
 			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.Resonance;
 			// The caller's customizer runs after the default mode is set, so it can override any
@@ -1264,7 +1264,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_AdjustmentTorqueCompOffset(string axisNo, Action<CalvaVik.SetupSystem.SS04200.FrmSS04250> customizer)
 		{
 			CalvaVik.SetupSystem.SS04200.FrmSS04250 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04250();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisNo];
 			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.TorqueComp;
 			if (customizer != null) { customizer(frm); }
@@ -1278,7 +1278,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_OperationTrace(string axisno)
 		{
 			CalvaVik.SetupSystem.SS06100.FrmOperationTrace frm = new CalvaVik.SetupSystem.SS06100.FrmOperationTrace();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 			execFuncModeless(frm);
@@ -1291,7 +1291,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_SystemAnalysis(string axisno)
 		{
 			CalvaVik.SetupSystem.SS06300.FrmSystemAnalysis frm = new CalvaVik.SetupSystem.SS06300.FrmSystemAnalysis();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 			execFuncModeless(frm);
@@ -1321,12 +1321,12 @@ namespace CalvaVik.SetupSystem.SS00500
 				// With an axis the window works on the device. Without one it opens in EXTENDED,
 				// file-based mode.
 				frm.Axis = this.mProjectSetting.AxisInfo[axisno];
-				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			}
 			else
 			{
 				frm.Axis = null;
-				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.EXTENDED;
+				frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.FILE;
 			}
 			execFuncModeless(frm);
 		}
@@ -1342,13 +1342,13 @@ namespace CalvaVik.SetupSystem.SS00500
 			{
 				if (toFile)
 				{
-					trans.TransferMode = CalvaVik.SetupSystem.SS10000.FrmPointDataTransmission.TypeTransferMode.File;
+					trans.TransferMode = CalvaVik.SetupSystem.SS10000.FrmPointDataTransmission.TypeTransferMode.ToFile;
 				}
 				else
 				{
-					trans.TransferMode = CalvaVik.SetupSystem.SS10000.FrmPointDataTransmission.TypeTransferMode.DSP;
+					trans.TransferMode = CalvaVik.SetupSystem.SS10000.FrmPointDataTransmission.TypeTransferMode.ToAmp;
 				}
-				trans.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+				trans.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 				trans.Axis = this.mProjectSetting.AxisInfo[axisno];
 				execFuncModal(trans);
 			}
@@ -1360,7 +1360,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_OperationScroll()
 		{
 			CalvaVik.SetupSystem.SS06200.FrmOperationScroll frm = new CalvaVik.SetupSystem.SS06200.FrmOperationScroll();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 
 			execFuncModeless(frm);
 		}
@@ -1372,7 +1372,7 @@ namespace CalvaVik.SetupSystem.SS00500
 		public void Exec_DriveRecorder(string axisno)
 		{
 			CalvaVik.SetupSystem.SS06400.FrmDriveRecordList frm = new CalvaVik.SetupSystem.SS06400.FrmDriveRecordList();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 
 			execFuncModeless(frm);
@@ -1469,7 +1469,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			}
 
 			TuningExecInternal frm = new TuningExecInternal();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = axis;
 			frm.StartupConfirm = showConfirm;
 			// Modeless windows requested by the tuning form are opened through this manager, so
@@ -1498,7 +1498,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			}
 
 			TuningExecExternal frm = new TuningExecExternal();
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.SIMPLE;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = axis;
 			frm.StartupConfirm = showConfirm;
 			frm.RequireModelessLaunch += (s, a)
@@ -1555,7 +1555,7 @@ namespace CalvaVik.SetupSystem.SS00500
 
 			// Data windows always open in EXTENDED mode, so duplicate checks use their
 			// ProjectFileInfo.
-			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.EXTENDED;
+			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.FILE;
 			frm.FilePath = filename;
 			frm.ProjectFileInfo = dfi;
 			execFuncModeless(frm);
@@ -1697,7 +1697,7 @@ namespace CalvaVik.SetupSystem.SS00500
 				{
 					// Yes saves, and a failed save aborts. No discards the changes. Cancel aborts.
 					// Any other result continues.
-					switch (MessageManager.Show("MSG_Q101", this.mApplicationTitle, SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PROJECT]))
+					switch (MessageManager.Show("MSG_Q101", this.mApplicationTitle, SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Project]))
 					{
 					case DialogResult.No:
 						break;
@@ -1853,7 +1853,7 @@ namespace CalvaVik.SetupSystem.SS00500
 
 				// 軸にアサインする
 				AxisManager axis = new AxisManager(axisNoHex);
-				axis.ConnectType = AxisManager.ConnectDeviceType.USB;
+				axis.ConnectType = AxisManager.ConnectDeviceType.Usb;
 				axis.UsbDevicePath = sameAxisUsbAmps[0].DeviceInfo.DevicePath;
 				axis.AmpModel = sameAxisUsbAmps[0].AmpModel;
 				axis.MotorModel = sameAxisUsbAmps[0].MotorModel;
@@ -2084,7 +2084,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			DataFileInfo sfdi = new DataFileInfo(kbn, fi.Name, axis);
 			// SNAP files belong to an axis, so the axis key must exist in AxisInfo. All other
 			// kinds go to the project-wide list.
-			if (kbn == SystemConstant.FILE_KBN.SNAP)
+			if (kbn == SystemConstant.FILE_KBN.SnapShot)
 			{
 				list = this.mProjectSetting.AxisInfo[axis].DataFile;
 			}
@@ -2133,7 +2133,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			// 排他無し
 			e.IsExclusive = false;
 			// A form that declares no type never conflicts, so the child windows are not scanned.
-			if (e.FORM_TYPE == FrmSS00101.FORM_TYPE.NONE)
+			if (e.FORM_TYPE == FrmSS00101.FORM_TYPE.None)
 			{
 				return;
 			}
@@ -2144,7 +2144,7 @@ namespace CalvaVik.SetupSystem.SS00500
 				FrmSS00101 ssf = childForm as FrmSS00101;
 				// Only SIMPLE (device-bound) windows take part in exclusivity. File-based windows
 				// never block.
-				if (ssf == null || ssf.OpenKBN != FrmSS00101.OPEN_KBN.SIMPLE)
+				if (ssf == null || ssf.OpenKBN != FrmSS00101.OPEN_KBN.AMP)
 				{
 					continue;
 				}
@@ -2157,7 +2157,7 @@ namespace CalvaVik.SetupSystem.SS00500
 				}
 
 				// 排他有無
-				if (ssf.ExclusiveForms != FrmSS00101.FORM_TYPE.NONE
+				if (ssf.ExclusiveForms != FrmSS00101.FORM_TYPE.None
 					&& (ssf.ExclusiveForms & e.FORM_TYPE) == e.FORM_TYPE)
 				{
 					e.IsExclusive = true;
@@ -2180,20 +2180,20 @@ namespace CalvaVik.SetupSystem.SS00500
 			// info missing" message.
 			switch (axis.ConnectType)
 			{
-			case AxisManager.ConnectDeviceType.USB:
+			case AxisManager.ConnectDeviceType.Usb:
 				if (axis.UsbDevicePath != null && 0 < axis.UsbDevicePath.Length)
 				{
 					ready = true;
 				}
 				break;
-			case AxisManager.ConnectDeviceType.COM:
+			case AxisManager.ConnectDeviceType.Serial:
 				// COM needs both a port and a baud rate.
 				if (axis.COMPort != null && 0 < axis.COMPort.Length && axis.Baudrate != null && 0 < axis.Baudrate.Length)
 				{
 					ready = true;
 				}
 				break;
-			case AxisManager.ConnectDeviceType.NETWORK:
+			case AxisManager.ConnectDeviceType.Network:
 				// ネットワーク時、デバイスのパスは IP アドレスを入力する
 				if (!String.IsNullOrEmpty(axis.NetworkConnect) && !String.IsNullOrEmpty(axis.NetworkPort))
 				{
@@ -2225,7 +2225,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			foreach (AxisManager axis in pmSetting.AxisInfo.Values)
 			{
 				// COM検査
-				if (axis.ConnectType == AxisManager.ConnectDeviceType.COM)
+				if (axis.ConnectType == AxisManager.ConnectDeviceType.Serial)
 				{
 					// An axis is dropped when its COM port is no longer among the ports the system
 					// reports. This includes a null or empty COMPort, which can never be listed.
@@ -2269,7 +2269,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			foreach (AxisManager axis in pmSetting.AxisInfo.Values)
 			{
 				// USB検査
-				if (axis.ConnectType == AxisManager.ConnectDeviceType.USB)
+				if (axis.ConnectType == AxisManager.ConnectDeviceType.Usb)
 				{
 					// 軸情報用アンプ検索
 					int okNum = -1;			// 初期は最低評価 -1
@@ -2403,7 +2403,7 @@ namespace CalvaVik.SetupSystem.SS00500
 					if (ff == newForm) { return true; }	// 起動時にチェックしたforceされたフォームとかは常に存在するとみなさず起動(代入する前のチェック。たまにあるらしい)
 
 					// 同一の編集画面の多重起動を停止
-					if (ff.OpenKBN != FrmSS00101.OPEN_KBN.SIMPLE
+					if (ff.OpenKBN != FrmSS00101.OPEN_KBN.AMP
 						&& newForm.ProjectFileInfo != null
 						&& newForm.ProjectFileInfo == ff.ProjectFileInfo
 						&& newForm.GetType().Equals(ff.GetType()))
@@ -2674,7 +2674,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			{
 				return;
 			}
-			if (e.OpenCloseMode == FrmSS00101.OpenCloseMode.Opend)
+			if (e.OpenCloseMode == FrmSS00101.OpenCloseMode.Open)
 			{
 				this.WindowListSave((Form)sender);
 			}

@@ -180,11 +180,11 @@ namespace CalvaVik.SetupSystem.SS01000 {
 			// must look them up by AxisConnectState.ToString().
 			var stateImgs = this.dAxisSelector.StatusImages;
 			stateImgs.Add(
-				AxisManager.AxisConnectState.ONLINE.ToString(),
+				AxisManager.AxisConnectState.Connected.ToString(),
 				Resources.AxisImage_Connect
 			);
 			stateImgs.Add(
-				AxisManager.AxisConnectState.OFFLINE.ToString(),
+				AxisManager.AxisConnectState.NotConnected.ToString(),
 				Resources.AxisImage_Disconnect
 			);
 
@@ -347,44 +347,44 @@ namespace CalvaVik.SetupSystem.SS01000 {
             // SystemConstant.ModuleNames at once, so a module left out here has no title entry.
             Dictionary<SystemConstant.Module_Type, string> dic = new Dictionary<SystemConstant.Module_Type, string>();
             
-            dic[SystemConstant.Module_Type.PARAM_LOADDATA] = Resources.FunctionTitle_ConnectionSetting;
-            dic[SystemConstant.Module_Type.PARAM_OPLV] = Resources.FunctionTitle_OperationLevel;
-            dic[SystemConstant.Module_Type.PARAM_SETUP] = Resources.FunctionTitle_ParameterSettings;
-            dic[SystemConstant.Module_Type.PARAM_READFILE] = Resources.FunctionTitle_ParameterTransferToFile;
-            dic[SystemConstant.Module_Type.PARAM_WRITEDRV] = Resources.FunctionTitle_ParameterTransferToAmp;
-            dic[SystemConstant.Module_Type.PARAM_CONFIRM] = Resources.FunctionTitle_ParameterCompare;
-			dic[SystemConstant.Module_Type.PARAM_MSPCONVERT] = Resources.FunctionTitle_ParameterConversion;
-			dic[SystemConstant.Module_Type.PARAM_BACKUP] = Resources.FunctionTitle_ParameterBackup;
-			dic[SystemConstant.Module_Type.PARAM_RESTORE] = Resources.FunctionTitle_ParameterRestore;
+            dic[SystemConstant.Module_Type.CONNECTION_SETTING] = Resources.FunctionTitle_ConnectionSetting;
+            dic[SystemConstant.Module_Type.OPERATION_LEVEL] = Resources.FunctionTitle_OperationLevel;
+            dic[SystemConstant.Module_Type.PARAMETER_SETIING] = Resources.FunctionTitle_ParameterSettings;
+            dic[SystemConstant.Module_Type.PARAMETER_FORWARD_A_TO_F] = Resources.FunctionTitle_ParameterTransferToFile;
+            dic[SystemConstant.Module_Type.PARAMETER_FORWARD_F_TO_A] = Resources.FunctionTitle_ParameterTransferToAmp;
+            dic[SystemConstant.Module_Type.PARAMETER_COMPARE] = Resources.FunctionTitle_ParameterCompare;
+			dic[SystemConstant.Module_Type.PARAMETER_CONVERSION] = Resources.FunctionTitle_ParameterConversion;
+			dic[SystemConstant.Module_Type.BACKUP] = Resources.FunctionTitle_ParameterBackup;
+			dic[SystemConstant.Module_Type.RECOVER] = Resources.FunctionTitle_ParameterRestore;
             dic[SystemConstant.Module_Type.MONITOR] = Resources.FunctionTitle_Monitor;
-			dic[SystemConstant.Module_Type.DIAGNOSE_TRACE] = Resources.FunctionTitle_AlarmHistory;
-			dic[SystemConstant.Module_Type.DIAGNOSE_CLEAR] = Resources.FunctionTitle_AlarmClear;
-			dic[SystemConstant.Module_Type.TEST_JOG] = Resources.FunctionTitle_TestJog;
-            dic[SystemConstant.Module_Type.TEST_POSITIONING] = Resources.FunctionTitle_TestPositioning;
-            dic[SystemConstant.Module_Type.TEST_HOMESEARCH] = Resources.FunctionTitle_TestOriginSearch;
-            dic[SystemConstant.Module_Type.TEST_MAGNETICDETECT] = Resources.FunctionTitle_TestMagneticPolePosPresume;
-            dic[SystemConstant.Module_Type.TEST_ENCCLEAR] = Resources.FunctionTitle_TestEncoderClear;
-            dic[SystemConstant.Module_Type.TEST_ENCSET] = Resources.FunctionTitle_TestEncoderBaudrateSetting;
-            dic[SystemConstant.Module_Type.TUNING_POSPARAM] = Resources.FunctionTitle_TuningAdvanced;
-            dic[SystemConstant.Module_Type.TUNING_NOTCH] = Resources.FunctionTitle_TuningAutoNotch;
-            dic[SystemConstant.Module_Type.TUNING_SEARCHFREQUENCY] = Resources.FunctionTitle_TuningAutoFrequency;
-            dic[SystemConstant.Module_Type.TUNING_SAVE] = Resources.FunctionTitle_SaveTuningResult;
-            dic[SystemConstant.Module_Type.TUNING_OFFSET] = Resources.FunctionTitle_AdjustAutoVref;
-            dic[SystemConstant.Module_Type.TUNING_SWITCHINGOFFSET] = Resources.FunctionTitle_AdjustAutoTcomp;
-            dic[SystemConstant.Module_Type.TEST_MANUALOFFSET] = Resources.FunctionTitle_AdjustManualVref;
-            dic[SystemConstant.Module_Type.TUNING_MANUALSWTOFFSET] = Resources.FunctionTitle_AdjustManualTcomp;
-            dic[SystemConstant.Module_Type.SVMEASURE] = Resources.FunctionTitle_MeasureSystemAnalysis;
+			dic[SystemConstant.Module_Type.ALARM_HISTORY] = Resources.FunctionTitle_AlarmHistory;
+			dic[SystemConstant.Module_Type.ALARM_CLEAR] = Resources.FunctionTitle_AlarmClear;
+			dic[SystemConstant.Module_Type.JOG_OPERATION] = Resources.FunctionTitle_TestJog;
+            dic[SystemConstant.Module_Type.POSITION_OPERATION] = Resources.FunctionTitle_TestPositioning;
+            dic[SystemConstant.Module_Type.ORIGIN_SEARCH] = Resources.FunctionTitle_TestOriginSearch;
+            dic[SystemConstant.Module_Type.MAGNETIC_POLE_POSITION_INFERENCE] = Resources.FunctionTitle_TestMagneticPolePosPresume;
+            dic[SystemConstant.Module_Type.ENCODER_CLEAR] = Resources.FunctionTitle_TestEncoderClear;
+            dic[SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING] = Resources.FunctionTitle_TestEncoderBaudrateSetting;
+            dic[SystemConstant.Module_Type.ADVANCED_TUNING] = Resources.FunctionTitle_TuningAdvanced;
+            dic[SystemConstant.Module_Type.AUTO_NOTCH_FILTER] = Resources.FunctionTitle_TuningAutoNotch;
+            dic[SystemConstant.Module_Type.AUTO_FREQUENCY] = Resources.FunctionTitle_TuningAutoFrequency;
+            dic[SystemConstant.Module_Type.AUTO_TUNING_RESULT_SAVE] = Resources.FunctionTitle_SaveTuningResult;
+            dic[SystemConstant.Module_Type.ANALOG_AUTO_OFFSET] = Resources.FunctionTitle_AdjustAutoVref;
+            dic[SystemConstant.Module_Type.ANALOG_ADD_AUTO_OFFSET] = Resources.FunctionTitle_AdjustAutoTcomp;
+            dic[SystemConstant.Module_Type.ANALOG_MANUAL_OFFSET] = Resources.FunctionTitle_AdjustManualVref;
+            dic[SystemConstant.Module_Type.ANALOG_ADD_MANUAL_OFFSET] = Resources.FunctionTitle_AdjustManualTcomp;
+            dic[SystemConstant.Module_Type.SYSTEM_ANALYSIS] = Resources.FunctionTitle_MeasureSystemAnalysis;
 
             // ここから拡張現場向け　-----------------------------------------------------
-            dic[SystemConstant.Module_Type.TUNING_TRACE] = Resources.FunctionTitle_MeasureOperationTrace;
-            dic[SystemConstant.Module_Type.TUNING_SCROLL] = Resources.FunctionTitle_MeasureOperationScroll;
+            dic[SystemConstant.Module_Type.OPERATION_TRACE] = Resources.FunctionTitle_MeasureOperationTrace;
+            dic[SystemConstant.Module_Type.OPERATION_SCROLL] = Resources.FunctionTitle_MeasureOperationScroll;
             // ここまで拡張現場向け　-----------------------------------------------------
 
-            dic[SystemConstant.Module_Type.DIR_MEMORY] = Resources.FunctionTitle_DirectMemory;
+            dic[SystemConstant.Module_Type.DIRECT_MEMORY] = Resources.FunctionTitle_DirectMemory;
 
-            dic[SystemConstant.Module_Type.PARAM_COMPARE_PRM] = Resources.FunctionTitle_ParameterCompareLog;
-            dic[SystemConstant.Module_Type.PP_DATA] = Resources.FunctionTitle_PointData;
-            dic[SystemConstant.Module_Type.DIAG_STATUS_HIST] = Resources.FunctionTitle_StatusHistory;
+            dic[SystemConstant.Module_Type.PARAMETER_COMPARE_RESULT] = Resources.FunctionTitle_ParameterCompareLog;
+            dic[SystemConstant.Module_Type.POINT_DATA] = Resources.FunctionTitle_PointData;
+            dic[SystemConstant.Module_Type.STATUS_HISTORY] = Resources.FunctionTitle_StatusHistory;
 
             dic[SystemConstant.Module_Type.MONITOR_IO] = Resources.FunctionTitle_MonitorIO;
 

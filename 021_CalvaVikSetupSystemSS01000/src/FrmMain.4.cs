@@ -501,7 +501,7 @@ namespace CalvaVik.SetupSystem.SS01000
                     CommunicationThreadManager cmm = ApplicationSettingsManager.Instance.CommunicationManager;
 
                     //通信設定が済んでいる軸番だったら追加で状態を確認
-                    if (item.AxisStatus == AxisManager.AxisConnectState.Online.ToString() && item.AxisNo == cmm.AxisNo)
+                    if (item.AxisStatus == AxisManager.AxisConnectState.Connected.ToString() && item.AxisNo == cmm.AxisNo)
                     {
                         // ジョグ試運転中のスピードモニタを通信状態更新イベントで呼ばれた時にも取得する
                         // AmpState更新
@@ -554,7 +554,7 @@ namespace CalvaVik.SetupSystem.SS01000
             if (axis.IsConnected)
             {
                 // 軸情報を表示するアイテム・ステータス未確定・ステータステキスト更新
-                axisItem.AxisStatus = AxisManager.AxisConnectState.Online.ToString();
+                axisItem.AxisStatus = AxisManager.AxisConnectState.Connected.ToString();
                 //モニター状態変更のIDが一緒の時だけ反映
                 if (axis.AxisNo == cmm.AxisNo)
                 {
@@ -568,7 +568,7 @@ namespace CalvaVik.SetupSystem.SS01000
             else
             {
                 // 切断・ステータスも切断
-                axisItem.AxisStatus = AxisManager.AxisConnectState.Offline.ToString();
+                axisItem.AxisStatus = AxisManager.AxisConnectState.NotConnected.ToString();
 
                 // ServoIISeriesモニター状態を切断状態に
                 axisItem.changeAmpState(false, null);

@@ -213,7 +213,7 @@ namespace CalvaVik.SetupSystem.SS01000
                     // "Offline" is the marker for opening a saved trace file with no amp attached.
                     // Any other value is treated as an axis number.
                     if (axisNo == "Offline") {
-                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.TraceWindwow, String.Empty, null);
+                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.MeasurementTrace, String.Empty, null);
                     } else {
                         // Any value other than "Offline" is passed straight through as an axis
                         // number.
@@ -236,7 +236,7 @@ namespace CalvaVik.SetupSystem.SS01000
                 axisNo => {
                     // "Offline" opens a saved scroll file instead of a live scroll.
                     if (axisNo == "Offline") {
-                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.ScrollWindow, String.Empty, null);
+                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.MeasurementScroll, String.Empty, null);
                     } else {
                         mFunctionManager.Exec_OperationScroll();
                     }
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS01000
                 axisNo => {
                     // "Offline" opens a saved analysis file.
                     if (axisNo == "Offline") {
-                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.AnalyzeWindow, String.Empty, null);
+                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.SystemAnalysis, String.Empty, null);
                     } else {
                         mFunctionManager.Exec_SystemAnalysis(axisNo);
                     }
@@ -282,7 +282,7 @@ namespace CalvaVik.SetupSystem.SS01000
                 axisNo => {
                     // "Offline" opens a saved recorder file.
                     if (axisNo == "Offline") {
-                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.RecorderWindow, String.Empty, null);
+                        mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.DriveRecorder, String.Empty, null);
                     } else {
                         mFunctionManager.Exec_DriveRecorder(axisNo);
                     }
@@ -630,17 +630,17 @@ namespace CalvaVik.SetupSystem.SS01000
                     e.Axis.ConnectStateChanged += new EventHandler(axis_ConnectStateChanged);
                     break;
                 // AllClear closes every amp-related screen, not just those for one axis.
-                case ProjectDataChangedEventArgs.DataChangedAction.AllClear:
+                case ProjectDataChangedEventArgs.DataChangedAction.Clear:
                     // Close all screens relating with amp.
-                    mFunctionManager.ChildClose(String.Empty, FrmSS00101.ChildCloseReason.AxisChanged);
+                    mFunctionManager.ChildClose(String.Empty, FrmSS00101.ChildCloseReason.AxisRelease);
                     break;
                 // Clear closes only the screens bound to this axis number.
-                case ProjectDataChangedEventArgs.DataChangedAction.Clear:
+                case ProjectDataChangedEventArgs.DataChangedAction.Remove:
                     // Closing screens relating with amp for changed axis name
-                    mFunctionManager.ChildClose(e.Axis.AxisNo, FrmSS00101.ChildCloseReason.AxisChanged);
+                    mFunctionManager.ChildClose(e.Axis.AxisNo, FrmSS00101.ChildCloseReason.AxisRelease);
                     break;
                 // Only the button caption changes, and open screens are left alone.
-                case ProjectDataChangedEventArgs.DataChangedAction.NameEdited:
+                case ProjectDataChangedEventArgs.DataChangedAction.Change:
                     // Refresh the name of axis selector button
                     updateAxisSelector(e.Axis);
                     break;
@@ -661,7 +661,7 @@ namespace CalvaVik.SetupSystem.SS01000
             if (!axis.IsConnected) {
                 // Screens for a disconnected axis are closed before menus are refreshed, so the
                 // refresh sees the reduced set.
-                mFunctionManager.ChildClose(axis.AxisNo, FrmSS00101.ChildCloseReason.Disconnect);
+                mFunctionManager.ChildClose(axis.AxisNo, FrmSS00101.ChildCloseReason.Offline);
             }
 
             // Refresh all buttons and axis selector button state.

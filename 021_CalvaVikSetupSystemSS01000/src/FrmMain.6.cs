@@ -45,7 +45,7 @@ namespace CalvaVik.SetupSystem.SS01000
       // The face size for the whole menu is taken from the main face image.
       dFunctionMenu.FaceInfo.Size = faceOrgImage.Size;
       dFunctionMenu.FaceInfo.StatusImage[ButtonTreeFaceInfo.FaceStatus.Normal]   = faceOrgImage;
-      dFunctionMenu.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Disabled] = SideMenuFace_DisableColor;
+      dFunctionMenu.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Disable] = SideMenuFace_DisableColor;
       dFunctionMenu.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Selected] = SideMenuFace_SelectedColor;
       dFunctionMenu.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Hover]    = SideMenuFace_HoverColor;
       
@@ -405,7 +405,7 @@ namespace CalvaVik.SetupSystem.SS01000
         // colors.
         menuItem.MenuNode.FaceInfo.Size = faceImage.Size;
         menuItem.MenuNode.FaceInfo.StatusImage[ButtonTreeFaceInfo.FaceStatus.Normal]   = faceImage;
-        menuItem.MenuNode.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Disabled] = SideMenuFace_DisableColor;
+        menuItem.MenuNode.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Disable] = SideMenuFace_DisableColor;
         menuItem.MenuNode.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Selected] = SideMenuFace_SelectedColor;
         menuItem.MenuNode.FaceInfo.StatusColor[ButtonTreeFaceInfo.FaceStatus.Hover]    = SideMenuFace_HoverColor;
       }

@@ -243,7 +243,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
                     newMenuItem.Click += delegate
                     {
                         // パラメータ・・・
-                        this.mFunctionManager.Exec_DataWindow(dataType, string.Empty, item.MenuItemInfo);
+                        this.mFunctionManager.Exec_DataWindow(dataType, string.Empty, item.Info);
                     };
                     menuItem.DropDownItems.Add(newMenuItem);
                 } // foreach
@@ -254,16 +254,16 @@ namespace CalvaVik.SetupSystem.SS01000 {
 
             // Parameter, function-parameter and alarm submenus all list File_Parameter files. They
             // differ only in the DataFileType used to open them.
-            showDataFileTypes(dTopMenu_DataFileParameter, SystemConstant.FILE_KBN.File_Parameter, FunctionManager.DataFileType.FuncPara);
-            showDataFileTypes(dTopMenu_DataFileFuncParam, SystemConstant.FILE_KBN.File_Parameter, FunctionManager.DataFileType.FunctionParameter);
-            showDataFileTypes(dTopMenu_DataFileAlarm, SystemConstant.FILE_KBN.File_Parameter, FunctionManager.DataFileType.Alarm);
-            showDataFileTypes(dTopMenu_DataFileSystemAnalysis, SystemConstant.FILE_KBN.File_SystemAnalysis, FunctionManager.DataFileType.System);
-            showDataFileTypes(dTopMenu_DataFileOperationTrace, SystemConstant.FILE_KBN.File_OperationTrace, FunctionManager.DataFileType.Trace);
-            showDataFileTypes(dTopMenu_DataFileOperationScroll, SystemConstant.FILE_KBN.File_OperationScroll, FunctionManager.DataFileType.Scroll);
-            showDataFileTypes(dTopMenu_DataFileDFT, SystemConstant.FILE_KBN.File_DFT, FunctionManager.DataFileType.DFT);
-            showDataFileTypes(dTopMenu_DataFileDriveRecorder, SystemConstant.FILE_KBN.File_DriveRecorder, FunctionManager.DataFileType.DriveRecorder);
-            showDataFileTypes(dTopMenu_DataFileParamCompResult, SystemConstant.FILE_KBN.File_ParameterCompareResult, FunctionManager.DataFileType.CompareParam);
-            showDataFileTypes(dTopMenu_DataFileMonitor, SystemConstant.FILE_KBN.File_MonitorMemory, FunctionManager.DataFileType.Monitor);
+            showDataFileTypes(dTopMenu_DataFileParameter, SystemConstant.FILE_KBN.Parameter, FunctionManager.DataFileType.Parameter);
+            showDataFileTypes(dTopMenu_DataFileFuncParam, SystemConstant.FILE_KBN.Parameter, FunctionManager.DataFileType.FunctionsParameter);
+            showDataFileTypes(dTopMenu_DataFileAlarm, SystemConstant.FILE_KBN.Parameter, FunctionManager.DataFileType.AlarmHistory);
+            showDataFileTypes(dTopMenu_DataFileSystemAnalysis, SystemConstant.FILE_KBN.SystemAnalysis, FunctionManager.DataFileType.SystemAnalysis);
+            showDataFileTypes(dTopMenu_DataFileOperationTrace, SystemConstant.FILE_KBN.OperationTrace, FunctionManager.DataFileType.MeasurementTrace);
+            showDataFileTypes(dTopMenu_DataFileOperationScroll, SystemConstant.FILE_KBN.OperationScroll, FunctionManager.DataFileType.MeasurementScroll);
+            showDataFileTypes(dTopMenu_DataFileDFT, SystemConstant.FILE_KBN.DFT, FunctionManager.DataFileType.DFT);
+            showDataFileTypes(dTopMenu_DataFileDriveRecorder, SystemConstant.FILE_KBN.DriveRecorder, FunctionManager.DataFileType.DriveRecorder);
+            showDataFileTypes(dTopMenu_DataFileParamCompResult, SystemConstant.FILE_KBN.ParameterCompareResult, FunctionManager.DataFileType.ParameterCompareResult);
+            showDataFileTypes(dTopMenu_DataFileMonitor, SystemConstant.FILE_KBN.SnapShot, FunctionManager.DataFileType.SnapShot);
             
         } // mnuMainItem_DataFile_DropDownOpening
 
@@ -380,10 +380,10 @@ namespace CalvaVik.SetupSystem.SS01000 {
             // allSuccess and errMsg are assigned inside the lambda and are read only after
             // RunProcessWithDisplay returns.
             ProcessingUtils.RunProcessWithDisplay(this, () => {
-                allSuccess = mFunctionManager.Exec_ConnectingAllAxis(true, out errMsg);
+                allSuccess = mFunctionManager.Exec_ConnectingAllAxis(out errMsg);
             });
             if (!allSuccess) {
-                MessageManager.Show(this, errMsg, mApplicationName, MessageManager.MessageType.Exclamation);
+                MessageManager.Show(this, errMsg, mApplicationName, MessageManager.MessageType.Warning);
             }
         }
 
@@ -446,10 +446,10 @@ namespace CalvaVik.SetupSystem.SS01000 {
                 // choice opens the file-based variant instead of an axis.
                 if (axisNo == "Offline")
                 {
-                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.FuncPara, string.Empty, null);
+                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.Parameter, string.Empty, null);
                     return;
                 }
-                this.mFunctionManager.Exec_ParameterSetting(axisNo);
+                this.mFunctionManager.Exec_ParameterSetting(axisNo, null);
             });
         }
 
@@ -464,7 +464,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             }, (axisNo) => {
                 if (axisNo == "Offline")
                 {
-                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.FunctionParameter, string.Empty, null);
+                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.FunctionsParameter, string.Empty, null);
                     return;
                 }
                 this.mFunctionManager.Exec_FunctionsParameterSetting(axisNo);
@@ -495,7 +495,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             }, (axisNo) => {
                 if (axisNo == "Offline")
                 {
-                    this.mFunctionManager.Exec_ParameterComparer();
+                    this.mFunctionManager.Exec_ParameterComparer(null);
                     return;
                 }
                 this.mFunctionManager.Exec_ParameterComparer(axisNo);
@@ -541,7 +541,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             {
                 if (axisNo == "Offline")
                 {
-                    this.mFunctionManager.Exec_ParameterConversion();
+                    this.mFunctionManager.Exec_ParameterConversion(null);
                     return;
                 }
                 this.mFunctionManager.Exec_ParameterConversion(axisNo);
@@ -574,7 +574,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
                     this.mFunctionManager.Exec_MonitorSnapShot();
                     return;
                 }
-                this.mFunctionManager.Exec_Monitor(axisNo);
+                this.mFunctionManager.Exec_Monitor(axisNo, null);
             });
         }
 
@@ -615,7 +615,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             {
                 if (axisNo == "Offline")
                 {
-                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.Alarm, string.Empty, null);
+                    this.mFunctionManager.Exec_DataWindow(FunctionManager.DataFileType.AlarmHistory, string.Empty, null);
                     return;
                 }
                 this.mFunctionManager.Exec_AlarmHistory(axisNo);

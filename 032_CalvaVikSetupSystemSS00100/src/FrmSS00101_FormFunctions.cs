@@ -36,7 +36,9 @@ namespace CalvaVik.SetupSystem.SS00100
             /// <summary>軸選択の変更</summary>
             AxisRelease,
             /// <summary>不明な理由</summary>
-            None
+            None,
+            /// <summary>プロジェクトを閉じる（新規・開く）</summary>
+            ProjectClose
         }
         /// <summary>
         /// 機能フォームの排他区分

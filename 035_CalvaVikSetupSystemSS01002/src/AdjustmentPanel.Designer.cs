@@ -30,12 +30,12 @@ namespace CalvaVik.SetupSystem.SS01002
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdjustmentPanel));
       this.dAdjustmentOffsetPanel = new System.Windows.Forms.FlowLayoutPanel();
-      this.dCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
-      this.dTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
-      this.dAutoCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
-      this.dAutoTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
-      this.dManualCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
-      this.dManualTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS10000.LabelButton();
+      this.dCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
+      this.dTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
+      this.dAutoCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
+      this.dAutoTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
+      this.dManualCommonOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
+      this.dManualTCompOffsetAdjustButton = new CalvaVik.SetupSystem.SS01002.LabelButton();
       this.dAdjustmentOffsetPanel.SuspendLayout();
       this.SuspendLayout();
       // 
@@ -187,11 +187,11 @@ namespace CalvaVik.SetupSystem.SS01002
     #endregion
 
     private System.Windows.Forms.FlowLayoutPanel dAdjustmentOffsetPanel;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dAutoTCompOffsetAdjustButton;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dManualCommonOffsetAdjustButton;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dManualTCompOffsetAdjustButton;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dCommonOffsetAdjustButton;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dTCompOffsetAdjustButton;
-    private CalvaVik.SetupSystem.SS10000.LabelButton dAutoCommonOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dAutoTCompOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dManualCommonOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dManualTCompOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dCommonOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dTCompOffsetAdjustButton;
+    private CalvaVik.SetupSystem.SS01002.LabelButton dAutoCommonOffsetAdjustButton;
   }
 }

@@ -7,7 +7,6 @@ using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS04200;
-using CalvaVik.SetupSystem.SS10000;
 
 namespace CalvaVik.SetupSystem.SS01002
 {

@@ -82,15 +82,15 @@ namespace CalvaVik.SetupSystem.SS01002
 
             //一括全軸接続
             ProcessingUtils.RunProcessWithDisplay(this.ParentForm,
-                ( () => _allSuccess = FunctionManager.Exec_ConnectingAllAxis(ref _errMsg) ) );
+                ( () => _allSuccess = FunctionManager.Exec_ConnectingAllAxis(out _errMsg) ) );
 
             // _allSuccess stays true unless the lambda has run and returned false. _errMsg is
-            // filled through ref by that same call.
+            // filled through out by that same call.
             if (!_allSuccess)
             {
                 string _caption = ApplicationResourceManager.GetString("SS00000_000");
 
-                MessageManager.Show(this, _errMsg, _caption, MessageManager.MessageType.Critical);
+                MessageManager.Show(this, _errMsg, _caption, MessageManager.MessageType.Error);
             }
         }
 

@@ -56,59 +56,40 @@ namespace CalvaVik.SetupSystem.SS01002
 
         /// <summary>
         /// Keyed by lower-case extension with its leading dot. Rows sharing an extension keep table
-        /// order, and the first matching row wins. Parameter rows all carry the same header, so the
-        /// Shift and Alt rows must stay above the plain Parameter row. With Shift held, both
-        /// Amplifier and Parameter survive the key filter and Amplifier wins. Two extensions
+        /// order, and the first matching row wins: one row per data file kind that Exec_DataWindow
+        /// opens. Two extensions
         /// differing only in case would end up with the same key and make ToDictionary throw in the
         /// type initializer.
         /// </summary>
         private static readonly Dictionary<string, AcceptFileInfo[]> SupportedFileInfo =
             (new[]
              {
-                new {FuncType = SS00500.FunctionManager.DataFileType.Amplifier,
-                     FileType = SystemConstant.FILE_KBN.Parameter,
-                     KeyWith = Keys.Shift },
-                new {FuncType = SS00500.FunctionManager.DataFileType.EEParameter_ALL,
-                     FileType= SystemConstant.FILE_KBN.Parameter,
-                     KeyWith = Keys.Alt },
                 new {FuncType = SS00500.FunctionManager.DataFileType.Parameter,
                      FileType = SystemConstant.FILE_KBN.Parameter,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Wave_Pack,
-                     FileType = SystemConstant.FILE_KBN.WavePackData,
+                new {FuncType = SS00500.FunctionManager.DataFileType.MeasurementTrace,
+                     FileType = SystemConstant.FILE_KBN.OperationTraceBinary,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Wave_Ana,
-                     FileType = SystemConstant.FILE_KBN.WaveAnaData,
+                new {FuncType = SS00500.FunctionManager.DataFileType.MeasurementScroll,
+                     FileType = SystemConstant.FILE_KBN.OperationScroll,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Safety_SafetyTest,
-                     FileType = SystemConstant.FILE_KBN.SafetyTestFile,
+                new {FuncType = SS00500.FunctionManager.DataFileType.SystemAnalysis,
+                     FileType = SystemConstant.FILE_KBN.SystemAnalysisBinary,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Safety_Editor,
-                     FileType = SystemConstant.FILE_KBN.SafetyEditorFile,
+                new {FuncType = SS00500.FunctionManager.DataFileType.DFT,
+                     FileType = SystemConstant.FILE_KBN.DFT,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.SafetyDataLogViewer,
-                     FileType = SystemConstant.FILE_KBN.SafetyDataLog,
+                new {FuncType = SS00500.FunctionManager.DataFileType.DriveRecorder,
+                     FileType = SystemConstant.FILE_KBN.DriveRecorderBinary,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Pat_Gain,
-                     FileType = SystemConstant.FILE_KBN.PatAutoTuningGainLogFile,
+                new {FuncType = SS00500.FunctionManager.DataFileType.ParameterCompareResult,
+                     FileType = SystemConstant.FILE_KBN.ParameterCompareResult,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Pat_Test,
-                     FileType = SystemConstant.FILE_KBN.PatTestRunHistoryFile,
+                new {FuncType = SS00500.FunctionManager.DataFileType.SnapShot,
+                     FileType = SystemConstant.FILE_KBN.SnapShot,
                      KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Wave_Pack,
-                     FileType = SystemConstant.FILE_KBN.EvaluationResultPack,
-                     KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Wave_Ana,
-                     FileType = SystemConstant.FILE_KBN.EvaluationResult,
-                     KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.SafetyDataLogViewer,
-                     FileType = SystemConstant.FILE_KBN.SafetyDataLogPack,
-                     KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.PointTable_Old,
-                     FileType = SystemConstant.FILE_KBN.PointTableFile,
-                     KeyWith = Keys.KeyCode },
-                new {FuncType = SS00500.FunctionManager.DataFileType.Wave_Ana,
-                     FileType = SystemConstant.FILE_KBN.OneCycleMonitorData,
+                new {FuncType = SS00500.FunctionManager.DataFileType.PointData,
+                     FileType = SystemConstant.FILE_KBN.PointData,
                      KeyWith = Keys.KeyCode },
               })
               // データ形式（monitor.dat等だと同じ拡張子で異なるデータを区別できない）
@@ -290,10 +271,10 @@ namespace CalvaVik.SetupSystem.SS01002
                             try
                             {
                                 // A file with no matching header is still accepted when the
-                                // PointTable_Old row survived for this extension and the file
+                                // PointData row survived for this extension and the file
                                 // passes the old-format check.
                                 fileInfo = supportedInfo.FirstOrDefault(
-                                    acceptFileInfo => acceptFileInfo.Type == SS00500.FunctionManager.DataFileType.PointTable_Old);
+                                    acceptFileInfo => acceptFileInfo.Type == SS00500.FunctionManager.DataFileType.PointData);
                                 if (fileInfo == null)
                                 {
                                     // Moves on to the next dropped file.

@@ -465,7 +465,7 @@ namespace CalvaVik.SetupSystem.SS01002
                 // This extension is appended when the user types a name without one.
                 sfd.DefaultExt = SystemConstant.FILE_EXT[(int)this.FileKBN];
                 sfd.Filter = CommonUtil.MakeFileFilter(
-                    new SystemConstant.FILE_KBN[] { this.FileKBN, SystemConstant.FILE_KBN.AMP_NORMAL_FILE });
+                    new SystemConstant.FILE_KBN[] { this.FileKBN, SystemConstant.FILE_KBN.All });
 
                 DialogResult answer = sfd.ShowDialog(this);
 
@@ -636,7 +636,7 @@ namespace CalvaVik.SetupSystem.SS01002
             {
                 // Only display names changed, so the existing rows are kept and just renamed.
                 // Every other change rebuilds the whole list, whatever kind or panel it concerns.
-                case DataFileChangedEventArgs.ChangedTypes.DataFileChanged:
+                case DataFileChangedEventArgs.ChangedTypes.Rename:
                     foreach (ManagedFileItem item in this.managedFiles)
                     {
                         item.ResetName();
@@ -850,7 +850,7 @@ namespace CalvaVik.SetupSystem.SS01002
                 MessageManager.Show(
                     this, 
                     e.Message, 
-                    this.messageTitle,  MessageManager.MessageType.ERROR);
+                    this.messageTitle,  MessageManager.MessageType.Error);
             }
             catch (Exception e)
             {
@@ -869,7 +869,7 @@ namespace CalvaVik.SetupSystem.SS01002
                 MessageManager.Show(
                     this, 
                     deafult, 
-                    this.messageTitle, MessageManager.MessageType.ERROR);
+                    this.messageTitle, MessageManager.MessageType.Error);
             }
 
             return result;

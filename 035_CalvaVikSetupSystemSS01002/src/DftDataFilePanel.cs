@@ -39,7 +39,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override FunctionManager.DataFileType DataFileType
         {
-            get { return FunctionManager.DataFileType.Dft; }
+            get { return FunctionManager.DataFileType.DFT; }
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.KBN_DFT_FILE; }
+            get { return SystemConstant.FILE_KBN.DFT; }
         }
         #endregion
 

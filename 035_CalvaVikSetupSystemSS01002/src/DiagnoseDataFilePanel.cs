@@ -26,7 +26,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override FunctionManager.DataFileType DataFileType
         {
-            get { return FunctionManager.DataFileType.DIAGNOSE_DATA; }
+            get { return FunctionManager.DataFileType.AlarmHistory; }
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.DIAGNOSE; }
+            get { return SystemConstant.FILE_KBN.Parameter; }
         }
 
         #region オーバーライドメソッド

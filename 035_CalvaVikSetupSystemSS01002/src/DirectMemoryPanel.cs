@@ -93,7 +93,7 @@ namespace CalvaVik.SetupSystem.SS01002 {
                 // Both transfer directions build the path from the same arguments (FLASH kind,
                 // selected axis number), so a save and a later load share one file.
                 frm.FilePath = FunctionManager.ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.FLASH, FunctionManager.CurrentAxis.AxisNo);
-                frm.TransferMode = FrmSS00140.TypeTransferMode.LoadToAmp;
+                frm.TransferMode = FrmSS00140.TypeTransferMode.ToAmp;
                 // A false result ends the click before Init; the dialog is never shown and the
                 // using block still disposes it.
                 if (!frm.PrepareLoad()) {
@@ -112,7 +112,7 @@ namespace CalvaVik.SetupSystem.SS01002 {
                 frm.Axis = FunctionManager.CurrentAxis;
                 frm.FilePath = FunctionManager.ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.FLASH, FunctionManager.CurrentAxis.AxisNo);
                 // The save direction has no PrepareLoad step; it goes straight to Init.
-                frm.TransferMode = FrmSS00140.TypeTransferMode.SaveToFile;
+                frm.TransferMode = FrmSS00140.TypeTransferMode.ToFile;
                 frm.Init();
                 frm.StartPosition = FormStartPosition.CenterParent;
                 frm.ShowDialog();

@@ -49,7 +49,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.KBN_DRIVE_RECORD_FILE; }
+            get { return SystemConstant.FILE_KBN.DriveRecorder; }
         }
         #endregion
 

@@ -41,12 +41,12 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override FunctionManager.DataFileType DataFileType
         {
-            get { return FunctionManager.DataFileType.FuncParam; }
+            get { return FunctionManager.DataFileType.FunctionsParameter; }
         }
 
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.KBN_PARAMETER_FILE; }
+            get { return SystemConstant.FILE_KBN.Parameter; }
         }
         #endregion
 

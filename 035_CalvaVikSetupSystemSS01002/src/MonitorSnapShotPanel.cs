@@ -9,10 +9,10 @@ namespace CalvaVik.SetupSystem.SS01002
         // ====================================================================
         #region ファイル種別
         /// <summary>管理対象とするデータファイルタイプを示す値を取得します。</summary>
-        public override SS00500.FunctionManager.DataFileType DataFileType { get { return SS00500.FunctionManager.DataFileType.MonitorSnapShot; } }
+        public override SS00500.FunctionManager.DataFileType DataFileType { get { return SS00500.FunctionManager.DataFileType.SnapShot; } }
 
         /// <summary>ファイル種別を取得する</summary>
-        public override SS00000.SystemConstant.FILE_KBN FileKBN { get { return SS00000.SystemConstant.FILE_KBN.MONITOR_SNAP_SHOT; } }
+        public override SS00000.SystemConstant.FILE_KBN FileKBN { get { return SS00000.SystemConstant.FILE_KBN.SnapShot; } }
         #endregion
         // ====================================================================
         //  構築/消滅

@@ -28,7 +28,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override FunctionManager.DataFileType DataFileType
         {
-            get { return FunctionManager.DataFileType.OPERATION_SCROLL_DATA; }
+            get { return FunctionManager.DataFileType.MeasurementScroll; }
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.OPERATION_TRACE_GRAPH; }
+            get { return SystemConstant.FILE_KBN.OperationScroll; }
         }
 
         /// <summary>

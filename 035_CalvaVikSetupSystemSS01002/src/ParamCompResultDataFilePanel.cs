@@ -26,14 +26,14 @@ namespace CalvaVik.SetupSystem.SS01002 {
 		/// データファイル種類を示す値を取得します。
 		/// </summary>
 		public override FunctionManager.DataFileType DataFileType {
-			get { return FunctionManager.DataFileType.ParamCompareResultFileEdit; }
+			get { return FunctionManager.DataFileType.ParameterCompareResult; }
 		}
 
 		/// <summary>
 		/// フォルダー区分コードを取得します。
 		/// </summary>
 		public override SystemConstant.FILE_KBN FileKBN {
-			get { return SystemConstant.FILE_KBN.PARAWORK; }
+			get { return SystemConstant.FILE_KBN.ParameterCompareResult; }
 		}
 
 		/// <summary>

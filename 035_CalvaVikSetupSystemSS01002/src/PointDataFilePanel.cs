@@ -39,13 +39,13 @@ namespace CalvaVik.SetupSystem.SS01002 {
 		/// データファイル種類を示す値を取得します。
 		/// </summary>
 		public override FunctionManager.DataFileType DataFileType {
-			get { return FunctionManager.DataFileType.PointDataFileEdit; }
+			get { return FunctionManager.DataFileType.PointData; }
 		}
 
 		/// <summary>
 		/// フォルダー区分コードを取得します。
 		/// </summary>
-		public override SystemConstant.FILE_KBN FileKBN { get { return SystemConstant.FILE_KBN.PTDATA; } }
+		public override SystemConstant.FILE_KBN FileKBN { get { return SystemConstant.FILE_KBN.PointData; } }
 
 		/// <summary>
 		/// 指定されたファイルから軸番号を取得します。

@@ -202,9 +202,9 @@ namespace CalvaVik.SetupSystem.SS01002
 
             if (axisManager != null && axisManager.IsConnected)
             {
-                // The uploader needs both tool uploader support and a NetDrive connection.
+                // The uploader needs both tool uploader support and a USB connection.
                 dLbDataUpLoader.Enabled = axisManager.IsSupportToolUploader &&
-                    axisManager.ConnectType == AxisManager.ConnectDeviceType.NetDrive;
+                    axisManager.ConnectType == AxisManager.ConnectDeviceType.Usb;
             }
             else
             {

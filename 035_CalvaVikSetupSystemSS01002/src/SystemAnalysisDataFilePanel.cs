@@ -25,7 +25,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override FunctionManager.DataFileType DataFileType
         {
-            get { return FunctionManager.DataFileType.SYSTEM_ANALYSIS_DATA; }
+            get { return FunctionManager.DataFileType.SystemAnalysis; }
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         public override SystemConstant.FILE_KBN FileKBN
         {
-            get { return SystemConstant.FILE_KBN.SYSTEM_ANALYSIS_DATA; }
+            get { return SystemConstant.FILE_KBN.SystemAnalysis; }
         }
 
         #region オーバーライドメソッド
