@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS01023;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    [Collection("Communication")]
+    public class StartTests
+    {
+        /// <summary>
+        /// 軸選択画面：許されたときだけ「オフライン」「オンライン」を出し、呼び出し元の軸を選んだ状態で開く。
+        /// 該当する軸がない機能（FrmMain はオンラインを外して開く）ではオフラインだけが選べる。
+        /// </summary>
+        [Fact]
+        public void AxisChooserOffersOfflineAndOnlineOnlyWhenAllowed()
+        {
+            using (var dlg = new FrmSS01023(new ArrayList { "1", "2" }, "2", false, true))
+            {
+                var list = (ListBox)dlg.Controls.Find("dAxisList", true).Single();
+                Assert.Equal(3, list.Items.Count);
+                Assert.Equal("2", dlg.SelectedValue);
+                list.SelectedIndex = list.Items.Count - 1;
+                Assert.Equal(FrmSS01023.VALUE_OFFLINE, dlg.SelectedValue);
+            }
+            using (var dlg = new FrmSS01023(new ArrayList { "1" }, "3", true, false))
+            {
+                var list = (ListBox)dlg.Controls.Find("dAxisList", true).Single();
+                Assert.Equal(2, list.Items.Count);
+                // 指定の軸が選択肢にないときは先頭
+                Assert.Equal("1", dlg.SelectedValue);
+                list.SelectedIndex = 1;
+                Assert.Equal(FrmSS01023.VALUE_ONLINE, dlg.SelectedValue);
+            }
+            using (var dlg = new FrmSS01023(new ArrayList(), null, false, true))
+            {
+                Assert.Equal(FrmSS01023.VALUE_OFFLINE, dlg.SelectedValue);
+            }
+        }
+
+        /// <summary>
+        /// Program.Main がメイン画面を開き、前回のプロジェクト（スタンドインのネットワーク軸）を開いて起動時に接続する。
+        /// </summary>
+        [Fact(Skip = "FrmMain, Program and FunctionManager (021/005) are not in the build yet")]
+        public void ProgramOpensMainWindowConnectedToStandIn()
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            DataManager.DatabasePath = Path.Combine(baseDir, "Database", "AmpDescription.db3");
+            // Program は実行ファイル（テストでは SDK の testhost）のフォルダを読むので、そこへ置く
+            foreach (string file in new[] { "setup.config", "ExternalString.xml", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(baseDir, file), target);
+                }
+            }
+
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                string prj = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N") + ".prj");
+                File.WriteAllText(prj, File.ReadAllText(Path.Combine(baseDir, "Settings", "StandIn.prj"))
+                    .Replace("port=\"60000\"", "port=\"" + amp.Port + "\""));
+                ApplicationSettingsManager.Create();
+                var opt = ApplicationSettingsManager.Instance;
+                opt.PreUseProject = prj;
+                opt.StartupOpenPrevProject = true;
+                opt.AutoConnectOnStartup = true;
+                opt.StartupOpenCommSetting = false;
+                opt.StartupAutoAssignUsbAmp = false;
+
+                Assembly asm = typeof(ApplicationSettingsManager).Assembly;
+                MethodInfo main = asm.GetType("CalvaVik.SetupSystem.SS01000.Program")
+                    .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+                Exception error = null;
+                var ui = new Thread(() => { try { main.Invoke(null, null); } catch (Exception e) { error = e; } });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+
+                Form frmMain = null;
+                bool connected = false;
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (!connected && ui.IsAlive && DateTime.Now < until)
+                {
+                    Thread.Sleep(200);
+                    frmMain = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmMain");
+                    if (frmMain == null || !frmMain.IsHandleCreated) { continue; }
+                    connected = (bool)frmMain.Invoke(new Func<bool>(() =>
+                    {
+                        object fm = frmMain.GetType().GetField("mFunctionManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmMain);
+                        var pm = (ProjectManager)fm.GetType().GetProperty("ProjectManager").GetValue(fm);
+                        return pm != null && pm.AxisInfo.ContainsKey("1") && pm.AxisInfo["1"].IsConnected;
+                    }));
+                }
+                if (frmMain != null && ui.IsAlive)
+                {
+                    frmMain.BeginInvoke(new Action(frmMain.Close));
+                }
+                ui.Join(30000);
+                File.Delete(prj);
+
+                Assert.Null(error);
+                Assert.True(connected);
+                Assert.False(ui.IsAlive);
+            }
+        }
+    }
+}
