@@ -36,7 +36,6 @@ namespace CalvaVik.SetupSystem.SS01020
 			dAutoAssignUsb.Text = Resources.Button_AutoAssignUsb;
 			dSearch.Text = Resources.Button_AutoAssignNetwork;
 			dIPAddressHelp.Text = Resources.Help_ManualConnectIPAddress;
-			dAssignList.Columns[1].Text = Resources.AssignList_COMPort;
 
 			for (int num = 1; num <= 15; num++)
 			{
