@@ -1250,7 +1250,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			CalvaVik.SetupSystem.SS04200.FrmSS04250 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04250();
 			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisNo];
-			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.Resonance;
+			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.Common;
 			// The caller's customizer runs after the default mode is set, so it can override any
 			// preset.
 			if (customizer != null) { customizer(frm); }
@@ -1266,7 +1266,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			CalvaVik.SetupSystem.SS04200.FrmSS04250 frm = new CalvaVik.SetupSystem.SS04200.FrmSS04250();
 			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP;
 			frm.Axis = this.mProjectSetting.AxisInfo[axisNo];
-			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.TorqueComp;
+			frm.AdjustmentMode = CalvaVik.SetupSystem.SS04200.FrmSS04250.AdjustmentType.TorqueCompensation;
 			if (customizer != null) { customizer(frm); }
 			execFuncModeless(frm);
 		}

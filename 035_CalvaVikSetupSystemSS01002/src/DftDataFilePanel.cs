@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS01002
                     dftMgr.Open(
                         filePath,
                         ApplicationSettingsManager.Instance.ApplicationEncoding,
-                        DftFileManager.AccessMode.ReadOnly
+                        DftFileManager.AccessMode.Read
                         );
                     dftMgr.Read();
 
