@@ -12,6 +12,7 @@ using CalvaVik.SetupSystem.SS05000;
 using CalvaVik.SetupSystem.SS05000.Algorithm;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
+using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Util;
 using Xunit;
 using FILE_KBN = CalvaVik.SetupSystem.SS00000.SystemConstant.FILE_KBN;
@@ -161,6 +162,81 @@ namespace CalvaVik.SetupSystem.Tests
                     dft.Open(path, ApplicationSettingsManager.Instance.ApplicationEncoding, DftFileManager.AccessMode.Read);
                     Assert.Throws<SetupApplicationException>(() => dft.Read());
                 }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+        [Fact]
+        public void TraceFileSavedWithItsChannelsAndCommentsReadsBackOffline()
+        {
+            var axis = new DSTraceInfo.AxisInfoDataTable();
+            var row = axis.NewAxisInfoRow();
+            row.AxisNo = "01"; row.AxisNM = "Axis 1"; row.AmpID = "00960001"; row.AmpType = "STANDIN-AMP"; row.MotorType = "STANDIN-MOTOR";
+            row.SoftVer = "1.00"; row.ModuleVer = "01"; row.ExType = string.Empty;
+            axis.AddAxisInfoRow(row);
+            var select = new DSTraceInfo.ChannelSelectDataTable();
+            select.AddChannelSelectRow(Channel.AnalogChannel_1.ToHex(), "01", "FF", string.Empty, "00F104", "06", 0).NM_Value = "Speed";
+            select.AddChannelSelectRow(Channel.DigitalChannel_1.ToHex(), "01", "FF", string.Empty, "00F10C", "00", 0).NM_Value = "Servo on";
+            select.AddChannelSelectRowNoExists(6, 4);   // 画面と同じく、全チャネルに行がある
+            var info = new DSTraceInfo.ChannelInfoDataTable();
+            info.ClearAddChannelInfoRow(6, 4);
+            info.SelectChannelInfoRow(Channel.AnalogChannel_1).ChannelVisible = true;
+            info.SelectChannelInfoRow(Channel.AnalogChannel_1).Range = 50;
+            info.SelectChannelInfoRow(Channel.DigitalChannel_1).ChannelVisible = true;
+            var comments = new DSTraceInfo.MeasureCommentDataTable();
+            comments.AddMeasureCommentRow(true, 0, new DateTime(2026, 12, 13, 10, 0, 0), "first run");
+            var trace = new ClsTraceInfo { TraceMode = TraceMode.Buffering256P, SamplingCycle = 2, SamplingStandard = 0.125, TriggerMode = TriggerMode.Normal,
+                TriggerCh = Channel.AnalogChannel_1, TriggerSlope = TriggerSlope.Up, TriggerIndex = 50, TriggerLevel = 10,
+                TraceModeName = "256 points", TriggerModeName = "Normal", TriggerChName = "CH1", TriggerSlopeName = "Rise", TriggerLevelUnit = "r/min" };
+            // 画面の保存と同じく、全チャネルの表を渡す（測っていないチャネルは空）
+            var analog = new Hashtable();
+            var digital = new Hashtable();
+            for (int ch = 0; ch < 6; ch++) analog.Add(ch, new Hashtable());
+            for (int ch = 0; ch < 4; ch++) digital.Add(ch, new Hashtable());
+            ((Hashtable)analog[0]).Add(0, Enumerable.Range(0, 256).Select(i => (object)(decimal)(i * 2)).ToArray());
+            ((Hashtable)digital[0]).Add(0, Enumerable.Range(0, 256).Select(i => (object)(decimal)(i / 128)).ToArray());
+
+            string path = Path.Combine(Path.GetTempPath(), "measure_" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                using (var file = new SS06000.FileManager.TraceFileManager())
+                {
+                    file.Date = "2026/12/13 10:00:00"; file.SetupVersion = "1"; file.DatabaseVersion = "1";
+                    file.Open(path, ApplicationSettingsManager.Instance.ApplicationEncoding, false);
+                    file.Save(FILE_KBN.OperationTrace, trace, axis, select, info, comments, analog, digital);
+                }
+
+                var readTrace = new ClsTraceInfo();
+                var readAxis = new DSTraceInfo.AxisInfoDataTable();
+                var readSelect = new DSTraceInfo.ChannelSelectDataTable();
+                var readInfo = new DSTraceInfo.ChannelInfoDataTable();
+                var readComments = new DSTraceInfo.MeasureCommentDataTable();
+                Hashtable readAnalog = new Hashtable(), readDigital = new Hashtable();
+                using (var file = new SS06000.FileManager.TraceFileManager())
+                {
+                    file.Open(path, ApplicationSettingsManager.Instance.ApplicationEncoding, true);
+                    file.ReadFileInfo(readTrace, readAxis, readSelect, readInfo, readComments, ref readAnalog, ref readDigital, true);
+                }
+
+                Assert.Equal("STANDIN-AMP", readAxis.SelectAxisInfoRow("01").AmpType);
+                Assert.Equal(TriggerMode.Normal, readTrace.TriggerMode);
+                Assert.Equal(TraceMode.Buffering256P, readTrace.TraceMode);
+                Assert.Equal(127, readTrace.TriggerBufferPoint);   // 256 点の 50 % の手前
+                var speed = readSelect.SelectChannelSelectRow(Channel.AnalogChannel_1);
+                Assert.Equal("FF", speed.Value);
+                Assert.Equal("00F104", speed.Address);
+                Assert.Equal("06", speed.DataType);
+                Assert.True(readSelect.SelectChannelSelectRow(Channel.AnalogChannel_2).IsValueNull());   // 無いチャネルは空行
+                Assert.Equal(50m, readInfo.SelectChannelInfoRow(Channel.AnalogChannel_1).Range);
+                Assert.True(readInfo.SelectChannelInfoRow(Channel.DigitalChannel_1).ChannelVisible);
+                Assert.False(readInfo.SelectChannelInfoRow(Channel.AnalogChannel_2).ChannelVisible);
+                Assert.Equal("first run", readComments.SelectMeasureCommentRow(0).Comment);
+                var points = (ArrayList)((Hashtable)readAnalog[0])[0];
+                Assert.Equal(256, points.Count);
+                Assert.Equal(254m, Convert.ToDecimal(points[127]));
+                Assert.Equal(1m, Convert.ToDecimal(((ArrayList)((Hashtable)readDigital[0])[0])[200]));
             }
             finally
             {
