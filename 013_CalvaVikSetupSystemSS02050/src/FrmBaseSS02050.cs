@@ -48,6 +48,7 @@ namespace CalvaVik.SetupSystem.SS02050
         /// </summary>
         private AutoResetEvent eveWait = null;
         private bool isRun = false;
+        private bool isClosing = false;
 
         public FrmBaseSS02050()
         {
@@ -93,7 +94,7 @@ namespace CalvaVik.SetupSystem.SS02050
         public override bool IsNewFormOpen(FrmSS00101 frm)
         {
             // 開かれる画面が通常画面ならば排他チェックを行う
-            if (frm.OpenKBN == OPEN_KBN.Usually)
+            if (frm.OpenKBN == OPEN_KBN.AMP)
             {
                 // 試運転(調整)機能の場合、原点復帰未完チェックを行わない
 
@@ -104,7 +105,7 @@ namespace CalvaVik.SetupSystem.SS02050
                 {
                     // 開かれる画面と自フォームの排他対象フォームを比較する
                     // 開かれる画面が自フォームの排他対象フォームであれば処理を抜ける
-                    if ((frm.ExclusiveForms & FORM_TYPE.FORM_SS02050) == FORM_TYPE.FORM_SS02050)
+                    if ((frm.ExclusiveForms & FORM_TYPE.BackupRecover) == FORM_TYPE.BackupRecover)
                     {
                         // 開かれるフォームと自フォームが同一フォームの場合は、マルチモニタ表示と判
                         // 断し、警告メッセージのみ表示する。
@@ -128,9 +129,9 @@ namespace CalvaVik.SetupSystem.SS02050
         {
             get
             {
-                return SS00100.FrmSS00101.FORM_TYPE.FORM_SS02050Range |
-                       FORM_TYPE.FORM_SSS05000 |
-                       FORM_TYPE.FORM_SS04000 | FORM_TYPE.FORM_SS0400A;
+                return SS00100.FrmSS00101.FORM_TYPE.BackupRecover |
+                       FORM_TYPE.SystemAnalysis |
+                       FORM_TYPE.TestOperation;
             }
         }
 
@@ -254,6 +255,49 @@ namespace CalvaVik.SetupSystem.SS02050
             FormClosingEventArgs e)
         {
             this.DisposeWindow();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // 閉じている最中は DisposeWindow から破棄しない（閉じた後にフォーム側で破棄される）
+            this.isClosing = true;
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// 画面の後始末。ポーリングを止め、処理を起動していれば終了要求を送って RunEnd を通知し、
+        /// 閉じている最中でなければ画面を破棄する。ワーカースレッドからは UI スレッドへ回す。
+        /// </summary>
+        private void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+
+            this.StopTestOperation();
+
+            if (this.isRun)
+            {
+                this.isRun = false;
+                try
+                {
+                    this.RequestTestOperation(SendType.End);
+                }
+                catch
+                {
+                }
+                if (this.RunEnd != null)
+                {
+                    this.RunEnd(this, EventArgs.Empty);
+                }
+            }
+
+            if (!this.IsDisposed && !this.isClosing)
+            {
+                this.Dispose();
+            }
         }
 
         private void _axis_ConnectStateChanged(object sender, EventArgs e)
@@ -565,7 +609,7 @@ namespace CalvaVik.SetupSystem.SS02050
             // text throw.
             RequestProcess req = new RequestProcess(
                 byte.Parse(this.Axis.AxisNo, NumberStyles.HexNumber),
-                PriorityLevel.High);
+                PriorityLevel.Priority);
             req.SendService.Add(TestOperationTuningService.CreateSendServiceString(
                 ServiceCode, code));
 

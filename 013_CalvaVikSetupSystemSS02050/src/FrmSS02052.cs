@@ -22,7 +22,7 @@ namespace CalvaVik.SetupSystem.SS02050
             get
             {
                 return SystemConstant.GetModuleName(
-                    SystemConstant.Module_Type.SS02052);
+                    SystemConstant.Module_Type.RECOVER);
             }
         }
         protected override string ExecConfirmCode

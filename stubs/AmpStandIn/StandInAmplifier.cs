@@ -75,6 +75,8 @@ namespace AmpStandIn
       public bool Scrolling;
       public int ScrollCount;
       public long LastTick;
+      public Dictionary<int, byte> Backup;   // 一括バックアップ(A6 型50)で写したメモリ
+      public int Processed;                  // バックアップ/リカバリで処理したバイト数
     }
 
     private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
@@ -356,13 +358,14 @@ namespace AmpStandIn
       string result = TestOperationResult(a, type, data.Substring(2, 2));
       if (result == null) return Error("05");
       int status = (a.Ready ? 1 : 0) | (a.ServoOn ? 2 : 0) | (a.Moving ? 4 : 0);
-      string extra = (type == 0x32 || type == 0x50 || type == 0x51) ? "0000" : "";
+      string extra = type == 0x32 ? "0000" : (type == 0x50 || type == 0x51) ? Math.Min(a.Processed, 0xFFFF).ToString("X4") : "";
       return "A6" + type.ToString("X2") + result + status.ToString("X2") + extra;
     }
 
     private string TestOperationResult(Axis a, int type, string request)
     {
       string done;
+      if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
       switch (request)
       {
         case "01":  // Ready
@@ -407,6 +410,40 @@ namespace AmpStandIn
           if (!a.Moving) return "05";
           StopMotion(a);
           return "00";
+        default: return null;
+      }
+    }
+
+    /// <summary>型50 一括バックアップ / 型51 一括リカバリ: 起動(04)でメモリ全体を写し、次の継続(06)で完了 05 を返す。
+    /// バックアップが無いリカバリは 06（中断）。</summary>
+    private static string BackupRecover(Axis a, int type, string request)
+    {
+      string done;
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = type;
+          a.Processed = 0;
+          return "00";
+        case "00":
+          EndOperation(a);
+          return "00";
+        case "04":
+          if (!a.Ready || a.OpType != type) return "01";
+          if (type == 0x50) a.Backup = new Dictionary<int, byte>(a.Memory);
+          else if (a.Backup != null)
+          {
+            a.Memory.Clear();
+            foreach (KeyValuePair<int, byte> kv in a.Backup) a.Memory[kv.Key] = kv.Value;
+          }
+          a.Processed = a.Backup == null ? 0 : a.Backup.Count;
+          a.DoneResult = a.Backup == null ? "06" : "05";
+          return "00";
+        case "06":
+        case "07":
+          return TakeDone(a, out done) ? done : "00";
         default: return null;
       }
     }
