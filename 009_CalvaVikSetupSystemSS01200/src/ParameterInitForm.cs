@@ -44,7 +44,7 @@ namespace CalvaVik.SetupSystem.SS01200
         /// <summary>
         /// 画面形態
         /// </summary>
-        private const FORM_TYPE SelfFormType = FORM_TYPE.Original4;
+        private const FORM_TYPE SelfFormType = FORM_TYPE.ParamInit;
 
         /// <summary>
         /// 一括起動で起動禁止となる画面形態
@@ -53,12 +53,12 @@ namespace CalvaVik.SetupSystem.SS01200
         {
             // The trailing 0 lets each flag line end in the same way; it adds no bit to the mask.
             get { return 
-                FORM_TYPE.SS00200 | 
-                FORM_TYPE.SS00300 | 
-                FORM_TYPE.SS00400 | 
-                FORM_TYPE.SS11110 | 
-                FORM_TYPE.SS11120 | 
-                FORM_TYPE.SS11130 |
+                FORM_TYPE.TestOperation | 
+                FORM_TYPE.Tuning | 
+                FORM_TYPE.Autotuning | 
+                FORM_TYPE.ListParameter | 
+                FORM_TYPE.FuncParameter | 
+                FORM_TYPE.BackupRecover |
                 SelfFormType |
                 0; }
         }
@@ -74,7 +74,7 @@ namespace CalvaVik.SetupSystem.SS01200
 
             // 通常の起動要求であり、
             // モータが等価でありかつ自画面と同一であれば起動禁止にする
-            if (openingForm.OpenKBN == OPEN_KBN.NORMAL
+            if (openingForm.OpenKBN == OPEN_KBN.AMP
                 && openingForm.Axis != null && openingForm.Axis.AxisNo == Axis.AxisNo
                 && (openingForm.ExclusiveForms & SelfFormType) == SelfFormType)
             {
@@ -211,7 +211,7 @@ namespace CalvaVik.SetupSystem.SS01200
                     string point = (pex == null) ? "E0" : pex.ErrorPoint;
 
                     string errMessage = string.Format(Properties.Resources.Msg_ErrParameterInitFailed, point);
-                    MessageManager.Show(this, errMessage, Text, MessageManager.MessageType.Warn);
+                    MessageManager.Show(this, errMessage, Text, MessageManager.MessageType.Warning);
                 }
 
                 // パラメータ初期化処理を後始末
@@ -237,7 +237,7 @@ namespace CalvaVik.SetupSystem.SS01200
             {
                 // Sent only after a successful initialization, after the parameter list has been
                 // shown.
-                var info = new FunctionSituationEventArgs(FunctionSituationKind.InitParameter, AxisNo);
+                var info = new FunctionSituationEventArgs(FunctionSituationKind.ParamInitCompleted, AxisNo);
                 FunctionSituation(this, info);
             }
         }
@@ -264,7 +264,7 @@ namespace CalvaVik.SetupSystem.SS01200
                 // A readback failure is logged and reported as information only, since the
                 // initialization itself already succeeded.
                 LogManager.WriteErrorLog(ex);
-                MessageManager.Show(this, Properties.Resources.Msg_ErrParamInitReadbackFailed, Text, MessageManager.MessageType.Info);
+                MessageManager.Show(this, Properties.Resources.Msg_ErrParamInitReadbackFailed, Text, MessageManager.MessageType.Information);
             }
         }
 

@@ -77,6 +77,9 @@ namespace AmpStandIn
       public long LastTick;
       public Dictionary<int, byte> Backup;   // 一括バックアップ(A6 型50)で写したメモリ
       public int Processed;                  // バックアップ/リカバリで処理したバイト数
+      public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
+      public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
+      public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
     }
 
     private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
@@ -316,6 +319,8 @@ namespace AmpStandIn
             return "A4";
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
+          case "1B": return SafetyProtect(a, data);
+          case "1D": return SafetyInit(a, data);
           case "A2":
             if (data == "01")
             {
@@ -349,6 +354,47 @@ namespace AmpStandIn
     }
 
     private static string Error(string reason) { return "0F" + reason; }
+
+    /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>
+    private static string SafetyProtect(Axis a, string data)
+    {
+      if (data.Length < 2) return Error("05");
+      string pw = data.Substring(2);
+      switch (data.Substring(0, 2))
+      {
+        case "00": return "1B00" + (a.SafetyEditable ? "01" : "00");
+        case "01":
+          if (pw == a.SafetyPassword) a.SafetyEditable = true;
+          return "1B01" + (pw == a.SafetyPassword ? "01" : "00");
+        case "02":
+          a.SafetyPassword = pw;
+          return "1B02";
+        case "03":
+          a.SafetyEditable = false;
+          return "1B03";
+        default: return Error("05");
+      }
+    }
+
+    /// <summary>1D 安全パラメータ初期化: 00 実行(1 s で完了、保護パスワードを消す)、01 状態(01 実行中/02 正常)、02 完了通知</summary>
+    private string SafetyInit(Axis a, string data)
+    {
+      switch (data.Length < 2 ? "" : data.Substring(0, 2))
+      {
+        case "00":
+          if (!a.SafetyEditable) return Error("06");
+          a.SafetyInitUntil = clock.ElapsedMilliseconds + 1000;
+          a.SafetyPassword = "";
+          return "1D00";
+        case "01":
+          if (a.SafetyInitUntil < 0) return "1D0100";
+          return "1D01" + (clock.ElapsedMilliseconds < a.SafetyInitUntil ? "01" : "02");
+        case "02":
+          a.SafetyInitUntil = -1;
+          return "1D02";
+        default: return Error("05");
+      }
+    }
 
     /// <summary>A6: 型TT+要求RR に 型TT+結果RC+状態ST（型32/50/51 は +4桁）で応答する。</summary>
     private string TestOperation(Axis a, string data)

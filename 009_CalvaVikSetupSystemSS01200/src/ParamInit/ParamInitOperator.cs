@@ -4,7 +4,6 @@ using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
-using CalvaVik.SetupSystem.SS00051.ParameterRange;
 using CalvaVik.SetupSystem.SS00051.Services;
 using System.Threading;
 
