@@ -21,9 +21,14 @@ namespace CalvaVik.SetupSystem.Tests
     {
         public ParameterToolsTests()
         {
-            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            System.Configuration.ConfigurationManager.AppSettings.Set("SetupConfigFile", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setup.config"));
-            ApplicationSettingsManager.Create();
+            // データベースと設定の準備は軸のテストと同じ
+            new AxesTests();
+            // 機能名称は FrmMain が起動時に入れる
+            SS00000.SystemConstant.ModuleNames = new Dictionary<SS00000.SystemConstant.Module_Type, string>
+            {
+                { SS00000.SystemConstant.Module_Type.BACKUP, "Parameter backup" },
+                { SS00000.SystemConstant.Module_Type.RECOVER, "Parameter recovery" },
+            };
         }
 
         private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
@@ -50,7 +55,9 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
-                        shown.Add(string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text })));
+                        // Mono の MessageBoxForm は本文を文字列フィールドに持つ
+                        shown.Add(string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))));
                         box.DialogResult = answer;
                     }
                 };
