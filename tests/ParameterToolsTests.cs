@@ -10,6 +10,7 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS00100.Interfaces;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using Xunit;
 
@@ -43,22 +44,33 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
-        /// FunctionManager.execFuncModeless と同じ順（Init, PrepareLoad, BeginLoad）で画面を起動し、破棄されるまで
-        /// メッセージを回す。出たメッセージボックスは answer で答え、その本文を返す。
+        /// FunctionManager の execFuncModeless / execFuncModal と同じ順（Init, PrepareLoad, BeginLoad か ShowDialog）で画面を起動し、
+        /// 閉じるまでメッセージを回す。メッセージボックスは先頭のボタン（OK / はい）か、cancel なら最後のボタンで答え、
+        /// その本文を返す。画面が出ている間は onShown を呼ぶ。画面から開いた別のモーダル画面は閉じる。
         /// </summary>
-        private static List<string> RunWindow(FrmSS00101 frm, AxisManager axis, DialogResult answer = DialogResult.OK)
+        private static List<string> RunWindow(FrmSS00101 frm, AxisManager axis, bool cancel = false, Action<FrmSS00101> onShown = null)
         {
             var shown = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList())
                     {
+                        if (other.GetType().Name != "MessageBoxForm")
+                        {
+                            other.Close();
+                            continue;
+                        }
                         // Mono の MessageBoxForm は本文を文字列フィールドに持つ
-                        shown.Add(string.Join("|", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))));
-                        box.DialogResult = answer;
+                        shown.Add(string.Join("|", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(other))));
+                        List<Button> buttons = other.Controls.OfType<Button>().OrderBy(b => b.Left).ToList();
+                        (cancel ? buttons.Last() : buttons.First()).PerformClick();
+                    }
+                    if (onShown != null && frm.Visible && !frm.IsDisposed)
+                    {
+                        onShown(frm);
                     }
                 };
                 timer.Start();
@@ -67,10 +79,17 @@ namespace CalvaVik.SetupSystem.Tests
                 frm.Init();
                 if (frm.PrepareLoad())
                 {
-                    if (frm.IsDefaultLoad) frm.Show(); else frm.BeginLoad();
+                    if (frm.IsDefaultLoad)
+                    {
+                        frm.ShowDialog();
+                    }
+                    else
+                    {
+                        frm.BeginLoad();
+                    }
                 }
                 var sw = Stopwatch.StartNew();
-                while (!frm.IsDisposed && frm.Visible | sw.ElapsedMilliseconds < 500 && sw.ElapsedMilliseconds < 15000)
+                while (!frm.IsDisposed && (frm.Visible || sw.ElapsedMilliseconds < 500) && sw.ElapsedMilliseconds < 15000)
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
@@ -102,6 +121,117 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Contains(messages, m => m.Contains(" finished"));
                     Assert.Equal(1, runEnd);
                     Assert.Equal(12.5m, AxisUtils.ReadParameterValue(axis.AxisNumber, tvi));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        [Fact]
+        public void RecoverWithoutBackupEndsWithTheStopMessageAndCancelRunsNothing()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 確認で取り消すと要求は出ず、RunEnd も来ない
+                    var recover = new SS02050.FrmSS02052();
+                    int runEnd = 0;
+                    recover.RunEnd += (s, e) => runEnd++;
+                    List<string> messages = RunWindow(recover, axis, cancel: true);
+                    Assert.Single(messages);
+                    Assert.Equal(0, runEnd);
+
+                    // バックアップの無いアンプは継続応答 06 を返す: 中断のメッセージで閉じ、起動済みなので RunEnd は来る
+                    recover = new SS02050.FrmSS02052();
+                    recover.RunEnd += (s, e) => runEnd++;
+                    messages = RunWindow(recover, axis);
+                    Assert.Contains(messages, m => m.Contains("cannot be started"));
+                    Assert.Equal(1, runEnd);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void EditPermissionFormProtectsTheSafetyParametersAndReportsIt()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
+                    Assert.True(adapter.Check());
+
+                    var frm = new SS01200.EditPermissionForm();
+                    FunctionSituationEventArgs reported = null;
+                    frm.FunctionSituation += (s, e) => reported = e;
+                    RunWindow(frm, axis, onShown: f =>
+                    {
+                        ((RadioButton)f.Controls.Find("dPermissionRestrict", true)[0]).Checked = true;
+                        ((Button)f.Controls.Find("dAccept", true)[0]).PerformClick();
+                    });
+
+                    Assert.False(frm.EditPermission);
+                    Assert.False(((EditPermissionChangedEventArgs)reported).EditPermission);
+                    Assert.False(adapter.Check());
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void ParameterInitFormInitializesTheSafetyParametersAndReportsCompletion()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
+                    Assert.True(adapter.SetPassword("1234"));
+                    Assert.False(adapter.Verify(""));
+
+                    var frm = new SS01200.ParameterInitForm();
+                    FunctionSituationEventArgs reported = null;
+                    frm.FunctionSituation += (s, e) => reported = e;
+                    RunWindow(frm, axis);
+
+                    Assert.Equal(FunctionSituationKind.ParamInitCompleted, reported.Kind);
+                    // 初期化で保護パスワードも消えている
+                    Assert.True(adapter.Verify(""));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void ParamInitRefusedByTheAmplifierFailsAtTheStartPoint()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 保護中のアンプは実行要求を 0F で返す: 開始点 E1 の通信エラーになる
+                    Assert.True(new SS00090.Safety.SafetyEditProtectAdapter(axis).SetRestrict());
+                    using (var op = new SS01200.ParamInit.ParamInitOperator(axis) { ObserveInterval = 50 })
+                    {
+                        var ex = Assert.Throws<SS01200.ParamInit.ParamInitCommException>(() => op.Execute());
+                        Assert.Equal("E1", ex.ErrorPoint);
+                    }
                 }
                 finally
                 {
