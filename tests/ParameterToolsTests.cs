@@ -239,5 +239,79 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+        /// <summary>軸の全パラメータをパラメータファイルに保存する（パラメータ編集画面の保存と同じ ParameterFileManager で）</summary>
+        private static string SaveAxisParameters(AxisManager axis)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "paramtools-" + Guid.NewGuid().ToString("N") + ".prm");
+            DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
+            var file = new ParameterFileManager { AmpID = axis.AmpId, AmpType = axis.AmpModel, MotorType = axis.MotorModel };
+            file.Open(path, false);
+            using (var bar = new SS00030.FrmProcessBar())
+            {
+                file.Save(bar, 1, (DSParameter)table.DataSet, axis.AxisNo);
+            }
+            file.Close();
+            return path;
+        }
+
+        /// <summary>比較対象の選択画面で右側にファイルを選んで比較を押す</summary>
+        private static bool PickRightFile(Form other, string path)
+        {
+            var selector = other as SS02040.FrmCompareSelector;
+            if (selector == null) return false;
+            selector.TargetInfo2.ParameterSource = SS02040.ParameterSelector.SourceType.FromFile;
+            selector.TargetInfo2.FilePath = path;
+            ((Button)selector.Controls.Find("dCompareButton", true)[0]).PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void CompareAmplifierWithFileFindsTheChangedValueAndTheSavedResultReopens()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                string file = null, log = Path.Combine(Path.GetTempPath(), "paramtools-" + Guid.NewGuid().ToString("N") + ".csv");
+                try
+                {
+                    DSParameter.TBL_ParameterInfoRow tvi = axis.ParameterTable.DSParameter.SelectRow(4);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 12.5m));
+                    file = SaveAxisParameters(axis);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 30.0m));
+
+                    // パラメータ編集画面から開いたときと同じく軸を左に固定し、右にファイルを選ぶ
+                    var compare = new SS02040.FrmParameterCompare { FixedAxis = axis };
+                    compare.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    compare.Axis = axis;
+                    compare.Init();
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => PickRightFile(f, file));
+                        timer.Start();
+                        Assert.True(compare.PrepareLoad());
+                    }
+                    DSDifferentParameter.TBL_DifferentParameterRow diff = compare.DifferentParameters.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
+                    Assert.Equal(4, diff.CommonAddress);
+                    Assert.Equal("30.0", diff.LeftDispNowValue);
+                    Assert.Equal("12.5", diff.RightDispNowValue);
+
+                    // 比較結果を保存し、比較結果画面で読み直す
+                    compare.SaveCompareLog(log);
+                    compare.Dispose();
+                    var view = new SS02045.FrmParameterCompareLog(null) { FilePath = log };
+                    Assert.True(view.PrepareLoad());
+                    var reread = view.CompareLog.DetailData_DiffParams.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
+                    Assert.Equal("12.5", reread.RightDispNowValue);
+                    Assert.Equal("Axis 1", view.CompareLog.CompareInfo_TargetLabel[0]);
+                    view.Dispose();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    foreach (string f in new[] { file, log }) if (f != null && File.Exists(f)) File.Delete(f);
+                }
+            }
+        }
+
     }
 }

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.Core;
-using CalvaVik.SetupSystem.WinAPI;
 
 namespace CalvaVik.SetupSystem.SS00025
 {

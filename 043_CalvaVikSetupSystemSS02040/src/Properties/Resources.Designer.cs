@@ -33,6 +33,48 @@ namespace CalvaVik.SetupSystem.SS02040.Properties {
             }
         }
         
+        internal static string CompareTool_Classes {
+            get {
+                return ResourceManager.GetString("CompareTool_Classes", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_CopyToLeft {
+            get {
+                return ResourceManager.GetString("CompareTool_CopyToLeft", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_CopyToLeftAll {
+            get {
+                return ResourceManager.GetString("CompareTool_CopyToLeftAll", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_CopyToOther {
+            get {
+                return ResourceManager.GetString("CompareTool_CopyToOther", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_CopyToRight {
+            get {
+                return ResourceManager.GetString("CompareTool_CopyToRight", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_CopyToRightAll {
+            get {
+                return ResourceManager.GetString("CompareTool_CopyToRightAll", resourceCulture);
+            }
+        }
+        
+        internal static string CompareTool_Select {
+            get {
+                return ResourceManager.GetString("CompareTool_Select", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
         ///   すべてのリソース参照はこのプロパティを使用して実行されます。
