@@ -313,5 +313,33 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        [Fact]
+        public void CompareSkipsEqualValuesAndClassesNotComparedAndMarksOneSidedParametersUnknown()
+        {
+            var ds = new DSParameter();
+            var left = ds.TBL_ParameterInfo;
+            var right = (DSParameter.TBL_ParameterInfoDataTable)left.Clone();
+            Action<DSParameter.TBL_ParameterInfoDataTable, int, string, string> add = (t, address, level, value) =>
+            {
+                var row = (DSParameter.TBL_ParameterInfoRow)t.NewRow();
+                row.Address = address;
+                row.Name = "P" + address;
+                if (level != null) row.ParameterLevel = level;
+                row.NowValue = value;
+                t.Rows.Add(row);
+            };
+            add(left, 0, "1", "001E"); add(right, 0, "1", "001e");   // 同じ値（大小文字違い）
+            add(left, 2, "1", "0032"); add(right, 2, "1", "0033");   // 違う値
+            add(left, 4, "3", "0001"); add(right, 4, "3", "0002");   // 比較しない分類
+            add(left, 6, null, "00"); add(right, 6, null, "01");     // 分類なしは "0000"
+            add(right, 8, "1", "0005");                              // 右にだけある
+
+            var rows = SS02040.FrmParameterCompare.CreateDifferentParameters(left, right, new[] { "1", "0000" })
+                .TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().ToList();
+            Assert.Equal(new[] { 2, 6, 8 }, rows.Select(r => r.CommonAddress));
+            Assert.Equal("(Unknown)", rows[2].LeftNowValue);
+            Assert.Equal("0005", rows[2].RightNowValue);
+        }
+
     }
 }
