@@ -137,7 +137,7 @@ namespace CalvaVik.SetupSystem.SS02000
             this.txtInputValue.MaxValue = "";
             this.txtInputValue.MinValue = "";
             this.txtInputValue.Name = "txtInputValue";
-            this.txtInputValue.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.Binary;
+            this.txtInputValue.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.Bitmap;
             this.txtInputValue.Leave += new System.EventHandler(this.txtInputValue_Leave);
             // 
             // CtrlParameterEditBitmap

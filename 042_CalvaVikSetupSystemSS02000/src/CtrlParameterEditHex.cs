@@ -163,7 +163,7 @@ namespace CalvaVik.SetupSystem.SS02000
             this.txtInputValue.MaxValue = "";
             this.txtInputValue.MinValue = "";
             this.txtInputValue.Name = "txtInputValue";
-            this.txtInputValue.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.HEX;
+            this.txtInputValue.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.Hex;
             this.txtInputValue.Leave += new System.EventHandler(this.txtInputValue_Leave);
             // 
             // CtrlParameterEditHex

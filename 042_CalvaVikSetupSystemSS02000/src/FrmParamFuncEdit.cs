@@ -269,10 +269,10 @@ namespace CalvaVik.SetupSystem.SS02000
 			{
 				switch (this.OpenKBN)
 				{
-					case FrmSS00101.OPEN_KBN.DIRECT:
+					case FrmSS00101.OPEN_KBN.AMP:
 						this.initAmpMode();
 						break;
-					case FrmSS00101.OPEN_KBN.PROJECT:
+					case FrmSS00101.OPEN_KBN.FILE:
 						this.initFileMode();
 						break;
 				}
@@ -479,8 +479,8 @@ namespace CalvaVik.SetupSystem.SS02000
 		/// <summary>メニューおよびツールバーの更新を行います。</summary>
 		private void updateMenuToolbar()
 		{
-			bool isDirectMode = (this.OpenKBN == FrmSS00101.OPEN_KBN.DIRECT);
-			bool isProjectMode = (this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT);
+			bool isDirectMode = (this.OpenKBN == FrmSS00101.OPEN_KBN.AMP);
+			bool isProjectMode = (this.OpenKBN == FrmSS00101.OPEN_KBN.FILE);
 			// Save, Save As and project registration need project mode and a file path. Reading
 			// needs direct mode, writing also needs edit rights, and the Amplifier menu is enabled
 			// when either item is.
@@ -628,7 +628,7 @@ namespace CalvaVik.SetupSystem.SS02000
 				this.paramEditInfo = null;
 
 				// 軸情報クリア（直接推移際）
-				if (this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT)
+				if (this.OpenKBN == FrmSS00101.OPEN_KBN.FILE)
 				{
 					// Only in project mode does the axis come from the file, so only then is it
 					// cleared.
@@ -677,7 +677,7 @@ namespace CalvaVik.SetupSystem.SS02000
 			// disabled when there are none.
 			dTopMenu_FileDataFile.DropDownItems.Clear();
 
-			DataFileInfo[] loadFiles = this.ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.PARAMETER);
+			DataFileInfo[] loadFiles = this.ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.Parameter);
 			foreach (DataFileInfo fileInfo in loadFiles)
 			{
 				ToolStripMenuItem menuLoadFile = new ToolStripMenuItem(fileInfo.FileDisplayAxisName);
@@ -704,7 +704,7 @@ namespace CalvaVik.SetupSystem.SS02000
 			bool isValidated = true;
 			// In direct mode, pending amplifier edits are neither validated nor offered for saving
 			// before a file is opened.
-			if (this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT)
+			if (this.OpenKBN == FrmSS00101.OPEN_KBN.FILE)
 			{
 				isValidated = this.Validate();
 			}
@@ -712,7 +712,7 @@ namespace CalvaVik.SetupSystem.SS02000
 			if (isValidated)
 			{
 				// 編集入力内容有無
-				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT) && this.existsModifiedParameter())
+				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.FILE) && this.existsModifiedParameter())
 				{
 					// 保存確認
 					DialogResult idResponse = MessageManager.Show(this, "MSG_Q101", this.Text, Resources.FuncTitle_FuncParamEdit);
@@ -846,7 +846,7 @@ namespace CalvaVik.SetupSystem.SS02000
 		{
 			// 編集内容が存在すれば破棄確認
 			bool isValidated = true;
-			if (this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT)
+			if (this.OpenKBN == FrmSS00101.OPEN_KBN.FILE)
 			{
 				isValidated = this.Validate();
 			}
@@ -854,7 +854,7 @@ namespace CalvaVik.SetupSystem.SS02000
 			if (isValidated)
 			{
 				// 編集入力内容有無
-				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT) && this.existsModifiedParameter())
+				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.FILE) && this.existsModifiedParameter())
 				{
 					// 保存確認
 					DialogResult idResponse = MessageManager.Show(this, "MSG_Q101", this.Text, Resources.FuncTitle_FuncParamEdit);
@@ -892,13 +892,13 @@ namespace CalvaVik.SetupSystem.SS02000
 			ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 			DataFileInfo fileInfo = (DataFileInfo)menuItem.Tag;
 			// Project files are read from the axis's temporary folder for parameter files.
-			string filePath = Path.Combine(this.GetTempFilePath(SystemConstant.FILE_KBN.PARAMETER, fileInfo.Axis), fileInfo.FILE_NAME);
+			string filePath = Path.Combine(this.GetTempFilePath(SystemConstant.FILE_KBN.Parameter, fileInfo.Axis), fileInfo.FILE_NAME);
 
 			try
 			{
 				// With direct mode or a file already open, the project file opens in a new form;
 				// otherwise this empty project form loads it and keeps the project entry.
-				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.DIRECT)
+				if ((this.OpenKBN == FrmSS00101.OPEN_KBN.AMP)
 					|| (!String.IsNullOrEmpty(this.FilePath)))
 				{
 					// アンプモードまたはファイルモードで開いていればそのまま開く。
@@ -924,7 +924,7 @@ namespace CalvaVik.SetupSystem.SS02000
 		private void dTopMenu_FileAddToProject_Click(object sender, EventArgs e)
 		{
 			// プロジェクト次ファイル名取得
-			string newNextFile = this.GetNextFileName(SystemConstant.FILE_KBN.PARAMETER);
+			string newNextFile = this.GetNextFileName(SystemConstant.FILE_KBN.Parameter);
 
 			try
 			{
@@ -938,7 +938,7 @@ namespace CalvaVik.SetupSystem.SS02000
 			}
 
 			// Registration happens only after the file has been written.
-			this.AddProjectFile(SystemConstant.FILE_KBN.PARAMETER, newNextFile);
+			this.AddProjectFile(SystemConstant.FILE_KBN.Parameter, newNextFile);
 			this.applyInputValue();
 		}
 
@@ -1310,10 +1310,10 @@ namespace CalvaVik.SetupSystem.SS02000
 
 			// In direct mode a comparison that names this form's own axis as either target is
 			// refused.
-			if ((this.OpenKBN == FrmSS00101.OPEN_KBN.DIRECT) && (this.Axis != null))
+			if ((this.OpenKBN == FrmSS00101.OPEN_KBN.AMP) && (this.Axis != null))
 			{
-				e.Cancel = ((e.Target1.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.AXIS) && (e.Target1.Identify == this.Axis.AxisNo))
-						|| ((e.Target2.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.AXIS) && (e.Target2.Identify == this.Axis.AxisNo));
+				e.Cancel = ((e.Target1.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Axis) && (e.Target1.Identify == this.Axis.AxisNo))
+						|| ((e.Target2.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Axis) && (e.Target2.Identify == this.Axis.AxisNo));
 			}
 		}
 
@@ -1739,7 +1739,7 @@ namespace CalvaVik.SetupSystem.SS02000
 				ofd.AddExtension = true;
 				ofd.CheckFileExists = true;
 				ofd.CheckPathExists = true;
-				ofd.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.PARAMETER, SystemConstant.FILE_KBN.ALL });
+				ofd.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.Parameter, SystemConstant.FILE_KBN.All });
 				ofd.FilterIndex = 0;
 				ofd.Multiselect = false;
 				ofd.RestoreDirectory = true;
@@ -1761,7 +1761,7 @@ namespace CalvaVik.SetupSystem.SS02000
 				return;
 			}
 
-			if ((this.OpenKBN == FrmSS00101.OPEN_KBN.DIRECT) || (!String.IsNullOrEmpty(this.FilePath)))
+			if ((this.OpenKBN == FrmSS00101.OPEN_KBN.AMP) || (!String.IsNullOrEmpty(this.FilePath)))
 			{
 				// アンプモードまたはファイルモードで開いていればそのまま開く。
 				this.openDataFileForm(openFile, null);
@@ -1932,8 +1932,8 @@ namespace CalvaVik.SetupSystem.SS02000
 				sfd.AddExtension = true;
 				sfd.CheckPathExists = true;
 				sfd.OverwritePrompt = true;
-				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PARAMETER];
-				sfd.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.PARAMETER);
+				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter];
+				sfd.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.Parameter });
 				sfd.RestoreDirectory = true;
 				sfd.ValidateNames = true;
 				if (!string.IsNullOrEmpty(currentPath))
@@ -2237,7 +2237,7 @@ namespace CalvaVik.SetupSystem.SS02000
 		{
 			// 新規パラメータ機能編集ダイアログ開き直し
 			FrmParamFuncEdit frmFuncEdit = new FrmParamFuncEdit();
-			frmFuncEdit.OpenKBN = FrmSS00101.OPEN_KBN.PROJECT;
+			frmFuncEdit.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
 			frmFuncEdit.FilePath = filePath;
 			frmFuncEdit.ProjectFileInfo = fileInfo;
 			base.OnChildFormOpen(new ChildFormOpenArgs(frmFuncEdit));
@@ -2281,7 +2281,7 @@ namespace CalvaVik.SetupSystem.SS02000
 
 					// In direct mode with no connected axis no question is asked, and the form
 					// closes even with pending edits.
-					if (this.OpenKBN == FrmSS00101.OPEN_KBN.DIRECT && this.Axis != null && this.Axis.IsConnected)
+					if (this.OpenKBN == FrmSS00101.OPEN_KBN.AMP && this.Axis != null && this.Axis.IsConnected)
 					{
 						string msg = MessageManager.GetMessage("MSG_02000_Q001", Resources.FuncTitle_FuncParamEdit);
 						if (this.isAmpMemoryUpdated())
@@ -2315,7 +2315,7 @@ namespace CalvaVik.SetupSystem.SS02000
 								break;
 						}
 					}
-					else if (this.OpenKBN == FrmSS00101.OPEN_KBN.PROJECT)
+					else if (this.OpenKBN == FrmSS00101.OPEN_KBN.FILE)
 					{
 						string msg = MessageManager.GetMessage("MSG_Q101", Resources.FuncTitle_FuncParamEdit);
 						if (this.isLoadedFileChanged())
@@ -2424,7 +2424,7 @@ namespace CalvaVik.SetupSystem.SS02000
 		/// それ以外の場合<c>false</c>。</returns>
 		private bool isAmpMemoryUpdated()
 		{
-			if ((this.OpenKBN != FrmSS00101.OPEN_KBN.DIRECT) || (this.Axis == null))
+			if ((this.OpenKBN != FrmSS00101.OPEN_KBN.AMP) || (this.Axis == null))
 			{
 				return false;
 			}
@@ -2501,7 +2501,7 @@ namespace CalvaVik.SetupSystem.SS02000
 		/// <returns>変更された場合<c>true</c></returns>
 		private bool isLoadedFileChanged()
 		{
-			if ((this.OpenKBN != FrmSS00101.OPEN_KBN.PROJECT)
+			if ((this.OpenKBN != FrmSS00101.OPEN_KBN.FILE)
 				|| (this.paramEditInfo == null)
 				|| String.IsNullOrEmpty(this.FilePath))
 			{

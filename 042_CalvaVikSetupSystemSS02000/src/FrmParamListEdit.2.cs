@@ -41,7 +41,7 @@ namespace CalvaVik.SetupSystem.SS02000
         /// </summary>
         private void dMenuItem_AddToProject_Click(object sender, EventArgs e)
         {
-            string filePath = GetNextFileName(SystemConstant.FILE_KBN.SycParam);
+            string filePath = GetNextFileName(SystemConstant.FILE_KBN.Parameter);
 
             // A failed save stops the step before the file is added to the project.
             if (!saveDataFile(filePath, false))
@@ -49,7 +49,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 return;
             }
 
-            AddProjectFile(SystemConstant.FILE_KBN.SycParam, filePath);
+            AddProjectFile(SystemConstant.FILE_KBN.Parameter, filePath);
 
             // Once the file has been added, the entered values become the current values so they
             // are no longer treated as changes.
@@ -73,7 +73,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     return;
                 }
 
-                string msgID = (OpenKBN == OPEN_KBN.Comm)
+                string msgID = (OpenKBN == OPEN_KBN.AMP)
                     ? MsgID_ConfirmSaveChangesToAmp_P
                     : MsgID_ConfirmSaveChangesToFile_P;
                 string message = MessageManager.GetMessage(msgID, this.MODULE_NAME);
@@ -82,7 +82,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 switch (result)
                 {
                     case DialogResult.Yes:
-                        if (OpenKBN == OPEN_KBN.Comm)
+                        if (OpenKBN == OPEN_KBN.AMP)
                         {
                             // Writing here does not ask for confirmation; the dialog above already
                             // did.
@@ -104,7 +104,7 @@ namespace CalvaVik.SetupSystem.SS02000
 
             // When connected, the amplifier is read again before the report is built so the report
             // shows its current values. A failed read stops the report.
-            if (OpenKBN == OPEN_KBN.Comm && !loadAmpParameterAndRefresh(false))
+            if (OpenKBN == OPEN_KBN.AMP && !loadAmpParameterAndRefresh(false))
             {
                 return;
             }
@@ -151,7 +151,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     return;
                 }
 
-                string msgID = (OpenKBN == OPEN_KBN.Comm)
+                string msgID = (OpenKBN == OPEN_KBN.AMP)
                     ? MsgID_ConfirmSaveChangesToAmp_P
                     : MsgID_ConfirmSaveChangesToFile_P;
                 string message = MessageManager.GetMessage(msgID, this.MODULE_NAME);
@@ -160,7 +160,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 switch (result)
                 {
                     case DialogResult.Yes:
-                        if (OpenKBN == OPEN_KBN.Comm)
+                        if (OpenKBN == OPEN_KBN.AMP)
                         {
                             writeAmpParameter(false);
                         }
@@ -176,7 +176,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 }
             }
 
-            if (OpenKBN == OPEN_KBN.Comm && !loadAmpParameterAndRefresh(false))
+            if (OpenKBN == OPEN_KBN.AMP && !loadAmpParameterAndRefresh(false))
             {
                 return;
             }
@@ -294,7 +294,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 // operation-level change closes it.
                 AddOwnedForm(transferForm);
 
-                transferForm.TransferMode = FrmSS00140.TypeTransferMode.Transfer_A2F;
+                transferForm.TransferMode = FrmSS00140.TypeTransferMode.ToFile;
 
                 transferForm.Axis = this.Axis;
                 transferForm.Init();
@@ -313,7 +313,7 @@ namespace CalvaVik.SetupSystem.SS02000
             {
                 AddOwnedForm(transferForm);
 
-                transferForm.TransferMode = FrmSS00140.TypeTransferMode.Transfer_F2A;
+                transferForm.TransferMode = FrmSS00140.TypeTransferMode.ToAmp;
 
                 transferForm.Axis = this.Axis;
                 transferForm.Init();
@@ -370,7 +370,7 @@ namespace CalvaVik.SetupSystem.SS02000
             {
                 dialog.ReadOnly = true;
 
-                if (OpenKBN == OPEN_KBN.Comm)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     dialog.SetAxisInfo(this.Axis);
                 }
@@ -399,7 +399,7 @@ namespace CalvaVik.SetupSystem.SS02000
         {
             try
             {
-                Resources_OperatingManual key = Resources_OperatingManual.Manual_ParamterEachGroup;
+                string key = Resources_OperatingManual.Manual_ParamterEachGroup;
                 WebManager.Instance.Exce_HelpPage(this, key);
             }
             catch (Exception ex)
@@ -439,7 +439,7 @@ namespace CalvaVik.SetupSystem.SS02000
             // since then appear.
             dMenuItem_DataFiles.DropDownItems.Clear();
 
-            DataFileInfo[] dataFiles = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.SycParam);
+            DataFileInfo[] dataFiles = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.Parameter);
 
             foreach (DataFileInfo info in dataFiles)
             {
@@ -552,15 +552,15 @@ namespace CalvaVik.SetupSystem.SS02000
                 return;
             }
 
-            if (OpenKBN == OPEN_KBN.Comm && this.Axis != null)
+            if (OpenKBN == OPEN_KBN.AMP && this.Axis != null)
             {
                 // While connected, a comparison that names this form's own amplifier on either
                 // side is cancelled. An earlier handler's cancel is left as it is.
                 e.Cancel =
-                    (e.Target1.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Amp &&
+                    (e.Target1.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Axis &&
                      e.Target1.Identify == this.Axis.AxisNo)
                     ||
-                    (e.Target2.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Amp &&
+                    (e.Target2.Type == FrmCompareSelector.TargetValidatingEventArgs.TargetType.Axis &&
                      e.Target2.Identify == this.Axis.AxisNo);
             }
         }
@@ -591,7 +591,7 @@ namespace CalvaVik.SetupSystem.SS02000
 
             // After the operation level changes, the source is reloaded by open mode: the
             // amplifier when connected, otherwise the file if one is open.
-            if (OpenKBN == OPEN_KBN.Comm)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 loadAmpParameterAndRefresh(false);
             }
@@ -640,7 +640,7 @@ namespace CalvaVik.SetupSystem.SS02000
         public void OnFunctionSituation(FunctionSituationEventArgs e)
         {
             // Only a connected form with an axis responds to these notifications.
-            if (OpenKBN != OPEN_KBN.Comm || Axis == null)
+            if (OpenKBN != OPEN_KBN.AMP || Axis == null)
             {
                 return;
             }
@@ -665,7 +665,7 @@ namespace CalvaVik.SetupSystem.SS02000
                         editPermissionChangedFlg = false;
                     }
                     break;
-                case FunctionSituationKind.ParameterChanged:
+                case FunctionSituationKind.ParamInitCompleted:
                     // A parameter change reported for this axis reloads it from the amplifier.
                     loadAmpParameterAndRefresh(false);
                     break;

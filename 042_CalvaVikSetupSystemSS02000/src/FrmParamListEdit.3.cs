@@ -8,7 +8,6 @@ using System.Linq;
 using System.Drawing;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00001.Utility;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00050;
@@ -282,8 +281,8 @@ namespace CalvaVik.SetupSystem.SS02000
 				}
 			}
 
-			//ログタブの必要があり、トレースモードでないなら追加する。
-			if (this.OpenKBN != OPEN_KBN.Trace && editorNode.EditorPanel.SupportLog)
+			//ログタブの必要があるなら追加する。
+			if (editorNode.EditorPanel.SupportLog)
 			{ 
 				dAssistanceTabHost.TabPages.Add(dLogTab);
 

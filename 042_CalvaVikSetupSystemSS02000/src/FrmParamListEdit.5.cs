@@ -21,7 +21,6 @@ namespace CalvaVik.SetupSystem.SS02000
     using CalvaVik.SetupSystem.SS00095;
     using CalvaVik.SetupSystem.SS00100.Interfaces;
     using SS02050;
-    using SS02050.Commands;
 
     public partial class FrmParamListEdit : CalvaVik.SetupSystem.SS00100.FrmSS00101, IParameterEditHost, IFunctionSituationListener
     {
@@ -175,7 +174,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     {
                         // Application exceptions already carry a user-facing message, so they are
                         // shown as they are and are not logged.
-                        MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.ERROR);
+                        MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Error);
                         return false;
                     }
                     catch (Exception ex)
@@ -343,7 +342,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 }
                 catch (SetupApplicationException ex)
                 {
-                    MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.ERROR);
+                    MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Error);
                     return false;
                 }
                 catch (Exception ex)
@@ -778,7 +777,7 @@ namespace CalvaVik.SetupSystem.SS02000
             // Any other OpenKBN leaves these fields as designed.
             switch (this.OpenKBN)
             {
-                case OPEN_KBN.KBN_READ_FLASH:
+                case OPEN_KBN.AMP:
                     ((TextObject)report.secPageHeader.ReportObjects["txtFileName"]).Text = string.Empty;
                     ((TextObject)report.secPageHeader.ReportObjects["txtFileDate"]).Text = string.Empty;
 
@@ -787,7 +786,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     ((TextObject)report.secPageHeader.ReportObjects["txtFileNameValue"]).Text = string.Empty;
                     ((TextObject)report.secPageHeader.ReportObjects["txtFileDateValue"]).Text = string.Empty;
                     break;
-                case OPEN_KBN.KBN_READ_FILE:
+                case OPEN_KBN.FILE:
                     this.setReportText(report.secPageHeader, "txtFileName");
                     this.setReportText(report.secPageHeader, "txtFileDate");
 

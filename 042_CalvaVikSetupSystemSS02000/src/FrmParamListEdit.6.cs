@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.ComponentModel;
 using System.IO;
-using CalvaVik.Comm.CommI;
-using CalvaVik.SdkDevice;
 using CalvaVik.SetupSystem.SS00002;
-using CalvaVik.SetupSystem.SS00003;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00051;
@@ -16,8 +13,6 @@ using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Interfaces;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS02000.ParameterEditControls;
-using CalvaVik.SetupSystem.SS04200.Classes;
-using BuildZCommon;
 
 namespace CalvaVik.SetupSystem.SS02000
 {

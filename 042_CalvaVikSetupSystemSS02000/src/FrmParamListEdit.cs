@@ -233,7 +233,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		mExportColumns = new List<DataGridViewColumn>();
 		mRelationCleanupActions = new Dictionary<Form, Action>();
 		InitializeComponent();
-		MODULE_NAME = SystemConstant.GetModuleName(SystemConstant.Module_Type.FORM_PARAMETER_EDIT);
+		MODULE_NAME = SystemConstant.GetModuleName(SystemConstant.Module_Type.PARAMETER_SETIING);
 		FMT_PARAM_EDITOR_CAPTION = ApplicationResourceManager.GetString("SS02000_003");
 		FMT_PARAMETER_HISTORY = ApplicationResourceManager.GetString("SS02000_004");
 		MAINTENANCE_GROUP_NAME = ApplicationResourceManager.GetString("SS02000_005");
@@ -369,7 +369,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		base.OnLoad(e);
 		switch (base.OpenKBN)
 		{
-		case OPEN_KBN.OPEN_SINGLE_AXIS:
+		case OPEN_KBN.AMP:
 			base.Axis.ParameterTable.ParameterTableChanged += axisParameterTable_ParameterTableChanged;
 			ApplicationSettingsManager.Instance.CommunicationManager.MemoryWritten += CommunicationManager_MemoryWritten;
 			dMenuItem_AmpInformation.Enabled = true;
@@ -387,7 +387,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 				}
 			}
 			break;
-		case OPEN_KBN.OPEN_FILE:
+		case OPEN_KBN.FILE:
 			// A file has no amp communication, so the log tab and its clear button are hidden.
 			dAssistanceTabHost.TabPages.Remove(dLogTab);
 			dLogClearButton.Visible = false;
@@ -406,7 +406,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		Refresh();
 		switch (base.OpenKBN)
 		{
-		case OPEN_KBN.OPEN_SINGLE_AXIS:
+		case OPEN_KBN.AMP:
 			// The form may have been closed or disposed during the earlier Refresh, so nothing is
 			// built unless it is still alive.
 			if (base.IsHandleCreated && !base.IsDisposed)
@@ -442,7 +442,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 				}
 			}
 			break;
-		case OPEN_KBN.OPEN_FILE:
+		case OPEN_KBN.FILE:
 			// An empty path means no file was given, so the form opens blank.
 			if (0 < base.FilePath.Length)
 			{
@@ -521,7 +521,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		{
 			return;
 		}
-		if (base.OpenKBN == OPEN_KBN.OPEN_FILE && parameterModifiedCheck())
+		if (base.OpenKBN == OPEN_KBN.FILE && parameterModifiedCheck())
 		{
 			// Cancel aborts. No discards the edits. Yes saves, and aborts the open if the save
 			// fails.
@@ -557,7 +557,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 			{
 				// When connected to an amp, a file opens in a separate window. When viewing a
 				// file, this window is reused and unlinked from any project file.
-				if (base.OpenKBN == OPEN_KBN.OPEN_SINGLE_AXIS)
+				if (base.OpenKBN == OPEN_KBN.AMP)
 				{
 					openDataFileForm(openFileDialog.FileName, null);
 				}
@@ -604,8 +604,8 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		saveFileDialog.Filter = text + "(*." + ext + ")|*." + ext;
 		saveFileDialog.RestoreDirectory = true;
 		saveFileDialog.ValidateNames = true;
-		// makeBackup is true only here. Plain Save passes false.
-		if (saveFileDialog.ShowDialog(this) == DialogResult.OK && saveDataFile(saveFileDialog.FileName, makeBackup: true))
+		// isNew (stamp a new date) is true only here. Plain Save passes false.
+		if (saveFileDialog.ShowDialog(this) == DialogResult.OK && saveDataFile(saveFileDialog.FileName, isNew: true))
 		{
 			// A file saved through Save As is no longer linked to the project entry, and the title
 			// is refreshed to match.
@@ -672,7 +672,7 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		{
 			return;
 		}
-		if (base.OpenKBN == OPEN_KBN.OPEN_FILE && parameterModifiedCheck())
+		if (base.OpenKBN == OPEN_KBN.FILE && parameterModifiedCheck())
 		{
 			switch (MessageManager.Show(this, "MSG_Q101", Text, MODULE_NAME))
 			{
@@ -693,12 +693,12 @@ public partial class FrmParamListEdit : FrmSS00101, IParameterEditHost, IFunctio
 		// sender throws InvalidCastException.
 		ToolStripMenuItem obj = (ToolStripMenuItem)sender;
 		DataFileInfo dataFileInfo = (DataFileInfo)obj.Tag;
-		string text = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.PARAMETER_FILE, dataFileInfo.Axis), dataFileInfo.FILE_NAME);
+		string text = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.Parameter, dataFileInfo.Axis), dataFileInfo.FILE_NAME);
 		if (!File.Exists(text))
 		{
 			MessageManager.Show(this, "MSG_W039", Text, base.FilePath);
 		}
-		else if (base.OpenKBN == OPEN_KBN.OPEN_SINGLE_AXIS)
+		else if (base.OpenKBN == OPEN_KBN.AMP)
 		{
 			openDataFileForm(Path.GetFullPath(text), dataFileInfo);
 		}

@@ -57,7 +57,7 @@ namespace CalvaVik.SetupSystem.SS02000
             InitializeComponent();
             // An empty BaseDir means the MotorFiles root itself.
             this.BaseDir = string.Empty;
-            this.FileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.MotorParameter];
+            this.FileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Motor];
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace CalvaVik.SetupSystem.SS02000
             string basePath = this.getBasePath();
             if (!Directory.Exists(basePath)) {
                 //モータファイルフォルダが有りません
-                MessageManager.Show("MSG_W038", this.Text, SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.MotorParameter]);
+                MessageManager.Show("MSG_W038", this.Text, SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Motor]);
                 this.DialogResult = DialogResult.Cancel;
                 return false;
             }
@@ -161,7 +161,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 this.trvMotor.Nodes.Clear();
                 // [2009.10.13] OK押されたときにもModalで表示していたので
                 this.Visible = true;
-                MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.ERROR);
+                MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.Error);
                 return;
             }
             catch (System.Exception ex) {
@@ -250,7 +250,7 @@ namespace CalvaVik.SetupSystem.SS02000
                 this.motfile = new MotorFileManager(path);
             }
             catch (SetupApplicationException ex) {
-                MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.ERROR);
+                MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.Error);
                 return;
             }
             catch (System.Exception ex) {

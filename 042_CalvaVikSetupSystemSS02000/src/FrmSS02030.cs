@@ -44,7 +44,7 @@ namespace CalvaVik.SetupSystem.SS02000
         protected override void OnLoad(EventArgs e)
         {
             string transferMessage = null;
-            if (this.tranMode == TypeTransferMode.PC) {
+            if (this.tranMode == TypeTransferMode.ToFile) {
                 this.Size = new Size(this.Size.Width, this.Size.Height);
                 grpParamClass.Visible = true;
                 // Safety modules uncheck the motor class as well as hiding it, so motor classes

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00080;
+using CalvaVik.SetupSystem.SS00095;
 
 namespace CalvaVik.SetupSystem.SS02000
 {

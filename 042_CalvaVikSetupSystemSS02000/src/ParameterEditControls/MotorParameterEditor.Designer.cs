@@ -32,8 +32,8 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             this.dMotorCombinationGroup = new System.Windows.Forms.GroupBox();
             this.dAutoSettingButton = new System.Windows.Forms.Button();
             this.dMotorSelectButton = new System.Windows.Forms.Button();
-            this.dInputMotorParamValue = new CalvaVik.SetupSystem.SS02000.ParameterEditControls.LabelMotorInfo();
-            this.dCurrentMoterParamValue = new CalvaVik.SetupSystem.SS02000.ParameterEditControls.LabelMotorInfo();
+            this.dInputMotorParamValue = new CalvaVik.SetupSystem.SS02000.LabelMotorInfo();
+            this.dCurrentMoterParamValue = new CalvaVik.SetupSystem.SS02000.LabelMotorInfo();
             this.dInputMotorParamLabel = new System.Windows.Forms.Label();
             this.dCurrentMoterParamLabel = new System.Windows.Forms.Label();
             this.dMotorCombinationGroup.SuspendLayout();

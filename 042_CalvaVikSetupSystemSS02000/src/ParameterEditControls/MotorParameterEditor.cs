@@ -422,7 +422,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
         {
             // Axis is non-null here because the auto-setting button is hidden when Axis is null.
             bool result = EditorHost.IsFunctionExecutable(
-                ParameterEditInfo.Axis.AxisNo, FrmSS00101.FORM_TYPE.AUTO_TUNING);
+                ParameterEditInfo.Axis.AxisNo, FrmSS00101.FORM_TYPE.MotorAutoSetting);
             if (result == false)
             {
                 EditorHost.ShowExclusiveMessage();
@@ -462,7 +462,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             // significant hex digits overflow the byte and throw.
             RequestProcess requestProcess = new RequestProcess(
                 byte.Parse(ParameterEditInfo.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber),
-                PriorityLevel.Normal);
+                PriorityLevel.Usually);
             requestProcess.SendService.Add(
                 TestOperationTuningService.CreateSendServiceString(
                 TestOperationTuningService.TestOperationTuningType.MotorAutoSetting, reqCode));
@@ -846,7 +846,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
                 // Application errors are shown with their own text as an error. Other exceptions
                 // are shown through the exception overload. Both then fall through to SetNG and
                 // the failure handling.
-                MessageManager.Show(ParentForm, se.Message, ParentForm.Text, MessageManager.MessageType.ERROR);
+                MessageManager.Show(ParentForm, se.Message, ParentForm.Text, MessageManager.MessageType.Error);
             }
             catch (Exception e)
             {

@@ -32,7 +32,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             this.dParameterCtrlPanel = new System.Windows.Forms.Panel();
             this.dNoteMessage = new System.Windows.Forms.Label();
             this.dParameterEditButton = new System.Windows.Forms.Button();
-            this.dParameterEditTable = new CalvaVik.SetupSystem.SS02000.ParameterEditControls.CtrlGroupPanel();
+            this.dParameterEditTable = new CalvaVik.SetupSystem.SS02000.CtrlGroupPanel();
             this.dParameterCtrlPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -99,6 +99,6 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
         private System.Windows.Forms.Panel dParameterCtrlPanel;
         private System.Windows.Forms.Label dNoteMessage;
         private System.Windows.Forms.Button dParameterEditButton;
-        private ParameterEditControls.CtrlGroupPanel dParameterEditTable;
+        private SS02000.CtrlGroupPanel dParameterEditTable;
     }
 }

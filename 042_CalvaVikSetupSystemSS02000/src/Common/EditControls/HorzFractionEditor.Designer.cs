@@ -56,7 +56,7 @@ namespace CalvaVik.SetupSystem.SS02000.Common.EditControls
 						| System.Windows.Forms.AnchorStyles.Left )
 						| System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.dFractionSeparator.LineAntiAlias = true;
-			this.dFractionSeparator.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.Left;
+			this.dFractionSeparator.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.UpSlope;
 			this.dFractionSeparator.LineWidth = 2F;
 			this.dFractionSeparator.Location = new System.Drawing.Point( 127, 0 );
 			this.dFractionSeparator.Margin = new System.Windows.Forms.Padding( 3, 0, 3, 0 );

@@ -2,10 +2,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using CalvaVik.SetupSystem.SS00000.General.Basic;
-using CalvaVik.SetupSystem.SS00000.General.Mathmatic;
-using CalvaVik.SetupSystem.SS00000.General.Extends;
-using CalvaVik.SetupSystem.SS00020.Common.Tool;
 
 namespace CalvaVik.SetupSystem.SS02000.Common.EditControls
 {

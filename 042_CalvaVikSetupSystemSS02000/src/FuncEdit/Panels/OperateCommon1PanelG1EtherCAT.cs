@@ -517,7 +517,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlMthod_LoopEncoderSelect.AccessibleName = null;
             resources.ApplyResources(this.dCtrlMthod_LoopEncoderSelect, "dCtrlMthod_LoopEncoderSelect");
             this.dCtrlMthod_LoopEncoderSelect.BackgroundImage = null;
-            this.dCtrlMthod_LoopEncoderSelect.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCtrlMthod_LoopEncoderSelect.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCtrlMthod_LoopEncoderSelect.DecimalPlaces = 0;
             this.dCtrlMthod_LoopEncoderSelect.Font = null;
             this.dCtrlMthod_LoopEncoderSelect.IsHexData = true;
@@ -573,7 +573,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlMthod_ControlCycle.AccessibleName = null;
             resources.ApplyResources(this.dCtrlMthod_ControlCycle, "dCtrlMthod_ControlCycle");
             this.dCtrlMthod_ControlCycle.BackgroundImage = null;
-            this.dCtrlMthod_ControlCycle.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCtrlMthod_ControlCycle.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCtrlMthod_ControlCycle.DecimalPlaces = 0;
             this.dCtrlMthod_ControlCycle.Font = null;
             this.dCtrlMthod_ControlCycle.IsHexData = true;
@@ -607,7 +607,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlMthod_ControlMode.AccessibleName = null;
             resources.ApplyResources(this.dCtrlMthod_ControlMode, "dCtrlMthod_ControlMode");
             this.dCtrlMthod_ControlMode.BackgroundImage = null;
-            this.dCtrlMthod_ControlMode.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCtrlMthod_ControlMode.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCtrlMthod_ControlMode.DecimalPlaces = 0;
             this.dCtrlMthod_ControlMode.Font = null;
             this.dCtrlMthod_ControlMode.IsHexData = true;
@@ -662,7 +662,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlMthod_OpMode_Mode.AccessibleName = null;
             resources.ApplyResources(this.dCtrlMthod_OpMode_Mode, "dCtrlMthod_OpMode_Mode");
             this.dCtrlMthod_OpMode_Mode.BackgroundImage = null;
-            this.dCtrlMthod_OpMode_Mode.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCtrlMthod_OpMode_Mode.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCtrlMthod_OpMode_Mode.DecimalPlaces = 0;
             this.dCtrlMthod_OpMode_Mode.Font = null;
             this.dCtrlMthod_OpMode_Mode.IsHexData = true;
@@ -761,7 +761,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_SequenceTorqueLimit.AccessibleName = null;
             resources.ApplyResources(this.dCmd_SequenceTorqueLimit, "dCmd_SequenceTorqueLimit");
             this.dCmd_SequenceTorqueLimit.BackgroundImage = null;
-            this.dCmd_SequenceTorqueLimit.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_SequenceTorqueLimit.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_SequenceTorqueLimit.DecimalPlaces = 0;
             this.dCmd_SequenceTorqueLimit.Font = null;
             this.dCmd_SequenceTorqueLimit.IsHexData = false;
@@ -819,7 +819,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_TrqLimit_InternalNegative.AccessibleName = null;
             resources.ApplyResources(this.dCmd_TrqLimit_InternalNegative, "dCmd_TrqLimit_InternalNegative");
             this.dCmd_TrqLimit_InternalNegative.BackgroundImage = null;
-            this.dCmd_TrqLimit_InternalNegative.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_TrqLimit_InternalNegative.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_TrqLimit_InternalNegative.DecimalPlaces = 0;
             this.dCmd_TrqLimit_InternalNegative.Font = null;
             this.dCmd_TrqLimit_InternalNegative.IsHexData = false;
@@ -853,7 +853,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_TrqLimit_InternalPositive.AccessibleName = null;
             resources.ApplyResources(this.dCmd_TrqLimit_InternalPositive, "dCmd_TrqLimit_InternalPositive");
             this.dCmd_TrqLimit_InternalPositive.BackgroundImage = null;
-            this.dCmd_TrqLimit_InternalPositive.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_TrqLimit_InternalPositive.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_TrqLimit_InternalPositive.DecimalPlaces = 0;
             this.dCmd_TrqLimit_InternalPositive.Font = null;
             this.dCmd_TrqLimit_InternalPositive.IsHexData = false;
@@ -887,7 +887,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_TrqLimit_InputSelect.AccessibleName = null;
             resources.ApplyResources(this.dCmd_TrqLimit_InputSelect, "dCmd_TrqLimit_InputSelect");
             this.dCmd_TrqLimit_InputSelect.BackgroundImage = null;
-            this.dCmd_TrqLimit_InputSelect.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_TrqLimit_InputSelect.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_TrqLimit_InputSelect.DecimalPlaces = 0;
             this.dCmd_TrqLimit_InputSelect.Font = null;
             this.dCmd_TrqLimit_InputSelect.IsHexData = true;
@@ -921,7 +921,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_TrqLimit_EnableCond.AccessibleName = null;
             resources.ApplyResources(this.dCmd_TrqLimit_EnableCond, "dCmd_TrqLimit_EnableCond");
             this.dCmd_TrqLimit_EnableCond.BackgroundImage = null;
-            this.dCmd_TrqLimit_EnableCond.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_TrqLimit_EnableCond.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_TrqLimit_EnableCond.DecimalPlaces = 0;
             this.dCmd_TrqLimit_EnableCond.Font = null;
             this.dCmd_TrqLimit_EnableCond.IsHexData = true;
@@ -976,7 +976,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_VelocityLimit.AccessibleName = null;
             resources.ApplyResources(this.dCmd_VelocityLimit, "dCmd_VelocityLimit");
             this.dCmd_VelocityLimit.BackgroundImage = null;
-            this.dCmd_VelocityLimit.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_VelocityLimit.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_VelocityLimit.DecimalPlaces = 0;
             this.dCmd_VelocityLimit.Font = null;
             this.dCmd_VelocityLimit.IsHexData = false;
@@ -1031,7 +1031,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCmd_InputPole.AccessibleName = null;
             resources.ApplyResources(this.dCmd_InputPole, "dCmd_InputPole");
             this.dCmd_InputPole.BackgroundImage = null;
-            this.dCmd_InputPole.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(CalvaVik.SetupSystem.SS00020.DataType.DEC));
+            this.dCmd_InputPole.DataTypeCode = ((CalvaVik.SetupSystem.SS00020.DataType)(default(CalvaVik.SetupSystem.SS00020.DataType)));
             this.dCmd_InputPole.DecimalPlaces = 0;
             this.dCmd_InputPole.Font = null;
             this.dCmd_InputPole.IsHexData = true;

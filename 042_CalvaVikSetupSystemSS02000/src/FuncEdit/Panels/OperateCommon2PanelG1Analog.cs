@@ -393,7 +393,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_OverTravel.AccessibleName = null;
             resources.ApplyResources(dStopOp_OverTravel, "dStopOp_OverTravel");
             dStopOp_OverTravel.BackgroundImage = null;
-            dStopOp_OverTravel.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_OverTravel.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_OverTravel.DecimalPlaces = 0;
             dStopOp_OverTravel.Font = null;
             dStopOp_OverTravel.IsHexData = true;
@@ -442,7 +442,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_EmergencyStop.AccessibleName = null;
             resources.ApplyResources(dStopOp_EmergencyStop, "dStopOp_EmergencyStop");
             dStopOp_EmergencyStop.BackgroundImage = null;
-            dStopOp_EmergencyStop.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_EmergencyStop.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_EmergencyStop.DecimalPlaces = 0;
             dStopOp_EmergencyStop.Font = null;
             dStopOp_EmergencyStop.IsHexData = true;
@@ -468,7 +468,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_EmergencyStopTime.AccessibleName = null;
             resources.ApplyResources(dStopOp_EmergencyStopTime, "dStopOp_EmergencyStopTime");
             dStopOp_EmergencyStopTime.BackgroundImage = null;
-            dStopOp_EmergencyStopTime.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_EmergencyStopTime.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_EmergencyStopTime.DecimalPlaces = 0;
             dStopOp_EmergencyStopTime.Font = null;
             dStopOp_EmergencyStopTime.IsHexData = false;
@@ -494,7 +494,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_ForceStop.AccessibleName = null;
             resources.ApplyResources(dStopOp_ForceStop, "dStopOp_ForceStop");
             dStopOp_ForceStop.BackgroundImage = null;
-            dStopOp_ForceStop.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_ForceStop.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_ForceStop.DecimalPlaces = 0;
             dStopOp_ForceStop.Font = null;
             dStopOp_ForceStop.IsHexData = true;
@@ -542,7 +542,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_ServoOffStopTime.AccessibleName = null;
             resources.ApplyResources(dStopOp_ServoOffStopTime, "dStopOp_ServoOffStopTime");
             dStopOp_ServoOffStopTime.BackgroundImage = null;
-            dStopOp_ServoOffStopTime.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_ServoOffStopTime.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_ServoOffStopTime.DecimalPlaces = 0;
             dStopOp_ServoOffStopTime.Font = null;
             dStopOp_ServoOffStopTime.IsHexData = false;
@@ -568,7 +568,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOp_ServoOffStop.AccessibleName = null;
             resources.ApplyResources(dStopOp_ServoOffStop, "dStopOp_ServoOffStop");
             dStopOp_ServoOffStop.BackgroundImage = null;
-            dStopOp_ServoOffStop.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dStopOp_ServoOffStop.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dStopOp_ServoOffStop.DecimalPlaces = 0;
             dStopOp_ServoOffStop.Font = null;
             dStopOp_ServoOffStop.IsHexData = true;
@@ -660,7 +660,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dKeepBrake_Work_Start.AccessibleName = null;
             resources.ApplyResources(dKeepBrake_Work_Start, "dKeepBrake_Work_Start");
             dKeepBrake_Work_Start.BackgroundImage = null;
-            dKeepBrake_Work_Start.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dKeepBrake_Work_Start.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dKeepBrake_Work_Start.DecimalPlaces = 0;
             dKeepBrake_Work_Start.Font = null;
             dKeepBrake_Work_Start.IsHexData = false;
@@ -686,7 +686,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dKeepBrake_Work_ReleaseDelay.AccessibleName = null;
             resources.ApplyResources(dKeepBrake_Work_ReleaseDelay, "dKeepBrake_Work_ReleaseDelay");
             dKeepBrake_Work_ReleaseDelay.BackgroundImage = null;
-            dKeepBrake_Work_ReleaseDelay.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dKeepBrake_Work_ReleaseDelay.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dKeepBrake_Work_ReleaseDelay.DecimalPlaces = 0;
             dKeepBrake_Work_ReleaseDelay.Font = null;
             dKeepBrake_Work_ReleaseDelay.IsHexData = false;
@@ -756,7 +756,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dKeepBrake_Release_Delay.AccessibleName = null;
             resources.ApplyResources(dKeepBrake_Release_Delay, "dKeepBrake_Release_Delay");
             dKeepBrake_Release_Delay.BackgroundImage = null;
-            dKeepBrake_Release_Delay.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.NotDefined;
+            dKeepBrake_Release_Delay.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             dKeepBrake_Release_Delay.DecimalPlaces = 0;
             dKeepBrake_Release_Delay.Font = null;
             dKeepBrake_Release_Delay.IsHexData = false;

@@ -8,7 +8,7 @@ using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS02000.Common.EditControls;
 using CalvaVik.SetupSystem.SS02000.Properties;
-using CalvaVik.SetupSystem.SS04200.FrmSS04250;
+using static CalvaVik.SetupSystem.SS04200.FrmSS04250;
 
 namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 {
@@ -749,7 +749,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dTrqAddFunc_Internal2Value, "dTrqAddFunc_Internal2Value");
             this.dTrqAddFunc_Internal2Value.BackColor = System.Drawing.SystemColors.Window;
             this.dTrqAddFunc_Internal2Value.BackgroundImage = null;
-            this.dTrqAddFunc_Internal2Value.DataType = SS00020.DataType.Int32;
+            this.dTrqAddFunc_Internal2Value.DataType = SS00020.DataType.Int;
             this.dTrqAddFunc_Internal2Value.DecimalPlaces = 0;
             this.dTrqAddFunc_Internal2Value.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dTrqAddFunc_Internal2Value.Font = null;
@@ -807,7 +807,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dTrqAddFunc_Internal1Value, "dTrqAddFunc_Internal1Value");
             this.dTrqAddFunc_Internal1Value.BackColor = System.Drawing.SystemColors.Window;
             this.dTrqAddFunc_Internal1Value.BackgroundImage = null;
-            this.dTrqAddFunc_Internal1Value.DataType = SS00020.DataType.Int32;
+            this.dTrqAddFunc_Internal1Value.DataType = SS00020.DataType.Int;
             this.dTrqAddFunc_Internal1Value.DecimalPlaces = 0;
             this.dTrqAddFunc_Internal1Value.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dTrqAddFunc_Internal1Value.Font = null;
@@ -865,7 +865,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dTrqAddFunc_ScalingValue, "dTrqAddFunc_ScalingValue");
             this.dTrqAddFunc_ScalingValue.BackColor = System.Drawing.SystemColors.Window;
             this.dTrqAddFunc_ScalingValue.BackgroundImage = null;
-            this.dTrqAddFunc_ScalingValue.DataType = SS00020.DataType.Int32;
+            this.dTrqAddFunc_ScalingValue.DataType = SS00020.DataType.Int;
             this.dTrqAddFunc_ScalingValue.DecimalPlaces = 0;
             this.dTrqAddFunc_ScalingValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dTrqAddFunc_ScalingValue.Font = null;
@@ -1105,7 +1105,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dVelAddFunc_InternalValue, "dVelAddFunc_InternalValue");
             this.dVelAddFunc_InternalValue.BackColor = System.Drawing.SystemColors.Window;
             this.dVelAddFunc_InternalValue.BackgroundImage = null;
-            this.dVelAddFunc_InternalValue.DataType = SS00020.DataType.Int32;
+            this.dVelAddFunc_InternalValue.DataType = SS00020.DataType.Int;
             this.dVelAddFunc_InternalValue.DecimalPlaces = 0;
             this.dVelAddFunc_InternalValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dVelAddFunc_InternalValue.Font = null;
@@ -1163,7 +1163,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dVelAddFunc_DeadBandValue, "dVelAddFunc_DeadBandValue");
             this.dVelAddFunc_DeadBandValue.BackColor = System.Drawing.SystemColors.Window;
             this.dVelAddFunc_DeadBandValue.BackgroundImage = null;
-            this.dVelAddFunc_DeadBandValue.DataType = SS00020.DataType.Int32;
+            this.dVelAddFunc_DeadBandValue.DataType = SS00020.DataType.Int;
             this.dVelAddFunc_DeadBandValue.DecimalPlaces = 0;
             this.dVelAddFunc_DeadBandValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dVelAddFunc_DeadBandValue.Font = null;
@@ -1221,7 +1221,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dVelAddFunc_FilterValue, "dVelAddFunc_FilterValue");
             this.dVelAddFunc_FilterValue.BackColor = System.Drawing.SystemColors.Window;
             this.dVelAddFunc_FilterValue.BackgroundImage = null;
-            this.dVelAddFunc_FilterValue.DataType = SS00020.DataType.Int32;
+            this.dVelAddFunc_FilterValue.DataType = SS00020.DataType.Int;
             this.dVelAddFunc_FilterValue.DecimalPlaces = 0;
             this.dVelAddFunc_FilterValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dVelAddFunc_FilterValue.Font = null;
@@ -1279,7 +1279,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dVelAddFunc_ScalingValue, "dVelAddFunc_ScalingValue");
             this.dVelAddFunc_ScalingValue.BackColor = System.Drawing.SystemColors.Window;
             this.dVelAddFunc_ScalingValue.BackgroundImage = null;
-            this.dVelAddFunc_ScalingValue.DataType = SS00020.DataType.Int32;
+            this.dVelAddFunc_ScalingValue.DataType = SS00020.DataType.Int;
             this.dVelAddFunc_ScalingValue.DecimalPlaces = 0;
             this.dVelAddFunc_ScalingValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dVelAddFunc_ScalingValue.Font = null;
@@ -1490,7 +1490,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dPosDev_CountOverflowValue, "dPosDev_CountOverflowValue");
             this.dPosDev_CountOverflowValue.BackColor = System.Drawing.SystemColors.Window;
             this.dPosDev_CountOverflowValue.BackgroundImage = null;
-            this.dPosDev_CountOverflowValue.DataType = SS00020.DataType.Int32;
+            this.dPosDev_CountOverflowValue.DataType = SS00020.DataType.Int;
             this.dPosDev_CountOverflowValue.DecimalPlaces = 0;
             this.dPosDev_CountOverflowValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dPosDev_CountOverflowValue.Font = null;
@@ -1548,7 +1548,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dPosDev_WarnLevelValue, "dPosDev_WarnLevelValue");
             this.dPosDev_WarnLevelValue.BackColor = System.Drawing.SystemColors.Window;
             this.dPosDev_WarnLevelValue.BackgroundImage = null;
-            this.dPosDev_WarnLevelValue.DataType = SS00020.DataType.Int32;
+            this.dPosDev_WarnLevelValue.DataType = SS00020.DataType.Int;
             this.dPosDev_WarnLevelValue.DecimalPlaces = 0;
             this.dPosDev_WarnLevelValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dPosDev_WarnLevelValue.Font = null;
@@ -1747,7 +1747,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dEGear_G2DenominatorValue, "dEGear_G2DenominatorValue");
             this.dEGear_G2DenominatorValue.BackColor = System.Drawing.SystemColors.Window;
             this.dEGear_G2DenominatorValue.BackgroundImage = null;
-            this.dEGear_G2DenominatorValue.DataType = SS00020.DataType.Int32;
+            this.dEGear_G2DenominatorValue.DataType = SS00020.DataType.Int;
             this.dEGear_G2DenominatorValue.DecimalPlaces = 0;
             this.dEGear_G2DenominatorValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dEGear_G2DenominatorValue.Font = null;
@@ -1794,7 +1794,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dEGear_G2NumeratorValue, "dEGear_G2NumeratorValue");
             this.dEGear_G2NumeratorValue.BackColor = System.Drawing.SystemColors.Window;
             this.dEGear_G2NumeratorValue.BackgroundImage = null;
-            this.dEGear_G2NumeratorValue.DataType = SS00020.DataType.Int32;
+            this.dEGear_G2NumeratorValue.DataType = SS00020.DataType.Int;
             this.dEGear_G2NumeratorValue.DecimalPlaces = 0;
             this.dEGear_G2NumeratorValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dEGear_G2NumeratorValue.Font = null;
@@ -1881,7 +1881,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dEGear_G1DenominatorValue, "dEGear_G1DenominatorValue");
             this.dEGear_G1DenominatorValue.BackColor = System.Drawing.SystemColors.Window;
             this.dEGear_G1DenominatorValue.BackgroundImage = null;
-            this.dEGear_G1DenominatorValue.DataType = SS00020.DataType.Int32;
+            this.dEGear_G1DenominatorValue.DataType = SS00020.DataType.Int;
             this.dEGear_G1DenominatorValue.DecimalPlaces = 0;
             this.dEGear_G1DenominatorValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dEGear_G1DenominatorValue.Font = null;
@@ -1928,7 +1928,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dEGear_G1NumeratorValue, "dEGear_G1NumeratorValue");
             this.dEGear_G1NumeratorValue.BackColor = System.Drawing.SystemColors.Window;
             this.dEGear_G1NumeratorValue.BackgroundImage = null;
-            this.dEGear_G1NumeratorValue.DataType = SS00020.DataType.Int32;
+            this.dEGear_G1NumeratorValue.DataType = SS00020.DataType.Int;
             this.dEGear_G1NumeratorValue.DecimalPlaces = 0;
             this.dEGear_G1NumeratorValue.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dEGear_G1NumeratorValue.Font = null;

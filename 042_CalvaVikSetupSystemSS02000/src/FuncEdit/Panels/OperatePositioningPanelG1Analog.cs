@@ -850,7 +850,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dPosCmdPulse_DigitalFilter.AccessibleName = null;
             resources.ApplyResources(this.dPosCmdPulse_DigitalFilter, "dPosCmdPulse_DigitalFilter");
             this.dPosCmdPulse_DigitalFilter.BackgroundImage = null;
-            this.dPosCmdPulse_DigitalFilter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dPosCmdPulse_DigitalFilter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dPosCmdPulse_DigitalFilter.DecimalPlaces = 0;
             this.dPosCmdPulse_DigitalFilter.Font = null;
             this.dPosCmdPulse_DigitalFilter.IsHexData = true;
@@ -884,7 +884,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dPosCmdPulse_CountPole.AccessibleName = null;
             resources.ApplyResources(this.dPosCmdPulse_CountPole, "dPosCmdPulse_CountPole");
             this.dPosCmdPulse_CountPole.BackgroundImage = null;
-            this.dPosCmdPulse_CountPole.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dPosCmdPulse_CountPole.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dPosCmdPulse_CountPole.DecimalPlaces = 0;
             this.dPosCmdPulse_CountPole.Font = null;
             this.dPosCmdPulse_CountPole.IsHexData = true;
@@ -1011,7 +1011,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dEGear_Select.AccessibleName = null;
             resources.ApplyResources(this.dEGear_Select, "dEGear_Select");
             this.dEGear_Select.BackgroundImage = null;
-            this.dEGear_Select.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dEGear_Select.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dEGear_Select.DecimalPlaces = 0;
             this.dEGear_Select.Font = null;
             this.dEGear_Select.IsHexData = true;
@@ -1057,7 +1057,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dEGear_G2Denominator.AccessibleName = null;
             resources.ApplyResources(this.dEGear_G2Denominator, "dEGear_G2Denominator");
             this.dEGear_G2Denominator.BackgroundImage = null;
-            this.dEGear_G2Denominator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dEGear_G2Denominator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dEGear_G2Denominator.DecimalPlaces = 0;
             this.dEGear_G2Denominator.Font = null;
             this.dEGear_G2Denominator.IsHexData = false;
@@ -1140,7 +1140,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dEGear_G2Numerator.AccessibleName = null;
             resources.ApplyResources(this.dEGear_G2Numerator, "dEGear_G2Numerator");
             this.dEGear_G2Numerator.BackgroundImage = null;
-            this.dEGear_G2Numerator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dEGear_G2Numerator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dEGear_G2Numerator.DecimalPlaces = 0;
             this.dEGear_G2Numerator.Font = null;
             this.dEGear_G2Numerator.IsHexData = false;
@@ -1186,7 +1186,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dEGear_G1Denominator.AccessibleName = null;
             resources.ApplyResources(this.dEGear_G1Denominator, "dEGear_G1Denominator");
             this.dEGear_G1Denominator.BackgroundImage = null;
-            this.dEGear_G1Denominator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dEGear_G1Denominator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dEGear_G1Denominator.DecimalPlaces = 0;
             this.dEGear_G1Denominator.Font = null;
             this.dEGear_G1Denominator.IsHexData = false;
@@ -1269,7 +1269,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dEGear_G1Numerator.AccessibleName = null;
             resources.ApplyResources(this.dEGear_G1Numerator, "dEGear_G1Numerator");
             this.dEGear_G1Numerator.BackgroundImage = null;
-            this.dEGear_G1Numerator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dEGear_G1Numerator.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dEGear_G1Numerator.DecimalPlaces = 0;
             this.dEGear_G1Numerator.Font = null;
             this.dEGear_G1Numerator.IsHexData = false;
@@ -1344,7 +1344,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dPositioningDeviationDmy.AccessibleName = null;
             resources.ApplyResources(this.dPositioningDeviationDmy, "dPositioningDeviationDmy");
             this.dPositioningDeviationDmy.BackgroundImage = null;
-            this.dPositioningDeviationDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dPositioningDeviationDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dPositioningDeviationDmy.DecimalPlaces = 0;
             this.dPositioningDeviationDmy.Font = null;
             this.dPositioningDeviationDmy.IsHexData = true;
@@ -1425,7 +1425,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelAddFunc_Internal.AccessibleName = null;
             resources.ApplyResources(this.dVelAddFunc_Internal, "dVelAddFunc_Internal");
             this.dVelAddFunc_Internal.BackgroundImage = null;
-            this.dVelAddFunc_Internal.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dVelAddFunc_Internal.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dVelAddFunc_Internal.DecimalPlaces = 0;
             this.dVelAddFunc_Internal.Font = null;
             this.dVelAddFunc_Internal.IsHexData = false;
@@ -1459,7 +1459,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelAddFunc_DeadBand.AccessibleName = null;
             resources.ApplyResources(this.dVelAddFunc_DeadBand, "dVelAddFunc_DeadBand");
             this.dVelAddFunc_DeadBand.BackgroundImage = null;
-            this.dVelAddFunc_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dVelAddFunc_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dVelAddFunc_DeadBand.DecimalPlaces = 0;
             this.dVelAddFunc_DeadBand.Font = null;
             this.dVelAddFunc_DeadBand.IsHexData = false;
@@ -1493,7 +1493,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelAddFunc_Filter.AccessibleName = null;
             resources.ApplyResources(this.dVelAddFunc_Filter, "dVelAddFunc_Filter");
             this.dVelAddFunc_Filter.BackgroundImage = null;
-            this.dVelAddFunc_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dVelAddFunc_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dVelAddFunc_Filter.DecimalPlaces = 0;
             this.dVelAddFunc_Filter.Font = null;
             this.dVelAddFunc_Filter.IsHexData = false;
@@ -1527,7 +1527,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelAddFunc_Scaling.AccessibleName = null;
             resources.ApplyResources(this.dVelAddFunc_Scaling, "dVelAddFunc_Scaling");
             this.dVelAddFunc_Scaling.BackgroundImage = null;
-            this.dVelAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dVelAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dVelAddFunc_Scaling.DecimalPlaces = 0;
             this.dVelAddFunc_Scaling.Font = null;
             this.dVelAddFunc_Scaling.IsHexData = false;
@@ -1641,7 +1641,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelAddFunc_EnableCond.AccessibleName = null;
             resources.ApplyResources(this.dVelAddFunc_EnableCond, "dVelAddFunc_EnableCond");
             this.dVelAddFunc_EnableCond.BackgroundImage = null;
-            this.dVelAddFunc_EnableCond.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dVelAddFunc_EnableCond.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dVelAddFunc_EnableCond.DecimalPlaces = 0;
             this.dVelAddFunc_EnableCond.Font = null;
             this.dVelAddFunc_EnableCond.IsHexData = true;
@@ -1730,7 +1730,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTrqAddFunc_Internal2.AccessibleName = null;
             resources.ApplyResources(this.dTrqAddFunc_Internal2, "dTrqAddFunc_Internal2");
             this.dTrqAddFunc_Internal2.BackgroundImage = null;
-            this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dTrqAddFunc_Internal2.DecimalPlaces = 0;
             this.dTrqAddFunc_Internal2.Font = null;
             this.dTrqAddFunc_Internal2.IsHexData = false;
@@ -1764,7 +1764,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTrqAddFunc_Internal1.AccessibleName = null;
             resources.ApplyResources(this.dTrqAddFunc_Internal1, "dTrqAddFunc_Internal1");
             this.dTrqAddFunc_Internal1.BackgroundImage = null;
-            this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dTrqAddFunc_Internal1.DecimalPlaces = 0;
             this.dTrqAddFunc_Internal1.Font = null;
             this.dTrqAddFunc_Internal1.IsHexData = false;
@@ -1798,7 +1798,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTrqAddFunc_Scaling.AccessibleName = null;
             resources.ApplyResources(this.dTrqAddFunc_Scaling, "dTrqAddFunc_Scaling");
             this.dTrqAddFunc_Scaling.BackgroundImage = null;
-            this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dTrqAddFunc_Scaling.DecimalPlaces = 0;
             this.dTrqAddFunc_Scaling.Font = null;
             this.dTrqAddFunc_Scaling.IsHexData = false;
@@ -1912,7 +1912,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTrqAddFunc_Func2.AccessibleName = null;
             resources.ApplyResources(this.dTrqAddFunc_Func2, "dTrqAddFunc_Func2");
             this.dTrqAddFunc_Func2.BackgroundImage = null;
-            this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dTrqAddFunc_Func2.DecimalPlaces = 0;
             this.dTrqAddFunc_Func2.Font = null;
             this.dTrqAddFunc_Func2.IsHexData = true;
@@ -1946,7 +1946,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTrqAddFunc_Func1.AccessibleName = null;
             resources.ApplyResources(this.dTrqAddFunc_Func1, "dTrqAddFunc_Func1");
             this.dTrqAddFunc_Func1.BackgroundImage = null;
-            this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.U16;
+            this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dTrqAddFunc_Func1.DecimalPlaces = 0;
             this.dTrqAddFunc_Func1.Font = null;
             this.dTrqAddFunc_Func1.IsHexData = true;

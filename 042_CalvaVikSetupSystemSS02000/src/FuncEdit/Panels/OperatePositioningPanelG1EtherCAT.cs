@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
     using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
     using CalvaVik.SetupSystem.SS02000.Properties;
     using CalvaVik.SetupSystem.SS03050;
-    using CalvaVik.SetupSystem.SS04200.FrmSS04250;
+    using static CalvaVik.SetupSystem.SS04200.FrmSS04250;
     using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
     using AppAddrItem = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrItem;
     using TBL_ParameterInfoRow = CalvaVik.SetupSystem.SS00081.DSParameter.TBL_ParameterInfoRow;

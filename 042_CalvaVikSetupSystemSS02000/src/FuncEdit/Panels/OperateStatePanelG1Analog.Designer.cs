@@ -132,7 +132,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Near
             // 
             resources.ApplyResources(this.dPosState_Near, "dPosState_Near");
-            this.dPosState_Near.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dPosState_Near.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dPosState_Near.DecimalPlaces = 0;
             this.dPosState_Near.IsHexData = false;
             this.dPosState_Near.LimitLower = new decimal(new int[] {
@@ -162,7 +162,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Inp
             // 
             resources.ApplyResources(this.dPosState_Inp, "dPosState_Inp");
-            this.dPosState_Inp.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dPosState_Inp.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dPosState_Inp.DecimalPlaces = 0;
             this.dPosState_Inp.IsHexData = false;
             this.dPosState_Inp.LimitLower = new decimal(new int[] {
@@ -235,7 +235,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRatio
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRatio, "dVelState_VelocityCompRatio");
-            this.dVelState_VelocityCompRatio.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityCompRatio.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityCompRatio.DecimalPlaces = 0;
             this.dVelState_VelocityCompRatio.IsHexData = false;
             this.dVelState_VelocityCompRatio.LimitLower = new decimal(new int[] {
@@ -265,7 +265,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRange
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRange, "dVelState_VelocityCompRange");
-            this.dVelState_VelocityCompRange.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityCompRange.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityCompRange.DecimalPlaces = 0;
             this.dVelState_VelocityCompRange.IsHexData = false;
             this.dVelState_VelocityCompRange.LimitLower = new decimal(new int[] {
@@ -340,7 +340,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityArrival
             // 
             resources.ApplyResources(this.dVelState_VelocityArrival, "dVelState_VelocityArrival");
-            this.dVelState_VelocityArrival.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityArrival.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityArrival.DecimalPlaces = 0;
             this.dVelState_VelocityArrival.IsHexData = false;
             this.dVelState_VelocityArrival.LimitLower = new decimal(new int[] {
@@ -383,7 +383,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_LowVelocity
             // 
             resources.ApplyResources(this.dVelState_LowVelocity, "dVelState_LowVelocity");
-            this.dVelState_LowVelocity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_LowVelocity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_LowVelocity.DecimalPlaces = 0;
             this.dVelState_LowVelocity.IsHexData = false;
             this.dVelState_LowVelocity.LimitLower = new decimal(new int[] {
@@ -426,7 +426,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_ZeroVelocity
             // 
             resources.ApplyResources(this.dVelState_ZeroVelocity, "dVelState_ZeroVelocity");
-            this.dVelState_ZeroVelocity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_ZeroVelocity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_ZeroVelocity.DecimalPlaces = 0;
             this.dVelState_ZeroVelocity.IsHexData = false;
             this.dVelState_ZeroVelocity.LimitLower = new decimal(new int[] {
@@ -487,7 +487,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dTrqState_ArrivalRate
             // 
             resources.ApplyResources(this.dTrqState_ArrivalRate, "dTrqState_ArrivalRate");
-            this.dTrqState_ArrivalRate.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dTrqState_ArrivalRate.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dTrqState_ArrivalRate.DecimalPlaces = 0;
             this.dTrqState_ArrivalRate.IsHexData = false;
             this.dTrqState_ArrivalRate.LimitLower = new decimal(new int[] {

@@ -173,7 +173,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Near
             // 
             resources.ApplyResources(this.dPosState_Near, "dPosState_Near");
-            this.dPosState_Near.DataTypeCode = SS00020.DataType.Signed32;
+            this.dPosState_Near.DataTypeCode = SS00020.DataType.Int;
             this.dPosState_Near.DecimalPlaces = 0;
             this.dPosState_Near.IsHexData = false;
             this.dPosState_Near.LimitLower = new decimal(new int[] {
@@ -203,7 +203,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Inp
             // 
             resources.ApplyResources(this.dPosState_Inp, "dPosState_Inp");
-            this.dPosState_Inp.DataTypeCode = SS00020.DataType.Signed32;
+            this.dPosState_Inp.DataTypeCode = SS00020.DataType.Int;
             this.dPosState_Inp.DecimalPlaces = 0;
             this.dPosState_Inp.IsHexData = false;
             this.dPosState_Inp.LimitLower = new decimal(new int[] {
@@ -285,7 +285,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_ZeroVelocity
             // 
             resources.ApplyResources(this.dVelState_ZeroVelocity, "dVelState_ZeroVelocity");
-            this.dVelState_ZeroVelocity.DataTypeCode = SS00020.DataType.Signed32;
+            this.dVelState_ZeroVelocity.DataTypeCode = SS00020.DataType.Int;
             this.dVelState_ZeroVelocity.DecimalPlaces = 0;
             this.dVelState_ZeroVelocity.IsHexData = false;
             this.dVelState_ZeroVelocity.LimitLower = new decimal(new int[] {
@@ -328,7 +328,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_LowVelocity
             // 
             resources.ApplyResources(this.dVelState_LowVelocity, "dVelState_LowVelocity");
-            this.dVelState_LowVelocity.DataTypeCode = SS00020.DataType.Signed32;
+            this.dVelState_LowVelocity.DataTypeCode = SS00020.DataType.Int;
             this.dVelState_LowVelocity.DecimalPlaces = 0;
             this.dVelState_LowVelocity.IsHexData = false;
             this.dVelState_LowVelocity.LimitLower = new decimal(new int[] {
@@ -371,7 +371,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityArrival
             // 
             resources.ApplyResources(this.dVelState_VelocityArrival, "dVelState_VelocityArrival");
-            this.dVelState_VelocityArrival.DataTypeCode = SS00020.DataType.Signed32;
+            this.dVelState_VelocityArrival.DataTypeCode = SS00020.DataType.Int;
             this.dVelState_VelocityArrival.DecimalPlaces = 0;
             this.dVelState_VelocityArrival.IsHexData = false;
             this.dVelState_VelocityArrival.LimitLower = new decimal(new int[] {
@@ -440,7 +440,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRatio
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRatio, "dVelState_VelocityCompRatio");
-            this.dVelState_VelocityCompRatio.DataTypeCode = SS00020.DataType.Signed32;
+            this.dVelState_VelocityCompRatio.DataTypeCode = SS00020.DataType.Int;
             this.dVelState_VelocityCompRatio.DecimalPlaces = 0;
             this.dVelState_VelocityCompRatio.IsHexData = false;
             this.dVelState_VelocityCompRatio.LimitLower = new decimal(new int[] {
@@ -470,7 +470,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRange
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRange, "dVelState_VelocityCompRange");
-            this.dVelState_VelocityCompRange.DataTypeCode = SS00020.DataType.Signed32;
+            this.dVelState_VelocityCompRange.DataTypeCode = SS00020.DataType.Int;
             this.dVelState_VelocityCompRange.DecimalPlaces = 0;
             this.dVelState_VelocityCompRange.IsHexData = false;
             this.dVelState_VelocityCompRange.LimitLower = new decimal(new int[] {
@@ -534,7 +534,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dTrqState_ArrivalRate
             // 
             resources.ApplyResources(this.dTrqState_ArrivalRate, "dTrqState_ArrivalRate");
-            this.dTrqState_ArrivalRate.DataTypeCode = SS00020.DataType.Signed32;
+            this.dTrqState_ArrivalRate.DataTypeCode = SS00020.DataType.Int;
             this.dTrqState_ArrivalRate.DecimalPlaces = 0;
             this.dTrqState_ArrivalRate.IsHexData = false;
             this.dTrqState_ArrivalRate.LimitLower = new decimal(new int[] {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
-using CalvaVik.SetupSystem.SS02000.FuncEdit.Editor;
 
 namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 {

@@ -352,7 +352,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnaTrqCmd_DeadBand.AccessibleName = null;
             resources.ApplyResources(this.dAnaTrqCmd_DeadBand, "dAnaTrqCmd_DeadBand");
             this.dAnaTrqCmd_DeadBand.BackgroundImage = null;
-            this.dAnaTrqCmd_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Unknown;
+            this.dAnaTrqCmd_DeadBand.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dAnaTrqCmd_DeadBand.DecimalPlaces = 0;
             this.dAnaTrqCmd_DeadBand.Font = null;
             this.dAnaTrqCmd_DeadBand.IsHexData = false;
@@ -386,7 +386,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnaTrqCmd_Filter.AccessibleName = null;
             resources.ApplyResources(this.dAnaTrqCmd_Filter, "dAnaTrqCmd_Filter");
             this.dAnaTrqCmd_Filter.BackgroundImage = null;
-            this.dAnaTrqCmd_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Unknown;
+            this.dAnaTrqCmd_Filter.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dAnaTrqCmd_Filter.DecimalPlaces = 0;
             this.dAnaTrqCmd_Filter.Font = null;
             this.dAnaTrqCmd_Filter.IsHexData = false;
@@ -420,7 +420,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnaTrqCmd_Scaling.AccessibleName = null;
             resources.ApplyResources(this.dAnaTrqCmd_Scaling, "dAnaTrqCmd_Scaling");
             this.dAnaTrqCmd_Scaling.BackgroundImage = null;
-            this.dAnaTrqCmd_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Unknown;
+            this.dAnaTrqCmd_Scaling.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dAnaTrqCmd_Scaling.DecimalPlaces = 0;
             this.dAnaTrqCmd_Scaling.Font = null;
             this.dAnaTrqCmd_Scaling.IsHexData = false;

@@ -781,7 +781,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dAnaVelCmd_DeadBandValue, "dAnaVelCmd_DeadBandValue");
       this.dAnaVelCmd_DeadBandValue.BackColor = System.Drawing.SystemColors.Window;
       this.dAnaVelCmd_DeadBandValue.BackgroundImage = null;
-      this.dAnaVelCmd_DeadBandValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dAnaVelCmd_DeadBandValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dAnaVelCmd_DeadBandValue.DecimalPlaces = 0;
       this.dAnaVelCmd_DeadBandValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAnaVelCmd_DeadBandValue.Font = null;
@@ -839,7 +839,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dAnaVelCmd_FilterValue, "dAnaVelCmd_FilterValue");
       this.dAnaVelCmd_FilterValue.BackColor = System.Drawing.SystemColors.Window;
       this.dAnaVelCmd_FilterValue.BackgroundImage = null;
-      this.dAnaVelCmd_FilterValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dAnaVelCmd_FilterValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dAnaVelCmd_FilterValue.DecimalPlaces = 0;
       this.dAnaVelCmd_FilterValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAnaVelCmd_FilterValue.Font = null;
@@ -897,7 +897,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dAnaVelCmd_ScalingValue, "dAnaVelCmd_ScalingValue");
       this.dAnaVelCmd_ScalingValue.BackColor = System.Drawing.SystemColors.Window;
       this.dAnaVelCmd_ScalingValue.BackgroundImage = null;
-      this.dAnaVelCmd_ScalingValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dAnaVelCmd_ScalingValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dAnaVelCmd_ScalingValue.DecimalPlaces = 0;
       this.dAnaVelCmd_ScalingValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAnaVelCmd_ScalingValue.Font = null;
@@ -1042,7 +1042,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd7Value, "dIntVelCmd_Cmd7Value");
       this.dIntVelCmd_Cmd7Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd7Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd7Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd7Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd7Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd7Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd7Value.Font = null;
@@ -1100,7 +1100,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd6Value, "dIntVelCmd_Cmd6Value");
       this.dIntVelCmd_Cmd6Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd6Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd6Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd6Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd6Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd6Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd6Value.Font = null;
@@ -1158,7 +1158,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd5Value, "dIntVelCmd_Cmd5Value");
       this.dIntVelCmd_Cmd5Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd5Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd5Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd5Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd5Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd5Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd5Value.Font = null;
@@ -1216,7 +1216,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd4Value, "dIntVelCmd_Cmd4Value");
       this.dIntVelCmd_Cmd4Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd4Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd4Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd4Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd4Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd4Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd4Value.Font = null;
@@ -1274,7 +1274,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd3Value, "dIntVelCmd_Cmd3Value");
       this.dIntVelCmd_Cmd3Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd3Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd3Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd3Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd3Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd3Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd3Value.Font = null;
@@ -1332,7 +1332,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd2Value, "dIntVelCmd_Cmd2Value");
       this.dIntVelCmd_Cmd2Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd2Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd2Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd2Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd2Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd2Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd2Value.Font = null;
@@ -1390,7 +1390,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dIntVelCmd_Cmd1Value, "dIntVelCmd_Cmd1Value");
       this.dIntVelCmd_Cmd1Value.BackColor = System.Drawing.SystemColors.Window;
       this.dIntVelCmd_Cmd1Value.BackgroundImage = null;
-      this.dIntVelCmd_Cmd1Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dIntVelCmd_Cmd1Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dIntVelCmd_Cmd1Value.DecimalPlaces = 0;
       this.dIntVelCmd_Cmd1Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dIntVelCmd_Cmd1Value.Font = null;
@@ -1613,7 +1613,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dVelAccDec_DecelConstValue, "dVelAccDec_DecelConstValue");
       this.dVelAccDec_DecelConstValue.BackColor = System.Drawing.SystemColors.Window;
       this.dVelAccDec_DecelConstValue.BackgroundImage = null;
-      this.dVelAccDec_DecelConstValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dVelAccDec_DecelConstValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dVelAccDec_DecelConstValue.DecimalPlaces = 0;
       this.dVelAccDec_DecelConstValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dVelAccDec_DecelConstValue.Font = null;
@@ -1671,7 +1671,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dVelAccDec_AccelConstValue, "dVelAccDec_AccelConstValue");
       this.dVelAccDec_AccelConstValue.BackColor = System.Drawing.SystemColors.Window;
       this.dVelAccDec_AccelConstValue.BackgroundImage = null;
-      this.dVelAccDec_AccelConstValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dVelAccDec_AccelConstValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dVelAccDec_AccelConstValue.DecimalPlaces = 0;
       this.dVelAccDec_AccelConstValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dVelAccDec_AccelConstValue.Font = null;
@@ -1788,7 +1788,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dTrqAddFunc_Internal2Value, "dTrqAddFunc_Internal2Value");
       this.dTrqAddFunc_Internal2Value.BackColor = System.Drawing.SystemColors.Window;
       this.dTrqAddFunc_Internal2Value.BackgroundImage = null;
-      this.dTrqAddFunc_Internal2Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dTrqAddFunc_Internal2Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dTrqAddFunc_Internal2Value.DecimalPlaces = 0;
       this.dTrqAddFunc_Internal2Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dTrqAddFunc_Internal2Value.Font = null;
@@ -1846,7 +1846,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dTrqAddFunc_Internal1Value, "dTrqAddFunc_Internal1Value");
       this.dTrqAddFunc_Internal1Value.BackColor = System.Drawing.SystemColors.Window;
       this.dTrqAddFunc_Internal1Value.BackgroundImage = null;
-      this.dTrqAddFunc_Internal1Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dTrqAddFunc_Internal1Value.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dTrqAddFunc_Internal1Value.DecimalPlaces = 0;
       this.dTrqAddFunc_Internal1Value.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dTrqAddFunc_Internal1Value.Font = null;
@@ -1904,7 +1904,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dTrqAddFunc_ScalingValue, "dTrqAddFunc_ScalingValue");
       this.dTrqAddFunc_ScalingValue.BackColor = System.Drawing.SystemColors.Window;
       this.dTrqAddFunc_ScalingValue.BackgroundImage = null;
-      this.dTrqAddFunc_ScalingValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dTrqAddFunc_ScalingValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dTrqAddFunc_ScalingValue.DecimalPlaces = 0;
       this.dTrqAddFunc_ScalingValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dTrqAddFunc_ScalingValue.Font = null;

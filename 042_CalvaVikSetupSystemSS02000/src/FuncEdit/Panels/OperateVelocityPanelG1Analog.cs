@@ -603,7 +603,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_DeadBand.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_DeadBand, "dAnaVelCmd_DeadBand");
 			this.dAnaVelCmd_DeadBand.BackgroundImage = null;
-			this.dAnaVelCmd_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_DeadBand.DecimalPlaces = 0;
 			this.dAnaVelCmd_DeadBand.Font = null;
 			this.dAnaVelCmd_DeadBand.IsHexData = false;
@@ -637,7 +637,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_Filter.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_Filter, "dAnaVelCmd_Filter");
 			this.dAnaVelCmd_Filter.BackgroundImage = null;
-			this.dAnaVelCmd_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_Filter.DecimalPlaces = 0;
 			this.dAnaVelCmd_Filter.Font = null;
 			this.dAnaVelCmd_Filter.IsHexData = false;
@@ -671,7 +671,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_Scaling.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_Scaling, "dAnaVelCmd_Scaling");
 			this.dAnaVelCmd_Scaling.BackgroundImage = null;
-			this.dAnaVelCmd_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_Scaling.DecimalPlaces = 0;
 			this.dAnaVelCmd_Scaling.Font = null;
 			this.dAnaVelCmd_Scaling.IsHexData = false;
@@ -757,7 +757,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dIntVelCmdDmy.AccessibleName = null;
 			resources.ApplyResources(this.dIntVelCmdDmy, "dIntVelCmdDmy");
 			this.dIntVelCmdDmy.BackgroundImage = null;
-			this.dIntVelCmdDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dIntVelCmdDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dIntVelCmdDmy.DecimalPlaces = 0;
 			this.dIntVelCmdDmy.Font = null;
 			this.dIntVelCmdDmy.IsHexData = false;
@@ -843,7 +843,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelAccDec_DecelConst.AccessibleName = null;
 			resources.ApplyResources(this.dVelAccDec_DecelConst, "dVelAccDec_DecelConst");
 			this.dVelAccDec_DecelConst.BackgroundImage = null;
-			this.dVelAccDec_DecelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dVelAccDec_DecelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelAccDec_DecelConst.DecimalPlaces = 0;
 			this.dVelAccDec_DecelConst.Font = null;
 			this.dVelAccDec_DecelConst.IsHexData = false;
@@ -877,7 +877,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelAccDec_AccelConst.AccessibleName = null;
 			resources.ApplyResources(this.dVelAccDec_AccelConst, "dVelAccDec_AccelConst");
 			this.dVelAccDec_AccelConst.BackgroundImage = null;
-			this.dVelAccDec_AccelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dVelAccDec_AccelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelAccDec_AccelConst.DecimalPlaces = 0;
 			this.dVelAccDec_AccelConst.Font = null;
 			this.dVelAccDec_AccelConst.IsHexData = false;
@@ -960,7 +960,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Internal2.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Internal2, "dTrqAddFunc_Internal2");
 			this.dTrqAddFunc_Internal2.BackgroundImage = null;
-			this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Internal2.DecimalPlaces = 0;
 			this.dTrqAddFunc_Internal2.Font = null;
 			this.dTrqAddFunc_Internal2.IsHexData = false;
@@ -994,7 +994,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Internal1.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Internal1, "dTrqAddFunc_Internal1");
 			this.dTrqAddFunc_Internal1.BackgroundImage = null;
-			this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Internal1.DecimalPlaces = 0;
 			this.dTrqAddFunc_Internal1.Font = null;
 			this.dTrqAddFunc_Internal1.IsHexData = false;
@@ -1028,7 +1028,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Scaling.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Scaling, "dTrqAddFunc_Scaling");
 			this.dTrqAddFunc_Scaling.BackgroundImage = null;
-			this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Scaling.DecimalPlaces = 0;
 			this.dTrqAddFunc_Scaling.Font = null;
 			this.dTrqAddFunc_Scaling.IsHexData = false;
@@ -1142,7 +1142,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Func2.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Func2, "dTrqAddFunc_Func2");
 			this.dTrqAddFunc_Func2.BackgroundImage = null;
-			this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Func2.DecimalPlaces = 0;
 			this.dTrqAddFunc_Func2.Font = null;
 			this.dTrqAddFunc_Func2.IsHexData = true;
@@ -1176,7 +1176,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Func1.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Func1, "dTrqAddFunc_Func1");
 			this.dTrqAddFunc_Func1.BackgroundImage = null;
-			this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Func1.DecimalPlaces = 0;
 			this.dTrqAddFunc_Func1.Font = null;
 			this.dTrqAddFunc_Func1.IsHexData = true;

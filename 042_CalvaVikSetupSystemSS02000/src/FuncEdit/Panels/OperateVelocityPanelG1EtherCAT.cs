@@ -584,7 +584,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dAnaVelCmd_DeadBand.AccessibleName = null;
             resources.ApplyResources(dAnaVelCmd_DeadBand, "dAnaVelCmd_DeadBand");
             dAnaVelCmd_DeadBand.BackgroundImage = null;
-            dAnaVelCmd_DeadBand.DataTypeCode = DataType.None;
+            dAnaVelCmd_DeadBand.DataTypeCode = default(DataType);
             dAnaVelCmd_DeadBand.DecimalPlaces = 0;
             dAnaVelCmd_DeadBand.Font = null;
             dAnaVelCmd_DeadBand.IsHexData = false;
@@ -610,7 +610,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dAnaVelCmd_Filter.AccessibleName = null;
             resources.ApplyResources(dAnaVelCmd_Filter, "dAnaVelCmd_Filter");
             dAnaVelCmd_Filter.BackgroundImage = null;
-            dAnaVelCmd_Filter.DataTypeCode = DataType.None;
+            dAnaVelCmd_Filter.DataTypeCode = default(DataType);
             dAnaVelCmd_Filter.DecimalPlaces = 0;
             dAnaVelCmd_Filter.Font = null;
             dAnaVelCmd_Filter.IsHexData = false;
@@ -636,7 +636,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dAnaVelCmd_Scaling.AccessibleName = null;
             resources.ApplyResources(dAnaVelCmd_Scaling, "dAnaVelCmd_Scaling");
             dAnaVelCmd_Scaling.BackgroundImage = null;
-            dAnaVelCmd_Scaling.DataTypeCode = DataType.None;
+            dAnaVelCmd_Scaling.DataTypeCode = default(DataType);
             dAnaVelCmd_Scaling.DecimalPlaces = 0;
             dAnaVelCmd_Scaling.Font = null;
             dAnaVelCmd_Scaling.IsHexData = false;
@@ -709,7 +709,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dIntVelCmdDmy.AccessibleName = null;
             resources.ApplyResources(dIntVelCmdDmy, "dIntVelCmdDmy");
             dIntVelCmdDmy.BackgroundImage = null;
-            dIntVelCmdDmy.DataTypeCode = DataType.None;
+            dIntVelCmdDmy.DataTypeCode = default(DataType);
             dIntVelCmdDmy.DecimalPlaces = 0;
             dIntVelCmdDmy.Font = null;
             dIntVelCmdDmy.IsHexData = false;
@@ -782,7 +782,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dVelAccDec_DecelConst.AccessibleName = null;
             resources.ApplyResources(dVelAccDec_DecelConst, "dVelAccDec_DecelConst");
             dVelAccDec_DecelConst.BackgroundImage = null;
-            dVelAccDec_DecelConst.DataTypeCode = DataType.None;
+            dVelAccDec_DecelConst.DataTypeCode = default(DataType);
             dVelAccDec_DecelConst.DecimalPlaces = 0;
             dVelAccDec_DecelConst.Font = null;
             dVelAccDec_DecelConst.IsHexData = false;
@@ -808,7 +808,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dVelAccDec_AccelConst.AccessibleName = null;
             resources.ApplyResources(dVelAccDec_AccelConst, "dVelAccDec_AccelConst");
             dVelAccDec_AccelConst.BackgroundImage = null;
-            dVelAccDec_AccelConst.DataTypeCode = DataType.None;
+            dVelAccDec_AccelConst.DataTypeCode = default(DataType);
             dVelAccDec_AccelConst.DecimalPlaces = 0;
             dVelAccDec_AccelConst.Font = null;
             dVelAccDec_AccelConst.IsHexData = false;
@@ -878,7 +878,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTrqAddFunc_Internal2.AccessibleName = null;
             resources.ApplyResources(dTrqAddFunc_Internal2, "dTrqAddFunc_Internal2");
             dTrqAddFunc_Internal2.BackgroundImage = null;
-            dTrqAddFunc_Internal2.DataTypeCode = DataType.None;
+            dTrqAddFunc_Internal2.DataTypeCode = default(DataType);
             dTrqAddFunc_Internal2.DecimalPlaces = 0;
             dTrqAddFunc_Internal2.Font = null;
             dTrqAddFunc_Internal2.IsHexData = false;
@@ -904,7 +904,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTrqAddFunc_Internal1.AccessibleName = null;
             resources.ApplyResources(dTrqAddFunc_Internal1, "dTrqAddFunc_Internal1");
             dTrqAddFunc_Internal1.BackgroundImage = null;
-            dTrqAddFunc_Internal1.DataTypeCode = DataType.None;
+            dTrqAddFunc_Internal1.DataTypeCode = default(DataType);
             dTrqAddFunc_Internal1.DecimalPlaces = 0;
             dTrqAddFunc_Internal1.Font = null;
             dTrqAddFunc_Internal1.IsHexData = false;
@@ -930,7 +930,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTrqAddFunc_Scaling.AccessibleName = null;
             resources.ApplyResources(dTrqAddFunc_Scaling, "dTrqAddFunc_Scaling");
             dTrqAddFunc_Scaling.BackgroundImage = null;
-            dTrqAddFunc_Scaling.DataTypeCode = DataType.None;
+            dTrqAddFunc_Scaling.DataTypeCode = default(DataType);
             dTrqAddFunc_Scaling.DecimalPlaces = 0;
             dTrqAddFunc_Scaling.Font = null;
             dTrqAddFunc_Scaling.IsHexData = false;
@@ -1036,7 +1036,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTrqAddFunc_Func2.AccessibleName = null;
             resources.ApplyResources(dTrqAddFunc_Func2, "dTrqAddFunc_Func2");
             dTrqAddFunc_Func2.BackgroundImage = null;
-            dTrqAddFunc_Func2.DataTypeCode = DataType.None;
+            dTrqAddFunc_Func2.DataTypeCode = default(DataType);
             dTrqAddFunc_Func2.DecimalPlaces = 0;
             dTrqAddFunc_Func2.Font = null;
             dTrqAddFunc_Func2.IsHexData = true;
@@ -1062,7 +1062,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTrqAddFunc_Func1.AccessibleName = null;
             resources.ApplyResources(dTrqAddFunc_Func1, "dTrqAddFunc_Func1");
             dTrqAddFunc_Func1.BackgroundImage = null;
-            dTrqAddFunc_Func1.DataTypeCode = DataType.None;
+            dTrqAddFunc_Func1.DataTypeCode = default(DataType);
             dTrqAddFunc_Func1.DecimalPlaces = 0;
             dTrqAddFunc_Func1.Font = null;
             dTrqAddFunc_Func1.IsHexData = true;

@@ -350,7 +350,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			resources.ApplyResources(this.dManuEncSet_PlsEnc_DivideValue, "dManuEncSet_PlsEnc_DivideValue");
 			this.dManuEncSet_PlsEnc_DivideValue.BackColor = System.Drawing.SystemColors.Window;
 			this.dManuEncSet_PlsEnc_DivideValue.BackgroundImage = null;
-			this.dManuEncSet_PlsEnc_DivideValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dManuEncSet_PlsEnc_DivideValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dManuEncSet_PlsEnc_DivideValue.DecimalPlaces = 0;
 			this.dManuEncSet_PlsEnc_DivideValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dManuEncSet_PlsEnc_DivideValue.Font = null;

@@ -4,7 +4,6 @@ using CalvaVik.SetupSystem.SS00001.WinForms;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00095;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
-using CalvaVik.SetupSystem.SS02000.Utility;
 using CalvaVik.SetupSystem.SS03050;
 using CalvaVik.SetupSystem.SS04200;
 using CalvaVik.SetupSystem.SS00510;
@@ -19,7 +18,6 @@ using CalvaVik.SetupSystem.SS02000.Common.EditControls;
 using System.Drawing;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts.PositioningTable;
 using AppAddrItem = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrItem;
 using ParameterDefInfo = CalvaVik.SetupSystem.SS00081.DSParameter.TBL_ParameterInfoRow;
 
@@ -871,7 +869,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuEncSet_SerEncRotate.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_SerEncRotate, "dManuEncSet_SerEncRotate");
             this.dManuEncSet_SerEncRotate.BackgroundImage = null;
-            this.dManuEncSet_SerEncRotate.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UInt16;
+            this.dManuEncSet_SerEncRotate.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dManuEncSet_SerEncRotate.DecimalPlaces = 0;
             this.dManuEncSet_SerEncRotate.Font = null;
             this.dManuEncSet_SerEncRotate.IsHexData = true;
@@ -896,7 +894,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuEncSet_Resolution.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_Resolution, "dManuEncSet_Resolution");
             this.dManuEncSet_Resolution.BackgroundImage = null;
-            this.dManuEncSet_Resolution.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UInt16;
+            this.dManuEncSet_Resolution.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dManuEncSet_Resolution.DecimalPlaces = 0;
             this.dManuEncSet_Resolution.Font = null;
             this.dManuEncSet_Resolution.IsHexData = false;
@@ -921,7 +919,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuEncSet_EncoderType.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_EncoderType, "dManuEncSet_EncoderType");
             this.dManuEncSet_EncoderType.BackgroundImage = null;
-            this.dManuEncSet_EncoderType.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UInt16;
+            this.dManuEncSet_EncoderType.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dManuEncSet_EncoderType.DecimalPlaces = 0;
             this.dManuEncSet_EncoderType.Font = null;
             this.dManuEncSet_EncoderType.IsHexData = true;
@@ -946,7 +944,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuEncSet_Connection.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_Connection, "dManuEncSet_Connection");
             this.dManuEncSet_Connection.BackgroundImage = null;
-            this.dManuEncSet_Connection.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UInt16;
+            this.dManuEncSet_Connection.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dManuEncSet_Connection.DecimalPlaces = 0;
             this.dManuEncSet_Connection.Font = null;
             this.dManuEncSet_Connection.IsHexData = true;
@@ -1035,7 +1033,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuMotSet_MotorModel.AccessibleName = null;
             resources.ApplyResources(this.dManuMotSet_MotorModel, "dManuMotSet_MotorModel");
             this.dManuMotSet_MotorModel.BackgroundImage = null;
-            this.dManuMotSet_MotorModel.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.String;
+            this.dManuMotSet_MotorModel.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dManuMotSet_MotorModel.DecimalPlaces = 0;
             this.dManuMotSet_MotorModel.Font = null;
             this.dManuMotSet_MotorModel.IsHexData = true;
@@ -1060,7 +1058,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dManuMotSet_MotorCode.AccessibleName = null;
             resources.ApplyResources(this.dManuMotSet_MotorCode, "dManuMotSet_MotorCode");
             this.dManuMotSet_MotorCode.BackgroundImage = null;
-            this.dManuMotSet_MotorCode.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UInt16;
+            this.dManuMotSet_MotorCode.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.UShort;
             this.dManuMotSet_MotorCode.DecimalPlaces = 0;
             this.dManuMotSet_MotorCode.Font = null;
             this.dManuMotSet_MotorCode.IsHexData = true;
@@ -1126,7 +1124,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.ctrlCurrentSettingParamDmy.AccessibleName = null;
             resources.ApplyResources(this.ctrlCurrentSettingParamDmy, "ctrlCurrentSettingParamDmy");
             this.ctrlCurrentSettingParamDmy.BackgroundImage = null;
-            this.ctrlCurrentSettingParamDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.String;
+            this.ctrlCurrentSettingParamDmy.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.ctrlCurrentSettingParamDmy.DecimalPlaces = 0;
             this.ctrlCurrentSettingParamDmy.Font = null;
             this.ctrlCurrentSettingParamDmy.IsHexData = true;

@@ -583,7 +583,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 
       // Each click creates a new monitor IO form and hands it to the host to launch.
       FrmMonitorIO frm = new FrmMonitorIO();
-      frm.OpenKBN = FrmSS00101.OPEN_KBN.SETUPSYSTEM;
+      frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
 
       // 本画面内の処理で、ParameterEditInfo.Axis を使っているため
       // それを渡す。

@@ -160,7 +160,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // DIO モニタ画面起動
             var form = new FrmMonitorIO()
             {
-                OpenKBN = FrmSS00101.OPEN_KBN.OPEN_FORM,
+                OpenKBN = FrmSS00101.OPEN_KBN.AMP,
                 Axis = ParameterEditInfo.Axis,
             };
             // The I/O monitor form is handed to the host to open, rather than being shown directly

@@ -1,6 +1,5 @@
 namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 {
-    [global::System.ComponentModel.ToolboxItem( false )]
     partial class SystemExternalsPanelG1Analog
     {
         /// <summary>
@@ -480,7 +479,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlSet_IO_Dmy.AccessibleName = null;
             resources.ApplyResources( this.dCtrlSet_IO_Dmy, "dCtrlSet_IO_Dmy" );
             this.dCtrlSet_IO_Dmy.BackgroundImage = null;
-            this.dCtrlSet_IO_Dmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Decimal;
+            this.dCtrlSet_IO_Dmy.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dCtrlSet_IO_Dmy.DecimalPlaces = 0;
             this.dCtrlSet_IO_Dmy.Font = null;
             this.dCtrlSet_IO_Dmy.IsHexData = true;
@@ -717,7 +716,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCtrlSet_Basic_Dmy.AccessibleName = null;
             resources.ApplyResources( this.dCtrlSet_Basic_Dmy, "dCtrlSet_Basic_Dmy" );
             this.dCtrlSet_Basic_Dmy.BackgroundImage = null;
-            this.dCtrlSet_Basic_Dmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Decimal;
+            this.dCtrlSet_Basic_Dmy.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dCtrlSet_Basic_Dmy.DecimalPlaces = 0;
             this.dCtrlSet_Basic_Dmy.Font = null;
             this.dCtrlSet_Basic_Dmy.IsHexData = true;

@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.SS00001.DotNetFx;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00001.Utilities;
 using CalvaVik.SetupSystem.SS00001.WinForms;
-using CalvaVik.SetupSystem.SS00010.NativeAPI;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS02000.AppFuncBase;
-using CalvaVik.SetupSystem.SS02000.AppMNGR;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
 using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS02050;
@@ -209,7 +204,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
 
             // モニタI/Oを起動する
             var frmMonitorIO = new SS03050.FrmMonitorIO {
-                                    OpenKBN = SS00100.FrmSS00101.OPEN_KBN.CONFIG,
+                                    OpenKBN = SS00100.FrmSS00101.OPEN_KBN.AMP,
                                     Axis = axis
                                 };
             // The monitor form is opened through the host rather than shown directly from here.

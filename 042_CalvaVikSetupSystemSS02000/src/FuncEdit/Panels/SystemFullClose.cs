@@ -465,7 +465,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			resources.ApplyResources(this.dFCEncSet_PlsEnc_DivideValue, "dFCEncSet_PlsEnc_DivideValue");
 			this.dFCEncSet_PlsEnc_DivideValue.BackColor = System.Drawing.SystemColors.Window;
 			this.dFCEncSet_PlsEnc_DivideValue.BackgroundImage = null;
-			this.dFCEncSet_PlsEnc_DivideValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dFCEncSet_PlsEnc_DivideValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dFCEncSet_PlsEnc_DivideValue.DecimalPlaces = 0;
 			this.dFCEncSet_PlsEnc_DivideValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dFCEncSet_PlsEnc_DivideValue.Font = null;
@@ -564,7 +564,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			resources.ApplyResources(this.dFCEncSet_SerEnc_RotateValue, "dFCEncSet_SerEnc_RotateValue");
 			this.dFCEncSet_SerEnc_RotateValue.BackColor = System.Drawing.SystemColors.Window;
 			this.dFCEncSet_SerEnc_RotateValue.BackgroundImage = null;
-			this.dFCEncSet_SerEnc_RotateValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dFCEncSet_SerEnc_RotateValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dFCEncSet_SerEnc_RotateValue.DecimalPlaces = 0;
 			this.dFCEncSet_SerEnc_RotateValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dFCEncSet_SerEnc_RotateValue.Font = null;
@@ -622,7 +622,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			resources.ApplyResources(this.dFCEncSet_SerEnc_ResolutionValue, "dFCEncSet_SerEnc_ResolutionValue");
 			this.dFCEncSet_SerEnc_ResolutionValue.BackColor = System.Drawing.SystemColors.Window;
 			this.dFCEncSet_SerEnc_ResolutionValue.BackgroundImage = null;
-			this.dFCEncSet_SerEnc_ResolutionValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dFCEncSet_SerEnc_ResolutionValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dFCEncSet_SerEnc_ResolutionValue.DecimalPlaces = 0;
 			this.dFCEncSet_SerEnc_ResolutionValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dFCEncSet_SerEnc_ResolutionValue.Font = null;

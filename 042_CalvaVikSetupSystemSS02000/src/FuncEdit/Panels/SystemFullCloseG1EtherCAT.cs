@@ -484,7 +484,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFCEncSet_SerEnc_Polarity.AccessibleName = null;
             resources.ApplyResources(this.dFCEncSet_SerEnc_Polarity, "dFCEncSet_SerEnc_Polarity");
             this.dFCEncSet_SerEnc_Polarity.BackgroundImage = null;
-            this.dFCEncSet_SerEnc_Polarity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.None;
+            this.dFCEncSet_SerEnc_Polarity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dFCEncSet_SerEnc_Polarity.DecimalPlaces = 0;
             this.dFCEncSet_SerEnc_Polarity.Font = null;
             this.dFCEncSet_SerEnc_Polarity.IsHexData = false;
@@ -509,7 +509,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFCEncSet_PlsEnc_Polarity.AccessibleName = null;
             resources.ApplyResources(this.dFCEncSet_PlsEnc_Polarity, "dFCEncSet_PlsEnc_Polarity");
             this.dFCEncSet_PlsEnc_Polarity.BackgroundImage = null;
-            this.dFCEncSet_PlsEnc_Polarity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.None;
+            this.dFCEncSet_PlsEnc_Polarity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dFCEncSet_PlsEnc_Polarity.DecimalPlaces = 0;
             this.dFCEncSet_PlsEnc_Polarity.Font = null;
             this.dFCEncSet_PlsEnc_Polarity.IsHexData = false;
@@ -534,7 +534,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFCEncSet_SerEnc_Resolution.AccessibleName = null;
             resources.ApplyResources(this.dFCEncSet_SerEnc_Resolution, "dFCEncSet_SerEnc_Resolution");
             this.dFCEncSet_SerEnc_Resolution.BackgroundImage = null;
-            this.dFCEncSet_SerEnc_Resolution.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.None;
+            this.dFCEncSet_SerEnc_Resolution.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dFCEncSet_SerEnc_Resolution.DecimalPlaces = 0;
             this.dFCEncSet_SerEnc_Resolution.Font = null;
             this.dFCEncSet_SerEnc_Resolution.IsHexData = false;
@@ -570,7 +570,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFCEncSet_Select_Resolution.AccessibleName = null;
             resources.ApplyResources(this.dFCEncSet_Select_Resolution, "dFCEncSet_Select_Resolution");
             this.dFCEncSet_Select_Resolution.BackgroundImage = null;
-            this.dFCEncSet_Select_Resolution.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.None;
+            this.dFCEncSet_Select_Resolution.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dFCEncSet_Select_Resolution.DecimalPlaces = 0;
             this.dFCEncSet_Select_Resolution.Font = null;
             this.dFCEncSet_Select_Resolution.IsHexData = false;
@@ -595,7 +595,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFCEncSet_Select_TypeCode.AccessibleName = null;
             resources.ApplyResources(this.dFCEncSet_Select_TypeCode, "dFCEncSet_Select_TypeCode");
             this.dFCEncSet_Select_TypeCode.BackgroundImage = null;
-            this.dFCEncSet_Select_TypeCode.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.None;
+            this.dFCEncSet_Select_TypeCode.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dFCEncSet_Select_TypeCode.DecimalPlaces = 0;
             this.dFCEncSet_Select_TypeCode.Font = null;
             this.dFCEncSet_Select_TypeCode.IsHexData = true;
