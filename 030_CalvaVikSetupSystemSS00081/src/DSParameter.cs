@@ -358,6 +358,8 @@ namespace CalvaVik.SetupSystem.SS00081
                 base.Columns.Add(this.columnUnit);
                 this.columnVisible = new DataColumn("Visible", typeof(byte), null, MappingType.Element);
                 base.Columns.Add(this.columnVisible);
+                // 一覧グリッド（042 CtrlGroupPanel / CtrlMaintenancePanel）が結び付ける表示用の列
+                foreach (string c in new[] { "CheckPropertyDisplay", "ParameterLevelName", "RebootString", "TimeStampDisplayString" }) base.Columns.Add(c, typeof(string));
                 this.columnVisible.DefaultValue = (byte)1;
             }
 
