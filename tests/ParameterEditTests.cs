@@ -1,0 +1,301 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00081;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS02000;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    [Collection("Communication")]
+    public class ParameterEditTests
+    {
+        public ParameterEditTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            // 機能名の表は FrmMain が起動時に設定する（画面タイトルに使う）
+            SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string>
+            {
+                { SystemConstant.Module_Type.PARAMETER_SETIING, "Parameter settings" },
+                { SystemConstant.Module_Type.PARAMETER_FORWARD_A_TO_F, "Parameter transfer" },
+            };
+        }
+
+        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            return axis;
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(target, args);
+            }
+            throw new MissingMethodException(method);
+        }
+
+        [Fact]
+        public void OnlineEditReadsAllWritesChangedParameter()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (var frm = new FrmParamListEdit())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        var table = axis.ParameterTable.DSParameter.TBL_ParameterInfo;
+                        Assert.All(table.Where(r => r.AreaKbn == 1), r => Assert.False(r.IsNowValueNull()));
+
+                        // 速度ループ積分時定数（アドレス 4、小数 1 桁）に 12.5 を入力して書き込む
+                        var row = axis.ParameterTable.DSParameter.SelectRow(4);
+                        row.InputValue = "007D";
+                        Assert.True((bool)Call(frm, "writeAmpParameter", true));
+                        Assert.Equal(12.5m, AxisUtils.ReadParameterValue(axis.AxisNumber, row));
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+    
+        private static string TempFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "paramedit-" + Guid.NewGuid().ToString("N") + "." + ext);
+        }
+
+        /// <summary>FrmSS02030 でアンプのパラメータをファイルへ送る（[転送] ボタンがファイル名を得た後の処理）</summary>
+        private static void TransferToFile(AxisManager axis, string path)
+        {
+            using (var frm = new FrmSS02030())
+            {
+                frm.TransferMode = SS00140.FrmSS00140.TypeTransferMode.ToFile;
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                frm.Show();
+                Application.DoEvents();
+                Call(frm, "TransferToFile", path);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void TransferAmpToFileAndFileBackToAmp()
+        {
+            string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var row = axis.ParameterTable.DSParameter.SelectRow(4);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, row, 33.3m));
+                    TransferToFile(axis, path);
+                    Assert.True(File.Exists(path));
+
+                    // アンプ側を変えてから、ファイルの値をアンプへ戻す（全クラスを選ぶ）
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, row, 50.0m));
+                    using (var frm = new FrmSS02030())
+                    {
+                        frm.TransferMode = SS00140.FrmSS00140.TypeTransferMode.ToAmp;
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        foreach (var name in new[] { "chkGeneralParam", "chkSystemParam", "chkMotorParam" })
+                        {
+                            ((CheckBox)typeof(FrmSS02030).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Checked = true;
+                        }
+                        Assert.True((bool)Call(frm, "OnCheckToAmp"));
+                        string condition = (string)Call(frm, "OnGetToAmpCondition");
+                        Assert.NotNull(condition);
+                        Assert.True((bool)Call(frm, "TransferToAmp", condition, path));
+                        frm.Close();
+                    }
+                    Assert.Equal(33.3m, AxisUtils.ReadParameterValue(axis.AxisNumber, row));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        /// <summary>画面が編集中のパラメータテーブル</summary>
+        private static ParameterTable EditTable(FrmParamListEdit frm)
+        {
+            object info = typeof(FrmParamListEdit).GetField("mParameterEditInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+            return (ParameterTable)info.GetType().GetProperty("ParameterTable").GetValue(info);
+        }
+
+        private static FrmParamListEdit OpenFile(string path)
+        {
+            var frm = new FrmParamListEdit();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = path;
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void OfflineEditOpensFileChangesOneAndSavesIt()
+        {
+            string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
+            try
+            {
+                using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+                {
+                    AxisManager axis = Connect(amp);
+                    try
+                    {
+                        Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(4), 33.3m));
+                        TransferToFile(axis, path);
+                    }
+                    finally { axis.DisConnect(); }
+                }
+
+                using (FrmParamListEdit frm = OpenFile(path))
+                {
+                    var row = EditTable(frm).DSParameter.SelectRow(4);
+                    Assert.Equal("014D", row.NowValue);   // 33.3（小数 1 桁）
+                    row.InputValue = "0190";              // 40.0
+                    Call(frm, "dMenuItem_FileSave_Click", null, EventArgs.Empty);   // [ファイル]-[保存]
+                    frm.Close();
+                }
+                using (FrmParamListEdit frm = OpenFile(path))
+                {
+                    Assert.Equal("0190", EditTable(frm).DSParameter.SelectRow(4).NowValue);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void PrintPreviewListsGroupWithCurrentValues()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(4), 33.3m));
+                    using (var frm = new FrmParamListEdit())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        // [ファイル]-[印刷プレビュー] が作るレポートを、同じ FrmPreview で表示する
+                        var report = (RptParameterList)Call(frm, "createReport");
+                        using (var preview = new SS00032.FrmPreview(report))
+                        {
+                            preview.Show();
+                            Application.DoEvents();
+                            string[] lines = Descendants(preview).OfType<TextBox>().Single().Text
+                                .Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                            preview.Close();
+                            Assert.StartsWith("Parameter list", lines[0]);
+                            Assert.Contains(lines, l => l.StartsWith("Servo gain"));
+                            Assert.Contains(lines, l => l.Contains("TVI1") && l.Contains("33.3"));
+                        }
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void TransferToAmpWritesOnlyTheCheckedParameterClasses()
+        {
+            string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var general = axis.ParameterTable.DSParameter.SelectRow(4);   // TVI1: 一般パラメータ（クラス 1）
+                    var system = axis.ParameterTable.DSParameter.SelectRow(8);    // AOFS: システムパラメータ（クラス 2）
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, general, 33.3m));
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, system, 100m));
+                    TransferToFile(axis, path);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, general, 50.0m));
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, system, -200m));
+
+                    using (var frm = new FrmSS02030())
+                    {
+                        frm.TransferMode = SS00140.FrmSS00140.TypeTransferMode.ToAmp;
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        foreach (var name in new[] { "chkGeneralParam", "chkSystemParam", "chkMotorParam" })
+                        {
+                            ((CheckBox)typeof(FrmSS02030).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Checked = name == "chkGeneralParam";
+                        }
+                        string condition = (string)Call(frm, "OnGetToAmpCondition");
+                        Assert.Equal(" ('1')", condition);
+                        Assert.True((bool)Call(frm, "TransferToAmp", condition, path));
+                        frm.Close();
+                    }
+                    Assert.Equal(33.3m, AxisUtils.ReadParameterValue(axis.AxisNumber, general));
+                    Assert.Equal(-200m, AxisUtils.ReadParameterValue(axis.AxisNumber, system));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (var d in Descendants(child)) yield return d;
+            }
+        }
+}
+}
