@@ -15,10 +15,19 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit
         /// <summary>設定コントロール。</summary>
         public Control SettingCtrl { get; private set; }
 
-        /// <summary>見出しラベル。</summary>
-        public Label Caption { get; set; }
+        /// <summary>設定コントロール（コンボボックスのとき）。</summary>
+        public ComboBox SettingComboBox { get { return SettingCtrl as ComboBox; } }
 
-        /// <summary>パラメータ情報を表示するラベル。</summary>
-        public Label Info { get; set; }
+        /// <summary>見出し。</summary>
+        public Control Caption { get; set; }
+
+        /// <summary>パラメータ情報を表示するコントロール。</summary>
+        public Control Info { get; set; }
+
+        /// <summary>単位の表示。</summary>
+        public Control Unit { get; set; }
+
+        /// <summary>範囲の表示。</summary>
+        public Control Range { get; set; }
     }
 }

@@ -386,7 +386,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControlMethodContainer.HeaderBackGradient = true;
             this.dControlMethodContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dControlMethodContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dControlMethodContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dControlMethodContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dControlMethodContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dControlMethodContainer.Name = "dControlMethodContainer";
             // 
@@ -401,7 +401,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControlMethodContent.Controls.Add(this.dCtrlMthod_OperateModePanel);
             this.dControlMethodContent.Font = null;
             this.dControlMethodContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dControlMethodContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.BlockFrame;
+            this.dControlMethodContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControlMethodContent.FrameWidth = 4;
             this.dControlMethodContent.Name = "dControlMethodContent";
             this.dControlMethodContent.TitleText = null;
@@ -629,7 +629,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCommandContainer.HeaderBackGradient = true;
             this.dCommandContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dCommandContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dCommandContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dCommandContainer.Name = "dCommandContainer";
             // 
@@ -645,7 +645,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCommandContent.Controls.Add(this.dCmd_InputPolePanel);
             this.dCommandContent.Font = null;
             this.dCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.BlockFrame;
+            this.dCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dCommandContent.FrameWidth = 4;
             this.dCommandContent.Name = "dCommandContent";
             this.dCommandContent.TitleText = null;
@@ -1002,7 +1002,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dShowAllCollapse.AccessibleDescription = null;
             this.dShowAllCollapse.AccessibleName = null;
             resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
             this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
             this.dShowAllCollapse.Font = null;
             this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -1013,7 +1013,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dShowAllExpand.AccessibleDescription = null;
             this.dShowAllExpand.AccessibleName = null;
             resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
             this.dShowAllExpand.FlatAppearance.BorderSize = 0;
             this.dShowAllExpand.Font = null;
             this.dShowAllExpand.Name = "dShowAllExpand";

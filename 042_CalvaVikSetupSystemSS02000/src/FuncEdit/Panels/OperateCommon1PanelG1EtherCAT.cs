@@ -485,7 +485,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControlMethodContent.Controls.Add(this.dCtrlMthod_OperateModePanel);
             this.dControlMethodContent.Font = null;
             this.dControlMethodContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dControlMethodContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(FrameRegionPanel.FrameStyleType.LeftRightBottom));
+            this.dControlMethodContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(FrameRegionPanel.FrameStyleType.Solid));
             this.dControlMethodContent.FrameWidth = 4;
             this.dControlMethodContent.Name = "dControlMethodContent";
             this.dControlMethodContent.TitleText = null;
@@ -729,7 +729,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dCommandContent.Controls.Add(this.dCmd_InputPolePanel);
             this.dCommandContent.Font = null;
             this.dCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(FrameRegionPanel.FrameStyleType.LeftRightBottom));
+            this.dCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(FrameRegionPanel.FrameStyleType.Solid));
             this.dCommandContent.FrameWidth = 4;
             this.dCommandContent.Name = "dCommandContent";
             this.dCommandContent.TitleText = null;

@@ -205,7 +205,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dKeepBrakeContent.Controls.Add(this.dKeepBrake_ReleaseGroup);
             this.dKeepBrakeContent.Font = null;
             this.dKeepBrakeContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Simple;
+            this.dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dKeepBrakeContent.FrameWidth = 4;
             this.dKeepBrakeContent.Name = "dKeepBrakeContent";
             this.dKeepBrakeContent.TitleText = null;
@@ -526,7 +526,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dStopOperateContent.Controls.Add(this.dStopOp_ServoOffStopGroup);
             this.dStopOperateContent.Font = null;
             this.dStopOperateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Simple;
+            this.dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dStopOperateContent.FrameWidth = 4;
             this.dStopOperateContent.Name = "dStopOperateContent";
             this.dStopOperateContent.TitleText = null;

@@ -72,13 +72,12 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         {
             var
                     objAddrInfo = ParameterEditInfo.AddressInfo;
-            var
-                    infoDynamicBrake = objAddrInfo.GetValue(AddrItem_DynamicBrake),
-                    infoOT = objAddrInfo.GetValue(AddrItem_OverTravel),
-                    infoFStop = objAddrInfo.GetValue(AddrItem_ForceStop),
-                    infoEStop = objAddrInfo.GetValue(AddrItem_EmergencyStop),
-                    infoSoffTime = objAddrInfo.GetValue(AddrItem_SOFFStopTime),
-                    infoEStopTime = objAddrInfo.GetValue(AddrItem_EmergencyStopTime);
+            var infoDynamicBrake = objAddrInfo.GetValue(AddrItem_DynamicBrake);
+            var infoOT = objAddrInfo.GetValue(AddrItem_OverTravel);
+            var infoFStop = objAddrInfo.GetValue(AddrItem_ForceStop);
+            var infoEStop = objAddrInfo.GetValue(AddrItem_EmergencyStop);
+            var infoSoffTime = objAddrInfo.GetValue(AddrItem_SOFFStopTime);
+            var infoEStopTime = objAddrInfo.GetValue(AddrItem_EmergencyStopTime);
             // The section appears only when all six entries exist. The four selection entries must
             // also use the decimal display type, while the two time entries only need to exist.
             var didRefresh = (
@@ -146,10 +145,9 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         {
             var
                     objAddrInfo = ParameterEditInfo.AddressInfo;
-            var
-                    infoDelayOff = objAddrInfo.GetValue(AddrItem_KBrakeDelay),
-                    infoDelayRel = objAddrInfo.GetValue(AddrItem_KBrakeRelDelay),
-                    infoStartWork = objAddrInfo.GetValue(AddrItem_BrakeStartTime);
+            var infoDelayOff = objAddrInfo.GetValue(AddrItem_KBrakeDelay);
+            var infoDelayRel = objAddrInfo.GetValue(AddrItem_KBrakeRelDelay);
+            var infoStartWork = objAddrInfo.GetValue(AddrItem_BrakeStartTime);
             // Unlike the stop group, no data type is checked here. All three entries only need to
             // exist, or the whole section is hidden.
             var

@@ -361,7 +361,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dStopOperateContent.Controls.Add(dStopOp_ServoOffStopPanel);
             dStopOperateContent.Font = null;
             dStopOperateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Header;
+            dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             dStopOperateContent.FrameWidth = 4;
             dStopOperateContent.Name = "dStopOperateContent";
             dStopOperateContent.TitleText = null;
@@ -625,7 +625,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dKeepBrakeContent.Controls.Add(dKeepBrake_ReleasePanel);
             dKeepBrakeContent.Font = null;
             dKeepBrakeContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Header;
+            dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             dKeepBrakeContent.FrameWidth = 4;
             dKeepBrakeContent.Name = "dKeepBrakeContent";
             dKeepBrakeContent.TitleText = null;

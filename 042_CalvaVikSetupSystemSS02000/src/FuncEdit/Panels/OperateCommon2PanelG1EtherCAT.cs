@@ -452,7 +452,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dStopOperateContainer.HeaderBackGradient = true;
       this.dStopOperateContainer.HeaderForeColor = System.Drawing.Color.White;
       this.dStopOperateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-      this.dStopOperateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+      this.dStopOperateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
       this.dStopOperateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
       this.dStopOperateContainer.Name = "dStopOperateContainer";
       // 
@@ -467,7 +467,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dStopOperateContent.Controls.Add(this.dStopOp_ServoOffStopPanel);
       this.dStopOperateContent.Font = null;
       this.dStopOperateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.DoubleSameWidth;
+      this.dStopOperateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dStopOperateContent.FrameWidth = 4;
       this.dStopOperateContent.Name = "dStopOperateContent";
       this.dStopOperateContent.TitleText = null;
@@ -765,7 +765,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dKeepBrakeContainer.HeaderBackGradient = true;
       this.dKeepBrakeContainer.HeaderForeColor = System.Drawing.Color.White;
       this.dKeepBrakeContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-      this.dKeepBrakeContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+      this.dKeepBrakeContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
       this.dKeepBrakeContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
       this.dKeepBrakeContainer.Name = "dKeepBrakeContainer";
       // 
@@ -779,7 +779,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dKeepBrakeContent.Controls.Add(this.dKeepBrake_ReleasePanel);
       this.dKeepBrakeContent.Font = null;
       this.dKeepBrakeContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.DoubleSameWidth;
+      this.dKeepBrakeContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dKeepBrakeContent.FrameWidth = 4;
       this.dKeepBrakeContent.Name = "dKeepBrakeContent";
       this.dKeepBrakeContent.TitleText = null;
@@ -892,7 +892,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dKeepBrake_Work_ExplainImage, "dKeepBrake_Work_ExplainImage");
       this.dKeepBrake_Work_ExplainImage.BackgroundImage = null;
       this.dKeepBrake_Work_ExplainImage.Font = null;
-      this.dKeepBrake_Work_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_BrakeWorkExplain;
+      this.dKeepBrake_Work_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_BrakeWorkExplain;
       this.dKeepBrake_Work_ExplainImage.ImageLocation = null;
       this.dKeepBrake_Work_ExplainImage.Name = "dKeepBrake_Work_ExplainImage";
       this.dKeepBrake_Work_ExplainImage.TabStop = false;
@@ -970,7 +970,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       resources.ApplyResources(this.dKeepBrake_Release_ExplainImage, "dKeepBrake_Release_ExplainImage");
       this.dKeepBrake_Release_ExplainImage.BackgroundImage = null;
       this.dKeepBrake_Release_ExplainImage.Font = null;
-      this.dKeepBrake_Release_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_BrakeReleaseExplain;
+      this.dKeepBrake_Release_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_BrakeReleaseExplain;
       this.dKeepBrake_Release_ExplainImage.ImageLocation = null;
       this.dKeepBrake_Release_ExplainImage.Name = "dKeepBrake_Release_ExplainImage";
       this.dKeepBrake_Release_ExplainImage.TabStop = false;
@@ -1002,7 +1002,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dShowAllCollapse.AccessibleDescription = null;
       this.dShowAllCollapse.AccessibleName = null;
       resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-      this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+      this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
       this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
       this.dShowAllCollapse.Font = null;
       this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -1013,7 +1013,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dShowAllExpand.AccessibleDescription = null;
       this.dShowAllExpand.AccessibleName = null;
       resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-      this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+      this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
       this.dShowAllExpand.FlatAppearance.BorderSize = 0;
       this.dShowAllExpand.Font = null;
       this.dShowAllExpand.Name = "dShowAllExpand";

@@ -129,12 +129,12 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dShowAllCollapse.Click += (s, a) => SetAllContainerExpandState(false);
             // > オフセット調整 <
             this.dVelAddFunc_OffsetAdjustButton.Click += 
-                (s, a) => LauchOffsetAdjust(AdjustmentType.AnalogVelocityAddOnly, Resources.FuncName_AdjustOffsetAnalogVelocityAdd);
+                (s, a) => LauchOffsetAdjust(AdjustmentType.Common, Resources.FuncName_AdjustOffsetAnalogVelocityAdd);
             // The torque button launches the torque-add-only adjustment under its own function
             // name. It can only be clicked when the refresh has enabled it from the axis support
             // flags.
             this.dTrqAddFunc_OffsetAdjustButton.Click +=
-                (s, a) => LauchOffsetAdjust(AdjustmentType.AnalogTorqueAddOnly, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
+                (s, a) => LauchOffsetAdjust(AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
         }
 
         #endregion
@@ -718,7 +718,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dTorqueAddFuncContent.Controls.Add(this.dTrqAddFunc_Title);
             this.dTorqueAddFuncContent.Font = null;
             this.dTorqueAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dTorqueAddFuncContent.FrameWidth = 4;
             this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
             this.dTorqueAddFuncContent.TitleText = null;
@@ -1074,7 +1074,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dVelocityAddFuncContent.Controls.Add(this.dVelAddFunc_Title);
             this.dVelocityAddFuncContent.Font = null;
             this.dVelocityAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dVelocityAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dVelocityAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dVelocityAddFuncContent.FrameWidth = 4;
             this.dVelocityAddFuncContent.Name = "dVelocityAddFuncContent";
             this.dVelocityAddFuncContent.TitleText = null;
@@ -1459,7 +1459,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dPositioningDeviationContent.Controls.Add(this.dPosDev_MonitorCaption);
             this.dPositioningDeviationContent.Font = null;
             this.dPositioningDeviationContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dPositioningDeviationContent.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dPositioningDeviationContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dPositioningDeviationContent.FrameWidth = 4;
             this.dPositioningDeviationContent.Name = "dPositioningDeviationContent";
             this.dPositioningDeviationContent.TitleText = null;
@@ -1703,7 +1703,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dElectronicGearContent.Controls.Add(this.dEGear_G1NumeratorCaption);
             this.dElectronicGearContent.Font = null;
             this.dElectronicGearContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dElectronicGearContent.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dElectronicGearContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dElectronicGearContent.FrameWidth = 4;
             this.dElectronicGearContent.Name = "dElectronicGearContent";
             this.dElectronicGearContent.TitleText = null;
@@ -2038,7 +2038,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dPosCmdPulseContent.Controls.Add(this.dPosCmdPulse_Select_Group);
             this.dPosCmdPulseContent.Font = null;
             this.dPosCmdPulseContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dPosCmdPulseContent.FrameStyle = FrameRegionPanel.FrameStyleType.Line;
+            this.dPosCmdPulseContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dPosCmdPulseContent.FrameWidth = 4;
             this.dPosCmdPulseContent.Name = "dPosCmdPulseContent";
             this.dPosCmdPulseContent.TitleText = null;

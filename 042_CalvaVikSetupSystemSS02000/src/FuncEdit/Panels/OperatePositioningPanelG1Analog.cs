@@ -43,10 +43,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             // The velocity and torque buttons open the same adjustment with different types and
             // titles. Each button's enabled state is set during refresh.
             this.dVelAddFunc_OffsetAdjustButton.Click += (s, a) => {
-                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.Speed, Properties.Resources.FuncName_AdjustOffsetAnalogVelocityAdd);
+                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.Common, Properties.Resources.FuncName_AdjustOffsetAnalogVelocityAdd);
             };
             this.dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => {
-                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.Torque, Properties.Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
+                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation, Properties.Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
             };
         }
 
@@ -828,7 +828,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dPosCmdPulseContent.Controls.Add(this.dPosCmdPulse_Select_Panel);
             this.dPosCmdPulseContent.Font = null;
             this.dPosCmdPulseContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dPosCmdPulseContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.TopBorderOnly;
+            this.dPosCmdPulseContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dPosCmdPulseContent.FrameWidth = 4;
             this.dPosCmdPulseContent.Name = "dPosCmdPulseContent";
             this.dPosCmdPulseContent.TitleText = null;
@@ -1000,7 +1000,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dElectronicGearContent.Controls.Add(this.dEGear_G1Panel);
             this.dElectronicGearContent.Font = null;
             this.dElectronicGearContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dElectronicGearContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.TopBorderOnly;
+            this.dElectronicGearContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dElectronicGearContent.FrameWidth = 4;
             this.dElectronicGearContent.Name = "dElectronicGearContent";
             this.dElectronicGearContent.TitleText = null;
@@ -1333,7 +1333,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dPositioningDeviationContent.Controls.Add(this.dPositioningDeviationDmy);
             this.dPositioningDeviationContent.Font = null;
             this.dPositioningDeviationContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dPositioningDeviationContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.TopBorderOnly;
+            this.dPositioningDeviationContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dPositioningDeviationContent.FrameWidth = 4;
             this.dPositioningDeviationContent.Name = "dPositioningDeviationContent";
             this.dPositioningDeviationContent.TitleText = null;
@@ -1414,7 +1414,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dVelocityAddFuncContent.Controls.Add(this.dVelAddFunc_Title);
             this.dVelocityAddFuncContent.Font = null;
             this.dVelocityAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dVelocityAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.TopBorderOnly;
+            this.dVelocityAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dVelocityAddFuncContent.FrameWidth = 4;
             this.dVelocityAddFuncContent.Name = "dVelocityAddFuncContent";
             this.dVelocityAddFuncContent.TitleText = null;
@@ -1719,7 +1719,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dTorqueAddFuncContent.Controls.Add(this.dTrqAddFunc_Title);
             this.dTorqueAddFuncContent.Font = null;
             this.dTorqueAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dTorqueAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.TopBorderOnly;
+            this.dTorqueAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dTorqueAddFuncContent.FrameWidth = 4;
             this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
             this.dTorqueAddFuncContent.TitleText = null;

@@ -59,7 +59,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // The adjustment type selects the analog velocity add channel; the resource string
                 // gives the window title.
                 this.LauchOffsetAdjust(
-                    AdjustmentType.VelocityAdd ,
+                    AdjustmentType.Common ,
                     Resources.FuncName_AdjustOffsetAnalogVelocityAdd );
             };
 
@@ -68,7 +68,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             {
                 // The adjustment type selects the analog torque add channel.
                 this.LauchOffsetAdjust(
-                    AdjustmentType.TorqueAdd ,
+                    AdjustmentType.TorqueCompensation ,
                     Resources.FuncName_AdjustOffsetAnalogTorqueAdd );
             };
         }
@@ -963,7 +963,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dPosCmdPulseContent.Controls.Add( this.dPosCmdPulse_Select_Panel );
             this.dPosCmdPulseContent.Font = null;
             this.dPosCmdPulseContent.FrameColor = Color.CornflowerBlue;
-            this.dPosCmdPulseContent.FrameStyle = FrameRegionPanel.FrameStyleType.Single;
+            this.dPosCmdPulseContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dPosCmdPulseContent.FrameWidth = 4;
             this.dPosCmdPulseContent.Name = "dPosCmdPulseContent";
             this.dPosCmdPulseContent.TitleText = null;
@@ -1119,7 +1119,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dElectronicGearContent.Controls.Add( this.dEGear_G1Panel );
             this.dElectronicGearContent.Font = null;
             this.dElectronicGearContent.FrameColor = Color.CornflowerBlue;
-            this.dElectronicGearContent.FrameStyle = FrameRegionPanel.FrameStyleType.Single;
+            this.dElectronicGearContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dElectronicGearContent.FrameWidth = 4;
             this.dElectronicGearContent.Name = "dElectronicGearContent";
             this.dElectronicGearContent.TitleText = null;
@@ -1412,7 +1412,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dPositioningDeviationContent.Controls.Add( this.dPositioningDeviationDmy );
             this.dPositioningDeviationContent.Font = null;
             this.dPositioningDeviationContent.FrameColor = Color.CornflowerBlue;
-            this.dPositioningDeviationContent.FrameStyle = FrameRegionPanel.FrameStyleType.Single;
+            this.dPositioningDeviationContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dPositioningDeviationContent.FrameWidth = 4;
             this.dPositioningDeviationContent.Name = "dPositioningDeviationContent";
             this.dPositioningDeviationContent.TitleText = null;
@@ -1485,7 +1485,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dVelocityAddFuncContent.Controls.Add( this.dVelAddFunc_Title );
             this.dVelocityAddFuncContent.Font = null;
             this.dVelocityAddFuncContent.FrameColor = Color.CornflowerBlue;
-            this.dVelocityAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Single;
+            this.dVelocityAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dVelocityAddFuncContent.FrameWidth = 4;
             this.dVelocityAddFuncContent.Name = "dVelocityAddFuncContent";
             this.dVelocityAddFuncContent.TitleText = null;
@@ -1750,7 +1750,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dTorqueAddFuncContent.Controls.Add( this.dTrqAddFunc_Title );
             this.dTorqueAddFuncContent.Font = null;
             this.dTorqueAddFuncContent.FrameColor = Color.CornflowerBlue;
-            this.dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Single;
+            this.dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dTorqueAddFuncContent.FrameWidth = 4;
             this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
             this.dTorqueAddFuncContent.TitleText = null;

@@ -223,7 +223,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPositioningStateContainer.HeaderBackGradient = true;
 			this.dPositioningStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dPositioningStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dPositioningStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dPositioningStateContainer.Name = "dPositioningStateContainer";
 			// 
@@ -240,14 +240,14 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPositioningStateContent.Controls.Add(this.dPosState_InpValue);
 			this.dPositioningStateContent.Controls.Add(this.dPosState_InpCaption);
 			this.dPositioningStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dPositioningStateContent.FrameWidth = 4;
 			this.dPositioningStateContent.Name = "dPositioningStateContent";
 			// 
 			// dPosState_ExplainImage
 			// 
 			resources.ApplyResources(this.dPosState_ExplainImage, "dPosState_ExplainImage");
-			this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_PosStateExplain;
+			this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_PosStateExplain;
 			this.dPosState_ExplainImage.Name = "dPosState_ExplainImage";
 			this.dPosState_ExplainImage.TabStop = false;
 			// 
@@ -388,7 +388,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityStateContainer.HeaderBackGradient = true;
 			this.dVelocityStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dVelocityStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dVelocityStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dVelocityStateContainer.Name = "dVelocityStateContainer";
 			// 
@@ -408,7 +408,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityStateContent.Controls.Add(this.dVelState_LowVelocityGroup);
 			this.dVelocityStateContent.Controls.Add(this.dVelState_ZeroVelocityGroup);
 			this.dVelocityStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dVelocityStateContent.FrameWidth = 4;
 			this.dVelocityStateContent.Name = "dVelocityStateContent";
 			this.dVelocityStateContent.TitleText = null;
@@ -788,7 +788,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueStateContainer.HeaderBackGradient = true;
 			this.dTorqueStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dTorqueStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dTorqueStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dTorqueStateContainer.Name = "dTorqueStateContainer";
 			// 
@@ -801,7 +801,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalRateCaption);
 			this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalGroup);
 			this.dTorqueStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dTorqueStateContent.FrameWidth = 4;
 			this.dTorqueStateContent.Name = "dTorqueStateContent";
 			this.dTorqueStateContent.TitleText = null;
@@ -909,7 +909,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			// dShowAllCollapse
 			// 
 			resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
 			this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
 			this.dShowAllCollapse.Name = "dShowAllCollapse";
 			this.dShowAllCollapse.UseVisualStyleBackColor = true;
@@ -917,7 +917,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			// dShowAllExpand
 			// 
 			resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
 			this.dShowAllExpand.FlatAppearance.BorderSize = 0;
 			this.dShowAllExpand.Name = "dShowAllExpand";
 			this.dShowAllExpand.UseVisualStyleBackColor = true;

@@ -39,7 +39,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
 			// イベント登録
 			this.dShowAllExpand.Click += (s, a) => this.SetAllContainerExpandState(true);
 			this.dShowAllCollapse.Click += (s, a) => this.SetAllContainerExpandState(false);
-			this.dAnaTrqCmd_OffsetAdjustButton.Click += (s, a) => this.LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.A, Properties.Resources.FuncName_AdjustOffsetAnalogTorque);
+			this.dAnaTrqCmd_OffsetAdjustButton.Click += (s, a) => this.LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation, Properties.Resources.FuncName_AdjustOffsetAnalogTorque);
 		}
 
 		#region 編集コントロール登録・即時反映関連
@@ -199,7 +199,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
 			this.dAnalogTorqueCommandContent.Controls.Add(this.dAnaTrqCmd_Title);
 			this.dAnalogTorqueCommandContent.Font = null;
 			this.dAnalogTorqueCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left;
+			this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dAnalogTorqueCommandContent.FrameWidth = 4;
 			this.dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
 			this.dAnalogTorqueCommandContent.TitleText = null;

@@ -33,7 +33,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             //Setup Event Handler
             this.dShowAllExpand.Click += ( s, a ) => this.SetAllContainerExpandState( true );
             this.dShowAllCollapse.Click += ( s, a ) => this.SetAllContainerExpandState( false );
-            this.dAnaTrqCmd_OffsetAdjustButton.Click += (s, a) => this.LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogTorque, Resources.FuncName_AdjustOffsetAnalogTorque);
+            this.dAnaTrqCmd_OffsetAdjustButton.Click += (s, a) => this.LauchOffsetAdjust(FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorque);
         }
 
         /// <summary>
@@ -292,7 +292,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnalogTorqueCommandContainer.HeaderBackGradient = true;
             this.dAnalogTorqueCommandContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dAnalogTorqueCommandContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dAnalogTorqueCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dAnalogTorqueCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dAnalogTorqueCommandContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dAnalogTorqueCommandContainer.Name = "dAnalogTorqueCommandContainer";
             // 
@@ -309,7 +309,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnalogTorqueCommandContent.Controls.Add(this.dAnaTrqCmd_Title);
             this.dAnalogTorqueCommandContent.Font = null;
             this.dAnalogTorqueCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Fill;
+            this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dAnalogTorqueCommandContent.FrameWidth = 4;
             this.dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
             this.dAnalogTorqueCommandContent.TitleText = null;
@@ -483,7 +483,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dShowAllCollapse.AccessibleDescription = null;
             this.dShowAllCollapse.AccessibleName = null;
             resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
             this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
             this.dShowAllCollapse.Font = null;
             this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -494,7 +494,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dShowAllExpand.AccessibleDescription = null;
             this.dShowAllExpand.AccessibleName = null;
             resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
             this.dShowAllExpand.FlatAppearance.BorderSize = 0;
             this.dShowAllExpand.Font = null;
             this.dShowAllExpand.Name = "dShowAllExpand";

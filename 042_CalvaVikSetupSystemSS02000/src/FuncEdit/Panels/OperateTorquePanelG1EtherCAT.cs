@@ -48,7 +48,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dAnaTrqCmd_OffsetAdjustButton.Click += (s, a) => {
                 // Opens the analog torque command offset adjustment under its localized function
                 // name.
-                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.AnalogTorqueCmdOffset, Resources.FuncName_AdjustOffsetAnalogTorque);
+                LauchOffsetAdjust(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorque);
             };
         }
 
@@ -115,7 +115,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnalogTorqueCommandContainer.HeaderBackGradient = true;
             this.dAnalogTorqueCommandContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dAnalogTorqueCommandContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dAnalogTorqueCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dAnalogTorqueCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dAnalogTorqueCommandContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dAnalogTorqueCommandContainer.Name = "dAnalogTorqueCommandContainer";
             // 
@@ -130,7 +130,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dAnalogTorqueCommandContent.Controls.Add(this.dAnaTrqCmd_Title);
             this.dAnalogTorqueCommandContent.Font = null;
             this.dAnalogTorqueCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Top;
+            this.dAnalogTorqueCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dAnalogTorqueCommandContent.FrameWidth = 4;
             this.dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
             this.dAnalogTorqueCommandContent.TitleText = null;
@@ -182,7 +182,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dShowAllCollapse
             // 
             resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
             this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
             this.dShowAllCollapse.Font = null;
             this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -191,7 +191,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dShowAllExpand
             // 
             resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
             this.dShowAllExpand.FlatAppearance.BorderSize = 0;
             this.dShowAllExpand.Font = null;
             this.dShowAllExpand.Name = "dShowAllExpand";

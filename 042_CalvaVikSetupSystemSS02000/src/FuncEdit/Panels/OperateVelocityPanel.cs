@@ -84,11 +84,11 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 
       // オート・オフセット起動ボタンのイベントを配線
       dAnaVelCmd_OffsetAdjustButton.Click +=
-        (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogSpeedRef, Resources.FuncName_AdjustOffsetAnalogVelocity);
+        (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.Common, Resources.FuncName_AdjustOffsetAnalogVelocity);
       // The two offset buttons differ only in adjustment type and title resource. Whether either
       // can be pressed is set on each refresh, not here.
       dTrqAddFunc_OffsetAdjustButton.Click +=
-        (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogTorqueRef, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
+        (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
     }
 
     #endregion
@@ -118,7 +118,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       // No.206 仕様変更(2011.02.15) to here -------
 
       // レイアウト変更時の負荷を軽減
-      using(new WinForms.LayoutSuspender(this))
+      using(new SS00001.WinForms.LayoutSuspender(this))
       return  // 全対応アドレスリストで「○対応」になったグループの再描画が要求されたか
               refreshGroupAnalogVelocityCmd() |      // アナログ速度指令
               refreshGroupInternalVelocityCmd() |    // 内部速度指令
@@ -719,7 +719,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dAnalogVelocityCommandContent.Controls.Add(this.dAnaVelCmd_Title);
       this.dAnalogVelocityCommandContent.Font = null;
       this.dAnalogVelocityCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dAnalogVelocityCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rounded;
+      this.dAnalogVelocityCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dAnalogVelocityCommandContent.FrameWidth = 4;
       this.dAnalogVelocityCommandContent.Name = "dAnalogVelocityCommandContent";
       this.dAnalogVelocityCommandContent.TitleText = null;
@@ -1011,7 +1011,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dInternalVelocityCommandContent.Controls.Add(this.dIntVelCmd_Title);
       this.dInternalVelocityCommandContent.Font = null;
       this.dInternalVelocityCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dInternalVelocityCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rounded;
+      this.dInternalVelocityCommandContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dInternalVelocityCommandContent.FrameWidth = 4;
       this.dInternalVelocityCommandContent.Name = "dInternalVelocityCommandContent";
       this.dInternalVelocityCommandContent.TitleText = null;
@@ -1583,7 +1583,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dVelocityAccelDecelContent.Controls.Add(this.dVelAccDec_AccelConstCaption);
       this.dVelocityAccelDecelContent.Font = null;
       this.dVelocityAccelDecelContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dVelocityAccelDecelContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rounded;
+      this.dVelocityAccelDecelContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dVelocityAccelDecelContent.FrameWidth = 4;
       this.dVelocityAccelDecelContent.Name = "dVelocityAccelDecelContent";
       // 
@@ -1757,7 +1757,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       this.dTorqueAddFuncContent.Controls.Add(this.dTrqAddFunc_Title);
       this.dTorqueAddFuncContent.Font = null;
       this.dTorqueAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-      this.dTorqueAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Rounded;
+      this.dTorqueAddFuncContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
       this.dTorqueAddFuncContent.FrameWidth = 4;
       this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
       this.dTorqueAddFuncContent.TitleText = null;

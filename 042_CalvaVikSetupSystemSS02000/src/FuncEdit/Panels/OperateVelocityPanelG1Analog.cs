@@ -149,8 +149,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			dShowAllCollapse.Click += (s, a) => { SetAllContainerExpandState(false); };
 			// The two offset buttons open the same adjustment routine with different adjustment
 			// types and function names.
-			dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogVelocityCmd, Resources.FuncName_AdjustOffsetAnalogVelocity); };
-			dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogTorqueCmd, Resources.FuncName_AdjustOffsetAnalogTorqueAdd); };
+			dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.Common, Resources.FuncName_AdjustOffsetAnalogVelocity); };
+			dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorqueAdd); };
 		}
 
 		private void commonFuncEditLinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
@@ -540,7 +540,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnalogVelocityCommandContent.HeaderBackGradient = true;
 			this.dAnalogVelocityCommandContent.HeaderForeColor = System.Drawing.Color.White;
 			this.dAnalogVelocityCommandContent.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dAnalogVelocityCommandContent.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dAnalogVelocityCommandContent.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dAnalogVelocityCommandContent.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dAnalogVelocityCommandContent.Name = "dAnalogVelocityCommandContent";
 
@@ -558,8 +558,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnalogTorqueCommandContent.Controls.Add(this.dAnaVelCmd_Title);
 			this.dAnalogTorqueCommandContent.Font = null;
 			this.dAnalogTorqueCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dAnalogTorqueCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dAnalogTorqueCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dAnalogTorqueCommandContent.FrameWidth = 4;
 			this.dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
 			this.dAnalogTorqueCommandContent.TitleText = null;
@@ -731,7 +731,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dInternalVelocityCommandContainer.HeaderBackGradient = true;
 			this.dInternalVelocityCommandContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dInternalVelocityCommandContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dInternalVelocityCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dInternalVelocityCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dInternalVelocityCommandContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dInternalVelocityCommandContainer.Name = "dInternalVelocityCommandContainer";
 			// 
@@ -745,8 +745,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dInternalVelocityCommandContent.Controls.Add(this.dIntVelCmd_Title);
 			this.dInternalVelocityCommandContent.Font = null;
 			this.dInternalVelocityCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dInternalVelocityCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dInternalVelocityCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dInternalVelocityCommandContent.FrameWidth = 4;
 			this.dInternalVelocityCommandContent.Name = "dInternalVelocityCommandContent";
 			this.dInternalVelocityCommandContent.TitleText = null;
@@ -817,7 +817,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityAccelDecelContainer.HeaderBackGradient = true;
 			this.dVelocityAccelDecelContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dVelocityAccelDecelContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dVelocityAccelDecelContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dVelocityAccelDecelContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dVelocityAccelDecelContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dVelocityAccelDecelContainer.Name = "dVelocityAccelDecelContainer";
 			// 
@@ -831,8 +831,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityAccelDecelContent.Controls.Add(this.dVelAccDec_AccelConst);
 			this.dVelocityAccelDecelContent.Font = null;
 			this.dVelocityAccelDecelContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dVelocityAccelDecelContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dVelocityAccelDecelContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dVelocityAccelDecelContent.FrameWidth = 4;
 			this.dVelocityAccelDecelContent.Name = "dVelocityAccelDecelContent";
 			this.dVelocityAccelDecelContent.TitleText = null;
@@ -929,7 +929,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueAddFuncContainer.HeaderBackGradient = true;
 			this.dTorqueAddFuncContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dTorqueAddFuncContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dTorqueAddFuncContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dTorqueAddFuncContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dTorqueAddFuncContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dTorqueAddFuncContainer.Name = "dTorqueAddFuncContainer";
 			// 
@@ -948,8 +948,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueAddFuncContent.Controls.Add(this.dTrqAddFunc_Title);
 			this.dTorqueAddFuncContent.Font = null;
 			this.dTorqueAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dTorqueAddFuncContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dTorqueAddFuncContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dTorqueAddFuncContent.FrameWidth = 4;
 			this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
 			this.dTorqueAddFuncContent.TitleText = null;
@@ -1239,7 +1239,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dShowAllCollapse.AccessibleDescription = null;
 			this.dShowAllCollapse.AccessibleName = null;
 			resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
 			this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
 			this.dShowAllCollapse.Font = null;
 			this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -1250,7 +1250,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dShowAllExpand.AccessibleDescription = null;
 			this.dShowAllExpand.AccessibleName = null;
 			resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
 			this.dShowAllExpand.FlatAppearance.BorderSize = 0;
 			this.dShowAllExpand.Font = null;
 			this.dShowAllExpand.Name = "dShowAllExpand";

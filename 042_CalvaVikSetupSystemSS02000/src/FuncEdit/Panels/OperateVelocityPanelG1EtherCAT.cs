@@ -144,8 +144,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // open the adjustment for the matching analog input.
             dShowAllExpand.Click += (s, a) => SetAllContainerExpandState(true);
             dShowAllCollapse.Click += (s, a) => SetAllContainerExpandState(false);
-            dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogVelocity, Resources.FuncName_AdjustOffsetAnalogVelocity);
-            dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogTorqueAdd, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
+            dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.Common, Resources.FuncName_AdjustOffsetAnalogVelocity);
+            dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => LauchOffsetAdjust(FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorqueAdd);
         }
         private void commonFuncEditLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -541,7 +541,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dAnalogTorqueCommandContent.Controls.Add(dAnaVelCmd_Title);
             dAnalogTorqueCommandContent.Font = null;
             dAnalogTorqueCommandContent.FrameColor = Color.CornflowerBlue;
-            dAnalogTorqueCommandContent.FrameStyle = FrameRegionPanel.FrameStyleType.Frame;
+            dAnalogTorqueCommandContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             dAnalogTorqueCommandContent.FrameWidth = 4;
             dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
             dAnalogTorqueCommandContent.TitleText = null;
@@ -698,7 +698,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dInternalVelocityCommandContent.Controls.Add(dIntVelCmd_Title);
             dInternalVelocityCommandContent.Font = null;
             dInternalVelocityCommandContent.FrameColor = Color.CornflowerBlue;
-            dInternalVelocityCommandContent.FrameStyle = FrameRegionPanel.FrameStyleType.Frame;
+            dInternalVelocityCommandContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             dInternalVelocityCommandContent.FrameWidth = 4;
             dInternalVelocityCommandContent.Name = "dInternalVelocityCommandContent";
             dInternalVelocityCommandContent.TitleText = null;
@@ -771,7 +771,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dVelocityAccelDecelContent.Controls.Add(dVelAccDec_AccelConst);
             dVelocityAccelDecelContent.Font = null;
             dVelocityAccelDecelContent.FrameColor = Color.CornflowerBlue;
-            dVelocityAccelDecelContent.FrameStyle = FrameRegionPanel.FrameStyleType.Frame;
+            dVelocityAccelDecelContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             dVelocityAccelDecelContent.FrameWidth = 4;
             dVelocityAccelDecelContent.Name = "dVelocityAccelDecelContent";
             dVelocityAccelDecelContent.TitleText = null;
@@ -867,7 +867,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             dTorqueAddFuncContent.Controls.Add(dTrqAddFunc_Title);
             dTorqueAddFuncContent.Font = null;
             dTorqueAddFuncContent.FrameColor = Color.CornflowerBlue;
-            dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Frame;
+            dTorqueAddFuncContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             dTorqueAddFuncContent.FrameWidth = 4;
             dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
             dTorqueAddFuncContent.TitleText = null;

@@ -197,7 +197,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAutoAdjustResultContent.Controls.Add(this.dAutoAdjRes_Log);
 			this.dAutoAdjustResultContent.Font = null;
 			this.dAutoAdjustResultContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dAutoAdjustResultContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+			this.dAutoAdjustResultContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dAutoAdjustResultContent.FrameWidth = 4;
 			this.dAutoAdjustResultContent.Name = "dAutoAdjustResultContent";
 			this.dAutoAdjustResultContent.TitleText = null;
@@ -249,7 +249,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dManualEncoderSettingsContent.Controls.Add(this.dManuEncSet_SerialEncoderPanel);
 			this.dManualEncoderSettingsContent.Font = null;
 			this.dManualEncoderSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dManualEncoderSettingsContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+			this.dManualEncoderSettingsContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dManualEncoderSettingsContent.FrameWidth = 4;
 			this.dManualEncoderSettingsContent.Name = "dManualEncoderSettingsContent";
 			this.dManualEncoderSettingsContent.TitleText = null;
@@ -517,7 +517,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dManualMotorSettingsContent.Controls.Add(this.dManuMotSet_MotorModelCaption);
 			this.dManualMotorSettingsContent.Font = null;
 			this.dManualMotorSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dManualMotorSettingsContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+			this.dManualMotorSettingsContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dManualMotorSettingsContent.FrameWidth = 4;
 			this.dManualMotorSettingsContent.Name = "dManualMotorSettingsContent";
 			this.dManualMotorSettingsContent.TitleText = null;
@@ -586,7 +586,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dMotorEncoderCurrentContent.Controls.Add(this.dMotEncCur_SerialEncoderPanel);
 			this.dMotorEncoderCurrentContent.Font = null;
 			this.dMotorEncoderCurrentContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dMotorEncoderCurrentContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+			this.dMotorEncoderCurrentContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dMotorEncoderCurrentContent.FrameWidth = 4;
 			this.dMotorEncoderCurrentContent.Name = "dMotorEncoderCurrentContent";
 			this.dMotorEncoderCurrentContent.TitleText = null;
@@ -1065,7 +1065,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dMotorEncoderSettingSelectPanel.Controls.Add(this.dMotEncSel_SettingCaption);
 			this.dMotorEncoderSettingSelectPanel.Font = null;
 			this.dMotorEncoderSettingSelectPanel.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dMotorEncoderSettingSelectPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+			this.dMotorEncoderSettingSelectPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dMotorEncoderSettingSelectPanel.Name = "dMotorEncoderSettingSelectPanel";
 			this.dMotorEncoderSettingSelectPanel.TitleText = null;
 			// 

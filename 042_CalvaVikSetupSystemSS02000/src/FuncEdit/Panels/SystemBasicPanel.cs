@@ -345,7 +345,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 		private bool refreshMotorSetting()
 		{
 			ApplicationAddressInfoManager addressInfo = ParameterEditInfo.AddressInfo;
-			DSParameter.TBL_ParameterInfoDataTable parameterInfo = ParameterEditInfo.ParameterTable.DSParameter;
+			DSParameter.TBL_ParameterInfoDataTable parameterInfo = ParameterEditInfo.ParameterTable.DSParameter.TBL_ParameterInfo;
 
 			ApplicationAddressInfoManager.AppAddrInfo addrInfo_EncoderSettingType = addressInfo.GetValue(AddrItem_EncoderSettingType);
 			ApplicationAddressInfoManager.AppAddrInfo addrInfo_EncoderConnect = addressInfo.GetValue(AddrItem_EncoderConnect);
@@ -840,7 +840,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // **************************************
                 // **** 値反映
                 ComboBox cbxEditor = ctrlSet.SettingComboBox;               // コンボボックスコントロール
-                Label lblInfo = ctrlSet.Caption;
+                Control lblInfo = ctrlSet.Caption;
                 // This skips rebinding while the change comes from this combo box itself, so the
                 // user's pick is not overwritten mid-update. The field is set only inside the
                 // ChangingControlCapturer scope in the selection handler.

@@ -803,7 +803,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManualEncoderSettingsContent.Controls.Add(this.dManuEncSet_Connection);
             this.dManualEncoderSettingsContent.Font = null;
             this.dManualEncoderSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dManualEncoderSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dManualEncoderSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dManualEncoderSettingsContent.FrameWidth = 4;
             this.dManualEncoderSettingsContent.Name = "dManualEncoderSettingsContent";
             this.dManualEncoderSettingsContent.TitleText = null;
@@ -946,7 +946,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManualMotorSettingsContent.Controls.Add(this.dManuMotSet_MotorCode);
             this.dManualMotorSettingsContent.Font = null;
             this.dManualMotorSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dManualMotorSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dManualMotorSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dManualMotorSettingsContent.FrameWidth = 4;
             this.dManualMotorSettingsContent.Name = "dManualMotorSettingsContent";
             this.dManualMotorSettingsContent.TitleText = null;
@@ -1058,7 +1058,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dMotorEncoderCurrentContent.Controls.Add(this.ctrlCurrentSettingParamDmy);
             this.dMotorEncoderCurrentContent.Font = null;
             this.dMotorEncoderCurrentContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dMotorEncoderCurrentContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dMotorEncoderCurrentContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dMotorEncoderCurrentContent.FrameWidth = 4;
             this.dMotorEncoderCurrentContent.Name = "dMotorEncoderCurrentContent";
             this.dMotorEncoderCurrentContent.TitleText = null;
@@ -1578,7 +1578,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dMotorEncoderSettingSelectPanel.Controls.Add(this.dMotEncSel_SettingCaption);
             this.dMotorEncoderSettingSelectPanel.Font = null;
             this.dMotorEncoderSettingSelectPanel.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dMotorEncoderSettingSelectPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dMotorEncoderSettingSelectPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dMotorEncoderSettingSelectPanel.Name = "dMotorEncoderSettingSelectPanel";
             this.dMotorEncoderSettingSelectPanel.TitleText = null;
             // 

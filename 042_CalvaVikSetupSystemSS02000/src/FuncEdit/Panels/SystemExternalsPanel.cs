@@ -903,7 +903,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       dControllerSettingsIoPanel.Controls.Add(dCtrlSet_Io_Caption1);
       resources.ApplyResources(dControllerSettingsIoPanel, "dControllerSettingsIoPanel");
       dControllerSettingsIoPanel.FrameColor = Color.SkyBlue;
-      dControllerSettingsIoPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Rounded;
+      dControllerSettingsIoPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
       dControllerSettingsIoPanel.FrameWidth = 3;
       dControllerSettingsIoPanel.Name = "dControllerSettingsIoPanel";
       dControllerSettingsIoPanel.TitleAlign = ContentAlignment.MiddleCenter;
@@ -1041,7 +1041,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       dControllerSettingsEncoderPanel.Controls.Add(dCtrlSet_Enc_ResolutionCaption);
       resources.ApplyResources(dControllerSettingsEncoderPanel, "dControllerSettingsEncoderPanel");
       dControllerSettingsEncoderPanel.FrameColor = Color.SkyBlue;
-      dControllerSettingsEncoderPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Rounded;
+      dControllerSettingsEncoderPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
       dControllerSettingsEncoderPanel.FrameWidth = 3;
       dControllerSettingsEncoderPanel.Name = "dControllerSettingsEncoderPanel";
       dControllerSettingsEncoderPanel.TitleAlign = ContentAlignment.MiddleCenter;
@@ -1138,7 +1138,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       dControllerSettingsBasicPanel.Controls.Add(dCtrlSet_Basic_ServoOnCaption);
       resources.ApplyResources(dControllerSettingsBasicPanel, "dControllerSettingsBasicPanel");
       dControllerSettingsBasicPanel.FrameColor = Color.SkyBlue;
-      dControllerSettingsBasicPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Rounded;
+      dControllerSettingsBasicPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
       dControllerSettingsBasicPanel.FrameWidth = 3;
       dControllerSettingsBasicPanel.Name = "dControllerSettingsBasicPanel";
       dControllerSettingsBasicPanel.TitleAlign = ContentAlignment.MiddleCenter;

@@ -468,7 +468,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControllerSettingsIoPanel.Controls.Add( this.dCtrlSet_IO_Dmy );
             this.dControllerSettingsIoPanel.Font = null;
             this.dControllerSettingsIoPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Raised;
+            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsIoPanel.FrameWidth = 3;
             this.dControllerSettingsIoPanel.Name = "dControllerSettingsIoPanel";
             this.dControllerSettingsIoPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -519,7 +519,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControllerSettingsEncoderPanel.Controls.Add( this.dCtrlSet_Enc_ResolutionPanel );
             this.dControllerSettingsEncoderPanel.Font = null;
             this.dControllerSettingsEncoderPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Raised;
+            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsEncoderPanel.FrameWidth = 3;
             this.dControllerSettingsEncoderPanel.Name = "dControllerSettingsEncoderPanel";
             this.dControllerSettingsEncoderPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -705,7 +705,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dControllerSettingsBasicPanel.Controls.Add( this.dCtrlSet_Basic_Dmy );
             this.dControllerSettingsBasicPanel.Font = null;
             this.dControllerSettingsBasicPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Raised;
+            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsBasicPanel.FrameWidth = 3;
             this.dControllerSettingsBasicPanel.Name = "dControllerSettingsBasicPanel";
             this.dControllerSettingsBasicPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -778,7 +778,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dDesignLineMonitorArrow1.LineColor = System.Drawing.Color.DodgerBlue;
             this.dDesignLineMonitorArrow1.LineEndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
             this.dDesignLineMonitorArrow1.LineReverse = true;
-            this.dDesignLineMonitorArrow1.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.Backward;
+            this.dDesignLineMonitorArrow1.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.DownSlope;
             this.dDesignLineMonitorArrow1.LineWidth = 2F;
             this.dDesignLineMonitorArrow1.Name = "dDesignLineMonitorArrow1";
             this.dDesignLineMonitorArrow1.TabStop = false;
@@ -804,7 +804,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dDesignLineComputer2.BackgroundImage = null;
             this.dDesignLineComputer2.Font = null;
             this.dDesignLineComputer2.LineColor = System.Drawing.Color.FromArgb( ( (int)( (byte)( 52 ) ) ), ( (int)( (byte)( 68 ) ) ), ( (int)( (byte)( 78 ) ) ) );
-            this.dDesignLineComputer2.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.Backward;
+            this.dDesignLineComputer2.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.DownSlope;
             this.dDesignLineComputer2.LineWidth = 3F;
             this.dDesignLineComputer2.Name = "dDesignLineComputer2";
             this.dDesignLineComputer2.TabStop = false;
@@ -845,7 +845,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dDesignLineControllerArrow1.LineColor = System.Drawing.Color.DodgerBlue;
             this.dDesignLineControllerArrow1.LineEndCap = System.Drawing.Drawing2D.LineCap.ArrowAnchor;
             this.dDesignLineControllerArrow1.LineReverse = true;
-            this.dDesignLineControllerArrow1.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.Backward;
+            this.dDesignLineControllerArrow1.LineSlant = CalvaVik.SetupSystem.SS00020.StraightLineLabel.Slant.DownSlope;
             this.dDesignLineControllerArrow1.LineWidth = 2F;
             this.dDesignLineControllerArrow1.Name = "dDesignLineControllerArrow1";
             this.dDesignLineControllerArrow1.TabStop = false;

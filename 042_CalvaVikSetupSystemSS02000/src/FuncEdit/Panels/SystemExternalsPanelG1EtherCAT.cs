@@ -1169,7 +1169,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsIoPanel.Controls.Add(this.dCtrlSet_IO_Dmy);
             this.dControllerSettingsIoPanel.Font = null;
             this.dControllerSettingsIoPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsIoPanel.FrameWidth = 3;
             this.dControllerSettingsIoPanel.Name = "dControllerSettingsIoPanel";
             this.dControllerSettingsIoPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1220,7 +1220,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsEncoderPanel.Controls.Add(this.dCtrlSet_Enc_ResolutionPanel);
             this.dControllerSettingsEncoderPanel.Font = null;
             this.dControllerSettingsEncoderPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsEncoderPanel.FrameWidth = 3;
             this.dControllerSettingsEncoderPanel.Name = "dControllerSettingsEncoderPanel";
             this.dControllerSettingsEncoderPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1406,7 +1406,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsBasicPanel.Controls.Add(this.dCtrlSet_Basic_Dmy);
             this.dControllerSettingsBasicPanel.Font = null;
             this.dControllerSettingsBasicPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsBasicPanel.FrameWidth = 3;
             this.dControllerSettingsBasicPanel.Name = "dControllerSettingsBasicPanel";
             this.dControllerSettingsBasicPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -364,7 +364,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dFullCloseEncoderSettingContent.Controls.Add(this.dFCEncSet_SerialEncoderPanel);
 			this.dFullCloseEncoderSettingContent.Font = null;
 			this.dFullCloseEncoderSettingContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Frame;
+			this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dFullCloseEncoderSettingContent.FrameWidth = 4;
 			this.dFullCloseEncoderSettingContent.Name = "dFullCloseEncoderSettingContent";
 			this.dFullCloseEncoderSettingContent.TitleText = null;

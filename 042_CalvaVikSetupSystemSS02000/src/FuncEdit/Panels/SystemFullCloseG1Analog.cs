@@ -442,7 +442,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFullCloseEncoderSettingContent.Controls.Add(this.dFCEncSet_ExternalEncPanel);
             this.dFullCloseEncoderSettingContent.Font = null;
             this.dFullCloseEncoderSettingContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Border;
+            this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dFullCloseEncoderSettingContent.FrameWidth = 4;
             this.dFullCloseEncoderSettingContent.Name = "dFullCloseEncoderSettingContent";
             this.dFullCloseEncoderSettingContent.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;

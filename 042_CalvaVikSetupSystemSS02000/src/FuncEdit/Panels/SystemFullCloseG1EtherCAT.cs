@@ -26,19 +26,19 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         static readonly decimal FullCloseDisable = 0;
 
         /// <summary>外部エンコーダ接続方法を表すアドレス情報のキー(統合型パラメータ参照(ハーフピッチ切替あり))を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_EncoderConnect = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "220", nNo: "012");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_EncoderConnect = new ApplicationAddressInfoManager.AppAddrItem("220", "012");
         /// <summary>外部エンコーダ有効/無効を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_Enable = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "000");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_Enable = new ApplicationAddressInfoManager.AppAddrItem("222", "000");
         /// <summary>外部エンコーダタイプ機種を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_ExternalEncTypeCode = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "001");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_ExternalEncTypeCode = new ApplicationAddressInfoManager.AppAddrItem("222", "001");
         /// <summary>外部エンコーダパルス数を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_ExternalEncResolution = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "002");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_ExternalEncResolution = new ApplicationAddressInfoManager.AppAddrItem("222", "002");
         /// <summary>外部エンコーダの多回転数を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_SerEncResoAll = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "011");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_SerEncResoAll = new ApplicationAddressInfoManager.AppAddrItem("222", "011");
         /// <summary>外部エンコーダのベースブロックシフト速度を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_SerEncSpeed = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "012");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_SerEncSpeed = new ApplicationAddressInfoManager.AppAddrItem("222", "012");
         /// <summary>パルス型の外部エンコーダの極性を表すアドレス情報のキー(コントロールPr)を表します。</summary>
-        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_PulsePoleSel = new ApplicationAddressInfoManager.AppAddrItem(pgNo: "222", nNo: "021");
+        static readonly ApplicationAddressInfoManager.AppAddrItem AddrItem_PulsePoleSel = new ApplicationAddressInfoManager.AppAddrItem("222", "021");
 
         /// <summary>全閉ループ制御が可能な条件の定義を表します。</summary>
         static readonly Dictionary<ApplicationAddressInfoManager.AppAddrItem, string> VisibleFullCloseCondition = new Dictionary<ApplicationAddressInfoManager.AppAddrItem, string>()
@@ -236,7 +236,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                         // The type code control is hex (IsHexData), so the text is parsed through
                         // addrInfo rather than as plain decimal text. A failed parse lands in the
                         // catch below and hides the sub-panel.
-                        decimal dataValue = editvalue.ParseNumericDataTypeValue(addrInfo);
+                        decimal dataValue = AxisUtils.ParseNumericDataTypeValue(editvalue, addrInfo);
 
                         // タイプ機種が 0～2 の場合は非表示、それ以外の場合は表示
                         dFCEncSet_SerPlsEncPanel.Visible = !(0 <= dataValue && dataValue <= 2);
@@ -305,7 +305,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             string editValue = ValueSelector_EditValue(paramInfo);
             try
             {
-                decimal val = editValue.ParseNumericDataTypeValue(addrInfo);
+                decimal val = AxisUtils.ParseNumericDataTypeValue(editValue, addrInfo);
                 // Any value other than 0 enables the group, for example 1 or 2.
                 UnUpdate = (val != FullCloseDisable);
             }
@@ -460,7 +460,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dFullCloseEncoderSettingContent.Controls.Add(this.dFCEncSet_ExternalEncPanel);
             this.dFullCloseEncoderSettingContent.Font = null;
             this.dFullCloseEncoderSettingContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Border;
+            this.dFullCloseEncoderSettingContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dFullCloseEncoderSettingContent.FrameWidth = 4;
             this.dFullCloseEncoderSettingContent.Name = "dFullCloseEncoderSettingContent";
             this.dFullCloseEncoderSettingContent.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -129,7 +129,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Parts
                 this.numEdit.Visible = (this.visibleParameter == ParameterKind.Number) ? true : false;//数値編集コントロール
                 // The display type is refreshed here as well, so a change of IsHexData made before
                 // the kind is set still applies to the number editor.
-                this.numEdit.ValueDisplayType = (this.isHexData == true) ? ExtDecimalHexaInput.DecimalHexaType.Hex : ExtDecimalHexaInput.DecimalHexaType.Decimal;
+                this.numEdit.ValueDisplayType = (this.isHexData == true) ? ExtDecimalHexaInput.DecimalHexaType.Hexa : ExtDecimalHexaInput.DecimalHexaType.Decimal;
                 this.tblEdit.Visible = (this.visibleParameter == ParameterKind.Table) ? true : false;//テーブル編集コントロール
                 this.stringView.Visible = (this.visibleParameter == ParameterKind.String) ? true : false;//文字列表示コントロール
             }
@@ -258,7 +258,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Parts
             set
             {
                 this.isHexData = value;
-                this.numEdit.ValueDisplayType = (this.isHexData == true) ? ExtDecimalHexaInput.DecimalHexaType.Hex : ExtDecimalHexaInput.DecimalHexaType.Decimal;
+                this.numEdit.ValueDisplayType = (this.isHexData == true) ? ExtDecimalHexaInput.DecimalHexaType.Hexa : ExtDecimalHexaInput.DecimalHexaType.Decimal;
             }
         }
 
