@@ -135,3 +135,12 @@ INSERT INTO TBL_200_Group VALUES ('0096', '0001', 8, 2, 0);
 INSERT INTO TBL_200_Group VALUES ('0096', '0001', 10, 2, 1);
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 1, 1, 'Servo gain');
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 2, 1, 'Function');
+-- paramedit: 機能別パラメータ編集（RS3 形式。区分 215 位置決め状態のインポジション範囲・ニア範囲）
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 7, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 14, 8, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 7, '07', 2, '02', 0, '0', '65535', '100', 'pulse', 'INP', NULL, NULL, '1', '0', 1, 0, 0);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 8, '08', 2, '02', 0, '0', '65535', '500', 'pulse', 'NEAR', NULL, NULL, '1', '0', 1, 0, 0);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 7, '00', 1, 'In-position range');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 8, '00', 1, 'Near range');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '000', 12);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '001', 14);

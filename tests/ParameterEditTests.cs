@@ -289,6 +289,91 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        [Fact]
+        public void FunctionEditChangesValueOnPanelAndWritesIt()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (var frm = new FrmParamFuncEdit())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+
+                        // 機能ツリーで「位置決め状態」のパネルを選び、インポジション範囲に 250 を入れて書き込む
+                        var tree = (TreeView)typeof(FrmParamFuncEdit).GetField("dFunctionTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                        TreeNode node = Nodes(tree.Nodes).First(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel");
+                        tree.SelectedNode = node;
+                        Application.DoEvents();
+                        var input = (SS00020.ExtDecimalHexaInput)node.Tag.GetType()
+                            .GetField("dPosState_InpValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(node.Tag);
+                        Assert.True(input.Visible);
+                        input.Value = 250m;
+                        Call(frm, "dTopMenu_AmpWrite_Click", null, EventArgs.Empty);   // [アンプ]-[書き込み]
+                        frm.Close();
+                    }
+                    Assert.Equal(250m, AxisUtils.ReadParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(12)));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void FunctionEditOfflineChangesValueInFileAndSavesIt()
+        {
+            string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
+            try
+            {
+                using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+                {
+                    AxisManager axis = Connect(amp);
+                    try { TransferToFile(axis, path); } finally { axis.DisConnect(); }
+                }
+
+                using (var frm = new FrmParamFuncEdit())
+                {
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+                    frm.FilePath = path;
+                    frm.Show();
+                    Application.DoEvents();
+                    var tree = (TreeView)typeof(FrmParamFuncEdit).GetField("dFunctionTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                    TreeNode node = Nodes(tree.Nodes).First(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel");
+                    tree.SelectedNode = node;
+                    Application.DoEvents();
+                    var input = (SS00020.ExtDecimalHexaInput)node.Tag.GetType()
+                        .GetField("dPosState_NearValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(node.Tag);
+                    input.Value = 640m;
+                    Call(frm, "saveDataFile", path);   // [ファイル]-[保存] が上書きの確認の後に呼ぶ処理
+                    frm.Close();
+                }
+                using (FrmParamListEdit frm = OpenFile(path))
+                {
+                    Assert.Equal("0280", EditTable(frm).DSParameter.SelectRow(14).NowValue);
+                    frm.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode c in Nodes(n.Nodes)) yield return c;
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
         {
             foreach (Control child in c.Controls)

@@ -575,7 +575,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             resources.ApplyResources(this.dCmd_SequenceTorqueLimitValue, "dCmd_SequenceTorqueLimitValue");
             this.dCmd_SequenceTorqueLimitValue.BackColor = System.Drawing.SystemColors.Window;
             this.dCmd_SequenceTorqueLimitValue.BackgroundImage = null;
-            this.dCmd_SequenceTorqueLimitValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+            this.dCmd_SequenceTorqueLimitValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dCmd_SequenceTorqueLimitValue.DecimalPlaces = 0;
             this.dCmd_SequenceTorqueLimitValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dCmd_SequenceTorqueLimitValue.Font = null;
@@ -671,7 +671,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             resources.ApplyResources(this.dCmd_TrqLimit_InternalNegativeValue, "dCmd_TrqLimit_InternalNegativeValue");
             this.dCmd_TrqLimit_InternalNegativeValue.BackColor = System.Drawing.SystemColors.Window;
             this.dCmd_TrqLimit_InternalNegativeValue.BackgroundImage = null;
-            this.dCmd_TrqLimit_InternalNegativeValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+            this.dCmd_TrqLimit_InternalNegativeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dCmd_TrqLimit_InternalNegativeValue.DecimalPlaces = 0;
             this.dCmd_TrqLimit_InternalNegativeValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dCmd_TrqLimit_InternalNegativeValue.Font = null;
@@ -745,7 +745,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             resources.ApplyResources(this.dCmd_TrqLimit_InternalPositiveValue, "dCmd_TrqLimit_InternalPositiveValue");
             this.dCmd_TrqLimit_InternalPositiveValue.BackColor = System.Drawing.SystemColors.Window;
             this.dCmd_TrqLimit_InternalPositiveValue.BackgroundImage = null;
-            this.dCmd_TrqLimit_InternalPositiveValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+            this.dCmd_TrqLimit_InternalPositiveValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dCmd_TrqLimit_InternalPositiveValue.DecimalPlaces = 0;
             this.dCmd_TrqLimit_InternalPositiveValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dCmd_TrqLimit_InternalPositiveValue.Font = null;
@@ -877,7 +877,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             resources.ApplyResources(this.dCmd_VelocityLimitValue, "dCmd_VelocityLimitValue");
             this.dCmd_VelocityLimitValue.BackColor = System.Drawing.SystemColors.Window;
             this.dCmd_VelocityLimitValue.BackgroundImage = null;
-            this.dCmd_VelocityLimitValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+            this.dCmd_VelocityLimitValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dCmd_VelocityLimitValue.DecimalPlaces = 0;
             this.dCmd_VelocityLimitValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dCmd_VelocityLimitValue.Font = null;

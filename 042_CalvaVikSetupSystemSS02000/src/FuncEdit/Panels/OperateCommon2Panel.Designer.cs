@@ -255,7 +255,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dKeepBrake_Work_StartValue, "dKeepBrake_Work_StartValue");
             this.dKeepBrake_Work_StartValue.BackColor = System.Drawing.SystemColors.Window;
             this.dKeepBrake_Work_StartValue.BackgroundImage = null;
-            this.dKeepBrake_Work_StartValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+            this.dKeepBrake_Work_StartValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dKeepBrake_Work_StartValue.DecimalPlaces = 0;
             this.dKeepBrake_Work_StartValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dKeepBrake_Work_StartValue.Font = null;
@@ -328,7 +328,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dKeepBrake_Work_ReleaseDelayValue, "dKeepBrake_Work_ReleaseDelayValue");
             this.dKeepBrake_Work_ReleaseDelayValue.BackColor = System.Drawing.SystemColors.Window;
             this.dKeepBrake_Work_ReleaseDelayValue.BackgroundImage = null;
-            this.dKeepBrake_Work_ReleaseDelayValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+            this.dKeepBrake_Work_ReleaseDelayValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dKeepBrake_Work_ReleaseDelayValue.DecimalPlaces = 0;
             this.dKeepBrake_Work_ReleaseDelayValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dKeepBrake_Work_ReleaseDelayValue.Font = null;
@@ -428,7 +428,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dKeepBrake_Release_DelayValue, "dKeepBrake_Release_DelayValue");
             this.dKeepBrake_Release_DelayValue.BackColor = System.Drawing.SystemColors.Window;
             this.dKeepBrake_Release_DelayValue.BackgroundImage = null;
-            this.dKeepBrake_Release_DelayValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+            this.dKeepBrake_Release_DelayValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dKeepBrake_Release_DelayValue.DecimalPlaces = 0;
             this.dKeepBrake_Release_DelayValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dKeepBrake_Release_DelayValue.Font = null;
@@ -630,7 +630,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dStopOp_EmergencyStopTimeValue, "dStopOp_EmergencyStopTimeValue");
             this.dStopOp_EmergencyStopTimeValue.BackColor = System.Drawing.SystemColors.Window;
             this.dStopOp_EmergencyStopTimeValue.BackgroundImage = null;
-            this.dStopOp_EmergencyStopTimeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+            this.dStopOp_EmergencyStopTimeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dStopOp_EmergencyStopTimeValue.DecimalPlaces = 0;
             this.dStopOp_EmergencyStopTimeValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dStopOp_EmergencyStopTimeValue.Font = null;
@@ -741,7 +741,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dStopOp_ServoOffStopTimeValue, "dStopOp_ServoOffStopTimeValue");
             this.dStopOp_ServoOffStopTimeValue.BackColor = System.Drawing.SystemColors.Window;
             this.dStopOp_ServoOffStopTimeValue.BackgroundImage = null;
-            this.dStopOp_ServoOffStopTimeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+            this.dStopOp_ServoOffStopTimeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dStopOp_ServoOffStopTimeValue.DecimalPlaces = 0;
             this.dStopOp_ServoOffStopTimeValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dStopOp_ServoOffStopTimeValue.Font = null;

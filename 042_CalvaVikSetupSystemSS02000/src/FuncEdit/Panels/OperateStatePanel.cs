@@ -268,7 +268,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPosState_NearValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dPosState_NearValue, "dPosState_NearValue");
 			this.dPosState_NearValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dPosState_NearValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dPosState_NearValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dPosState_NearValue.DecimalPlaces = 0;
 			this.dPosState_NearValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dPosState_NearValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -329,7 +329,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPosState_InpValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dPosState_InpValue, "dPosState_InpValue");
 			this.dPosState_InpValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dPosState_InpValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dPosState_InpValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dPosState_InpValue.DecimalPlaces = 0;
 			this.dPosState_InpValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dPosState_InpValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -430,7 +430,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityCompRatioValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityCompRatioValue, "dVelState_VelocityCompRatioValue");
 			this.dVelState_VelocityCompRatioValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityCompRatioValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dVelState_VelocityCompRatioValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityCompRatioValue.DecimalPlaces = 0;
 			this.dVelState_VelocityCompRatioValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityCompRatioValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -491,7 +491,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityCompRangeValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityCompRangeValue, "dVelState_VelocityCompRangeValue");
 			this.dVelState_VelocityCompRangeValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityCompRangeValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dVelState_VelocityCompRangeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityCompRangeValue.DecimalPlaces = 0;
 			this.dVelState_VelocityCompRangeValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityCompRangeValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -587,7 +587,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityArrivalValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityArrivalValue, "dVelState_VelocityArrivalValue");
 			this.dVelState_VelocityArrivalValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityArrivalValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dVelState_VelocityArrivalValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityArrivalValue.DecimalPlaces = 0;
 			this.dVelState_VelocityArrivalValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityArrivalValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -658,7 +658,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_LowVelocityValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_LowVelocityValue, "dVelState_LowVelocityValue");
 			this.dVelState_LowVelocityValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_LowVelocityValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dVelState_LowVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_LowVelocityValue.DecimalPlaces = 0;
 			this.dVelState_LowVelocityValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_LowVelocityValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -729,7 +729,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_ZeroVelocityValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_ZeroVelocityValue, "dVelState_ZeroVelocityValue");
 			this.dVelState_ZeroVelocityValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_ZeroVelocityValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dVelState_ZeroVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_ZeroVelocityValue.DecimalPlaces = 0;
 			this.dVelState_ZeroVelocityValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_ZeroVelocityValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -823,7 +823,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqState_ArrivalRateValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dTrqState_ArrivalRateValue, "dTrqState_ArrivalRateValue");
 			this.dTrqState_ArrivalRateValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dTrqState_ArrivalRateValue.DataType = default(CalvaVik.SetupSystem.SS00020.DataType);
+			this.dTrqState_ArrivalRateValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqState_ArrivalRateValue.DecimalPlaces = 0;
 			this.dTrqState_ArrivalRateValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dTrqState_ArrivalRateValue.ForeColor = System.Drawing.SystemColors.ControlText;
