@@ -149,8 +149,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			dShowAllCollapse.Click += (s, a) => { SetAllContainerExpandState(false); };
 			// The two offset buttons open the same adjustment routine with different adjustment
 			// types and function names.
-			dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogVelocityCmd, Resources.FuncName_AdjustOffsetAnalogVelocity); };
-			dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.AnalogTorqueCmd, Resources.FuncName_AdjustOffsetAnalogTorqueAdd); };
+			dAnaVelCmd_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.Common, Resources.FuncName_AdjustOffsetAnalogVelocity); };
+			dTrqAddFunc_OffsetAdjustButton.Click += (s, a) => { LauchOffsetAdjust(FrmSS04250.AdjustmentType.TorqueCompensation, Resources.FuncName_AdjustOffsetAnalogTorqueAdd); };
 		}
 
 		private void commonFuncEditLinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
@@ -540,7 +540,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnalogVelocityCommandContent.HeaderBackGradient = true;
 			this.dAnalogVelocityCommandContent.HeaderForeColor = System.Drawing.Color.White;
 			this.dAnalogVelocityCommandContent.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dAnalogVelocityCommandContent.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dAnalogVelocityCommandContent.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dAnalogVelocityCommandContent.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dAnalogVelocityCommandContent.Name = "dAnalogVelocityCommandContent";
 
@@ -558,8 +558,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnalogTorqueCommandContent.Controls.Add(this.dAnaVelCmd_Title);
 			this.dAnalogTorqueCommandContent.Font = null;
 			this.dAnalogTorqueCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dAnalogTorqueCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dAnalogTorqueCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dAnalogTorqueCommandContent.FrameWidth = 4;
 			this.dAnalogTorqueCommandContent.Name = "dAnalogTorqueCommandContent";
 			this.dAnalogTorqueCommandContent.TitleText = null;
@@ -603,7 +603,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_DeadBand.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_DeadBand, "dAnaVelCmd_DeadBand");
 			this.dAnaVelCmd_DeadBand.BackgroundImage = null;
-			this.dAnaVelCmd_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_DeadBand.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_DeadBand.DecimalPlaces = 0;
 			this.dAnaVelCmd_DeadBand.Font = null;
 			this.dAnaVelCmd_DeadBand.IsHexData = false;
@@ -637,7 +637,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_Filter.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_Filter, "dAnaVelCmd_Filter");
 			this.dAnaVelCmd_Filter.BackgroundImage = null;
-			this.dAnaVelCmd_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_Filter.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_Filter.DecimalPlaces = 0;
 			this.dAnaVelCmd_Filter.Font = null;
 			this.dAnaVelCmd_Filter.IsHexData = false;
@@ -671,7 +671,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dAnaVelCmd_Scaling.AccessibleName = null;
 			resources.ApplyResources(this.dAnaVelCmd_Scaling, "dAnaVelCmd_Scaling");
 			this.dAnaVelCmd_Scaling.BackgroundImage = null;
-			this.dAnaVelCmd_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dAnaVelCmd_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dAnaVelCmd_Scaling.DecimalPlaces = 0;
 			this.dAnaVelCmd_Scaling.Font = null;
 			this.dAnaVelCmd_Scaling.IsHexData = false;
@@ -731,7 +731,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dInternalVelocityCommandContainer.HeaderBackGradient = true;
 			this.dInternalVelocityCommandContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dInternalVelocityCommandContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dInternalVelocityCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dInternalVelocityCommandContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dInternalVelocityCommandContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dInternalVelocityCommandContainer.Name = "dInternalVelocityCommandContainer";
 			// 
@@ -745,8 +745,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dInternalVelocityCommandContent.Controls.Add(this.dIntVelCmd_Title);
 			this.dInternalVelocityCommandContent.Font = null;
 			this.dInternalVelocityCommandContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dInternalVelocityCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dInternalVelocityCommandContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dInternalVelocityCommandContent.FrameWidth = 4;
 			this.dInternalVelocityCommandContent.Name = "dInternalVelocityCommandContent";
 			this.dInternalVelocityCommandContent.TitleText = null;
@@ -757,7 +757,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dIntVelCmdDmy.AccessibleName = null;
 			resources.ApplyResources(this.dIntVelCmdDmy, "dIntVelCmdDmy");
 			this.dIntVelCmdDmy.BackgroundImage = null;
-			this.dIntVelCmdDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dIntVelCmdDmy.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dIntVelCmdDmy.DecimalPlaces = 0;
 			this.dIntVelCmdDmy.Font = null;
 			this.dIntVelCmdDmy.IsHexData = false;
@@ -817,7 +817,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityAccelDecelContainer.HeaderBackGradient = true;
 			this.dVelocityAccelDecelContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dVelocityAccelDecelContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dVelocityAccelDecelContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dVelocityAccelDecelContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dVelocityAccelDecelContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dVelocityAccelDecelContainer.Name = "dVelocityAccelDecelContainer";
 			// 
@@ -831,8 +831,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityAccelDecelContent.Controls.Add(this.dVelAccDec_AccelConst);
 			this.dVelocityAccelDecelContent.Font = null;
 			this.dVelocityAccelDecelContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dVelocityAccelDecelContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dVelocityAccelDecelContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dVelocityAccelDecelContent.FrameWidth = 4;
 			this.dVelocityAccelDecelContent.Name = "dVelocityAccelDecelContent";
 			this.dVelocityAccelDecelContent.TitleText = null;
@@ -843,7 +843,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelAccDec_DecelConst.AccessibleName = null;
 			resources.ApplyResources(this.dVelAccDec_DecelConst, "dVelAccDec_DecelConst");
 			this.dVelAccDec_DecelConst.BackgroundImage = null;
-			this.dVelAccDec_DecelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dVelAccDec_DecelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelAccDec_DecelConst.DecimalPlaces = 0;
 			this.dVelAccDec_DecelConst.Font = null;
 			this.dVelAccDec_DecelConst.IsHexData = false;
@@ -877,7 +877,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelAccDec_AccelConst.AccessibleName = null;
 			resources.ApplyResources(this.dVelAccDec_AccelConst, "dVelAccDec_AccelConst");
 			this.dVelAccDec_AccelConst.BackgroundImage = null;
-			this.dVelAccDec_AccelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dVelAccDec_AccelConst.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelAccDec_AccelConst.DecimalPlaces = 0;
 			this.dVelAccDec_AccelConst.Font = null;
 			this.dVelAccDec_AccelConst.IsHexData = false;
@@ -929,7 +929,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueAddFuncContainer.HeaderBackGradient = true;
 			this.dTorqueAddFuncContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dTorqueAddFuncContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dTorqueAddFuncContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dTorqueAddFuncContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dTorqueAddFuncContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dTorqueAddFuncContainer.Name = "dTorqueAddFuncContainer";
 			// 
@@ -948,8 +948,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueAddFuncContent.Controls.Add(this.dTrqAddFunc_Title);
 			this.dTorqueAddFuncContent.Font = null;
 			this.dTorqueAddFuncContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dTorqueAddFuncContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Left | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Right)
-						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Bottom)));
+			this.dTorqueAddFuncContent.FrameStyle = ((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType)(((CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid | CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)
+						| CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid)));
 			this.dTorqueAddFuncContent.FrameWidth = 4;
 			this.dTorqueAddFuncContent.Name = "dTorqueAddFuncContent";
 			this.dTorqueAddFuncContent.TitleText = null;
@@ -960,7 +960,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Internal2.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Internal2, "dTrqAddFunc_Internal2");
 			this.dTrqAddFunc_Internal2.BackgroundImage = null;
-			this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Internal2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Internal2.DecimalPlaces = 0;
 			this.dTrqAddFunc_Internal2.Font = null;
 			this.dTrqAddFunc_Internal2.IsHexData = false;
@@ -994,7 +994,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Internal1.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Internal1, "dTrqAddFunc_Internal1");
 			this.dTrqAddFunc_Internal1.BackgroundImage = null;
-			this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Internal1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Internal1.DecimalPlaces = 0;
 			this.dTrqAddFunc_Internal1.Font = null;
 			this.dTrqAddFunc_Internal1.IsHexData = false;
@@ -1028,7 +1028,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Scaling.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Scaling, "dTrqAddFunc_Scaling");
 			this.dTrqAddFunc_Scaling.BackgroundImage = null;
-			this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Scaling.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Scaling.DecimalPlaces = 0;
 			this.dTrqAddFunc_Scaling.Font = null;
 			this.dTrqAddFunc_Scaling.IsHexData = false;
@@ -1142,7 +1142,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Func2.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Func2, "dTrqAddFunc_Func2");
 			this.dTrqAddFunc_Func2.BackgroundImage = null;
-			this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Func2.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Func2.DecimalPlaces = 0;
 			this.dTrqAddFunc_Func2.Font = null;
 			this.dTrqAddFunc_Func2.IsHexData = true;
@@ -1176,7 +1176,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqAddFunc_Func1.AccessibleName = null;
 			resources.ApplyResources(this.dTrqAddFunc_Func1, "dTrqAddFunc_Func1");
 			this.dTrqAddFunc_Func1.BackgroundImage = null;
-			this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+			this.dTrqAddFunc_Func1.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqAddFunc_Func1.DecimalPlaces = 0;
 			this.dTrqAddFunc_Func1.Font = null;
 			this.dTrqAddFunc_Func1.IsHexData = true;
@@ -1239,7 +1239,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dShowAllCollapse.AccessibleDescription = null;
 			this.dShowAllCollapse.AccessibleName = null;
 			resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
 			this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
 			this.dShowAllCollapse.Font = null;
 			this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -1250,7 +1250,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dShowAllExpand.AccessibleDescription = null;
 			this.dShowAllExpand.AccessibleName = null;
 			resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
 			this.dShowAllExpand.FlatAppearance.BorderSize = 0;
 			this.dShowAllExpand.Font = null;
 			this.dShowAllExpand.Name = "dShowAllExpand";

@@ -4,16 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.SS00001.DotNetFx;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00001.Utilities;
 using CalvaVik.SetupSystem.SS00001.WinForms;
-using CalvaVik.SetupSystem.SS00010.NativeAPI;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS02000.AppFuncBase;
-using CalvaVik.SetupSystem.SS02000.AppMNGR;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
 using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS02050;
@@ -209,7 +204,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
 
             // モニタI/Oを起動する
             var frmMonitorIO = new SS03050.FrmMonitorIO {
-                                    OpenKBN = SS00100.FrmSS00101.OPEN_KBN.CONFIG,
+                                    OpenKBN = SS00100.FrmSS00101.OPEN_KBN.AMP,
                                     Axis = axis
                                 };
             // The monitor form is opened through the host rather than shown directly from here.
@@ -1174,7 +1169,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsIoPanel.Controls.Add(this.dCtrlSet_IO_Dmy);
             this.dControllerSettingsIoPanel.Font = null;
             this.dControllerSettingsIoPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsIoPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsIoPanel.FrameWidth = 3;
             this.dControllerSettingsIoPanel.Name = "dControllerSettingsIoPanel";
             this.dControllerSettingsIoPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1225,7 +1220,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsEncoderPanel.Controls.Add(this.dCtrlSet_Enc_ResolutionPanel);
             this.dControllerSettingsEncoderPanel.Font = null;
             this.dControllerSettingsEncoderPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsEncoderPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsEncoderPanel.FrameWidth = 3;
             this.dControllerSettingsEncoderPanel.Name = "dControllerSettingsEncoderPanel";
             this.dControllerSettingsEncoderPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1411,7 +1406,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dControllerSettingsBasicPanel.Controls.Add(this.dCtrlSet_Basic_Dmy);
             this.dControllerSettingsBasicPanel.Font = null;
             this.dControllerSettingsBasicPanel.FrameColor = System.Drawing.Color.SkyBlue;
-            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Round;
+            this.dControllerSettingsBasicPanel.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dControllerSettingsBasicPanel.FrameWidth = 3;
             this.dControllerSettingsBasicPanel.Name = "dControllerSettingsBasicPanel";
             this.dControllerSettingsBasicPanel.TitleAlign = System.Drawing.ContentAlignment.MiddleCenter;
