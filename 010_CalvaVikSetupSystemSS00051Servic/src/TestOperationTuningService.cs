@@ -25,6 +25,9 @@ namespace CalvaVik.SetupSystem.SS00051.Services
             AnalogAddAutoOffset = 17,
             AnalogManualOffset = 18,
             AnalogAddManualOffset = 19,
+            // 同相オフセット調整・トルク補正オフセット調整（SS04200 FrmSS04250）
+            Common = 20,
+            TorqCompensation = 21,
             AutoNotchFilter = 32,
             AutoFrequency = 33,
             AutoTuningResultSave = 34,

@@ -15,11 +15,28 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions;
+using CalvaVik.SetupSystem.SS04200;
 
 namespace CalvaVik.SetupSystem.SS04000
 {
     public class FrmBaseSS04000 : FrmSS00101
     {
+        /// <summary>
+        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (!this.IsDisposed)
+            {
+                this.Close();
+            }
+        }
+
         /// <summary>
         /// Monitor sweep interval in milliseconds.
         /// </summary>
@@ -180,10 +197,10 @@ namespace CalvaVik.SetupSystem.SS04000
             // A form on the same axis that was opened the default way and excludes property tuning
             // blocks this one. The exclusion message is shown here only when the other form is of
             // a different type.
-            if (frm.OpenKBN == OPEN_KBN.DEFAULT
+            if (frm.OpenKBN == OPEN_KBN.AMP
                 && frm.Axis != null
                 && frm.Axis.AxisNo.Equals(this.Axis.AxisNo)
-                && (frm.ExclusiveForms & FORM_TYPE.PROPERTY_TUNNING) == FORM_TYPE.PROPERTY_TUNNING)
+                && (frm.ExclusiveForms & FORM_TYPE.ServoTuning) == FORM_TYPE.ServoTuning)
             {
                 //同一フォームの場合は、すでにフォームが開いている旨のメッセージにしたいので、
                 //現在開いているフォームを使用する。
@@ -204,9 +221,9 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return FORM_TYPE.FUNCTION_TUNING | FORM_TYPE.JOG_OPERATION
-                    | FORM_TYPE.PROPERTY_SETTING | FORM_TYPE.MONITOR | FORM_TYPE.DIAGNOSIS
-                    | FORM_TYPE.PROPERTY_TUNNING | FORM_TYPE.ABSOLUTE_CLEAR;
+                return FORM_TYPE.Tuning | FORM_TYPE.TestOperation
+                    | FORM_TYPE.ListParameter | FORM_TYPE.OperationScroll | FORM_TYPE.SystemAnalysis
+                    | FORM_TYPE.ServoTuning | FORM_TYPE.TestOperation;
             }
         }
 
@@ -983,7 +1000,7 @@ namespace CalvaVik.SetupSystem.SS04000
                 }
                 foreach (CtrlMonitorData ctrl in listMonitorControl)
                 {
-                    RequestProcess request = new RequestProcess(Convert.ToByte(Axis.AxisNo, 16), PriorityLevel.Idle);
+                    RequestProcess request = new RequestProcess(Convert.ToByte(Axis.AxisNo, 16), PriorityLevel.NonPriority);
                     request.SendService.Add(ctrl.MonitorCommand);
                     try
                     {
@@ -1422,7 +1439,7 @@ namespace CalvaVik.SetupSystem.SS04000
             }
             // Test-run requests are sent at Highest priority, while the monitor reads in
             // MonitorAction use Idle.
-            RequestProcess rp = new RequestProcess(Convert.ToByte(Axis.AxisNo, 16), PriorityLevel.Highest);
+            RequestProcess rp = new RequestProcess(Convert.ToByte(Axis.AxisNo, 16), PriorityLevel.Priority);
             rp.SendService.Add(TestOperationTuningService.CreateSendServiceString(opcode, dbcode));
             if (SendMessage(rp))
             {
@@ -1897,9 +1914,9 @@ namespace CalvaVik.SetupSystem.SS04000
             this.lblStateRamp8 = new System.Windows.Forms.Label();
             this.lblStateName8 = new System.Windows.Forms.Label();
             this.grpMoveCon = new System.Windows.Forms.GroupBox();
-            this.movecon3 = new CalvaVik.SetupSystem.SS04000.CtrlMoveCondition();
-            this.movecon2 = new CalvaVik.SetupSystem.SS04000.CtrlMoveCondition();
-            this.movecon1 = new CalvaVik.SetupSystem.SS04000.CtrlMoveCondition();
+            this.movecon3 = new CalvaVik.SetupSystem.SS04200.CtrlMoveCondition();
+            this.movecon2 = new CalvaVik.SetupSystem.SS04200.CtrlMoveCondition();
+            this.movecon1 = new CalvaVik.SetupSystem.SS04200.CtrlMoveCondition();
             this.pnlSetConditionButton = new System.Windows.Forms.Panel();
             this.btnSet = new System.Windows.Forms.Button();
             this.btnInputCanncel = new System.Windows.Forms.Button();
@@ -2118,7 +2135,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.mntData1.MonitorCommand = null;
             this.mntData1.Name = "mntData1";
-            this.mntData1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.mntData1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.mntData1.RowAmp = null;
             this.mntData1.TabStop = false;
             this.mntData1.Unit = "";
@@ -2145,7 +2162,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.mntData2.MonitorCommand = null;
             this.mntData2.Name = "mntData2";
-            this.mntData2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.mntData2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.mntData2.RowAmp = null;
             this.mntData2.TabStop = false;
             this.mntData2.Unit = "";
@@ -2172,7 +2189,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.mntData3.MonitorCommand = null;
             this.mntData3.Name = "mntData3";
-            this.mntData3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.mntData3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.mntData3.RowAmp = null;
             this.mntData3.TabStop = false;
             this.mntData3.Unit = "";
@@ -2375,7 +2392,7 @@ namespace CalvaVik.SetupSystem.SS04000
             0,
             -2147483648});
             this.movecon3.Name = "movecon3";
-            this.movecon3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.movecon3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.movecon3.ParameterName = "";
             this.movecon3.ReadOnly = false;
             this.movecon3.RowAmp = null;
@@ -2403,7 +2420,7 @@ namespace CalvaVik.SetupSystem.SS04000
             0,
             -2147483648});
             this.movecon2.Name = "movecon2";
-            this.movecon2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.movecon2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.movecon2.ParameterName = "";
             this.movecon2.ReadOnly = false;
             this.movecon2.RowAmp = null;
@@ -2431,7 +2448,7 @@ namespace CalvaVik.SetupSystem.SS04000
             0,
             -2147483648});
             this.movecon1.Name = "movecon1";
-            this.movecon1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.InitialValue;
+            this.movecon1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.movecon1.ParameterName = "";
             this.movecon1.ReadOnly = false;
             this.movecon1.RowAmp = null;

@@ -188,7 +188,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.dParamMonitor3.MonitorCommand = null;
             this.dParamMonitor3.Name = "dParamMonitor3";
-            this.dParamMonitor3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.SignedDecimal;
+            this.dParamMonitor3.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dParamMonitor3.RowAmp = null;
             this.dParamMonitor3.TabStop = false;
             this.dParamMonitor3.Unit = "";
@@ -215,7 +215,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.dParamMonitor2.MonitorCommand = null;
             this.dParamMonitor2.Name = "dParamMonitor2";
-            this.dParamMonitor2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.SignedDecimal;
+            this.dParamMonitor2.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dParamMonitor2.RowAmp = null;
             this.dParamMonitor2.TabStop = false;
             this.dParamMonitor2.Unit = "";
@@ -242,7 +242,7 @@ namespace CalvaVik.SetupSystem.SS04000
             -2147483648});
             this.dParamMonitor1.MonitorCommand = null;
             this.dParamMonitor1.Name = "dParamMonitor1";
-            this.dParamMonitor1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.SignedDecimal;
+            this.dParamMonitor1.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dParamMonitor1.RowAmp = null;
             this.dParamMonitor1.TabStop = false;
             this.dParamMonitor1.Unit = "";

@@ -131,12 +131,12 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return FORM_TYPE.FormSS00200 |
-                       FORM_TYPE.FormSS04000 |
-                       FORM_TYPE.FormSS04001 |
-                       FORM_TYPE.FormSS04002 |
-                       FORM_TYPE.FormSS04003 |
-                       FORM_TYPE.FormSS04004;
+                return FORM_TYPE.ListParameter |
+                       FORM_TYPE.TestOperation |
+                       FORM_TYPE.TestOperation |
+                       FORM_TYPE.TestOperation |
+                       FORM_TYPE.TestOperation |
+                       FORM_TYPE.TestOperation;
             }
         }
 
@@ -157,9 +157,9 @@ namespace CalvaVik.SetupSystem.SS04000
             // A super-level form for the same axis that excludes FormSS00200 is always refused.
             // The message appears only when it is a different form type; the same type is refused
             // silently.
-            if ((openingForm.OpenKBN == OPEN_KBN.OPEN_SUPER) &&
+            if ((openingForm.OpenKBN == OPEN_KBN.AMP) &&
                 (openingForm.Axis != null) && openingForm.Axis.AxisNo.Equals(this.Axis.AxisNo) &&
-                ((openingForm.ExclusiveForms & FORM_TYPE.FormSS00200) == FORM_TYPE.FormSS00200))
+                ((openingForm.ExclusiveForms & FORM_TYPE.ListParameter) == FORM_TYPE.ListParameter))
             {
                 // 同じ型の場合だけ非表示にする
                 if (!openingForm.GetType().Equals(this.GetType()))
@@ -1056,7 +1056,7 @@ namespace CalvaVik.SetupSystem.SS04000
                 // コントロールリストの数だけ問い合わせを繰り返す
                 foreach (CtrlMonitorData ctrl in this.monitorControls)
                 {
-                    RequestProcess req = new RequestProcess(axisNo, PriorityLevel.Monitor);
+                    RequestProcess req = new RequestProcess(axisNo, PriorityLevel.NonPriority);
                     req.SendService.Add(ctrl.MonitorCommand);
 
                     try

@@ -126,7 +126,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return SystemConstant.GetModuleName(SystemConstant.Module_Type.Positioning);
+                return SystemConstant.GetModuleName(SystemConstant.Module_Type.POSITION_OPERATION);
             }
         }
 
@@ -1280,9 +1280,9 @@ namespace CalvaVik.SetupSystem.SS04000
 
             // A file is accepted only if its first line, after trimming, equals "FILE_KBN:"
             // followed by the enum name, for example "FILE_KBN:PositioningSequenceInformation".
-            var filterStr = "FILE_KBN:" + SystemConstant.FILE_KBN.PositioningSequenceInformation.ToString();
+            var filterStr = "FILE_KBN:" + SystemConstant.FILE_KBN.PositioningOperation.ToString();
             var encoding = ApplicationSettingsManager.Instance.ApplicationEncoding;
-            var extension = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PositioningSequenceInformation];
+            var extension = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PositioningOperation];
 
             string result = null;
 
@@ -2063,7 +2063,7 @@ namespace CalvaVik.SetupSystem.SS04000
             {
                 dialog.CheckPathExists = true;
                 dialog.CheckFileExists = true;
-                dialog.Filter = MakeFileFilter(SystemConstant.FILE_KBN.PositioningSequenceInformation, SystemConstant.FILE_KBN.AllFiles);
+                dialog.Filter = MakeFileFilter(new[] { SystemConstant.FILE_KBN.PositioningOperation, SystemConstant.FILE_KBN.All });
                 dialog.FilterIndex = 0;
 
                 var result = dialog.ShowDialog(this);
@@ -2085,7 +2085,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             using (var dialog = new SaveFileDialog())
             {
-                dialog.Filter = MakeFileFilter(SystemConstant.FILE_KBN.PositioningSequenceInformation, SystemConstant.FILE_KBN.AllFiles);
+                dialog.Filter = MakeFileFilter(new[] { SystemConstant.FILE_KBN.PositioningOperation, SystemConstant.FILE_KBN.All });
                 dialog.FilterIndex = 0;
 
                 var result = dialog.ShowDialog(this);
@@ -2160,7 +2160,7 @@ namespace CalvaVik.SetupSystem.SS04000
             }
             catch (SetupApplicationException sae)
             {
-                MessageManager.Show(this, sae.Message, Text, MessageManager.MessageType.FatalError);
+                MessageManager.Show(this, sae.Message, Text, MessageManager.MessageType.Error);
                 succeed = false;
             }
             catch (Exception e)
@@ -2229,7 +2229,7 @@ namespace CalvaVik.SetupSystem.SS04000
             }
             catch (SetupApplicationException sae)
             {
-                MessageManager.Show(this, sae.Message, Text, MessageManager.MessageType.FatalError);
+                MessageManager.Show(this, sae.Message, Text, MessageManager.MessageType.Error);
                 succeed = false;
             }
             catch (Exception e)
@@ -2724,7 +2724,7 @@ namespace CalvaVik.SetupSystem.SS04000
             0});
             this.dOperationCount.MonitorCommand = null;
             this.dOperationCount.Name = "dOperationCount";
-            this.dOperationCount.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Hexa;
+            this.dOperationCount.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
             this.dOperationCount.RowAmp = null;
             this.dOperationCount.TabStop = false;
             this.dOperationCount.Unit = "";

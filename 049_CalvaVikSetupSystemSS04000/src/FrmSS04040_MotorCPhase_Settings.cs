@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00002;
-using CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService;
+using static CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService;
 
 namespace CalvaVik.SetupSystem.SS04000
 {
@@ -25,7 +25,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return SystemConstant.GetModuleName(SystemConstant.Module_Type.SS04000_040);
+                return SystemConstant.GetModuleName(SystemConstant.Module_Type.MAGNETIC_POLE_POSITION_INFERENCE);
             }
         }
 
@@ -42,7 +42,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// </summary>
         protected override TestOperationTuningType TestOperationCode
         {
-            get { return TestOperationTuningType.MagneticPolePhaseMeasurement; }
+            get { return TestOperationTuningType.MagneticPole; }
         }
     }
 }

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00002;
-using CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService;
+using static CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService;
 
 namespace CalvaVik.SetupSystem.SS04000
 {
@@ -31,7 +31,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return SystemConstant.GetModuleName(SystemConstant.Module_Type.SS04000_050);
+                return SystemConstant.GetModuleName(SystemConstant.Module_Type.ENCODER_CLEAR);
             }
         }
 
@@ -48,7 +48,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// </summary>
         protected override TestOperationTuningType TestOperationCode
         {
-            get { return TestOperationTuningType.MotorPhaseSetting; }
+            get { return TestOperationTuningType.EncoderClear; }
         }
     }
 }

@@ -140,7 +140,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// <summary>多重起動と排他する画面名のフラグです。</summary>
         public override FORM_TYPE ExclusiveForms
         {
-            get { return FORM_TYPE.SS04060; }
+            get { return FORM_TYPE.TestOperation; }
         }
         /// <summary>暗黙的にインスタンス生成する画面かどうか。</summary>
         public override Boolean IsDefaultLoad
@@ -156,8 +156,8 @@ namespace CalvaVik.SetupSystem.SS04000
             // A request is refused when it is a menu-opened operation screen for this same axis. A
             // message explains the refusal only when a different screen type is asking. A second
             // copy of this screen is refused silently.
-            if ((openingForm.OpenKBN == OPEN_KBN.MenuOpen) && (openingForm.Axis != null) && (openingForm.Axis.AxisNo == this.Axis.AxisNo) &&
-                ((openingForm.ExclusiveForms & FORM_TYPE.Operation) == FORM_TYPE.Operation))
+            if ((openingForm.OpenKBN == OPEN_KBN.AMP) && (openingForm.Axis != null) && (openingForm.Axis.AxisNo == this.Axis.AxisNo) &&
+                ((openingForm.ExclusiveForms & FORM_TYPE.TestOperation) == FORM_TYPE.TestOperation))
             {//同じ画面を開こうとしている
                 if (!openingForm.GetType().Equals(this.GetType()))
                 {//別の画面からこの画面を開こうとした

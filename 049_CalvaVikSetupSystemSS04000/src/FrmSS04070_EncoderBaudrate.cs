@@ -9,7 +9,7 @@ namespace CalvaVik.SetupSystem.SS04000
     /// </summary>
     public partial class FrmSS04070_EncoderBaudrate : MessageBoxBaseSS04000
     {
-        protected override string WindowName { get { return SystemConstant.GetModuleName(SystemConstant.Module_Type.EncoderBaudChange); } }
+        protected override string WindowName { get { return SystemConstant.GetModuleName(SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING); } }
         protected override TestOperationTuningService.TestOperationTuningType TestOperationCode { get { return TestOperationTuningService.TestOperationTuningType.EncoderBaudrateSetting; } }
         protected override bool EndReqBeforeReady { get { return true; } }
 

@@ -16,6 +16,22 @@ namespace CalvaVik.SetupSystem.SS04000
     /// </summary>
     public partial class MessageBoxBaseSS04000 : FrmSS00101
     {
+        /// <summary>
+        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (!this.IsDisposed)
+            {
+                this.Close();
+            }
+        }
+
         #region 定数定義
 
         /// <summary>
@@ -120,9 +136,9 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             // Only forms opened from the menu on this same axis are checked. Any of them that
             // claims EXCLUSIVE_SEARCH_RECEIVER is refused while this dialog is open.
-            if (frm.OpenKBN == OPEN_KBN.MENU && frm.Axis != null)
+            if (frm.OpenKBN == OPEN_KBN.AMP && frm.Axis != null)
             {
-                if (frm.Axis.AxisNo.Equals(Axis.AxisNo) && (frm.ExclusiveForms & FORM_TYPE.EXCLUSIVE_SEARCH_RECEIVER) == FORM_TYPE.EXCLUSIVE_SEARCH_RECEIVER)
+                if (frm.Axis.AxisNo.Equals(Axis.AxisNo) && (frm.ExclusiveForms & FORM_TYPE.TestOperation) == FORM_TYPE.TestOperation)
                 {
                     // A second copy of this same dialog is refused silently; only a different form
                     // gets the exclusive message.
@@ -145,7 +161,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return FORM_TYPE.EXCLUSIVE_SEARCH_RECEIVER | FORM_TYPE.EXCLUSIVE_SEARCH_GAIN | FORM_TYPE.EXCLUSIVE_MULTIVIBRATIONSUPPRESSINON_AUTO | FORM_TYPE.EXCLUSIVE_PROCESS_TUNING | FORM_TYPE.EXCLUSIVE_OFFLINE_TUNING | FORM_TYPE.EXCLUSIVE_VIBRATIONSUPPRESSINON_MANUAL;
+                return FORM_TYPE.TestOperation | FORM_TYPE.Autotuning | FORM_TYPE.Autotuning | FORM_TYPE.Tuning | FORM_TYPE.Tuning | FORM_TYPE.Tuning;
             }
         }
 
@@ -613,7 +629,7 @@ namespace CalvaVik.SetupSystem.SS04000
             RequestProcess req = new RequestProcess
                 (
                 Byte.Parse(base.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber)
-                , PriorityLevel.HIGH
+                , PriorityLevel.Priority
                 );
 
             req.SendService.Add(TestOperationTuningService.CreateSendServiceString(funcCode, reqCode));

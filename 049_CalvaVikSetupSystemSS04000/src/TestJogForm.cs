@@ -14,10 +14,11 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 
 using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS04200;
 
 namespace CalvaVik.SetupSystem.SS04000
 {
-    public class TestJogForm : FrmBaseSS04000
+    public class FrmSS04010 : FrmBaseSS04000
     {
         #region Constant Value
         private const string CODE_ACTIONSETTING_PREFIX = "2";
@@ -45,7 +46,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public TestJogForm()
+        public FrmSS04010()
             : base(CODE_ACTIONSETTING_PREFIX)
         {
             InitializeComponent();
@@ -61,7 +62,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                return SystemConstant.GetModuleName(SystemConstant.Module_Type.TestOperation_Jog);
+                return SystemConstant.GetModuleName(SystemConstant.Module_Type.JOG_OPERATION);
             }
         }
 
@@ -525,7 +526,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestJogForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSS04010));
             this.grpStopMode = new System.Windows.Forms.GroupBox();
             this.rdoStopModeRelease = new System.Windows.Forms.RadioButton();
             this.rdoStopModeButton = new System.Windows.Forms.RadioButton();
@@ -707,7 +708,7 @@ namespace CalvaVik.SetupSystem.SS04000
             this.rdoStopModeButton.UseVisualStyleBackColor = true;
             this.rdoStopModeButton.CheckedChanged += new System.EventHandler(this.rdoStopPush_CheckedChanged);
             // 
-            // TestJogForm
+            // FrmSS04010
             // 
             this.AccessibleDescription = null;
             this.AccessibleName = null;
@@ -716,7 +717,7 @@ namespace CalvaVik.SetupSystem.SS04000
             this.BackgroundImage = null;
             this.Font = null;
             this.Icon = null;
-            this.Name = "TestJogForm";
+            this.Name = "FrmSS04010";
             this.grpActionSelect.ResumeLayout(false);
             this.grpMoveCon.ResumeLayout(false);
             this.pnlBase.ResumeLayout(false);

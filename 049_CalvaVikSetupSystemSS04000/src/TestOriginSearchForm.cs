@@ -20,7 +20,7 @@ namespace CalvaVik.SetupSystem.SS04000
     /// <summary>
 	/// 原点サーチ動作
 	/// </summary>
-	public class TestOriginSearchForm : FrmBaseSS04000
+	public class FrmSS04030 : FrmBaseSS04000
     {
         #region Constant Value
 
@@ -39,7 +39,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public TestOriginSearchForm()
+        public FrmSS04030()
             : base(CODE_ACTIONSETTING_PREFIX)
         {
             InitializeComponent();
@@ -56,7 +56,7 @@ namespace CalvaVik.SetupSystem.SS04000
         {
             get
             {
-                SystemConstant.Module_Type moduleType = SystemConstant.Module_Type.TestOperation_Home;
+                SystemConstant.Module_Type moduleType = SystemConstant.Module_Type.ORIGIN_SEARCH;
                 return SystemConstant.GetModuleName(moduleType);
             }
         }
@@ -196,7 +196,7 @@ namespace CalvaVik.SetupSystem.SS04000
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TestOriginSearchForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSS04030));
             this.grpMoveCon.SuspendLayout();
             this.pnlBase.SuspendLayout();
             this.SuspendLayout();
@@ -205,11 +205,11 @@ namespace CalvaVik.SetupSystem.SS04000
             // 
             resources.ApplyResources(this.btnStop, "btnStop");
             // 
-            // TestOriginSearchForm
+            // FrmSS04030
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "TestOriginSearchForm";
+            this.Name = "FrmSS04030";
             this.grpMoveCon.ResumeLayout(false);
             this.pnlBase.ResumeLayout(false);
             this.ResumeLayout(false);

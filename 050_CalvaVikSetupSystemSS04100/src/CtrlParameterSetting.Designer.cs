@@ -67,7 +67,7 @@ namespace CalvaVik.SetupSystem.SS04100
             // 
             this.numValue.AllowsReadOnlyUpDown = false;
             this.numValue.BackColor = System.Drawing.SystemColors.Window;
-            this.numValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.INT32;
+            this.numValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.numValue.DecimalPlaces = 0;
             this.numValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             resources.ApplyResources(this.numValue, "numValue");

@@ -23,6 +23,22 @@ namespace CalvaVik.SetupSystem.SS04100
     public class FrmBaseSS04100 : FrmSS00101
     {
         /// <summary>
+        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (!this.IsDisposed)
+            {
+                this.Close();
+            }
+        }
+
+        /// <summary>
         /// ウィンドウのロード用デリゲート
         /// </summary>
         private delegate void LoadWindowEventHandler(bool isRetry);
@@ -201,7 +217,7 @@ namespace CalvaVik.SetupSystem.SS04100
             // Only another tree-opened window on the same axis that is also CONTROL_GAIN is
             // blocked; reopening the same window type is refused silently without the exclusive
             // message.
-            if ((frm.OpenKBN == OPEN_KBN.MenuTreeOpen) && (frm.Axis != null) && (frm.Axis.AxisNo.Equals(base.Axis.AxisNo)) && ((frm.ExclusiveForms & FORM_TYPE.CONTROL_GAIN) == FORM_TYPE.CONTROL_GAIN))
+            if ((frm.OpenKBN == OPEN_KBN.AMP) && (frm.Axis != null) && (frm.Axis.AxisNo.Equals(base.Axis.AxisNo)) && ((frm.ExclusiveForms & FORM_TYPE.Autotuning) == FORM_TYPE.Autotuning))
             {
                 if (!frm.GetType().Equals(this.GetType()))
                 {
@@ -219,7 +235,7 @@ namespace CalvaVik.SetupSystem.SS04100
         {
             get
             {
-                return FORM_TYPE.CONTROL_GAIN;
+                return FORM_TYPE.Autotuning;
             }
         }
 
@@ -1021,7 +1037,7 @@ namespace CalvaVik.SetupSystem.SS04100
 
             //試運転
             //この場合、send-errを直接受け取りたいので自前で送信
-            RequestProcess req = new RequestProcess(byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.High);
+            RequestProcess req = new RequestProcess(byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.Priority);
             req.SendService.Add(TestOperationTuningService.CreateSendServiceString(autoTuningCode, hex));
             // SendMessage stops polling on failure, and the throw makes every caller treat the
             // failure as fatal or ignore it in a catch.

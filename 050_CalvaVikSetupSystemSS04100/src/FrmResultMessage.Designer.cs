@@ -92,7 +92,7 @@ namespace CalvaVik.SetupSystem.SS04100
             resources.ApplyResources(this.lblValue, "lblValue");
             this.lblValue.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.lblValue.ContextMessage = "{0}進表示";
-            this.lblValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.INT32;
+            this.lblValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.lblValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
             this.lblValue.Font = null;
             this.lblValue.IsError = false;

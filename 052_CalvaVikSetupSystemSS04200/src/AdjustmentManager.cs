@@ -267,7 +267,7 @@ namespace CalvaVik.SetupSystem.SS04200
             var type = operationType;
             var req = convertRequestCode(requestCode);
             var data = TestOperationTuningService.CreateSendServiceString(type, req);
-            return new RequestProcess(axisNo, PriorityLevel.Top) { SendService = { data } };
+            return new RequestProcess(axisNo, PriorityLevel.Priority) { SendService = { data } };
         }
 
         /// <summary>

@@ -120,6 +120,12 @@ namespace CalvaVik.SetupSystem.SS04200
 
 
         /// <summary>
+        /// 値を読み込み済み（アンプから読み直さない）
+        /// </summary>
+        public bool NoNeedToRead { get; set; }
+
+
+        /// <summary>
         /// エラーチェック
         /// </summary>
         public bool IsError
@@ -340,42 +346,42 @@ namespace CalvaVik.SetupSystem.SS04200
             decimal[] x_n = new decimal[2];
             switch (tp)
             {
-                case DataType.S8:
+                case DataType.SByte:
                     x_n[0] = (decimal)SByte.MinValue;
                     x_n[1] = (decimal)SByte.MaxValue;
                     break;
 
-                case DataType.U8:
+                case DataType.Byte:
                     x_n[0] = (decimal)Byte.MinValue;
                     x_n[1] = (decimal)Byte.MaxValue;
                     break;
 
-                case DataType.S16:
+                case DataType.Short:
                     x_n[0] = (decimal)Int16.MinValue;
                     x_n[1] = (decimal)Int16.MaxValue;
                     break;
 
-                case DataType.U16:
+                case DataType.UShort:
                     x_n[0] = (decimal)UInt16.MinValue;
                     x_n[1] = (decimal)UInt16.MaxValue;
                     break;
 
-                case DataType.S32:
+                case DataType.Int:
                     x_n[0] = (decimal)Int32.MinValue;
                     x_n[1] = (decimal)Int32.MaxValue;
                     break;
 
-                case DataType.U32:
+                case DataType.UInt:
                     x_n[0] = (decimal)UInt32.MinValue;
                     x_n[1] = (decimal)UInt32.MaxValue;
                     break;
 
-                case DataType.S64:
+                case DataType.Long:
                     x_n[0] = (decimal)Int64.MinValue;
                     x_n[1] = (decimal)Int64.MaxValue;
                     break;
 
-                case DataType.U64:
+                case DataType.ULong:
                     x_n[0] = 0;
                     x_n[1] = (decimal)0xffffffffffffffff;
                     break;

@@ -9,12 +9,27 @@ using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051.Services;
-using CalvaVik.SetupSystem.SS00051.Records;
 
 namespace CalvaVik.SetupSystem.SS04200
 {
     public class FrmBaseSS04200 : FrmSS00101
     {
+        /// <summary>
+        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (!this.IsDisposed)
+            {
+                this.Close();
+            }
+        }
+
         #region Constants
 
         #region Definition
@@ -114,10 +129,10 @@ namespace CalvaVik.SetupSystem.SS04200
 
         public override Boolean IsNewFormOpen(FrmSS00101 frm)
         {
-            if (frm.OpenKBN == OPEN_KBN.Custom &&
+            if (frm.OpenKBN == OPEN_KBN.AMP &&
                 frm.Axis != null &&
                 frm.Axis.AxisNo.Equals(Axis.AxisNo) &&
-                (frm.ExclusiveForms & FORM_TYPE.TestOperationEx) == FORM_TYPE.TestOperationEx)
+                (frm.ExclusiveForms & FORM_TYPE.TestOperation) == FORM_TYPE.TestOperation)
             {
                 // Another form of the same type on this axis blocks opening silently. A different
                 // exclusive form shows a message.
@@ -471,7 +486,7 @@ namespace CalvaVik.SetupSystem.SS04200
                     return null;
             }
             // AxisNo is hex text, so "0A" gives 10. A value above FF throws.
-            RequestProcess req = new RequestProcess(Byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.A);
+            RequestProcess req = new RequestProcess(Byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.Priority);
             req.SendService.Add(TestOperationTuningService.CreateSendServiceString(tci, rc));
             if (SendMessage(req))
             {

@@ -96,7 +96,7 @@ namespace CalvaVik.SetupSystem.SS04200
             0,
             -2147483648});
             this.ctrlOffset.Name = "ctrlOffset";
-            this.ctrlOffset.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.LongWordHexSigned;
+            this.ctrlOffset.ParameterDataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.ctrlOffset.ParameterName = "";
             this.ctrlOffset.ReadOnly = false;
             this.ctrlOffset.RowAmp = null;

@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS04200
                 // The caption is looked up by module type, so the title does not depend on the
                 // class or form name.
                 return SS00000.SystemConstant.GetModuleName(
-                    SS00000.SystemConstant.Module_Type.SS04210AdjustAuto);
+                    SS00000.SystemConstant.Module_Type.ANALOG_AUTO_OFFSET);
             }
         }
 
@@ -40,7 +40,7 @@ namespace CalvaVik.SetupSystem.SS04200
             {
                 // Selects which tuning the base form runs. This is the only point where this form
                 // differs from FrmSS04220.
-                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.AutoTuning; 
+                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.AnalogAutoOffset; 
             }
         }
 

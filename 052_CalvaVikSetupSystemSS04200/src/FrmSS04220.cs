@@ -29,7 +29,7 @@ namespace CalvaVik.SetupSystem.SS04200
                 // The caption is looked up by module type, so the title does not depend on the
                 // class or form name.
                 return SS00000.SystemConstant.GetModuleName(
-                    SS00000.SystemConstant.Module_Type.SS04220TestTLessInit);
+                    SS00000.SystemConstant.Module_Type.ANALOG_ADD_AUTO_OFFSET);
             }
         }
 
@@ -42,7 +42,7 @@ namespace CalvaVik.SetupSystem.SS04200
             {
                 // Selects which tuning the base form runs. This is the only point where this form
                 // differs from FrmSS04210.
-                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.TLessInit; 
+                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.AnalogAddAutoOffset; 
             }
         }
 

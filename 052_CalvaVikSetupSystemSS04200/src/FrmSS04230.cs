@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS04200
             get
             {
                 return CalvaVik.SetupSystem.SS00000.SystemConstant.GetModuleName(
-                    CalvaVik.SetupSystem.SS00000.SystemConstant.Module_Type.SS04230AdjustManualVref);
+                    CalvaVik.SetupSystem.SS00000.SystemConstant.Module_Type.ANALOG_MANUAL_OFFSET);
             }
         }
 
@@ -39,7 +39,7 @@ namespace CalvaVik.SetupSystem.SS04200
             get 
             { 
                 // Selects which tuning the base form runs for the speed zero-point adjustment.
-                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.Manual_Vref;
+                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.AnalogManualOffset;
             }
         }
 

@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS04200
             get
             {
                 return CalvaVik.SetupSystem.SS00000.SystemConstant.GetModuleName(
-                    CalvaVik.SetupSystem.SS00000.SystemConstant.Module_Type.SS04240AdjustManualTcomp);
+                    CalvaVik.SetupSystem.SS00000.SystemConstant.Module_Type.ANALOG_ADD_MANUAL_OFFSET);
             }
         }
 
@@ -39,7 +39,7 @@ namespace CalvaVik.SetupSystem.SS04200
             get 
             { 
                 // Selects which tuning the base form runs for the static torque compensation.
-                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.Manual_Tcomp; 
+                return SS00051.Services.TestOperationTuningService.TestOperationTuningType.AnalogAddManualOffset; 
             }
         }
 

@@ -201,9 +201,8 @@ namespace CalvaVik.SetupSystem.SS04200
 
     public override FORM_TYPE ExclusiveForms
     {
-      // Every form type except parameter setting, offset adjust and support data is treated as
-      // exclusive with this dialog.
-      get { return FORM_TYPE.All & ~(FORM_TYPE.ParameterSetting | FORM_TYPE.OffsetAdjust | FORM_TYPE.SurpotData); }
+      // Every form type except parameter setting is treated as exclusive with this dialog.
+      get { return ~(FORM_TYPE.ListParameter | FORM_TYPE.FuncParameter); }
     }
 
     public override bool IsDefaultLoad
@@ -252,10 +251,10 @@ namespace CalvaVik.SetupSystem.SS04200
     {
       // Only one adjustment-type form may be open per axis. A second copy in the same mode is
       // refused silently; any other adjustment form is refused with the exclusive message.
-      if   (openingForm.OpenKBN == OPEN_KBN.NORMAL
+      if   (openingForm.OpenKBN == OPEN_KBN.AMP
           && openingForm.Axis != null
           && openingForm.Axis.AxisNo == this.Axis.AxisNo
-          && (openingForm.ExclusiveForms & FORM_TYPE.Adjust) == FORM_TYPE.Adjust)
+          && (openingForm.ExclusiveForms & FORM_TYPE.TestOperation) == FORM_TYPE.TestOperation)
       {
         // 同じ軸の adjustment 系の Form は開けさせない。モードが合わなければメッセージを表示する
         FrmSS04250 newForm = openingForm as FrmSS04250;
@@ -472,7 +471,7 @@ namespace CalvaVik.SetupSystem.SS04200
       }
 
       // オフセット調整コントロール
-      this.dAdjustManualOffsetValue.DisplayType = isDataTypeHex ? ExtDecimalHexaInput.DecimalHexaType.HexaDecimal : ExtDecimalHexaInput.DecimalHexaType.Decimal;
+      this.dAdjustManualOffsetValue.DisplayType = isDataTypeHex ? ExtDecimalHexaInput.DecimalHexaType.Hexa : ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAdjustManualOffsetValue.DataType = DataTypeUtil.GetDataType(dataLen, isDataTypeSigned);
       this.dAdjustManualOffsetValue.DecimalPlaces = pointUnderLen;
       this.dAdjustManualOffsetValue.MinValue = minOffsetValue;
@@ -1256,7 +1255,7 @@ namespace CalvaVik.SetupSystem.SS04200
       resources.ApplyResources(this.dAdjustManualOffsetValue, "dAdjustManualOffsetValue");
       this.dAdjustManualOffsetValue.BackColor = System.Drawing.SystemColors.Window;
       this.dAdjustManualOffsetValue.BackgroundImage = null;
-      this.dAdjustManualOffsetValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int16;
+      this.dAdjustManualOffsetValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Short;
       this.dAdjustManualOffsetValue.DecimalPlaces = 0;
       this.dAdjustManualOffsetValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAdjustManualOffsetValue.Font = null;

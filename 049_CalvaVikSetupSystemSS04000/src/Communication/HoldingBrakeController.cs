@@ -709,7 +709,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
             var sendService = TestOperationTuningService.CreateSendServiceString(tuningType, code);
 
             // 送受信
-            var proc = new RequestProcess(axisNum, PriorityLevel.Immediate);
+            var proc = new RequestProcess(axisNum, PriorityLevel.Priority);
             proc.SendService.Add(sendService);
 
             //送信(log対象)

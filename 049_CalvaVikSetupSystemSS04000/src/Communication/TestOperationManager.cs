@@ -826,7 +826,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
             string request = TestOperationTuningService.CreateSendServiceString(opType, rqCode);
             // Sent at realtime priority for the axis chosen in Ready, so test commands are not
             // delayed behind other traffic.
-            return new RequestProcess(this.axisNo, PriorityLevel.RealtimeExecution) { SendService = { request } };
+            return new RequestProcess(this.axisNo, PriorityLevel.Priority) { SendService = { request } };
         }
 
         public delegate bool TestOperationResponder(string resultCode);

@@ -453,7 +453,7 @@ namespace CalvaVik.SetupSystem.SS04000.Positioning
         private void writeFileHeader()
         {
             // ※ 編集しないこと
-            string fileID = "FILE_KBN:" + SystemConstant.FILE_KBN.PT.ToString();
+            string fileID = "FILE_KBN:" + SystemConstant.FILE_KBN.PositioningOperation.ToString();
 
             this.fileWriter.WriteLine(fileID);
         }
@@ -597,7 +597,7 @@ namespace CalvaVik.SetupSystem.SS04000.Positioning
         /// <param name="lineNo">現在処理が進行中の行番号。</param>
         private void readFileHeader(string[] lineFields, ReadInfo readInfo, int lineNo)
         {
-            String fileKeyStr = "FILE_KBN:" + SystemConstant.FILE_KBN.PT.ToString();
+            String fileKeyStr = "FILE_KBN:" + SystemConstant.FILE_KBN.PositioningOperation.ToString();
 
             // 行不正は例外とする
             if (lineFields.Length != 1)

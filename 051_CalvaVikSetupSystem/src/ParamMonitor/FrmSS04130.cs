@@ -28,7 +28,7 @@ using CalvaVik.SetupSystem.SS00510.Properties;
 
 #endregion
 
-namespace CalvaVik.SetupSystem.ParamMonitor
+namespace CalvaVik.SetupSystem.SS04130
 {
     /// -------------------------------------------------
     /// <summary>
@@ -37,6 +37,22 @@ namespace CalvaVik.SetupSystem.ParamMonitor
     /// -------------------------------------------------
     public class FrmSS04130 : FrmSS00101
     {
+        /// <summary>
+        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (!this.IsDisposed)
+            {
+                this.Close();
+            }
+        }
+
         /// <summary>
         /// App codes under group "152", shown in this order. Codes without a row are skipped.
         /// </summary>
@@ -123,7 +139,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             get
             {
-                return SystemConstant.GetModuleName(SystemConstant.Module_Type.SS04130);
+                return SystemConstant.GetModuleName(SystemConstant.Module_Type.AUTO_TUNING_RESULT_SAVE);
             }
         }
         //
@@ -150,9 +166,9 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             bool status = true;
             // Only forms opened normally on this same axis are checked.
-            if (frm.OpenKBN == OPEN_KBN.NORMAL && frm.Axis != null && frm.Axis.AxisNo.Equals(Axis.AxisNo))
+            if (frm.OpenKBN == OPEN_KBN.AMP && frm.Axis != null && frm.Axis.AxisNo.Equals(Axis.AxisNo))
             {
-                if ((frm.ExclusiveForms & FORM_TYPE.AUTOTUNING) == FORM_TYPE.AUTOTUNING)
+                if ((frm.ExclusiveForms & FORM_TYPE.Autotuning) == FORM_TYPE.Autotuning)
                 {
                     //すでに起動中なら同画面起動のみできない。
                     if (!frm.GetType().Equals(this.GetType()))
@@ -171,12 +187,12 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             get
             {
-                return FORM_TYPE.ANALYSIS |
-                   FORM_TYPE.AUTOTUNING |
-                   FORM_TYPE.TESTRUN |
-                   FORM_TYPE.UPDATAMODEBTN |
-                   FORM_TYPE.GAINLOOP |
-                   FORM_TYPE.GAINLOOP2;
+                return FORM_TYPE.SystemAnalysis |
+                   FORM_TYPE.Autotuning |
+                   FORM_TYPE.TestOperation |
+                   FORM_TYPE.Tuning |
+                   FORM_TYPE.Autotuning |
+                   FORM_TYPE.Autotuning;
             }
         }
         //
@@ -537,7 +553,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
                 return;
             }
             foreach (var monitor in container.Controls.OfType<ParamMonitorControl>()) {
-                var val = GetValue((DSAmpInfo.TBL_500_SetupApplicationAddressRow)monitor.Tag, PriorityLevel.Monitoring);
+                var val = GetValue((DSAmpInfo.TBL_500_SetupApplicationAddressRow)monitor.Tag, PriorityLevel.NonPriority);
                 if (string.IsNullOrEmpty(val)) {
                     monitor.ParameterValueControl.IsError = true;
                 } else {
@@ -557,14 +573,14 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             // The axis number is held as hex text, e.g. "0A" becomes 10.
             var request = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber), level);
-            request.SendService.Add(Services.AddressParameterReadService.CreateSendServiceString(row.Address.ToString("X2"), byte.Parse(row.DataLen)));
+            request.SendService.Add(AddressParameterReadService.CreateSendServiceString(row.Address.ToString("X2"), byte.Parse(row.DataLen)));
             Send(request);
             // Callers treat an empty string as a failed read.
             if (request.Result != CommunicationResult.Success)
             {
                 return string.Empty;
             }
-            String[] result = Services.AddressParameterReadService.ParseRecieveData(byte.Parse(row.DataLen), request.RecvService[0]);
+            String[] result = AddressParameterReadService.ParseRecieveData(byte.Parse(row.DataLen), request.RecvService[0]);
             // Element 1 of the parsed read response is the value text.
             return result[1];
         }
@@ -572,10 +588,10 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         {
             var tbl500 = Axis.TBL500SetupApplicationAddress;
             var row = tbl500.SelectRow("152", "010");
-            var idx = GetValue(row, PriorityLevel.Monitoring);
+            var idx = GetValue(row, PriorityLevel.NonPriority);
             tbllblTuningMode.SelectedValue = idx;
             row = tbl500.SelectRow("152", "011");
-            idx = GetValue(row, PriorityLevel.Monitoring);
+            idx = GetValue(row, PriorityLevel.NonPriority);
             tbllblAutoTuning.SelectedValue = idx;
 
             // The rows are stored in Tag before ReadSettingParameter, which reads them back from
@@ -973,7 +989,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         private String[] RequestAutoTuning(SendType typ)
         {
             // The tuning type is always GAIN_CHANGE. Only the request code depends on typ.
-            TestOperationTuningService.TestOperationTuningType type = TestOperationTuningService.TestOperationTuningType.GAIN_CHANGE;
+            TestOperationTuningService.TestOperationTuningType type = TestOperationTuningService.TestOperationTuningType.AutoTuningResultSave;
             TestOperationTuningService.RequestCode code = TestOperationTuningService.RequestCode.Code_00;
             switch (typ)
             {
@@ -988,7 +1004,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             }
 
             // Tuning commands go out at High priority. Value reads use Monitoring.
-            var request = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber), PriorityLevel.High);
+            var request = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber), PriorityLevel.Priority);
             request.SendService.Add(TestOperationTuningService.CreateSendServiceString(type, code));
 
             // 送信に成功したとき
@@ -1130,7 +1146,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             if (!cmbSaveParam.IsError)
             {
                 var request20 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
-                request20.SendService.Add(Services.AddressParameterWriteService.CreateSendServiceString(strSaveParamAddress, bySaveParamDatalen, cmbSaveParam.SelectedValue.ToString()));
+                request20.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strSaveParamAddress, bySaveParamDatalen, cmbSaveParam.SelectedValue.ToString()));
                 Send(request20);
                 if (request20.Result != CommunicationResult.Success)
                 {
@@ -1148,7 +1164,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             if (!edhiAutoTuningResponse.IsError)
             {
                 var request21 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
-                request21.SendService.Add(Services.AddressParameterWriteService.CreateSendServiceString(strAutoTuningResponseAddress, byAutoTuningResponseDatalen, edhiAutoTuningResponse.TextX));
+                request21.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strAutoTuningResponseAddress, byAutoTuningResponseDatalen, edhiAutoTuningResponse.TextX));
                 Send(request21);
                 if (request21.Result != CommunicationResult.Success)
                 {
@@ -1163,11 +1179,11 @@ namespace CalvaVik.SetupSystem.ParamMonitor
         private void ReadSettingParameter()
         {
             var row = (DSAmpInfo.TBL_500_SetupApplicationAddressRow)cmbSaveParam.Tag;
-            var val = GetValue(row, PriorityLevel.Monitoring);
+            var val = GetValue(row, PriorityLevel.NonPriority);
             cmbSaveParam.SelectedValue = val;
 
             row = (DSAmpInfo.TBL_500_SetupApplicationAddressRow)edhiAutoTuningResponse.Tag;
-            val = GetValue(row, PriorityLevel.Monitoring);
+            val = GetValue(row, PriorityLevel.NonPriority);
             // On a failed read the response input is marked as error and keeps its previous value.
             // The combo box has already been given the empty result.
             if (val.Length < 1)
@@ -1180,7 +1196,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             {
                 isSigned = false;
             }
-            edhiAutoTuningResponse.Value = val.ToNumber(byte.Parse(row.PointUnderLen), isSigned);
+            edhiAutoTuningResponse.Value = ConvertUtil.ToNumber(val, byte.Parse(row.PointUnderLen), isSigned);
         }
         #endregion
 
@@ -1582,7 +1598,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             // 
             // mnuItemHelpManual
             // 
-            this.mnuItemHelpManual.Image = global::CalvaVik.SetupSystem.ParamMonitor.Properties.Resources.ToolIcon_HelpManual;
+            this.mnuItemHelpManual.Image = global::CalvaVik.SetupSystem.SS04130.Properties.Resources.ToolIcon_HelpManual;
             this.mnuItemHelpManual.Name = "mnuItemHelpManual";
             resources.ApplyResources(this.mnuItemHelpManual, "mnuItemHelpManual");
             this.mnuItemHelpManual.Click += new System.EventHandler(this.mnuItemHelpManual_Click);
@@ -1626,7 +1642,7 @@ namespace CalvaVik.SetupSystem.ParamMonitor
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::CalvaVik.SetupSystem.ParamMonitor.Properties.Resources.AttentionIcon;
+            this.pictureBox1.Image = global::CalvaVik.SetupSystem.SS04130.Properties.Resources.AttentionIcon;
             resources.ApplyResources(this.pictureBox1, "pictureBox1");
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;

@@ -5,7 +5,7 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00100;
 
-namespace CalvaVik.SetupSystem.ParamMonitor
+namespace CalvaVik.SetupSystem.SS04130
 {
 	/// <summary>
 	/// モニターパラメータ名称と値を表示するユーザコントロール

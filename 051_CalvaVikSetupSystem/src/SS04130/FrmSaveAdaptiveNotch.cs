@@ -71,7 +71,7 @@ namespace CalvaVik.SetupSystem.SS04130 {
 		public override bool IsNewFormOpen(FrmSS00101 openingForm) {
 			// Blocks a modeless window for the same axis that excludes powered-on operation. The
 			// message is skipped when that window is this same form type.
-			if(openingForm.OpenKBN == OPEN_KBN.ModalLess && openingForm.Axis != null && openingForm.Axis.AxisNo == base.Axis.AxisNo && openingForm.ExclusiveForms.HasFlag(FORM_TYPE.APP_OPERATION_POWERON)) {
+			if(openingForm.OpenKBN == OPEN_KBN.AMP && openingForm.Axis != null && openingForm.Axis.AxisNo == base.Axis.AxisNo && openingForm.ExclusiveForms.HasFlag(FORM_TYPE.TestOperation)) {
 				if(!openingForm.GetType().Equals(GetType()))
 				{
 					base.ShowExclusiveMessage();
@@ -83,8 +83,8 @@ namespace CalvaVik.SetupSystem.SS04130 {
 
 		public override FORM_TYPE ExclusiveForms
 		{
-			// Excludes every powered-on normal-operation form except APP_OPERATION_POWERON itself.
-			get { return FisPart | AxisPart | (FORM_TYPE.CONNECT_POWERON_NORMAL_OPERATION & ~FORM_TYPE.APP_OPERATION_POWERON); }
+			// 試運転・チューニング系の画面を排他する
+			get { return FORM_TYPE.TestOperation | FORM_TYPE.Autotuning | FORM_TYPE.Tuning | FORM_TYPE.ServoTuning; }
 		}
 
 		protected override void OnLoad(EventArgs e) {
