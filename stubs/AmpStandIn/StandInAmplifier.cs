@@ -40,6 +40,7 @@ namespace AmpStandIn
     public const int AddrTorque = 0x00F108;             // 4 bytes
     public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
+    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放
     public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
     public const int AlarmHistoryCount = 16;
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
@@ -50,6 +51,7 @@ namespace AmpStandIn
     public const int SoftLimit = 10000;                 // JOG で 10 s
     public const int JogSpeed = 1000;                   // 単位/s
     public const int PositionJogDistance = 1000;
+    public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31 };  // A0
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
@@ -64,6 +66,8 @@ namespace AmpStandIn
       public bool Unlocked = true;
       public bool Ready, ServoOn, Moving;
       public int OpType;
+      public bool BrakeFree;
+      public long RunEnd = -1;   // 実行中の処理（04 で開始）が終わる時刻。-1 なら実行していない
       public double Position;
       public int Speed;
       public double? Target;
@@ -366,7 +370,7 @@ namespace AmpStandIn
       switch (request)
       {
         case "01":  // Ready
-          if (type < 1 || type > 3) return "02";
+          if (!(type >= 1 && type <= 6) && type != 0x0D && !(type >= 0x10 && type <= 0x15) && !(type >= 0x20 && type <= 0x22)) return "02";
           if (a.Alarm != 0) return "07";
           a.Ready = true;
           a.OpType = type;
@@ -383,9 +387,20 @@ namespace AmpStandIn
           StopMotion(a);
           a.ServoOn = false;
           return "00";
-        case "04":  // Plus
+        case "04":  // Plus / Execute
         case "05":  // Minus
           if (!a.Ready) return "01";
+          if (a.OpType == 6)  // 保持ブレーキ: 04 開放
+          {
+            a.BrakeFree = true;
+            return "00";
+          }
+          if (a.OpType > 3)
+          {
+            if (a.Alarm != 0) return "07";
+            a.RunEnd = clock.ElapsedMilliseconds + RunMillis;
+            return "00";
+          }
           if (a.Alarm != 0) return "07";
           if (!a.ServoOn) return "03";
           int dir = request == "04" ? 1 : -1;
@@ -400,15 +415,36 @@ namespace AmpStandIn
           a.Moving = true;
           return "04";
         case "06":  // Continue
+          if (a.OpType > 3) return RunState(a);
           if (TakeDone(a, out done)) return done;
           return a.Moving ? "04" : "03";
-        case "07":  // Stop
+        case "07":  // Stop（保持ブレーキでは 07 締結）
+          if (a.OpType == 6) a.BrakeFree = false;
+          if (a.OpType > 3)
+          {
+            a.RunEnd = -1;
+            return "00";
+          }
           if (TakeDone(a, out done)) return done;
           if (!a.Moving) return "05";
           StopMotion(a);
           return "00";
         default: return null;
       }
+    }
+
+    /// <summary>
+    /// 処理の進み具合。実行中は自動調整(20-22)が 04、ほかは 00。終わると自動調整は 06、ほかは 05（正常完了）を一度返す。
+    /// エンコーダクリアは終わると位置を 0 にする。
+    /// </summary>
+    private string RunState(Axis a)
+    {
+      bool tuning = a.OpType >= 0x20;
+      if (a.RunEnd < 0) return "00";
+      if (clock.ElapsedMilliseconds < a.RunEnd) return tuning ? "04" : "00";
+      a.RunEnd = -1;
+      if (a.OpType == 5) a.Position = 0;
+      return tuning ? "06" : "05";
     }
 
     private static bool TakeDone(Axis a, out string done)
@@ -431,6 +467,7 @@ namespace AmpStandIn
       a.ServoOn = false;
       a.Ready = false;
       a.DoneResult = null;
+      a.RunEnd = -1;
     }
     #endregion
 
@@ -496,6 +533,7 @@ namespace AmpStandIn
       WriteValue(a, AddrTorque, 4, Torque(a));
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
+      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
       for (int i = 0; i < AlarmHistoryCount; i++)
       {
         a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;

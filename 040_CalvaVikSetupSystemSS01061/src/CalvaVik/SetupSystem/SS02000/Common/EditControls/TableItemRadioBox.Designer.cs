@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace CalvaVik.SetupSystem.SS02000.Common.EditControls
 {
-    partial class TableItemRadioBox : Common.EditControls.RadioButtonBox
+    partial class TableItemRadioBox : SS02000.Common.RadioButtonBox
     {
         /// <summary> 
         /// 必要なデザイナー変数です。
