@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS00002;
+using Xunit;
+using Type = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>試運転・自動調整・オフセット調整（049 050 051 052）を、FunctionManager（005）と同じ作り方の画面でスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class TrialTests
+    {
+        private readonly ProjectManager project;
+        /// <summary>閉じたモーダル画面（確認・結果）の文言</summary>
+        private readonly List<string> dialogs = new List<string>();
+
+        public TrialTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            project = new ProjectManager();
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>()
+                .ToDictionary(t => t, t => t.ToString());
+        }
+
+        private AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            project.AxisInfo.Add(axis.AxisNo, axis);
+            return axis;
+        }
+
+        /// <summary>FunctionManager.Exec_* と execFuncModeless の手順で機能画面を開く</summary>
+        private T Open<T>(T frm, AxisManager axis) where T : FrmSS00101
+        {
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+            frm.Axis = axis;
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            if (frm.IsDefaultLoad) frm.Show();
+            else frm.BeginLoad();
+            return frm;
+        }
+
+        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>出てきたモーダル画面を OK で閉じ、その文言を残す（UI スレッドのタイマ）</summary>
+        private Timer AnswerDialogs()
+        {
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal) continue;
+                    // Mono の MessageBox は本文を子コントロールでなく自前の欄に持つ
+                    string body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
+                    dialogs.Add(f.Text + ": " + body + " " + string.Join(" ", Texts(f)));
+                    // 設定画面は実行ボタンで閉じる（閉じるときに書き込む）
+                    var execute = f.Controls.Find("btnExecute", true).FirstOrDefault() as Button;
+                    if (execute != null) execute.PerformClick();
+                    else f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<string> Texts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (!string.IsNullOrEmpty(child.Text)) yield return child.Text;
+                foreach (string t in Texts(child)) yield return t;
+            }
+        }
+
+        private static string[] Service(AxisManager axis, string service)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(service);
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return TestOperationTuningService.ParseRecieveData(req.RecvService[0]);
+        }
+
+        private static int ReadInt(AxisManager axis, int address, int size)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(address, (byte)size, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
+        }
+
+        /// <summary>JOG（型01）で正方向へ少し動かして止める</summary>
+        private static void JogAway(AxisManager axis)
+        {
+            Service(axis, "A60101");
+            Service(axis, "A60103");
+            Service(axis, "A60104");
+            System.Threading.Thread.Sleep(200);
+            Service(axis, "A60107");
+            Service(axis, "A60100");
+        }
+
+        [Fact]
+        public void EncoderClearZeroesThePosition()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    JogAway(axis);
+                    Assert.NotEqual(0, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04050(), axis);
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
+                    }
+                    Assert.Equal(0, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>確認 → 準備 → 起動 → 継続の問い合わせで正常完了を受け、完了の案内を出して閉じる</summary>
+        private void RunsToCompletion(Func<SS04000.MessageBoxBaseSS04000> create, SystemConstant.Module_Type module)
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(create(), axis);
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
+                    }
+                    Assert.Contains(MessageManager.GetMessage("MSG_I062", module.ToString()), dialogs.Last());
+                    // 処理は終わっている（次の準備を受け付ける）
+                    Assert.Equal("00", Service(axis, "A60401")[2]);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void MagneticPoleDetectionRunsToCompletion()
+        {
+            RunsToCompletion(() => new SS04000.FrmSS04040(), SystemConstant.Module_Type.MAGNETIC_POLE_POSITION_INFERENCE);
+        }
+
+        [Fact]
+        public void EncoderBaudrateSettingRunsToCompletion()
+        {
+            RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING);
+        }
+    }
+}
