@@ -135,3 +135,26 @@ INSERT INTO TBL_200_Group VALUES ('0096', '0001', 8, 2, 0);
 INSERT INTO TBL_200_Group VALUES ('0096', '0001', 10, 2, 1);
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 1, 1, 'Servo gain');
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 2, 1, 'Function');
+
+-- trial: rows for the test operation (AppDivision 150), auto tuning (151/152/154) and offset adjustment (153) jobs
+-- 150/010 終了時アラーム（テーブル型 "10", 管理ID 1501）: RAM 1000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '010', 4096);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4096, 1501, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1501, NULL, 1, '10', 0, NULL, NULL, '00', NULL, 'ENDALM', '1501', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '00', 1, 'No alarm at end');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '01', 1, 'Alarm at end');
+-- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '110', 61696);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '120', 61700);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '130', 61704);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 1511, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 1512, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 1513, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'APOS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');

@@ -200,5 +200,50 @@ namespace CalvaVik.SetupSystem.Tests
         {
             RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING);
         }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        [Fact]
+        public void VelocityJogMovesWhilePlusIsHeld()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04010(), axis);
+                        // 押している間だけ動く方式は User32 の GetAsyncKeyState でボタンの離しを見る（Windows のみ）。
+                        // ここではボタンで止める方式にする（切り替えの注意は AnswerDialogs が閉じる）
+                        Find<RadioButton>(frm, "rdoStopModeButton").Checked = true;
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
+                        Find<RadioButton>(frm, "rdoServoOn").Checked = true;
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1) == 1), "servo on: " + string.Join(" | ", dialogs));
+                        var plus = Find<CheckBox>(frm, "chkPlusMove");
+                        plus.Checked = true;
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4) > 100), "plus: " + string.Join(" | ", dialogs));
+                        plus.Checked = false;
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrSpeed, 4) == 0), "stop: " + string.Join(" | ", dialogs));
+                        int stopped = ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4);
+                        // モニタ欄に止まった位置が出る
+                        var position = (SS04000.CtrlMonitorData)typeof(SS04000.FrmBaseSS04000)
+                            .GetField("mntData1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm);
+                        Assert.True(PumpUntil(() => position.Value == stopped.ToString("X8")), position.Value);
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), "close: " + string.Join(" | ", dialogs));
+                    }
+                    // 閉じると試運転を終える（サーボオフ）
+                    Assert.Equal(0, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace CalvaVik.SetupSystem.SS04000
     public class FrmBaseSS04000 : FrmSS00101
     {
         /// <summary>
-        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
         /// </summary>
         protected void DisposeWindow()
         {
@@ -31,10 +31,23 @@ namespace CalvaVik.SetupSystem.SS04000
                 this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
                 return;
             }
-            if (!this.IsDisposed)
+            if (this.IsDisposed)
             {
-                this.Close();
+                return;
             }
+            this.StopMonitor();
+            this.StopTestOperation();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestTestOperation(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
         }
 
         /// <summary>

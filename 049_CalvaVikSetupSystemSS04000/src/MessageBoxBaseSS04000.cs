@@ -17,7 +17,7 @@ namespace CalvaVik.SetupSystem.SS04000
     public partial class MessageBoxBaseSS04000 : FrmSS00101
     {
         /// <summary>
-        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
         /// </summary>
         protected void DisposeWindow()
         {
@@ -26,10 +26,22 @@ namespace CalvaVik.SetupSystem.SS04000
                 this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
                 return;
             }
-            if (!this.IsDisposed)
+            if (this.IsDisposed)
             {
-                this.Close();
+                return;
             }
+            this.StopTestOperation();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestTestOperation(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
         }
 
         #region 定数定義

@@ -23,7 +23,7 @@ namespace CalvaVik.SetupSystem.SS04100
     public class FrmBaseSS04100 : FrmSS00101
     {
         /// <summary>
-        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
         /// </summary>
         protected void DisposeWindow()
         {
@@ -32,10 +32,22 @@ namespace CalvaVik.SetupSystem.SS04100
                 this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
                 return;
             }
-            if (!this.IsDisposed)
+            if (this.IsDisposed)
             {
-                this.Close();
+                return;
             }
+            this.StopAutoTuning();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestAutoTuning(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
         }
 
         /// <summary>

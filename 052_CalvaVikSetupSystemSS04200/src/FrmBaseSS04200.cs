@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS04200
     public class FrmBaseSS04200 : FrmSS00101
     {
         /// <summary>
-        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
         /// </summary>
         protected void DisposeWindow()
         {
@@ -24,10 +24,22 @@ namespace CalvaVik.SetupSystem.SS04200
                 this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
                 return;
             }
-            if (!this.IsDisposed)
+            if (this.IsDisposed)
             {
-                this.Close();
+                return;
             }
+            this.StopTuning();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestTuning(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
         }
 
         #region Constants

@@ -413,11 +413,11 @@ namespace AmpStandIn
           }
           a.Speed = dir * JogSpeed;
           a.Moving = true;
-          return "04";
+          return Executing(a);
         case "06":  // Continue
           if (a.OpType > 3) return RunState(a);
           if (TakeDone(a, out done)) return done;
-          return a.Moving ? "04" : "03";
+          return a.Moving ? Executing(a) : "03";
         case "07":  // Stop（保持ブレーキでは 07 締結）
           if (a.OpType == 6) a.BrakeFree = false;
           if (a.OpType > 3)
@@ -426,7 +426,7 @@ namespace AmpStandIn
             return "00";
           }
           if (TakeDone(a, out done)) return done;
-          if (!a.Moving) return "05";
+          if (!a.Moving) return "00";
           StopMotion(a);
           return "00";
         default: return null;
@@ -446,6 +446,9 @@ namespace AmpStandIn
       if (a.OpType == 5) a.Position = 0;
       return tuning ? "06" : "05";
     }
+
+    /// <summary>動作中の応答: 位置決め(02)は 04 実行中、JOG(01)・原点サーチ(03)は 00 正常</summary>
+    private static string Executing(Axis a) { return a.OpType == 2 ? "04" : "00"; }
 
     private static bool TakeDone(Axis a, out string done)
     {

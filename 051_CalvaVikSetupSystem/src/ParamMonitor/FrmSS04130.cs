@@ -38,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS04130
     public class FrmSS04130 : FrmSS00101
     {
         /// <summary>
-        /// 画面を閉じる（ワーカースレッドからは UI スレッドへ回す）
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
         /// </summary>
         protected void DisposeWindow()
         {
@@ -47,10 +47,23 @@ namespace CalvaVik.SetupSystem.SS04130
                 this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
                 return;
             }
-            if (!this.IsDisposed)
+            if (this.IsDisposed)
             {
-                this.Close();
+                return;
             }
+            this.StopMonitor();
+            this.StopAutoTuning();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestAutoTuning(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
         }
 
         /// <summary>
