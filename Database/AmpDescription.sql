@@ -158,3 +158,20 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-214748
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');
+-- 153 制御調整用定数: 100/200 速度・トルク指令オフセット（RAM 1010/1012）、101/201 そのモニタ（RAM 1014/1016）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '100', 4112);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '200', 4114);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '101', 4116);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '201', 4118);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4112, 1531, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4114, 1532, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4116, 1533, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4118, 1534, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1531, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'VOFS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1532, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'TOFS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1533, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'VMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1534, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'TMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1531, '00', 1, 'Speed command offset');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1532, '00', 1, 'Torque command offset');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1533, '00', 1, 'Speed command input');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1534, '00', 1, 'Torque command input');

@@ -166,7 +166,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>確認 → 準備 → 起動 → 継続の問い合わせで正常完了を受け、完了の案内を出して閉じる</summary>
-        private void RunsToCompletion(Func<SS04000.MessageBoxBaseSS04000> create, SystemConstant.Module_Type module)
+        private void RunsToCompletion(Func<FrmSS00101> create, SystemConstant.Module_Type module)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -238,6 +238,46 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     // 閉じると試運転を終える（サーボオフ）
                     Assert.Equal(0, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnalogAutoOffsetRunsToCompletion()
+        {
+            RunsToCompletion(() => new SS04200.FrmSS04210(), SystemConstant.Module_Type.ANALOG_AUTO_OFFSET);
+        }
+
+        [Fact]
+        public void AnalogAddAutoOffsetRunsToCompletion()
+        {
+            RunsToCompletion(() => new SS04200.FrmSS04220(), SystemConstant.Module_Type.ANALOG_ADD_AUTO_OFFSET);
+        }
+
+        [Fact]
+        public void AnalogManualOffsetWritesTheEnteredOffset()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04200.FrmSS04230(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
+                        var offset = Find<SS04200.CtrlMoveCondition>(frm, "ctrlOffset");
+                        Find<Button>(frm, "btnSet").PerformClick();
+                        offset.Value = "FFF6";   // -10 mV
+                        Find<Button>(frm, "btnInputCommit").PerformClick();
+                        Assert.True(PumpUntil(() => ReadInt(axis, 0x1010, 2) == 0xFFF6), string.Join(" | ", dialogs));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
+                    }
                 }
                 finally
                 {
