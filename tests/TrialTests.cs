@@ -285,5 +285,36 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Theory]
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.Common)]
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation)]
+        public void OffsetAutoAdjustmentCompletes(SS04200.FrmSS04250.AdjustmentType mode)
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = new SS04200.FrmSS04250();
+                        frm.AdjustmentMode = mode;
+                        Open(frm, axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
+                        Find<RadioButton>(frm, "dAdjustTypeAutoCase").Checked = true;
+                        Find<Button>(frm, "dAdjustAutoExecuteButton").PerformClick();
+                        var result = Find<Label>(frm, "dAdjustAutoResult");
+                        Assert.True(PumpUntil(() => result.Text.Contains("completed")), result.Text + " " + string.Join(" | ", dialogs));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

@@ -1255,7 +1255,7 @@ namespace CalvaVik.SetupSystem.SS04200
       resources.ApplyResources(this.dAdjustManualOffsetValue, "dAdjustManualOffsetValue");
       this.dAdjustManualOffsetValue.BackColor = System.Drawing.SystemColors.Window;
       this.dAdjustManualOffsetValue.BackgroundImage = null;
-      this.dAdjustManualOffsetValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Short;
+      this.dAdjustManualOffsetValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dAdjustManualOffsetValue.DecimalPlaces = 0;
       this.dAdjustManualOffsetValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dAdjustManualOffsetValue.Font = null;
