@@ -316,5 +316,37 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>自動調整: 準備 → サーボオン → 実行 → 実行中表示 → 正常完了の結果表示</summary>
+        [Theory]
+        [InlineData(typeof(SS04100.FrmSS04110), SystemConstant.Module_Type.AUTO_NOTCH_FILTER)]
+        [InlineData(typeof(SS04100.FrmSS04120), SystemConstant.Module_Type.AUTO_FREQUENCY)]
+        public void AutoTuningRunsToItsResult(System.Type form, SystemConstant.Module_Type module)
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open((FrmSS00101)Activator.CreateInstance(form), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        Find<RadioButton>(frm, "rdoServoOn").Checked = true;
+                        var action = Find<Button>(frm, "btnAction");
+                        Assert.True(PumpUntil(() => action.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        action.PerformClick();
+                        string done = MessageManager.GetMessage("MSG_I061", module.ToString(), MessageManager.GetMessage("MSG_04100_S001"));
+                        Assert.True(PumpUntil(() => dialogs.Any(d => d.Contains(done))), string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

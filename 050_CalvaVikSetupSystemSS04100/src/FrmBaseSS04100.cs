@@ -895,13 +895,13 @@ namespace CalvaVik.SetupSystem.SS04100
                             this.SetStatusLabel(receiveCode[2]);
                             switch (receiveCode[2])
                             {
-                                case "00":     //00 初期(実行可能)
-                                case "01":     //01 待機(ユーザ操作待ち)
                                 case "05":     //05 実行処理中(それ以外)
-                                    // "00", "01" and "05" while polling mean the amplifier left
-                                    // the state this window drives, so polling stops, running and
-                                    // result windows close, and the load sequence runs again on
-                                    // the UI thread as a retry.
+                                    // "05" while polling means the amplifier left the state this
+                                    // window drives, so polling stops, running and result windows
+                                    // close, and the load sequence runs again on the UI thread as
+                                    // a retry. "00" and "01" go on to TimerAction (servo on
+                                    // enables the execute button, a run updates the elapsed time,
+                                    // "01" after a run shows the result).
                                     StopAutoTuning();
                                     FrmRunClose();
                                     if (frmResult != null)

@@ -434,17 +434,15 @@ namespace AmpStandIn
     }
 
     /// <summary>
-    /// 処理の進み具合。実行中は自動調整(20-22)が 04、ほかは 00。終わると自動調整は 06、ほかは 05（正常完了）を一度返す。
+    /// 処理の進み具合。実行中は 00。終わると自動ノッチ・自動周波数(20/21)は 01（待機: 結果を見せてユーザ操作待ち）、ほかは 05（正常完了）を一度返す。
     /// エンコーダクリアは終わると位置を 0 にする。
     /// </summary>
     private string RunState(Axis a)
     {
-      bool tuning = a.OpType >= 0x20;
-      if (a.RunEnd < 0) return "00";
-      if (clock.ElapsedMilliseconds < a.RunEnd) return tuning ? "04" : "00";
+      if (a.RunEnd < 0 || clock.ElapsedMilliseconds < a.RunEnd) return "00";
       a.RunEnd = -1;
       if (a.OpType == 5) a.Position = 0;
-      return tuning ? "06" : "05";
+      return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
     }
 
     /// <summary>動作中の応答: 位置決め(02)は 04 実行中、JOG(01)・原点サーチ(03)は 00 正常</summary>
