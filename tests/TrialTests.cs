@@ -258,8 +258,10 @@ namespace CalvaVik.SetupSystem.Tests
             RunsToCompletion(() => new SS04200.FrmSS04220(), SystemConstant.Module_Type.ANALOG_ADD_AUTO_OFFSET);
         }
 
-        [Fact]
-        public void AnalogManualOffsetWritesTheEnteredOffset()
+        [Theory]
+        [InlineData(typeof(SS04200.FrmSS04230), 0x1010)]
+        [InlineData(typeof(SS04200.FrmSS04240), 0x1012)]
+        public void AnalogManualOffsetWritesTheEnteredOffset(System.Type form, int address)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -268,13 +270,13 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     using (AnswerDialogs())
                     {
-                        var frm = Open(new SS04200.FrmSS04230(), axis);
+                        var frm = Open((FrmSS00101)Activator.CreateInstance(form), axis);
                         Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
                         var offset = Find<SS04200.CtrlMoveCondition>(frm, "ctrlOffset");
                         Find<Button>(frm, "btnSet").PerformClick();
                         offset.Value = "FFF6";   // -10 mV
                         Find<Button>(frm, "btnInputCommit").PerformClick();
-                        Assert.True(PumpUntil(() => ReadInt(axis, 0x1010, 2) == 0xFFF6), string.Join(" | ", dialogs));
+                        Assert.True(PumpUntil(() => ReadInt(axis, address, 2) == 0xFFF6), string.Join(" | ", dialogs));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
                     }
@@ -338,6 +340,37 @@ namespace CalvaVik.SetupSystem.Tests
                         action.PerformClick();
                         string done = MessageManager.GetMessage("MSG_I061", module.ToString(), MessageManager.GetMessage("MSG_04100_S001"));
                         Assert.True(PumpUntil(() => dialogs.Any(d => d.Contains(done))), string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void OriginSearchReturnsToTheOrigin()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    JogAway(axis);
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04030(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        Find<RadioButton>(frm, "rdoServoOn").Checked = true;
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1) == 1), string.Join(" | ", dialogs.Take(4)));
+                        var plus = Find<CheckBox>(frm, "chkPlusMove");
+                        plus.Checked = true;
+                        // 原点に着くと完了（05）で止まり、ボタンが戻る
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4) == 0 && !plus.Checked), string.Join(" | ", dialogs.Take(4)));
+                        Assert.False(frm.IsDisposed);
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }
