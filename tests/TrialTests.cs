@@ -381,5 +381,34 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void HoldingBrakeIsReleasedAndLockedAgain()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04060_HoldingBrake(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        // 切替方式: 開放の画面を OK で閉じると開放のまま、締結ボタンで締結
+                        Find<RadioButton>(frm, "dControlModeSwitch").Checked = true;
+                        Find<Button>(frm, "dBrakeOperateFree").PerformClick();
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 1), string.Join(" | ", dialogs.Take(4)));
+                        Find<Button>(frm, "dBrakeOperateLock").PerformClick();
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 0), string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
