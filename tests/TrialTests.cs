@@ -410,5 +410,34 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TuningResultSaveCompletes()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04130.FrmSS04130(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        var save = Find<Button>(frm, "btnSave");
+                        save.PerformClick();
+                        Assert.False(save.Enabled);
+                        // 保存が終わる（05）と保存ボタンが戻る
+                        Assert.True(PumpUntil(() => save.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        Assert.False(frm.IsDisposed);
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
