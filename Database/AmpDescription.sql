@@ -211,3 +211,12 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1521, '00', 1, 'Tuning mode');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1522, '00', 1, 'Tuning characteristic');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1523, '00', 1, 'Save to');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1524, '00', 1, 'Response');
+-- 154 適応フィルタ: 000 ノッチ周波数のモニタ（RAM 1030）、020 その保存先（NV 000C）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '154', '000', 4144);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '154', '020', 12);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 4144, 1541, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 1542, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1541, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'ANFMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1542, NULL, 2, '02', 0, '0', '5000', '5000', 'Hz', 'NFFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1541, '00', 1, 'Adaptive notch frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter frequency');

@@ -439,5 +439,36 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AdaptiveNotchSaveStoresTheMonitoredFrequency()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // アンプの適応ノッチが見つけた周波数 600 Hz（モニタ 1030）
+                    var write = new RequestProcess(axis.AxisNumber);
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("001030", 2, "0258"));
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(write);
+                    Assert.Equal(CommunicationResult.Success, write.Result);
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04130.FrmSaveAdaptiveNotch(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        var save = Find<Button>(frm, "dSaveParameters");
+                        // モニタ値が届いてから保存すると、その値が保存先（000C）に書かれる
+                        Assert.True(PumpUntil(() => { save.PerformClick(); return ReadInt(axis, 0x000C, 2) == 600; }), string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
