@@ -14,7 +14,9 @@ using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00002;
 using Xunit;
-using Type = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType;
+
+// Mono の libgdiplus（fontconfig）は複数スレッドからの文字描画で落ちる。画面を開くテストが並行しないよう、テストは順に走らせる
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -259,8 +261,8 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Theory]
-        [InlineData(typeof(SS04200.FrmSS04230), 0x1010)]
-        [InlineData(typeof(SS04200.FrmSS04240), 0x1012)]
+        [InlineData(typeof(SS04200.FrmSS04230), 0xF310)]
+        [InlineData(typeof(SS04200.FrmSS04240), 0xF312)]
         public void AnalogManualOffsetWritesTheEnteredOffset(System.Type form, int address)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
@@ -448,9 +450,9 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = Connect(amp);
                 try
                 {
-                    // アンプの適応ノッチが見つけた周波数 600 Hz（モニタ 1030）
+                    // アンプの適応ノッチが見つけた周波数 600 Hz（モニタ F330）
                     var write = new RequestProcess(axis.AxisNumber);
-                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("001030", 2, "0258"));
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("00F330", 2, "0258"));
                     ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(write);
                     Assert.Equal(CommunicationResult.Success, write.Result);
                     using (AnswerDialogs())
@@ -458,8 +460,8 @@ namespace CalvaVik.SetupSystem.Tests
                         var frm = Open(new SS04130.FrmSaveAdaptiveNotch(), axis);
                         Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
                         var save = Find<Button>(frm, "dSaveParameters");
-                        // モニタ値が届いてから保存すると、その値が保存先（000C）に書かれる
-                        Assert.True(PumpUntil(() => { save.PerformClick(); return ReadInt(axis, 0x000C, 2) == 600; }), string.Join(" | ", dialogs.Take(4)));
+                        // モニタ値が届いてから保存すると、その値が保存先（F332）に書かれる
+                        Assert.True(PumpUntil(() => { save.PerformClick(); return ReadInt(axis, 0xF332, 2) == 600; }), string.Join(" | ", dialogs.Take(4)));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }

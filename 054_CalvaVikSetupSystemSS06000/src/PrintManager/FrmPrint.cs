@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS00001.Forms;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS06000.Util;
@@ -54,9 +53,9 @@ namespace CalvaVik.SetupSystem.SS06000.PrintManager
         {
             #region グラフ外情報
             // Every type other than SingleAx takes the else branch.
-            if (pinfo.ExtDrivingType == SystemConstant.Type.SingleAx)
+            if (pinfo.ExtDrivingType == DrivingType.Trace)
             {
-                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.SS06020);
+                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_TRACE);
                 this.grpTrace.Size = new Size(297, 59);
 
                 this.pnlSamplingCycle.Visible = true;
@@ -77,7 +76,7 @@ namespace CalvaVik.SetupSystem.SS06000.PrintManager
             }
             else
             {
-                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.SS06030);
+                this.lblTitle.Text = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_SCROLL);
                 this.grpTrace.Size = new Size(297, 31);
 
                 this.pnlSamplingCycle.Visible = false;
