@@ -7,6 +7,11 @@ using CalvaVik.SetupSystem.SS00031;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS01021;
 using CalvaVik.SetupSystem.SS01040;
+using CalvaVik.SetupSystem.SS09000;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00140;
+using System.Data;
 using Xunit;
 
 namespace CalvaVik.SetupSystem.Tests
@@ -171,6 +176,118 @@ namespace CalvaVik.SetupSystem.Tests
                 }
                 Assert.True(Find<RadioButton>(frm, "rdoAuthorityA").Checked);
                 Assert.Single(Find<ComboBox>(frm, "cmbOperationLevel").Items);
+            }
+        }
+            private static AxisManager ConnectedAxis(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return axis;
+        }
+
+        /// <summary>
+        /// ダイレクトメモリ：EEPROM の先頭から読み、入力した値を書き、前のページへ戻るとアンプから読み返した値が出る。
+        /// モニタのページでは入力列を出さない。
+        /// </summary>
+        [Fact]
+        public void DirectMemoryReadsWritesAndReadsBack()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    using (var frm = new FrmSS09000())
+                    {
+                        frm.Axis = axis;
+                        frm.Init();
+                        Assert.True(frm.PrepareLoad());
+                        frm.Show();
+                        var grid = Find<DataGridView>(frm, "dgvList");
+                        var tbl = (DataTable)grid.DataSource;
+                        Assert.Equal("000000", tbl.Rows[0]["colAddress"]);
+                        Assert.Equal("000002", tbl.Rows[1]["colAddress"]);
+
+                        tbl.Rows[1]["colSettingValue"] = "1234";
+                        // 一括書き込みの後は次のページへ進む（8 行 x 2 バイト）
+                        Find<Button>(frm, "btnWriteAll").PerformClick();
+                        Assert.Equal("000010", tbl.Rows[0]["colAddress"]);
+                        Find<Button>(frm, "btnPre2").PerformClick();
+                        Assert.Equal("000000", tbl.Rows[0]["colAddress"]);
+                        Assert.Equal("1234", tbl.Rows[1]["colNowValue"]);
+                        Assert.True(grid.Columns["colSettingValue"].Visible);
+
+                        var tabs = Find<TabControl>(frm, "tabDirectMonitor");
+                        tabs.SelectedIndex = 4;
+                        Assert.False(grid.Columns["colSettingValue"].Visible);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// フラッシュファイル転送：EEPROM 領域をファイルへ保存し、書き換えたファイルをアンプへ戻す
+        /// </summary>
+        [Fact]
+        public void FlashFileSavesEepromAndWritesItBack()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "flash-" + Guid.NewGuid().ToString("N"));
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    string path;
+                    using (var frm = new FrmSS09010())
+                    {
+                        frm.Axis = axis;
+                        frm.FilePath = folder;
+                        frm.TransferMode = FrmSS00140.TypeTransferMode.ToFile;
+                        frm.Init();
+                        frm.Show();
+                        path = Find<TextBox>(frm, "txtPath").Text;
+                        Assert.Equal(Path.Combine(folder, "Axis1." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.FLASH]), path);
+                        Find<Button>(frm, "btnTransfer").PerformClick();
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
+                    string[] lines = File.ReadAllLines(path);
+                    // EEPROM 0000-03FF を 32 バイトずつ
+                    Assert.Equal(32, lines.Length);
+                    Assert.Equal("000000:" + new string('0', 64), lines[0]);
+                    Assert.StartsWith("0003E0:", lines[31]);
+
+                    File.WriteAllLines(path, new[] { "000010:A1B2C3" });
+                    using (var frm = new FrmSS09010())
+                    {
+                        frm.Axis = axis;
+                        frm.FilePath = folder;
+                        frm.TransferMode = FrmSS00140.TypeTransferMode.ToAmp;
+                        Assert.True(frm.PrepareLoad());
+                        frm.Init();
+                        frm.Show();
+                        Find<TextBox>(frm, "txtPath").Text = path;
+                        Find<Button>(frm, "btnTransfer").PerformClick();
+                        Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    }
+                    var req = new CalvaVik.SetupSystem.SS00050.RequestProcess(1);
+                    req.SendService.Add(CalvaVik.SetupSystem.SS00051.Services.AddressParameterReadService.CreateSendServiceString(0x0F, 1, 5));
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                    Assert.Equal("8100A1B2C300", req.RecvService[0]);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
+                }
             }
         }
     }

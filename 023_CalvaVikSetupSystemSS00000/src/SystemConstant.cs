@@ -19,7 +19,7 @@ namespace CalvaVik.SetupSystem.SS00000
 		public enum FILE_KBN
 		{
 			/// <summary>
-			/// Values run 0 to 23 without gaps; FILE_EXT and FILE_NAME are indexed by these values,
+			/// Values run 0 to 24 without gaps; FILE_EXT and FILE_NAME are indexed by these values,
 			/// so new members must be appended and the arrays extended to match.
 			/// </summary>
 			All = 0,
@@ -46,6 +46,7 @@ namespace CalvaVik.SetupSystem.SS00000
 			StatusHistory = 21,
 			PointDataOutputText = 22,
 			ExtensionSystemAnalysis = 23,
+			FLASH = 24,
 		}
 		public const byte MaxAxisCount = 15;
 		public const byte MinAxisNo = 1;
@@ -159,6 +160,7 @@ namespace CalvaVik.SetupSystem.SS00000
 			"txt",				// FILE_KBN.StatusHistory,
 			"txt",				// FILE_KBN.PointDataOutputText,
 			"csv",				// FILE_KBN.ExtensionSystemAnalysis
+			"fls",				// FILE_KBN.FLASH
 		};
 
 		public static readonly string[] FILE_NAME = null;

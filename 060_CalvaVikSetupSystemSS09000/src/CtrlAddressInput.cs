@@ -6,6 +6,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS01030;
 
 namespace CalvaVik.SetupSystem.SS09000

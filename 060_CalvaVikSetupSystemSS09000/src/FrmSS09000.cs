@@ -628,7 +628,7 @@ namespace CalvaVik.SetupSystem.SS09000
                 // 引継ぎデータ設定
                 frm.Axis = Axis;
                 frm.FilePath = FilePath;
-                frm.TransferMode = FrmSS00140.TypeTransferMode.FromAmp;
+                frm.TransferMode = FrmSS00140.TypeTransferMode.ToFile;
 
                 this.AddOwnedForm(frm);         // オーナ設定
 
