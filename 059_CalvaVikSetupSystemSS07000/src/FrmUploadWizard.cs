@@ -409,15 +409,15 @@ namespace CalvaVik.SetupSystem.SS07000
             {
                 // エラーの種別に応じて、メッセージの種類を決定します。
                 MessageManager.MessageType messageType;
-                // Only SetupApplicationException is caught. Argument-level errors show as Error
-                // and all other levels as Fatal, and any other exception type propagates.
+                // Only SetupApplicationException is caught; any other exception type propagates.
+                // MessageManager has no fatal type, so every level shows as Error.
                 switch (ex.ErrorType)
                 {
-                    case SetupApplicationException.ErrorLevel.Argument:
+                    case SetupApplicationException.ErrorLevel.Warning:
                         messageType = MessageManager.MessageType.Error;
                         break;
                     default:
-                        messageType = MessageManager.MessageType.Fatal;
+                        messageType = MessageManager.MessageType.Error;
                         break;
                 }
 
