@@ -136,3 +136,16 @@ INSERT INTO TBL_200_Group VALUES ('0096', '0001', 10, 2, 1);
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 1, 1, 'Servo gain');
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 2, 1, 'Function');
 
+
+-- misc: データアップロード（059 SS07000）
+-- アップロードできるデータの種類: 105/000 はテーブル型（DataTypeCode 10）で、MasterCode 50 の TBL_121 の値が
+-- データ ID（上位 4 ビットが 0 でない ID はメンテナンス用の隠し項目）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '105', '000', 8272);  -- 2050 アップロードデータ種類
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 8272, 107, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 107, NULL, 1, '10', NULL, '00', 'FF', '01', NULL, NULL, '50', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '11');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '01', 1, 'Control program');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');

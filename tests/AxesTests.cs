@@ -57,7 +57,7 @@ namespace CalvaVik.SetupSystem.Tests
 
                     // 全パラメータの読み出し（アドレス順にまとめて読む）
                     DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
-                    Assert.Equal(12, table.Count);
+                    Assert.Equal(13, table.Count);
                     Assert.All(table, row => Assert.False(row.IsNowValueNull()));
 
                     // 速度ループ積分時定数（アドレス 4, 小数点以下 1 桁）に 12.5 を書き、読み返す

@@ -8,6 +8,8 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS01021;
 using CalvaVik.SetupSystem.SS01040;
 using CalvaVik.SetupSystem.SS09000;
+using CalvaVik.SetupSystem.SS07000;
+using CalvaVik.SetupSystem.SS07000.UIParts;
 using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00140;
@@ -287,6 +289,83 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     axis.DisConnect();
                     if (Directory.Exists(folder)) { Directory.Delete(folder, true); }
+                }
+            }
+        }
+            /// <summary>
+        /// アップロードウィザード：設定ページにアンプのデータ種類（隠し項目を除く）が並び、選んだデータとファイルで
+        /// 「次へ」を押すとアンプを準備させて管理領域と書き込み先のアドレスを得る。アップロードのページで閉じると準備を取り消す。
+        /// </summary>
+        [Fact]
+        public void UploadWizardAsksAmplifierForUploadAddresses()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "upload-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    using (var wizard = new FrmUploadWizard())
+                    {
+                        wizard.Axis = axis;
+                        Assert.True(wizard.PrepareLoad());
+                        string[] names = null;
+                        Exception error = null;
+                        var timer = new Timer { Interval = 50 };
+                        timer.Tick += (s, e) =>
+                        {
+                            if (!wizard.Visible) { return; }
+                            timer.Stop();
+                            try
+                            {
+                                var items = Find<DataUploadItems>(wizard, "dataUploadItems").Items;
+                                names = items.Select(i => i.DataName).ToArray();
+                                items[1].Checked = true;
+                                items[1].FilePath = file;
+                                Find<Button>(wizard, "dNavigate_Next").PerformClick();
+                            }
+                            catch (Exception ex) { error = ex; }
+                            wizard.Close();
+                        };
+                        // 思わぬメッセージボックスが出たら閉じてその文を残す（テストを止めない）
+                        string unexpected = null;
+                        var guard = new Timer { Interval = 200 };
+                        guard.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                            {
+                                if (f != wizard && f.Modal && f.Visible)
+                                {
+                                    unexpected += f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
+                                    f.Close();
+                                }
+                            }
+                        };
+                        guard.Start();
+                        timer.Start();
+                        wizard.ShowDialog();
+                        timer.Dispose();
+                        guard.Dispose();
+                        Assert.Null(unexpected);
+                        Assert.Null(error);
+                        Assert.Equal(new[] { "Control program", "Motor data" }, names);
+                        Assert.Equal(AmpStandIn.StandInAmplifier.AddrFlashManagement, wizard.CommonInfo.ManagementAddress);
+                        var data = wizard.CommonInfo.UploadDataInfos.Single();
+                        Assert.Equal(2, data.ID);
+                        Assert.Equal(file, data.FilePath);
+                        Assert.Equal(AmpStandIn.StandInAmplifier.AddrFlashData + 2 * AmpStandIn.StandInAmplifier.FlashDataSize, data.Address);
+                    }
+                    // 閉じたときに準備を取り消したので、アドレスは答えない
+                    var req = new CalvaVik.SetupSystem.SS00050.RequestProcess(1);
+                    req.SendService.Add(CalvaVik.SetupSystem.SS00051.Services.DataUploadService.CreateGetManageAddressServiceData());
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                    Assert.Equal("E501", req.RecvService[0]);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(file);
                 }
             }
         }

@@ -45,6 +45,9 @@ namespace AmpStandIn
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
     public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
+    public const int AddrFlashManagement = 0x080000;    // E5 02: フラッシュの管理領域
+    public const int AddrFlashData = 0x100000;          // E5 03: データ ID ごとの書き込み先（ID x FlashDataSize）
+    public const int FlashDataSize = 0x010000;
 
     public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
     public const int SoftLimit = 10000;                 // JOG で 10 s
@@ -73,6 +76,7 @@ namespace AmpStandIn
       public bool Tracing, TraceDone;
       public int TraceCount;
       public bool Scrolling;
+      public byte UploadMode;     // E5: 0 通常 1 準備済み 2 アップロードモード
       public int ScrollCount;
       public long LastTick;
     }
@@ -241,6 +245,28 @@ namespace AmpStandIn
     #endregion
 
     #region サービス処理
+    /// <summary>E5 データアップロード: 00 取消, 01 準備, 02 管理領域アドレス, 03+ID 書き込み先, 04 モード移行</summary>
+    private static string DataUpload(Axis a, string data)
+    {
+      int v;
+      if (data.Length < 2 || !Hex(data, 0, 2, out v)) return Error("05");
+      switch (v)
+      {
+        case 0x00: a.UploadMode = 0; return "E500";
+        case 0x01: a.UploadMode = 1; return "E500";
+        case 0x02: return a.UploadMode == 0 ? "E501" : "E500" + AddrFlashManagement.ToString("X8");
+        case 0x03:
+          int id;
+          if (data.Length != 4 || !Hex(data, 2, 2, out id)) return Error("05");
+          return a.UploadMode == 0 ? "E501" : "E500" + (AddrFlashData + id * FlashDataSize).ToString("X8");
+        case 0x04:
+          if (a.UploadMode == 0) return "E501";
+          a.UploadMode = 2;
+          return "E500";
+        default: return "E502";
+      }
+    }
+
     /// <summary>サービス（コード+データ）に応答サービスを返す。null は無応答。</summary>
     private string Handle(int axisNo, string service)
     {
@@ -314,6 +340,7 @@ namespace AmpStandIn
             return "A4";
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
+          case "E5": return DataUpload(a, data);
           case "A2":
             if (data == "01")
             {
