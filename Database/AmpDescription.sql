@@ -149,3 +149,12 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '11');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '01', 1, 'Control program');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
+-- paramedit: 機能別パラメータ編集（RS3 形式。区分 215 位置決め状態のインポジション範囲・ニア範囲）
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 7, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 14, 8, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 7, '07', 2, '02', 0, '0', '65535', '100', 'pulse', 'INP', NULL, NULL, '1', '0', 1, 0, 0);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 8, '08', 2, '02', 0, '0', '65535', '500', 'pulse', 'NEAR', NULL, NULL, '1', '0', 1, 0, 0);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 7, '00', 1, 'In-position range');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 8, '00', 1, 'Near range');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '000', 12);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '001', 14);
