@@ -40,23 +40,24 @@ namespace CalvaVik.SetupSystem.SS09000
 
         public FrmSS09010()
         {
-            this.lblMode.SetBounds(12, 12, 400, 18);
-            this.txtPath.SetBounds(12, 36, 320, 20);
+            // 基底の pnlBase（上端にアンプ/モータ型式）の下に並べる
+            this.lblMode.SetBounds(12, 52, 400, 18);
+            this.txtPath.SetBounds(12, 76, 320, 20);
             this.txtPath.Name = "txtPath";
-            this.btnRefer.SetBounds(338, 34, 75, 23);
+            this.btnRefer.SetBounds(338, 74, 75, 23);
             this.btnRefer.Text = "Browse...";
-            this.btnTransfer.SetBounds(257, 70, 75, 23);
+            this.btnTransfer.SetBounds(257, 110, 75, 23);
             this.btnTransfer.Text = "Transfer";
             this.btnTransfer.Name = "btnTransfer";
-            this.btnCancel.SetBounds(338, 70, 75, 23);
+            this.btnCancel.SetBounds(338, 110, 75, 23);
             this.btnCancel.Text = "Cancel";
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnRefer.Click += new EventHandler(btnRefer_Click);
             this.btnTransfer.Click += new EventHandler(btnTransfer_Click);
-            this.Controls.AddRange(new Control[] { lblMode, txtPath, btnRefer, btnTransfer, btnCancel });
+            this.pnlBase.Controls.AddRange(new Control[] { lblMode, txtPath, btnRefer, btnTransfer, btnCancel });
             this.AcceptButton = btnTransfer;
             this.CancelButton = btnCancel;
-            this.ClientSize = new Size(425, 105);
+            this.ClientSize = new Size(425, 145);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
