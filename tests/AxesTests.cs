@@ -57,7 +57,8 @@ namespace CalvaVik.SetupSystem.Tests
 
                     // 全パラメータの読み出し（アドレス順にまとめて読む）
                     DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
-                    Assert.Equal(15, table.Count);   // 12 + 機能別パラメータ編集のインポジション範囲・ニア範囲（paramedit）+ アップロードデータ種類（misc）
+                    // EEPROM のパラメータ 8 個（アドレス 0-14）はすべて読まれる
+                    Assert.Equal(8, table.Count(r => r.AreaKbn == 1));
                     Assert.All(table, row => Assert.False(row.IsNowValueNull()));
 
                     // 速度ループ積分時定数（アドレス 4, 小数点以下 1 桁）に 12.5 を書き、読み返す

@@ -23,6 +23,34 @@ namespace CalvaVik.SetupSystem.SS04100
     public class FrmBaseSS04100 : FrmSS00101
     {
         /// <summary>
+        /// 画面を破棄する。定期要求を止め、アンプへ終了要求を送ってから破棄する（ワーカースレッドからは UI スレッドへ回す）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(this.DisposeWindow));
+                return;
+            }
+            if (this.IsDisposed)
+            {
+                return;
+            }
+            this.StopAutoTuning();
+            if (this.Axis != null && this.Axis.IsConnected)
+            {
+                try
+                {
+                    this.RequestAutoTuning(SendType.End);
+                }
+                catch
+                {
+                }
+            }
+            this.Dispose();
+        }
+
+        /// <summary>
         /// ウィンドウのロード用デリゲート
         /// </summary>
         private delegate void LoadWindowEventHandler(bool isRetry);
@@ -201,7 +229,7 @@ namespace CalvaVik.SetupSystem.SS04100
             // Only another tree-opened window on the same axis that is also CONTROL_GAIN is
             // blocked; reopening the same window type is refused silently without the exclusive
             // message.
-            if ((frm.OpenKBN == OPEN_KBN.MenuTreeOpen) && (frm.Axis != null) && (frm.Axis.AxisNo.Equals(base.Axis.AxisNo)) && ((frm.ExclusiveForms & FORM_TYPE.CONTROL_GAIN) == FORM_TYPE.CONTROL_GAIN))
+            if ((frm.OpenKBN == OPEN_KBN.AMP) && (frm.Axis != null) && (frm.Axis.AxisNo.Equals(base.Axis.AxisNo)) && ((frm.ExclusiveForms & FORM_TYPE.Autotuning) == FORM_TYPE.Autotuning))
             {
                 if (!frm.GetType().Equals(this.GetType()))
                 {
@@ -219,7 +247,7 @@ namespace CalvaVik.SetupSystem.SS04100
         {
             get
             {
-                return FORM_TYPE.CONTROL_GAIN;
+                return FORM_TYPE.Autotuning;
             }
         }
 
@@ -867,13 +895,13 @@ namespace CalvaVik.SetupSystem.SS04100
                             this.SetStatusLabel(receiveCode[2]);
                             switch (receiveCode[2])
                             {
-                                case "00":     //00 初期(実行可能)
-                                case "01":     //01 待機(ユーザ操作待ち)
                                 case "05":     //05 実行処理中(それ以外)
-                                    // "00", "01" and "05" while polling mean the amplifier left
-                                    // the state this window drives, so polling stops, running and
-                                    // result windows close, and the load sequence runs again on
-                                    // the UI thread as a retry.
+                                    // "05" while polling means the amplifier left the state this
+                                    // window drives, so polling stops, running and result windows
+                                    // close, and the load sequence runs again on the UI thread as
+                                    // a retry. "00" and "01" go on to TimerAction (servo on
+                                    // enables the execute button, a run updates the elapsed time,
+                                    // "01" after a run shows the result).
                                     StopAutoTuning();
                                     FrmRunClose();
                                     if (frmResult != null)
@@ -1021,7 +1049,7 @@ namespace CalvaVik.SetupSystem.SS04100
 
             //試運転
             //この場合、send-errを直接受け取りたいので自前で送信
-            RequestProcess req = new RequestProcess(byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.High);
+            RequestProcess req = new RequestProcess(byte.Parse(this.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), PriorityLevel.Priority);
             req.SendService.Add(TestOperationTuningService.CreateSendServiceString(autoTuningCode, hex));
             // SendMessage stops polling on failure, and the throw makes every caller treat the
             // failure as fatal or ignore it in a catch.
