@@ -913,7 +913,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
             // Column headings come from the grid, so the log uses the same localised header text
             // the user sees.
-            str = CsvUtils.CreateCsvLine(
+            str = CsvUtils.CreateCsvLine(false,
                       dgvConversionResult.Columns[this.GroupName.Name].HeaderText,
                       dgvConversionResult.Columns[this.IDDisplayString.Name].HeaderText,
                       dgvConversionResult.Columns[this.Symbol.Name].HeaderText,
@@ -933,7 +933,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
             foreach (var row in source)
             {
-                str = CsvUtils.CreateCsvLine(
+                str = CsvUtils.CreateCsvLine(false,
                           CommonUtil.NullEmpty(row.GroupName),
                           CommonUtil.NullEmpty(row.IDDisplayString),
                           CommonUtil.NullEmpty(row.Symbol),

@@ -129,9 +129,9 @@ namespace CalvaVik.SetupSystem.SS02100
             // dstFileDSAmpInfo are nulled for the mode that is not in use, and every later branch
             // relies on OpenKBN to decide which of them is valid.
             this.OpenKBN = this.ConversionDestGroup.DestSelectedType;
-            this.Axis = OpenKBN == OPEN_KBN.AMP_PARAM ? this.ConversionDestGroup.Axis : null;
-            this.dstFilePath = OpenKBN == OPEN_KBN.DATA_FILE ? this.ConversionDestGroup.SelectedFilePath : null;
-            this.dstFileDSAmpInfo = OpenKBN == OPEN_KBN.DATA_FILE ? this.ConversionDestGroup.FileDSAmpInfo : null;
+            this.Axis = OpenKBN == OPEN_KBN.AMP ? this.ConversionDestGroup.Axis : null;
+            this.dstFilePath = OpenKBN == OPEN_KBN.FILE ? this.ConversionDestGroup.SelectedFilePath : null;
+            this.dstFileDSAmpInfo = OpenKBN == OPEN_KBN.FILE ? this.ConversionDestGroup.FileDSAmpInfo : null;
 
             if (this.isErrBeforeExecConversion()) { return; }   // 変換実行前エラーがある場合、処理を終了する
 
@@ -149,7 +149,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 if (dsSrc == null) { return; }
 
                 // 変換先パラメータのアンプ情報およびアドレス構成を取得する
-                destParamtbl = this.OpenKBN == OPEN_KBN.AMP_PARAM ?
+                destParamtbl = this.OpenKBN == OPEN_KBN.AMP ?
                                 this.GetDestParameterTable() :
                                 this.GetDestParameterTableFromDataFile(this.bar);
 
@@ -174,23 +174,23 @@ namespace CalvaVik.SetupSystem.SS02100
                 FrmConversionResult.ConvertFileInfo info = new FrmConversionResult.ConvertFileInfo();
                 // Amplifier mode reads identification from Axis, and data file mode reads it from
                 // the still-open dstFileMng.
-                info.Name = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.AxisName : this.dstFileMng.Name;
+                info.Name = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AxisName : this.dstFileMng.Name;
                 info.Date = DateTime.MinValue;
-                info.AmpID = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.AmpId : this.dstFileMng.AmpID;
-                info.AmpType = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.AmpModel : this.dstFileMng.AmpType;
+                info.AmpID = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AmpId : this.dstFileMng.AmpID;
+                info.AmpType = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AmpModel : this.dstFileMng.AmpType;
                 info.SrcAmpID = this.ConversionSrcGroup.AmpID;
                 info.SrcAmpType = this.ConversionSrcGroup.AmpType;
-                info.AmpNo = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.AxisNo : this.dstFileMng.Axis;
+                info.AmpNo = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AxisNo : this.dstFileMng.Axis;
                 info.MotorType = this.ConversionDestGroup.MotorFile.MotorType;
-                info.SoftVersion = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.SoftwareVertion : this.dstFileMng.SoftVersion;
-                info.ModuleVersion = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.ModuleVersion : this.dstFileMng.ModuleVersion;
+                info.SoftVersion = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.SoftwareVertion : this.dstFileMng.SoftVersion;
+                info.ModuleVersion = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.ModuleVersion : this.dstFileMng.ModuleVersion;
                 info.SetupVersion = ApplicationSettingsManager.Instance.ApplicationVersion;
                 info.DatabaseVersion = ApplicationSettingsManager.Instance.DatabaseVersion;
 
-                info.VariableDecimal1Point = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.VariableDecimalPlace1 : this.dstFileMng.VariableDecimal1Point;
-                info.VariableDecimal1Unit = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.VariableUnit1 : this.dstFileMng.VariableDecimal1Unit;
-                info.VariableDecimal2Point = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.VariableDecimalPlace2 : this.dstFileMng.VariableDecimal2Point;
-                info.VariableDecimal2Unit = this.OpenKBN == OPEN_KBN.AMP_PARAM ? this.Axis.VariableUnit2 : this.dstFileMng.VariableDecimal2Unit;
+                info.VariableDecimal1Point = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.VariableDecimalPlace1 : this.dstFileMng.VariableDecimal1Point;
+                info.VariableDecimal1Unit = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.VariableUnit1 : this.dstFileMng.VariableDecimal1Unit;
+                info.VariableDecimal2Point = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.VariableDecimalPlace2 : this.dstFileMng.VariableDecimal2Point;
+                info.VariableDecimal2Unit = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.VariableUnit2 : this.dstFileMng.VariableDecimal2Unit;
 
                 frmConversionResult.setConversionInfo(destParamtbl.DSParameter, info); //Adjust Result
                 frmConversionResult.IsLogSave = (this.dLogSave.Checked ? true : false);
@@ -199,7 +199,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 // The destination file manager is kept open through the conversion and the
                 // building of the info, and is closed only here. The result dialog is shown after
                 // the file is closed.
-                if (OpenKBN == OPEN_KBN.DATA_FILE)
+                if (OpenKBN == OPEN_KBN.FILE)
                 {
                     this.dstFileMng.Close();
                 }
@@ -221,7 +221,7 @@ namespace CalvaVik.SetupSystem.SS02100
             }
 
             // 変換先パラメータファイルが選択されているかチェック
-            if (this.OpenKBN == OPEN_KBN.DATA_FILE && this.ConversionDestGroup.SelectedFilePath == String.Empty)
+            if (this.OpenKBN == OPEN_KBN.FILE && this.ConversionDestGroup.SelectedFilePath == String.Empty)
             {
                 MessageManager.Show("MSG_W303", this.Text, Resources.Conversion_SelectedDstFile);
                 return true;
@@ -271,7 +271,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 }
                 catch (SetupApplicationException se)
                 {
-                    MessageManager.Show(se.Message, this.Text, MessageManager.MessageType.Critical);
+                    MessageManager.Show(se.Message, this.Text, MessageManager.MessageType.Error);
                     return null;
                 }
 
@@ -323,7 +323,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 catch (SetupApplicationException se)
                 {
                     LogManager.WriteErrorLog(se);
-                    MessageManager.Show(se.Message, this.Text, MessageManager.MessageType.Critical);
+                    MessageManager.Show(se.Message, this.Text, MessageManager.MessageType.Error);
                     return null;
                 }
             }
@@ -405,7 +405,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 String ampCondition = "(" + dsDest.TBL_ParameterInfo.AreaKbnColumn.ColumnName + " In (2,3) And "
                                           + dsDest.TBL_ParameterInfo.DummyAddressColumn.ColumnName + " IS NOT NULL)";
                 //アンプから値が取れていない場合はエラーとする
-                if (OpenKBN == OPEN_KBN.AMP_PARAM && !this.GetAmpValue(dsDest, ampCondition))
+                if (OpenKBN == OPEN_KBN.AMP && !this.GetAmpValue(dsDest, ampCondition))
                 {
                     // 指定されたパラメータ変換先ファイルから情報が取得できません。
                     MessageManager.Show("MSG_02100_E003", this.Text);
@@ -433,7 +433,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 destNowCondition.Append(" Or " + dsDest.TBL_ParameterInfo.DataTypeCodeColumn.ColumnName + " = '30')");
 
                 //アンプから値が取れていない場合はエラーとする
-                if (OpenKBN == OPEN_KBN.AMP_PARAM && !this.GetAmpValue(dsDest, destNowCondition.ToString()))
+                if (OpenKBN == OPEN_KBN.AMP && !this.GetAmpValue(dsDest, destNowCondition.ToString()))
                 {
                     // 指定されたパラメータ変換先ファイルから情報が取得できません。
                     MessageManager.Show("MSG_02100_E003", this.Text);
@@ -442,7 +442,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
                 //モータパラメータ変換処理
                 ConversionMotorParameter convertMotor = new ConversionMotorParameter(this);
-                if (OpenKBN == OPEN_KBN.AMP_PARAM)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     convertMotor.MotorParamConvert(dsDest, this.Axis, this.ConversionDestGroup.MotorFile);
                 }
@@ -472,10 +472,10 @@ namespace CalvaVik.SetupSystem.SS02100
                 this.bar.Value = barValue;
 
                 // チェックサム変換
-                DSAmpInfo.TBL_500_SetupApplicationAddressDataTable addTbl = (OpenKBN == OPEN_KBN.AMP_PARAM) ?
+                DSAmpInfo.TBL_500_SetupApplicationAddressDataTable addTbl = (OpenKBN == OPEN_KBN.AMP) ?
                             this.Axis.TBL500SetupApplicationAddress :
                             this.dstFileDSAmpInfo.TBL_500_SetupApplicationAddress;
-                DSAmpInfo.TBL_010_AmpDataTable ampTbl = (OpenKBN == OPEN_KBN.AMP_PARAM) ?
+                DSAmpInfo.TBL_010_AmpDataTable ampTbl = (OpenKBN == OPEN_KBN.AMP) ?
                             this.Axis.TBL010Amp :
                             this.dstFileDSAmpInfo.TBL_010_Amp;
                 // The checksum is set only when the index returned for this address pair is
@@ -657,7 +657,7 @@ namespace CalvaVik.SetupSystem.SS02100
             List<Int32> onHoldList)
         {
             //アンプ経由はInputValue,NowValue両方に値を置く
-            if (OpenKBN == OPEN_KBN.AMP_PARAM)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 row.SetNowValueNull();
                 row.SetInputValueNull();
@@ -736,7 +736,7 @@ namespace CalvaVik.SetupSystem.SS02100
             {
                 // 変換クラスを読み取ります
                 ConversionBase convert = conversionTypeDict[conversionType];
-                ConversionBase.ConversionState state = ConversionBase.ConversionState.SUCCESS;
+                ConversionBase.ConversionState state = ConversionBase.ConversionState.NomalConversion;
                 rtn = convert.ParamConvert(ref state);
 
                 // The raw result is written to the detached check row, because CheckEnableString
@@ -744,7 +744,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 checkRow.NowValue = rtn;
 
                 //保留
-                if (ConversionBase.ConversionState.HOLD == state)
+                if (ConversionBase.ConversionState.Unconverted == state)
                 {
                     onHoldList.Add(checkRow.Address);
                     return String.Empty;
@@ -802,7 +802,7 @@ namespace CalvaVik.SetupSystem.SS02100
             }
 
             ConversionBase convert = conversionTypeDict[defaultValue];
-            ConversionBase.ConversionState state = ConversionBase.ConversionState.HARDWARE;
+            ConversionBase.ConversionState state = ConversionBase.ConversionState.Default;
             String rtn = convert.ParamConvert(ref state);
 
             bool isChange = false;
@@ -864,13 +864,13 @@ namespace CalvaVik.SetupSystem.SS02100
             Int32 stadr = Int32.Parse(tbl010row.EEPROMFrom, System.Globalization.NumberStyles.HexNumber);
             Int32 edadr = Int32.Parse(tbl010row.EEPROMTo, System.Globalization.NumberStyles.HexNumber);
 
-            return new ParameterTable(tbl010row.PatternCode, this.Axis.AmpId, stadr, edadr,
+            // 軸のパラメータの写しを持つ（ParameterTable.DSParameter は読み取り専用なので、空の表に写しを取り込む）
+            ParameterTable table = new ParameterTable(tbl010row.PatternCode, this.Axis.AmpId, stadr, edadr,
                 ApplicationSettingsManager.Instance.DbLanguageCode,
                 this.Axis.VariableDecimalPlace1, this.Axis.VariableUnit1,
-                this.Axis.VariableDecimalPlace2, this.Axis.VariableUnit2)
-                {
-                    DSParameter = (DSParameter)this.Axis.ParameterTable.DSParameter.Copy()
-                };
+                this.Axis.VariableDecimalPlace2, this.Axis.VariableUnit2);
+            table.DSParameter.Merge(this.Axis.ParameterTable.DSParameter.Copy());
+            return table;
         }
 
         /// <summary>
@@ -941,7 +941,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 resultRow.ID = destRow.Address_ID;
                 resultRow.IDDisplayString = destRow.IsGroupIDNull() ? String.Empty : destRow.Address_ID.ToString("X2");
                 // The address is stored as six uppercase hex digits, for example 0x168D becomes
-                // "00168D". SetResultItem selects on this column with ToString("X").
+                // "00168D". SetResultItem selects on this column in the same format.
                 resultRow.Address = destRow.Address.ToString("X6");
                 if (destRow.IsParameterCodeNull())
                 {
@@ -1004,7 +1004,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
             // 結果表示用データテーブルの該当アドレスの行情報を取得
             DataRow[] rows = dsConversionMap.TBL_ConversionResult.Select(
-                                        dsConversionMap.TBL_ConversionResult.AddressColumn.ColumnName + " = '" + ParamRow.Address.ToString("X") + "'");
+                                        dsConversionMap.TBL_ConversionResult.AddressColumn.ColumnName + " = '" + ParamRow.Address.ToString("X6") + "'");
             // Each area-1 address is assumed to have exactly one result row, because
             // ResultItemInitialize created it from the same selection.
             DSConversion.TBL_ConversionResultRow row = (DSConversion.TBL_ConversionResultRow)rows[0];
@@ -1316,7 +1316,7 @@ namespace CalvaVik.SetupSystem.SS02100
             resources.ApplyResources(this.ConversionDestGroup, "ConversionDestGroup");
             this.ConversionDestGroup.Axis = null;
             this.ConversionDestGroup.BackgroundImage = null;
-            this.ConversionDestGroup.DestSelectedType = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.DATA_FILE;
+            this.ConversionDestGroup.DestSelectedType = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.FILE;
             this.ConversionDestGroup.Font = null;
             this.ConversionDestGroup.Name = "ConversionDestGroup";
             this.ConversionDestGroup.ProjectManager = null;

@@ -45,7 +45,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
         #region privte member variable
 
-        private FrmSS00101.OPEN_KBN parameterSource = FrmSS00101.OPEN_KBN.DIALOG;
+        private FrmSS00101.OPEN_KBN parameterSource = FrmSS00101.OPEN_KBN.FILE;
         
         private string selectedFilePath = String.Empty;
 
@@ -65,7 +65,7 @@ namespace CalvaVik.SetupSystem.SS02100
         {
             bool listIsNotEmpty = false;
 
-            this.DestSelectedType = this.Axis != null ? FrmSS00101.OPEN_KBN.ONLINE : FrmSS00101.OPEN_KBN.DIALOG;
+            this.DestSelectedType = this.Axis != null ? FrmSS00101.OPEN_KBN.AMP : FrmSS00101.OPEN_KBN.FILE;
 
             this.AmpType = this.Axis != null ? this.Axis.AmpModel : String.Empty;
 
@@ -73,11 +73,11 @@ namespace CalvaVik.SetupSystem.SS02100
             // the connected-amplifier choice is offered.
             listIsNotEmpty = createAxisList();
             var srcList = new List<KeyValuePair<string, FrmSS00101.OPEN_KBN>>();
-            srcList.Add(new KeyValuePair<string, FrmSS00101.OPEN_KBN>(Properties.Resources.ParameterSelect_Source_DataFile, FrmSS00101.OPEN_KBN.DIALOG));
+            srcList.Add(new KeyValuePair<string, FrmSS00101.OPEN_KBN>(Properties.Resources.ParameterSelect_Source_DataFile, FrmSS00101.OPEN_KBN.FILE));
             // 接続中の軸がない場合は「接続中のサーボアンプ」の選択肢を表示しない
             if (listIsNotEmpty)
             {
-                srcList.Add(new KeyValuePair<string, FrmSS00101.OPEN_KBN>(Properties.Resources.ParameterSelect_Source_Axis, FrmSS00101.OPEN_KBN.ONLINE));
+                srcList.Add(new KeyValuePair<string, FrmSS00101.OPEN_KBN>(Properties.Resources.ParameterSelect_Source_Axis, FrmSS00101.OPEN_KBN.AMP));
             }
 
             this.dTargetTypeSelector.DisplayMember = CommonUtil.GetPropertyName(() => srcList[0].Key);
@@ -159,7 +159,7 @@ namespace CalvaVik.SetupSystem.SS02100
             {
                 // The motor file always comes from the selector of the current destination type,
                 // so switching the type changes what this returns.
-                if (this.DestSelectedType == FrmSS00101.OPEN_KBN.ONLINE)
+                if (this.DestSelectedType == FrmSS00101.OPEN_KBN.AMP)
                 {
                     return dOnMotSelector.MotorFile;
                 }
@@ -339,7 +339,7 @@ namespace CalvaVik.SetupSystem.SS02100
         private void changeTargetSelector(FrmSS00101.OPEN_KBN srcType)
         {
             this.parameterSource = srcType;
-            if (this.parameterSource == FrmSS00101.OPEN_KBN.ONLINE)
+            if (this.parameterSource == FrmSS00101.OPEN_KBN.AMP)
             {
                 // This cast and the next line need an axis to be selected. The online choice is
                 // offered only when createAxisList found at least one axis and selected index 0 or
@@ -417,7 +417,7 @@ namespace CalvaVik.SetupSystem.SS02100
         {
             // The online branch requires Axis to be set. In the file branch, a null amp info
             // leaves the off-line selector disabled, as clrSelectedConvertDst left it.
-            if (this.parameterSource == FrmSS00101.OPEN_KBN.ONLINE)
+            if (this.parameterSource == FrmSS00101.OPEN_KBN.AMP)
             {
                 this.dOnMotSelector.MotFileInfo = MotorParamUtils.GetAmpMotorFileInfo(this.Axis.TBL500SetupApplicationAddress);
                 this.dOnMotSelector.setSelectEnable(true);

@@ -91,17 +91,17 @@ namespace CalvaVik.SetupSystem.SS02100
 
 			// The first filter accepts both extensions; the list must match the extensions
 			// OnDragEnter allows.
-			this.dSrcFileSelector.Filters.Add("*.ap1;*.ap0", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KIND.AXI_PARA]);
-			this.dSrcFileSelector.Filters.Add("*.ap1", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KIND.AXI_PARA]);
-			this.dSrcFileSelector.Filters.Add("*.ap0", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KIND.XML_DATASET]);
+			this.dSrcFileSelector.Filters.Add("*.ap1;*.ap0", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Parameter]);
+			this.dSrcFileSelector.Filters.Add("*.ap1", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Parameter]);
+			this.dSrcFileSelector.Filters.Add("*.ap0", SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.RS1Parameter]);
 		}
 
 		protected override void OnDragEnter(DragEventArgs drgevent)
 		{
         	// The extensions get a leading dot because Path.GetExtension returns them with the
         	// dot.
-        	string extAp1 = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KIND.AXI_PARA];
-        	string extAp0 = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KIND.XML_DATASET];
+        	string extAp1 = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter];
+        	string extAp0 = "." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.RS1Parameter];
         	
 			// ドラッグデータが渡されているか確認
 			if (drgevent.Data.GetDataPresent(DataFormats.FileDrop))

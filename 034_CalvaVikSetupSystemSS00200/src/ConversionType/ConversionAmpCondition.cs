@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00081;
 
 namespace CalvaVik.SetupSystem.SS00200.ConversionType

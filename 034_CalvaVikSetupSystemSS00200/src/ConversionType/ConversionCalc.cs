@@ -1,7 +1,6 @@
 using System;
 using CalvaVik.SetupSystem.SS00200.ConversionType.Calc;
 using System.Data;
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00002;
 using System.Collections.Generic;
 using CalvaVik.SetupSystem.SS00081;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00081;

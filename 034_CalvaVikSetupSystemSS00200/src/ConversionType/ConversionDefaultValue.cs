@@ -1,6 +1,5 @@
 using System;
 
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 
 namespace CalvaVik.SetupSystem.SS00200.ConversionType
 {

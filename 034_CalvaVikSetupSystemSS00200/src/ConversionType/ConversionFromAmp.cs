@@ -1,5 +1,4 @@
 using System;
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using System.Globalization;
 using CalvaVik.SetupSystem.SS00001;
 

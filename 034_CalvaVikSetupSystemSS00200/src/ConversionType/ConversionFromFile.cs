@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00081;
 
 namespace CalvaVik.SetupSystem.SS00200.ConversionType

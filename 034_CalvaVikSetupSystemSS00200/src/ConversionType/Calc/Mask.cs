@@ -1,5 +1,4 @@
 using System;
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00081;
 
 

@@ -1,4 +1,3 @@
-using CalvaVik.SetupSystem.SS00200.LinkConnector;
 using CalvaVik.SetupSystem.SS00081;
 
 namespace CalvaVik.SetupSystem.SS00200.ConversionType.Calc
