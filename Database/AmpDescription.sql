@@ -145,3 +145,27 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 7, '00', 1, 'In-position range
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 8, '00', 1, 'Near range');
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '000', 12);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '001', 14);
+
+-- conv: パラメータ変換（SS02100/SS00200）。スタンドインの型式 0096/0001 から同じ型式への変換マップと、その変換条件。
+-- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる
+-- （DSConversion.DecomposeString）。ConversionType: 1 アンプの値, 2 ファイルの値, 3 演算, 4 ファイル値の条件, 5 条件で変換方法,
+-- 6 デフォルト値, 7 アンプ値の条件, 8 ビット位置。CharacteristicType: 1 通常, 2 機種間の差異。
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '400', 256);  -- 0100 モータパラメータ先頭（この型式には無い）
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '0', 2, 1, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '2', 3, 2, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '4', 4, 3, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '6', 5, 4, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '8', 6, NULL, 2, 6, NULL, '-5');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'A', 8, 6, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'C', 7, NULL, 1, 6, 7, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'E', 1, NULL, 1, 6, NULL, '');
+INSERT INTO TBL_051_ConversionConditionType1 VALUES (1, '0');
+INSERT INTO TBL_051_ConversionConditionType1 VALUES (5, '6');
+INSERT INTO TBL_052_ConversionConditionType2 VALUES (2, '00960002:8,2', 'FFFF', 3, '2');
+INSERT INTO TBL_053_ConversionConditionType3 VALUES (3, 1, '4', 3, '100.0', 0, NULL, 1, '100.0');
+INSERT INTO TBL_053_ConversionConditionType3 VALUES (3, 2, '4', 0, NULL, 0, NULL, 2, NULL);
+INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 1, '0', 2, '50', 0, NULL, 1, '200');
+INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL, 1, '100');
+INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
+INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
+INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);

@@ -95,8 +95,13 @@ namespace CalvaVik.SetupSystem.SS00200
         /// <returns>成功したか</returns>
         public bool ReadAmpParameter(DataRow[] rows, byte bAxisNo)
         {
-            // Rows must be non-empty and sorted by address, since the first row seeds the batch
-            // and contiguity is checked against the previous row's end.
+            // Rows must be sorted by address, since the first row seeds the batch and contiguity
+            // is checked against the previous row's end. A model with no rows to read (no dummy
+            // address rows, for example) has nothing to fail.
+            if (rows.Length == 0)
+            {
+                return true;
+            }
             int startAddress = ((DSParameter.TBL_ParameterInfoRow)rows[0]).Address;
             string startLen = ((DSParameter.TBL_ParameterInfoRow)rows[0]).DataLen;
 
