@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CalvaVik.Properties;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
@@ -13,15 +12,10 @@ using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
-using CalvaVik.SetupSystem.SS06000.Data.DSTraceInfoTableAdapters;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06200.ComManager;
-using CalvaVik.SetupSystem.SS06200.ComCmd;
-using CalvaVik.SetupSystem.SS01030;
-using CalvaVik.SetupSystem.SS01030.SubForm;
-using CalvaVik.SetupSystem.SS01030.SubForm.Safety;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051.Services;
 
@@ -85,7 +79,7 @@ namespace CalvaVik.SetupSystem.SS06200
                         if (parsedTo0x71Response != null)
                         {
                             // 8バイトデータは2項目を連結して取る
-                            if (channelAnalog == Channel.CH1 && 8 <= info.DataLen)
+                            if (channelAnalog == Channel.AnalogChannel_1 && 8 <= info.DataLen)
                             {
                                 // An 8-byte value is split over two fields; field 3 is placed
                                 // first, so it forms the upper half of the hex string.
@@ -115,7 +109,7 @@ namespace CalvaVik.SetupSystem.SS06200
                                 }
                             }
                         }
-                        this.dGraph.AddPoint(true, channelAnalog.GetNo(), value);
+                        this.dGraph.AddPoint(true, channelAnalog.GetNo(), (decimal?)value);
                     }
                 }
 
@@ -134,7 +128,7 @@ namespace CalvaVik.SetupSystem.SS06200
                             // Digital traces are plotted as 1 or 0.
                             value = bit ? 1m : 0m;
                         }
-                        this.dGraph.AddPoint(false, channelDigital.GetNo(), value);
+                        this.dGraph.AddPoint(false, channelDigital.GetNo(), (decimal?)value);
                     }
                 }
             }
@@ -158,7 +152,7 @@ namespace CalvaVik.SetupSystem.SS06200
             // A second instance of this form is opened in existing-file mode and handed to the
             // parent through OnChildFormOpen.
             FrmOperationScroll frm = new FrmOperationScroll();
-            frm.OpenKBN = FrmSS00101.OPEN_KBN.EXISTS_FILE;
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
             frm.FilePath = dataFilePath;
             frm.ProjectFileInfo = dataFile;
             this.OnChildFormOpen(new ChildFormOpenArgs(frm));
@@ -173,7 +167,7 @@ namespace CalvaVik.SetupSystem.SS06200
         /// <param name="table2">テーブル2</param>
         /// <param name="skipColumn">飛ばす列</param>
         /// <returns>同じならtrue / 異なるならfalse</returns>
-        private bool equalsDataTable(DataTable table1, DataTable table2, int skipColumn)
+        private bool equalsDataTable(DataTable table1, DataTable table2, int skipColumn = -1)
         {
             // The same reference, including both null, counts as equal; otherwise both tables must
             // be non-null.

@@ -75,7 +75,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl
 				// Address mode is only possible with maintenance enabled and a RAM-type value;
 				// otherwise the selector is used. A null value throws here, since ParamType is
 				// read first.
-				if (this.enableDirectAddr == true && value.ParamType == ChannelParameter.SettingType.Ram)
+				if (this.enableDirectAddr == true && value.ParamType == ChannelParameter.SettingType.Address)
 				{
 					this.addressEditMode = true;
 				}

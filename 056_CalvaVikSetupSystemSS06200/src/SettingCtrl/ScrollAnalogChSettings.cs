@@ -70,6 +70,9 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             // channel that has no entry yet.
             this.initChSettings();
             this.createChControls();
+            // 子の CreateControl で自分のハンドルも作られ子の Load が走る（.NET）。Mono は親が未作成だと子を作らず、子の Load（軸選択の ValueMember 設定）が
+            // SetControlData より後になるので、子を足し終えたここで作る
+            this.CreateControl();
         }
 
         /// <summary>
@@ -128,7 +131,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             {
                 // This reads CH1 alone, because the setter gives every channel the same items. It
                 // throws if CH1 is not a scrollable analog channel.
-                return this.chInternalInfos[Channel.CH1].SettingControl.AxisItems;
+                return this.chInternalInfos[Channel.AnalogChannel_1].SettingControl.AxisItems;
             }
 
             set
@@ -368,7 +371,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
 
             var settingCtrl = this.chInternalInfos[ch].SettingControl;
 
-            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Analog)
+            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Address)
             {
                 // Both tables must have been supplied through SetControlData. If either is
                 // missing, name, info and unit stay null.

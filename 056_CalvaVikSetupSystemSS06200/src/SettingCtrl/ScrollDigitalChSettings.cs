@@ -46,6 +46,9 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             chAttrAdapter = new ChannelAttributesAdapter(this);
             initChSettings();
             createChControls();
+            // 子の CreateControl で自分のハンドルも作られ子の Load が走る（.NET）。Mono は親が未作成だと子を作らず、子の Load（軸選択の ValueMember 設定）が
+            // SetControlData より後になるので、子を足し終えたここで作る
+            this.CreateControl();
         }
 		
         /// <summary>
@@ -138,7 +141,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             get
             {
 				// 1CH目を返す
-                return chInternalInfos[Channel.DigitalCh1].SettingControl.AxisItems;
+                return chInternalInfos[Channel.DigitalChannel_1].SettingControl.AxisItems;
             }
             set
             {
@@ -360,7 +363,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                 axisNameStr = string.Format(Resources.ChParameterAdditionalAxisNameFormat, chAttr.AxisName);
             }
             var setting = chInternalInfos[ch].SettingControl;
-            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Digital)
+            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Address)
             {
                 // Without both tables set through SetControlData, the name stays null. In the
                 // digital branch this check comes before the Unknown check, so "(Unknown)" appears

@@ -8,7 +8,6 @@ using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051;
 using CalvaVik.SetupSystem.SS00051.Services;
-using CalvaVik.SetupSystem.SS00070.SettingSystem.Common;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00082;
 using CalvaVik.SetupSystem.SS00090;
@@ -173,7 +172,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             foreach (ExtLoopParamInfo paramInfo in ctrlExt.ParamInfos) {
 
                 if (paramInfo.IsView) {
-                    InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Group;
+                    InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Param;
                     int id = 0;
                     byte tableID = 0;
 
@@ -592,7 +591,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
                 // Only the first parsed value is kept for each parameter.
                 paramInfo.ReadValue = AddressParameterReadService.ParseRecieveValue(dataLen, proc.RecvService[0])[0];
 
-                InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Group;
+                InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Param;
                 byte groupID = paramInfo.GroupID;
                 byte addressID = paramInfo.ID;
 

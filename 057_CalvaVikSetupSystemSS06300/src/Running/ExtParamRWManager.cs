@@ -7,9 +7,7 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06300.ScreenMain;
-using CalvaVik.SetupSystem.SS00082.DialogForm;
 
 namespace CalvaVik.SetupSystem.SS06300.Running
 {
@@ -79,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             string writeFreq = AxisUtils.ParameterToHexString(freq, rowMeasFreq);
 
             //パラメータ書込み要求
-            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Level2);
+            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Usually);
             // The address is sent as six uppercase hex digits, so 0x1A2B becomes "001A2B". DataLen
             // is a string column, and a non-numeric value throws FormatException.
             request.SendService.Add(AddressParameterWriteService.CreateSendServiceString(this.rowMeasFreq.Address.ToString("X6"), byte.Parse(this.rowMeasFreq.DataLen), writeFreq));
@@ -152,7 +150,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
         private decimal readParameter(DSAmpInfo.TBL_500_SetupApplicationAddressRow tuneRow)
         {
             //パラメータ文字列取得
-            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Level2);
+            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Usually);
             request.SendService.Add(AddressParameterReadService.CreateSendServiceString(tuneRow.Address.ToString("X6"), byte.Parse(tuneRow.DataLen)));
             AxisUtils.LoggedCommandRequest(request);
             CommunicationResult cResult = request.Result;
@@ -165,7 +163,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             }
             // The reply is parsed with the same DataLen used in the request, and only the first
             // value is used.
-            List<String> list = AddressParameterReadService.ParseRecieveValue(byte.Parse(tuneRow.DataLen), request.RecvService[0]);
+            string[] list = AddressParameterReadService.ParseRecieveValue(byte.Parse(tuneRow.DataLen), request.RecvService[0]);
             string rValue = list[0];
 
             //16進数表記の文字列から10進数表記の数値への変換

@@ -5,11 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Impl;
-using CalvaVik.SetupSystem.SS00020.ScreenCommon;
-using CalvaVik.SetupSystem.SS00030.AmpCom;
-using CalvaVik.SetupSystem.SS01030;
-using CalvaVik.SetupSystem.SS01030.DataModel.AccDec;
 
 /// <summary>共振検出処理</summary>
 public class DetectResonance
@@ -79,8 +74,8 @@ public class DetectResonance
         // Returns the first pair in list order whose resonance and anti-resonance both lie within
         // the inclusive min and max limits, or null if none do.
         var value = resonanceList.Where(info =>
-            resonance.MinimumValue <= info.ResonanceFreq && info.ResonanceFreq <= resonance.MaximumValue
-            && antiReso.MinimumValue <= info.AntiresonanceFreq && info.AntiresonanceFreq <= antiReso.MaximumValue)
+            (double)resonance.MinimumValue <= info.ResonanceFreq && info.ResonanceFreq <= (double)resonance.MaximumValue
+            && (double)antiReso.MinimumValue <= info.AntiresonanceFreq && info.AntiresonanceFreq <= (double)antiReso.MaximumValue)
             .FirstOrDefault();
         return value;
     }

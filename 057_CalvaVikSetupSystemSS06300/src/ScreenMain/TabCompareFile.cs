@@ -10,11 +10,7 @@ using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00020.DataGridViewExtension;
-using CalvaVik.SetupSystem.SS00020.DataGridViewExtension.Service;
 using CalvaVik.SetupSystem.SS06300.Common;
-using CalvaVik.SetupSystem.SS06300.Common.DSSysanaInfoTableAdapters;
-using CalvaVik.SetupSystem.SS06300.Common.DSSysanaInfoTableAdapters.Extensions;
 using CalvaVik.SetupSystem.SS06300.Graph;
 using CalvaVik.SetupSystem.SS06300.Properties;
 
@@ -743,7 +739,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                 // 「存在しないファイル名」が指定されたときに、警告を表示する.
                 dialog.CheckFileExists = true;
                 // ファイルをサーチする拡張子を制限する.
-                dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.Sys_ana, default(SystemConstant.FILE_KBN) });
+                dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.SystemAnalysis, default(SystemConstant.FILE_KBN) });
 
                 // ダイアログが「OK」で無い(キャンセル)ならば、「nothing to do」.
                 if (dialog.ShowDialog() != DialogResult.OK) {

@@ -7,24 +7,16 @@ using Drawing = System.Drawing;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions; 
 using CalvaVik.SetupSystem.SS00020;
-using CalvaVik.SetupSystem.SS00080.ServoIO;
-using CalvaVik.SetupSystem.SS00050.Contract.Enum;
 
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS00090.Utility;
-using CalvaVik.SetupSystem.SS00000.Control;
-
-using CalvaVik.SetupSystem.SS06000.Contract.Enum;
 
 
-using CalvaVik.SetupSystem.SS00051.Extensions; 
+
 
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS00080.DataLoader.Contract.Enum;
 using CalvaVik.SetupSystem.SS00082;
 using CalvaVik.SetupSystem.SS06300.UIParts;
 using CalvaVik.SetupSystem.SS06300.LoopMonitor;
-using CalvaVik.SetupSystem.SS00080.DataLoader.Contract;
 
 namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 {
@@ -456,7 +448,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             MeasureInfo sysmeasInfo = this.container.MeasureInfo;
             // With no measure info, no measure type, or no results, the full 0.1–20000 range is
             // applied.
-            if ( sysmeasInfo != null && sysmeasInfo.MeasType != Kind.MeasureType.NotSet )
+            if ( sysmeasInfo != null && sysmeasInfo.MeasType != SysAna.MeasType.None )
             {
                 List<MeasureResultData> resultData = sysmeasInfo.ResultData;
                 // The first result is taken as the lowest frequency and the last as the highest,
