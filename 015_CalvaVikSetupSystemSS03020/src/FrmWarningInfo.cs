@@ -133,7 +133,7 @@ namespace CalvaVik.SetupSystem.SS03020
             base.OnLoad(e);
             // This throws before any event is subscribed or any thread is started, so closing has
             // nothing to undo.
-            if (this.OpenKBN != OPEN_KBN.CONNECT)
+            if (this.OpenKBN != OPEN_KBN.AMP)
             {
                 // アンプ専用の機能
                 throw new SetupApplicationException("アンプとの接続専用機能");
@@ -501,7 +501,7 @@ namespace CalvaVik.SetupSystem.SS03020
         /// <returns>読込の成否</returns>
         private bool readWarningState(byte axisNo, int[] readAddrs, string[] readCommands)
         {
-            var request = new RequestProcess(axisNo, PriorityLevel.I);
+            var request = new RequestProcess(axisNo, PriorityLevel.Usually);
             request.SendService = readCommands;
             this.Send(request);
 

@@ -504,6 +504,8 @@ namespace CalvaVik.SetupSystem.SS00070 {
         public string MonitorSaveFilePath { get; set; }//モニタ記録ファイルパス
 
         public byte MonitorSaveMode { get; set; }
+        /// <summary>スナップショットの保存先（MonitorSaveMode の値）: 0 毎回選択 / 1 固定フォルダ</summary>
+        public enum MonitorOutputPathMode { SelectPath = 0, FixedPath = 1 }
 
         #region ### 汎用保存機能
 

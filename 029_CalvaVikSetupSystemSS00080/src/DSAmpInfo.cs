@@ -121,6 +121,7 @@ namespace CalvaVik.SetupSystem.SS00080
         {
             TypedDataSetQuery.Fill(this, "TBL_500_SetupApplicationAddress",
                 "SELECT S.AmpMainID, S.AmpSubID, S.AppDivision, S.AppCode, S.Address, " + ParameterColumns +
+                ", P.EnableControlPosition, P.EnableControlSpeed, P.EnableControlTorque" +
                 " FROM TBL_500_SetupApplicationAddress S" + ParameterJoin +
                 " WHERE S.AmpMainID = @main AND S.AmpSubID = @sub ORDER BY S.AppDivision, S.AppCode",
                 ParameterJoinValues(patternCode, ampMainId, ampSubId, null));
@@ -401,7 +402,8 @@ namespace CalvaVik.SetupSystem.SS00080
                 "DataTypeCode", typeof(string), "PointUnderLen", typeof(string), "LimitLower", typeof(string),
                 "LimitUpper", typeof(string), "StandardValue", typeof(string), "Unit", typeof(string),
                 "Symbol", typeof(string), "MasterCode", typeof(string), "HelpCode", typeof(short),
-                "ParameterCode", typeof(string), "ParameterName", typeof(string), "Value", typeof(string)) { }
+                "ParameterCode", typeof(string), "ParameterName", typeof(string), "Value", typeof(string),
+                "EnableControlPosition", typeof(byte), "EnableControlSpeed", typeof(byte), "EnableControlTorque", typeof(byte)) { }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new TBL_500_SetupApplicationAddressRow(builder); }
             public DataColumn AddressColumn { get { return Columns["Address"]; } }
             public DataColumn AppCodeColumn { get { return Columns["AppCode"]; } }
@@ -527,6 +529,9 @@ namespace CalvaVik.SetupSystem.SS00080
             public string ParameterCode { get { return Get<string>("ParameterCode"); } set { Set("ParameterCode", value); } }
             public string ParameterName { get { return Get<string>("ParameterName"); } set { Set("ParameterName", value); } }
             public string Value { get { return Get<string>("Value"); } set { Set("Value", value); } }
+            public byte EnableControlPosition { get { return Get<byte>("EnableControlPosition"); } }
+            public byte EnableControlSpeed { get { return Get<byte>("EnableControlSpeed"); } }
+            public byte EnableControlTorque { get { return Get<byte>("EnableControlTorque"); } }
             public bool IsAddressNull() { return IsNull("Address"); }
             public bool IsDataTypeCodeNull() { return IsNull("DataTypeCode"); }
             public bool IsPointUnderLenNull() { return IsNull("PointUnderLen"); }

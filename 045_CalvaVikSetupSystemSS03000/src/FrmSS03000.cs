@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -221,7 +222,7 @@ namespace CalvaVik.SetupSystem.SS03000
 		/// <returns></returns>
 		private string GetMonitorFileName()
 		{
-			DirectoryInfo dirInfo = new DirectoryInfo(ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.MONITOR,
+			DirectoryInfo dirInfo = new DirectoryInfo(ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.Monitor,
 			                                                                         Axis.AxisNo));
 			if (!dirInfo.Exists)
 			{
@@ -574,7 +575,7 @@ namespace CalvaVik.SetupSystem.SS03000
 		{
 			// The file entry is removed first and added again only after the save succeeds. If the
 			// save fails, no entry is left.
-			Axis.DataFile.Remove(SystemConstant.FILE_KBN.MONITOR, MONITOR_FILE_NAME, Axis.AxisNo);
+			Axis.DataFile.Remove(SystemConstant.FILE_KBN.Monitor, MONITOR_FILE_NAME, Axis.AxisNo);
 			
 			// 取得した表示情報をファイルに書き込む	
 			if (mfm == null)
@@ -589,7 +590,7 @@ namespace CalvaVik.SetupSystem.SS03000
 			try
 			{
 				mfm.Save(FilePath);
-				Axis.DataFile.Add(new DataFileInfo(SystemConstant.FILE_KBN.MONITOR, MONITOR_FILE_NAME, Axis.AxisNo));
+				Axis.DataFile.Add(new DataFileInfo(SystemConstant.FILE_KBN.Monitor, MONITOR_FILE_NAME, Axis.AxisNo));
 			}
 			catch (Exception ex)
 			{
@@ -618,7 +619,7 @@ namespace CalvaVik.SetupSystem.SS03000
 			}
 			catch (SetupApplicationException ex)
 			{
-				MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.WARNING);
+				MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.Warning);
 				return false;
 			}
 			catch (Exception ex)
@@ -920,7 +921,7 @@ namespace CalvaVik.SetupSystem.SS03000
 			{
 				foreach (string command in arrSendCommand)
 				{
-					var req = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber), PriorityLevel.BACKGROUND);
+					var req = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber), PriorityLevel.NonPriority);
 					req.SendService.Add(command);
 					
 					// 送信要求し、リレスポンスも待つ
@@ -1223,7 +1224,7 @@ namespace CalvaVik.SetupSystem.SS03000
 			catch (SetupApplicationException ex)
 			{
 				MessageManager.Show(this, ex.Message, this.Text,
-				                    MessageManager.MessageType.WARNING);
+				                    MessageManager.MessageType.Warning);
 			}
 			catch (Exception ex)
 			{
@@ -1304,7 +1305,7 @@ namespace CalvaVik.SetupSystem.SS03000
 				sfd.AddExtension = true;
 				sfd.CheckPathExists = true;
 				
-				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SNAPSHOT_V2];
+				sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SnapShot];
 				sfd.DereferenceLinks = false;
 				
 				sfd.FilterIndex = 0;
@@ -1313,11 +1314,11 @@ namespace CalvaVik.SetupSystem.SS03000
 				sfd.Title = "";
 				
 				var sb = new StringBuilder();
-				sb.Append(SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SNAPSHOT_V2]);
+				sb.Append(SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SnapShot]);
 				sb.Append("(*.");
-				sb.Append(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SNAPSHOT_V2]);
+				sb.Append(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SnapShot]);
 				sb.Append(")|*.");
-				sb.Append(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SNAPSHOT_V2]);
+				sb.Append(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SnapShot]);
 				
 				sfd.Filter = sb.ToString();
 				

@@ -302,7 +302,7 @@ namespace CalvaVik.SetupSystem.SS03000{
         }
       }
       // 開いたファイルの情報を解析
-      this.OpenKBN = OPEN_KBN.newfile;
+      this.OpenKBN = OPEN_KBN.FILE;
       this.setDispData();
       ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
       // The handler is subscribed only after a successful load, so it never runs without
@@ -324,8 +324,8 @@ namespace CalvaVik.SetupSystem.SS03000{
       {
         dialog.CheckPathExists = true;
         dialog.CheckFileExists = true;
-        dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PSA];
-        dialog.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.PSA, default(SystemConstant.FILE_KBN));
+        dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SnapShot];
+        dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.SnapShot, default(SystemConstant.FILE_KBN) });
         ret = dialog.ShowDialog(this);
 
         if (ret != DialogResult.OK)

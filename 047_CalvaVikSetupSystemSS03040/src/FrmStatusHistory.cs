@@ -20,7 +20,6 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00510;
-using CalvaVik.SetupSystem.SS03040.Data;
 using CalvaVik.SetupSystem.SS03040.Properties;
 namespace CalvaVik.SetupSystem.SS03040
 {
@@ -392,7 +391,7 @@ namespace CalvaVik.SetupSystem.SS03040
         /// </summary>
         /// <returns>取得できなければ false</returns>
         private bool readParameterInfo() {
-            RequestProcess req = new RequestProcess(this.Axis.AxisNumber, PriorityLevel.Setup) {
+            RequestProcess req = new RequestProcess(this.Axis.AxisNumber, PriorityLevel.Usually) {
                 SendService = this.ParamCommands
             };
             this.Send(req);
@@ -443,7 +442,7 @@ namespace CalvaVik.SetupSystem.SS03040
         /// </summary>
         /// <returns>取得できなければ false</returns>
         private bool readStatusHistory() {
-            RequestProcess req = new RequestProcess(this.Axis.AxisNumber, PriorityLevel.Setup) {
+            RequestProcess req = new RequestProcess(this.Axis.AxisNumber, PriorityLevel.Usually) {
                 SendService = this.HistoryCommands
             };
             this.Send(req);
@@ -558,7 +557,7 @@ namespace CalvaVik.SetupSystem.SS03040
         /// <param name="record">入力値</param>
         /// <returns>パースした値</returns>
         private StatusHistory parseHistoryRecord(string record) {
-            bool isBig = (this.Axis.TBL010Amp[0].ByteOrder == (byte)SystemConstant.ByteOrder.Big);
+            bool isBig = (this.Axis.TBL010Amp[0].ByteOrder == (byte)EndianType.BigEndian);
 
             // 内部配列作る 表示１、表示2、表示3
             List<string> data = new List<string>();
@@ -763,10 +762,10 @@ namespace CalvaVik.SetupSystem.SS03040
         private string getSaveFileName() {
             string result = null;
             using (SaveFileDialog dialog = new SaveFileDialog()) {
-                dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.STATUS_HISTORY];
+                dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.StatusHistory];
                 dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] {
-                    SystemConstant.FILE_KBN.STATUS_HISTORY,
-                    SystemConstant.FILE_KBN.ALL
+                    SystemConstant.FILE_KBN.StatusHistory,
+                    SystemConstant.FILE_KBN.All
                 });
                 if (dialog.ShowDialog(this) == DialogResult.OK) {
                     result = dialog.FileName;

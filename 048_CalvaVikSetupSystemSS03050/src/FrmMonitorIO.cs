@@ -720,7 +720,7 @@ namespace CalvaVik.SetupSystem.SS03050
             }
 
             // 通信要求クラスのパラメータを設定する
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NoResponse);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NonPriority);
             // 送信サービスを設定する
             request.SendService = commands;
 
@@ -843,7 +843,7 @@ namespace CalvaVik.SetupSystem.SS03050
             }
 
             // 通信要求クラスのパラメータを設定する
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NoResponse);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NonPriority);
             // 送信サービスを設定する
             request.SendService = (IList<string>)commands;
 
@@ -955,7 +955,7 @@ namespace CalvaVik.SetupSystem.SS03050
             }
 
             // 通信要求クラスのパラメータを設定する
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NoResponse);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NonPriority);
             // 送信サービスを設定する
             request.SendService = (IList<string>)commands;
 
@@ -1082,7 +1082,7 @@ namespace CalvaVik.SetupSystem.SS03050
             string sendCommand = AddressParameterWriteService.CreateSendServiceString(hexAddress, info.DataLen, sendData);
 
             // 通信要求クラスのパラメータを設定する
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NoResponse);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NonPriority);
             // 送信サービスを設定する
             request.SendService.Add(sendCommand);
 
@@ -1141,7 +1141,7 @@ namespace CalvaVik.SetupSystem.SS03050
             }
 
             // 通信要求クラスのパラメータを設定する
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NoResponse);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.NonPriority);
             // 送信サービスを設定する
             request.SendService = (IList<string>)commands;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
+using static CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS03050.Data;
 using CalvaVik.SetupSystem.SS03050.UIParts;

@@ -55,7 +55,7 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal
             this.dataMonitorIO = data;
 
             // *********************************** 入力信号状態表示 *****************
-            List<AppAddrInfo> inputSignalStatusInfos = dataMonitorIO.InputSignalStatusInfos.Reverse().ToList();
+            List<AppAddrInfo> inputSignalStatusInfos = dataMonitorIO.InputSignalStatusInfos.AsEnumerable().Reverse().ToList();
             int count = inputSignalStatusInfos.Count();
 
             // 入力信号状態情報クリア
@@ -83,7 +83,7 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal
             {
                 // Outputs are numbered the same way as inputs: reversed order with a falling
                 // count, so the first source entry gets title 1.
-                List<DataMonitorIO.OutputSignalItemInfos> outputsignalStatusInfos = dataMonitorIO.OutputSignalInfos.Reverse().ToList();
+                List<DataMonitorIO.OutputSignalItemInfos> outputsignalStatusInfos = dataMonitorIO.OutputSignalInfos.AsEnumerable().Reverse().ToList();
                 count = outputsignalStatusInfos.Count();
 
                 // The area is cleared first, so calling this again rebuilds the rows instead of

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
 using CalvaVik.SetupSystem.SS00020;
-using CalvaVik.SetupSystem.SS03050.Utils;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS03050.Properties;
-using CalvaVik.SetupSystem.SS00100.Window;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS03050.UIParts;
 

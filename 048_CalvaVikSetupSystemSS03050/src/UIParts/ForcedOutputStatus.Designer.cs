@@ -33,12 +33,12 @@ namespace CalvaVik.SetupSystem.SS03050.UIParts
             this.layoutCenteringStatus = new System.Windows.Forms.TableLayoutPanel();
             this.lblStatus = new System.Windows.Forms.Label();
             this.layoutCenteringItem = new System.Windows.Forms.TableLayoutPanel();
-            this.outputSignalTitle = new CalvaVik.SetupSystem.SS03050.MonitorIOItemShort();
+            this.outputSignalTitle = new CalvaVik.SetupSystem.SS03050.UIParts.MonitorIOItemShort();
             this.pnlForcedOutpuCtrl = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.label1 = new System.Windows.Forms.Label();
-            this.monitorIOItemShort1 = new CalvaVik.SetupSystem.SS03050.MonitorIOItemShort();
+            this.monitorIOItemShort1 = new CalvaVik.SetupSystem.SS03050.UIParts.MonitorIOItemShort();
             this.layoutOutputSignalStatus.SuspendLayout();
             this.layoutCenteringStatus.SuspendLayout();
             this.layoutCenteringItem.SuspendLayout();

@@ -5,7 +5,6 @@ using System.Drawing;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100.Utils;
-using CalvaVik.SetupSystem.SS03050.Utils;
 using CalvaVik.SetupSystem.SS03050.Properties;
 namespace CalvaVik.SetupSystem.SS03050.UIParts {
     /// <summary>

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
+using static CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using CalvaVik.SetupSystem.SS03050.Properties;

@@ -1,0 +1,70 @@
+namespace CalvaVik.SetupSystem.SS03000.Properties {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources() {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("CalvaVik.SetupSystem.SS03000.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static System.Drawing.Bitmap Icon_FileOpen {
+            get {
+                object obj = ResourceManager.GetObject("Icon_FileOpen", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Icon_SnapShot {
+            get {
+                object obj = ResourceManager.GetObject("Icon_SnapShot", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ToolIcon_HelpManual {
+            get {
+                object obj = ResourceManager.GetObject("ToolIcon_HelpManual", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>.snp</summary>
+        internal static string FileExt_SnapShot {
+            get { return ResourceManager.GetString("FileExt_SnapShot", resourceCulture); }
+        }
+
+        /// <summary>SnapShot</summary>
+        internal static string FileName_SnapShot {
+            get { return ResourceManager.GetString("FileName_SnapShot", resourceCulture); }
+        }
+
+        /// <summary>SnapShot{0}.snp</summary>
+        internal static string FileName_SnapShotFull {
+            get { return ResourceManager.GetString("FileName_SnapShotFull", resourceCulture); }
+        }
+
+        /// <summary>Details</summary>
+        internal static string HelpButton_MoreDetail {
+            get { return ResourceManager.GetString("HelpButton_MoreDetail", resourceCulture); }
+        }
+    }
+}
