@@ -9,7 +9,7 @@ using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS00070.SizeSettings;
+using static CalvaVik.SetupSystem.SS00070.SizeSettings;
 using CalvaVik.SetupSystem.SS03010.Properties;
 
 namespace CalvaVik.SetupSystem.SS03010

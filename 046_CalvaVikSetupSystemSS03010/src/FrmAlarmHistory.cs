@@ -158,7 +158,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			dAlarmHistory_DiagnosisButtonColumn.UseColumnTextForButtonValue = true;
 
 			//モジュール名を読み込む
-			moduleNameAlarmClear = SystemConstant.GetModuleName(SystemConstant.Module_Type.AlmCLR);
+			moduleNameAlarmClear = SystemConstant.GetModuleName(SystemConstant.Module_Type.ALARM_CLEAR);
 			moduleNameAlarmHistClear = ApplicationResourceManager.GetString("SS00000_301");
 
 			//アラーム一覧デザイン設定
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS03010
 		{
 			//確認メッセージ
 			string formTitle = GetFormTitle(moduleNameAlarmClear, Axis);
-			string currentname = SystemConstant.GetModuleName(SystemConstant.Module_Type.AlmCLR);
+			string currentname = SystemConstant.GetModuleName(SystemConstant.Module_Type.ALARM_CLEAR);
 			string currenttype = MessageManager.GetMessage("MSG_03010_S001");
 			DialogResult mr = MessageManager.Show("MSG_C061", formTitle,
 				currentname, currenttype);
@@ -300,7 +300,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			{
 				// 軸から開いている場合だけ反応する
 				// オフラインファイルは読み取り専用で開く仕様だから、応答する必要がない
-				if (OpenKBN == OPEN_KBN.Axis)
+				if (OpenKBN == OPEN_KBN.AMP)
 				{
 					var arg = (EditPermissionChangedEventArgs)e;
 					this.ampWriteEnabled = arg.EditPermission;
@@ -333,7 +333,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			this.snapshotParamsCtrlHeight = dParamListGroup.Height;
 			this.dfcCurrent = ProjectManager.DataFileInfo;
 
-			if (OpenKBN == OPEN_KBN.Axis)
+			if (OpenKBN == OPEN_KBN.AMP)
 			{
 				//内部変数に必要なアドレスを読み込む
 				try
@@ -426,7 +426,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			base.OnFormClosing(e);
 
 			// Removing a new delegate for the same method detaches the handler added in OnLoad.
-			if (OpenKBN == OPEN_KBN.Axis)
+			if (OpenKBN == OPEN_KBN.AMP)
 			{
 				//軸コネクト状態変更ハンドラ削除
 				Axis.ConnectStateChanged -= new EventHandler(axisManager_ConnectStateChanged);
@@ -537,7 +537,7 @@ namespace CalvaVik.SetupSystem.SS03010
 
 			// The list is rebuilt each time the menu opens, so it reflects the project's preview
 			// files at that moment.
-			foreach (DataFileInfo info in dfcCurrent.GetFiles(SystemConstant.FILE_KBN.PREVIEW))
+			foreach (DataFileInfo info in dfcCurrent.GetFiles(SystemConstant.FILE_KBN.Parameter))
 			{
 				ToolStripMenuItem menu = new ToolStripMenuItem(info.FileDisplayAxisName);
 
@@ -561,8 +561,8 @@ namespace CalvaVik.SetupSystem.SS03010
 				ofd.AddExtension = true;
 				ofd.CheckFileExists = true;
 				ofd.CheckPathExists = true;
-				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PREVIEW] + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PREVIEW] + ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PREVIEW] + "|" +
-					SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.PROJECT] + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT] + ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PROJECT];
+				ofd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Parameter] + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter] + ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter] + "|" +
+					SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.Project] + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project] + ")|*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Project];
 				ofd.FilterIndex = 0;
 				ofd.Multiselect = false;
 				ofd.RestoreDirectory = true;
@@ -572,7 +572,7 @@ namespace CalvaVik.SetupSystem.SS03010
 				{
 					// In axis mode the chosen file opens in a separate window. In file mode it
 					// replaces what this window shows.
-					if (OpenKBN == OPEN_KBN.Axis)
+					if (OpenKBN == OPEN_KBN.AMP)
 						this.DataFileFormOpen(ofd.FileName, null);
 					else
 					{
@@ -592,7 +592,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			DataFileInfo projFileInfo = (DataFileInfo)((ToolStripMenuItem)sender).Tag;
 
 			//ファイル名
-			string fileName = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.PREVIEW, projFileInfo.Axis), projFileInfo.FILE_NAME);
+			string fileName = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.Parameter, projFileInfo.Axis), projFileInfo.FILE_NAME);
 
 			if (!File.Exists(fileName))
 			{
@@ -600,7 +600,7 @@ namespace CalvaVik.SetupSystem.SS03010
 				return;
 			}
 
-			if (OpenKBN == OPEN_KBN.Axis)
+			if (OpenKBN == OPEN_KBN.AMP)
 			{
 				//ファイルオープン
 				DataFileFormOpen(Path.GetFullPath(fileName), projFileInfo);
@@ -620,7 +620,7 @@ namespace CalvaVik.SetupSystem.SS03010
 		/// <param name="e"></param>
 		private void tsmiProjectToAdd_Click(object sender, EventArgs e)
 		{
-			string fileName = GetNextFileName(SystemConstant.FILE_KBN.PREVIEW);
+			string fileName = GetNextFileName(SystemConstant.FILE_KBN.Parameter);
 
 			try
 			{
@@ -635,7 +635,7 @@ namespace CalvaVik.SetupSystem.SS03010
 				return;
 			}
 
-			AddProjectFile(SystemConstant.FILE_KBN.PREVIEW, fileName);
+			AddProjectFile(SystemConstant.FILE_KBN.Parameter, fileName);
 		}
 		private void tsmiPreview_Click(object sender, EventArgs e)
 		{
@@ -689,7 +689,7 @@ namespace CalvaVik.SetupSystem.SS03010
 		{
 			//アラームクリアの確認メッセージ
 			string formTitle = GetFormTitle(moduleNameAlarmClear, Axis);
-			string currentname = SystemConstant.GetModuleName(SystemConstant.Module_Type.AlmCLR);
+			string currentname = SystemConstant.GetModuleName(SystemConstant.Module_Type.ALARM_CLEAR);
 			string currenttype = MessageManager.GetMessage("MSG_03010_S001");
 			DialogResult mr = MessageManager.Show("MSG_C061", formTitle,
 				currentname, currenttype);
@@ -971,7 +971,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			// バージョン違いで無い場合があるので、見えなくする
 
 			// 現在アラーム一覧列
-			dCurrentAlarm_DiagnosisButtonColumn.Visible = hasData && this.OpenKBN == OPEN_KBN.Axis;
+			dCurrentAlarm_DiagnosisButtonColumn.Visible = hasData && this.OpenKBN == OPEN_KBN.AMP;
 			// The && keeps alarmParamMngr from being read while hasData is false.
 			dCurrentAlarm_AlarmSubCodeColumn.Visible = hasData && alarmParamMngr.HasSubCode;
 
@@ -997,7 +997,7 @@ namespace CalvaVik.SetupSystem.SS03010
 				dTopMenuItem_Amp_AlarmReset.Enabled = false;
 				dTopMenuItem_Amp_AlarmHistoryClear.Enabled = false;
 			}
-			else if (OpenKBN == OPEN_KBN.Axis)
+			else if (OpenKBN == OPEN_KBN.AMP)
 			{
 				dTopMenuItem_File_Open.Enabled = true;
 				dTopMenuItem_File_ProjectToAdd.Enabled = false;
@@ -1426,7 +1426,7 @@ namespace CalvaVik.SetupSystem.SS03010
 		{
 			FrmAlarmHistory newWin = new FrmAlarmHistory();
 
-			newWin.OpenKBN = OPEN_KBN.File;
+			newWin.OpenKBN = OPEN_KBN.FILE;
 			newWin.FilePath = filepath;
 			newWin.ProjectFileInfo = projFile;
 
@@ -1485,7 +1485,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			drInfo.BeginEdit();
 			drInfo.MotorType = ampMotorTypeFlame.MotorTypeName;
 			drInfo.AmpType = ampMotorTypeFlame.AmpTypeName;
-			if (OpenKBN == OPEN_KBN.File)
+			if (OpenKBN == OPEN_KBN.FILE)
 			{
 				drInfo.FileName = FilePath;
 				drInfo.FileDate = string.Empty;
@@ -1699,7 +1699,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			drInfo.BeginEdit();
 			drInfo.MotorType = ampMotorTypeFlame.MotorTypeName;
 			drInfo.AmpType = ampMotorTypeFlame.AmpTypeName;
-			if (OpenKBN == OPEN_KBN.File)
+			if (OpenKBN == OPEN_KBN.FILE)
 			{
 				drInfo.FileName = FilePath;
 				drInfo.FileDate = string.Empty;
@@ -2005,7 +2005,7 @@ namespace CalvaVik.SetupSystem.SS03010
 
 			//パラメータ要求クラスインスタンス生成
 			byte axisNo = byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber);
-			RequestProcess reqAlarmParam = new RequestProcess(axisNo, PriorityLevel.Stage);
+			RequestProcess reqAlarmParam = new RequestProcess(axisNo, PriorityLevel.Usually);
 			reqAlarmParam.SendService = alarmParameterCommands;
 			Send(reqAlarmParam);
 			if (reqAlarmParam.Result != CommunicationResult.Success)
@@ -2030,7 +2030,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			currentAlarmCode = curAlarmData;
 
 			// アラーム履歴
-			RequestProcess reqAlarmHist = new RequestProcess(axisNo, PriorityLevel.Stage);
+			RequestProcess reqAlarmHist = new RequestProcess(axisNo, PriorityLevel.Usually);
 			reqAlarmHist.SendService = alarmHistoryCommands;
 			Send(reqAlarmHist);
 			if (reqAlarmHist.Result != CommunicationResult.Success)
@@ -2067,7 +2067,7 @@ namespace CalvaVik.SetupSystem.SS03010
 				{
 					// When the new code is "00", the request is created but not sent. Its empty
 					// reply count makes updateSnapshotParameters show the no-value text.
-					reqParamSnapshot = new RequestProcess(axisNo, PriorityLevel.Stage);
+					reqParamSnapshot = new RequestProcess(axisNo, PriorityLevel.Usually);
 					// アラームが起こっている場合のみ取得する
 					if (currentAlarmCode != "00")
 					{
@@ -2534,7 +2534,7 @@ namespace CalvaVik.SetupSystem.SS03010
 			#region 軸情報を共通化
 			// Only a connected axis offers the current alarm in the chart. From a file, only
 			// history entries can be shown.
-			if (OpenKBN == OPEN_KBN.Axis)
+			if (OpenKBN == OPEN_KBN.AMP)
 			{
 				frmDiag.AxisNo = Axis.AxisNo;
 				frmDiag.AxisName = Axis.AxisName;
