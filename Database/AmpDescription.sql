@@ -135,3 +135,172 @@ INSERT INTO TBL_200_Group VALUES ('0096', '0001', 8, 2, 0);
 INSERT INTO TBL_200_Group VALUES ('0096', '0001', 10, 2, 1);
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 1, 1, 'Servo gain');
 INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 2, 1, 'Function');
+
+-- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- 生きた値、それ以外（F10E 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
+CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
+CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
+  CauseText TEXT, CorrectText TEXT);
+-- 状況（SituationNo）またはサブコード（AlarmSubCode）で除外する処置
+CREATE TABLE TBL_132_AlarmCopeDisable (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, SituationNo TINYINT, AlarmSubCode TEXT, CopeNo TINYINT);
+-- モニタ項目（区分 20）: スタンドインの位置・速度・トルク・サーボオン・アラーム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '010', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '020', 61700);  -- 00F104
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '030', 61704);  -- 00F108
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '040', 61708);  -- 00F10C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '050', 61709);  -- 00F10D
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 201, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 202, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 203, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61708, 204, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '03', 0, NULL, NULL, NULL, 'pulse', 'POS', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '03', 0, NULL, NULL, NULL, 'pulse/s', 'SPD', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '03', 0, NULL, NULL, NULL, '%', 'TRQ', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, 'SON', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, NULL, NULL, NULL, NULL, 'ALM', '140', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61710);  -- 00F10E
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '030', 61720);  -- 00F118
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '060', 62208);  -- 00F300
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '100', 61716);  -- 00F114
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '000', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '001', 61700);  -- 00F104
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61710, 211, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62208, 214, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, NULL, NULL, NULL, NULL, NULL, '141', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, NULL, NULL, NULL, 'h', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, NULL, NULL, NULL, 's', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 213, '00', 1, 'Alarm history pointer');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 214, '00', 1, 'Alarm history');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed time');
+-- 警告（区分 145）: 警告バイト1（素のメモリ）と名称テーブル 145
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, NULL, NULL, NULL, NULL, 'WRN1', '145', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
+-- 寿命予測（区分 146）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '04', 0, NULL, NULL, NULL, 'h', 'OPT', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '04', 0, NULL, NULL, NULL, 'times', 'RLY', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 232, '00', 1, 'Inrush relay operations');
+-- ステータス履歴（区分 410）: 素のメモリ。1 件 = 表示1(1) + 表示2(1) + 表示3(2) バイト
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 62464);  -- 00F400
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 62448);  -- 00F3F0
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 62449);  -- 00F3F1
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 62450);  -- 00F3F2
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 62451);  -- 00F3F3
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 62452);  -- 00F3F4
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62464, 241, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62448, 242, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '011', 62737);  -- 00F511
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '020', 62752);  -- 00F520
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '021', 62753);  -- 00F521
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '030', 62768);  -- 00F530
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '031', 62769);  -- 00F531
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '040', 62784);  -- 00F540
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '041', 62785);  -- 00F541
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '000', 62800);  -- 00F550
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '001', 62801);  -- 00F551
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '000', 62816);  -- 00F560
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '001', 62817);  -- 00F561
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62720, 251, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62721, 252, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62736, 253, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62737, 254, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62752, 255, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62753, 256, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62768, 257, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62769, 258, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62784, 259, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62785, 260, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, NULL, NULL, NULL, NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 254, '00', 1, 'Output 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 255, '00', 1, 'Output condition 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 256, '00', 1, 'Output condition 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 257, '00', 1, 'Forced output state 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 258, '00', 1, 'Forced output state 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 259, '00', 1, 'Forced output select 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 260, '00', 1, 'Forced output select 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 261, '00', 1, 'Function 1 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 262, '00', 1, 'Function 2 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 263, '00', 1, 'Function 1 state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 264, '00', 1, 'Function 2 state');
+-- アラームコード（テーブル 140）・アラーム状態（141）・警告ビット（145）の値と名称（区分 1）、表示記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '00', 1, 'No alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '21');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '21', 1, 'Software limit over travel');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 141, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 141, '00', 1, 'Occurred');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '01', 1, 'Overload warning');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '02', 1, 'Regeneration overload warning');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 140, '0021', '--' || char(9) || 'AL.21');
+-- アラーム 21 の診断（発生状況・原因と処置）
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 1, 1, 'Occurred while the motor was moving');
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 2, 1, 'Occurred at servo on');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 1, 1, 'The position went past the software limit.', 'Move the axis back inside the limits and clear the alarm.');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 2, 1, 'The software limit parameters are wrong.', 'Check the software limit settings.');
+INSERT INTO TBL_132_AlarmCopeDisable VALUES ('01', '', '21', 2, NULL, 1);

@@ -363,9 +363,12 @@ namespace CalvaVik.SetupSystem.SS00010
 
 		/// <summary>
 		/// Jet の "select top n ..." を SQLite の "select ... limit n" に書き換えます。
+		/// Jet の "JOIN ((SELECT ...) AS 別名)" は、括弧の外から別名が見えない SQLite 向けに "JOIN (SELECT ...) AS 別名" にします。
 		/// </summary>
 		private static string ToSqliteDialect(string strSQL)
 		{
+			strSQL = Regex.Replace(strSQL, @"\(\s*(\((?>[^()]+|\((?<d>)|\)(?<-d>))*(?(d)(?!))\))\s+as\s+(\w+)\s*\)", "$1 AS $2",
+				RegexOptions.IgnoreCase);
 			return Regex.Replace(strSQL, @"^\s*select\s+top\s+(\d+)\s+(.*?)\s*;?\s*$", "select $2 limit $1",
 				RegexOptions.IgnoreCase | RegexOptions.Singleline);
 		}
