@@ -1644,7 +1644,7 @@ namespace CalvaVik.SetupSystem.SS00090
         {
             DataRow[] rows = null;
             // アンプ型式番号 (100 - 010)
-            rows = ds.TBL_500_SetupApplicationAddress.Select(ds.TBL_500_SetupApplicationAddress.AppDivisionColumn.ColumnName + "=100 and " +
+            rows = ds.TBL_500_SetupApplicationAddress.Select(ds.TBL_500_SetupApplicationAddress.AppDivisionColumn.ColumnName + "='100' and " +
                                 ds.TBL_500_SetupApplicationAddress.AppCodeColumn + "='010'");
             // The amp model row is mandatory. Without it the connect fails with MSG_E020, while a
             // failed read gives MSG_W506.
@@ -1678,7 +1678,7 @@ namespace CalvaVik.SetupSystem.SS00090
         {
             DataRow[] rows = null;
             // モータ型式番号 (100 - 020)
-            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "=100 and " +
+            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "='100' and " +
                                 tbl500.AppCodeColumn + "='020'");
 
             if (rows.Length <= 0)
@@ -1707,7 +1707,7 @@ namespace CalvaVik.SetupSystem.SS00090
         {
             DataRow[] rows = null;
             // ソフトウェアバージョン (100 - 030)
-            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "=100 and " +
+            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "='100' and " +
                                 tbl500.AppCodeColumn + "='030'");
             if (rows.Length <= 0)
             {
@@ -1747,7 +1747,7 @@ namespace CalvaVik.SetupSystem.SS00090
 
             DataRow[] rows = null;
             // モジュールバージョン (100 - 040)
-            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "=100 and " +
+            rows = tbl500.Select(tbl500.AppDivisionColumn.ColumnName + "='100' and " +
                                 tbl500.AppCodeColumn + "='040'");
             if (rows.Length <= 0)
             {

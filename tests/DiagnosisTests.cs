@@ -1,0 +1,133 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00081;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>診断・モニタの機能（045 046 015 004 047 048）を、FunctionManager（005）と同じ作り方の画面でスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class DiagnosisTests
+    {
+        public DiagnosisTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            project = new ProjectManager();
+        }
+
+        private ProjectManager project;
+
+        /// <summary>FunctionManager.execFuncModeless と同じ手順で機能画面を開く</summary>
+        private void Open(FrmSS00101 frm)
+        {
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+        }
+
+        private AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            project.AxisInfo.Add(axis.AxisNo, axis);
+            return axis;
+        }
+
+        /// <summary>条件が成り立つまでメッセージを回す（画面のポーリングスレッドは Invoke で戻ってくる）</summary>
+        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static void Write(AxisManager axis, int address, int size, string hex)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), (byte)size, hex));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        /// <summary>サービスを1つ送る（例 "A60101": JOG 準備）</summary>
+        private static void Service(AxisManager axis, string service)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(service);
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        /// <summary>JOG（試運転 型01）で正方向へ動かし始める</summary>
+        private static void StartJog(AxisManager axis)
+        {
+            Service(axis, "A60101");
+            Service(axis, "A60103");
+            Service(axis, "A60104");
+        }
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        [Fact]
+        public void MonitorShowsTheAmplifiersLiveValues()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var frm = new SS03000.FrmSS03000();
+                    frm.Axis = axis;
+                    frm.ProjectFileInfo = null;
+                    Open(frm);
+                    var grid = Find<DataGridView>(frm, "dgvParamList");
+                    Func<string, string> value = symbol => grid.Rows.Cast<DataGridViewRow>()
+                        .First(r => symbol.Equals(r.Cells["colSymbol"].FormattedValue)).Cells["colNowValue"].FormattedValue as string;
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 5 && value("POS") == "0" && value("SON") == "00"));
+
+                    // サーボオンして JOG で動かすと、位置と速度とサーボオンの表示が追いかける
+                    StartJog(axis);
+                    Assert.True(PumpUntil(() => value("SON") == "01" && value("SPD") == "1000" && int.Parse(value("POS")) > 0));
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+    }
+}
