@@ -158,8 +158,8 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL,
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', NULL, 'SON', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', NULL, 'ALM', '140', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
@@ -179,10 +179,10 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62208, 214, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', NULL, NULL, '141', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
@@ -193,7 +193,7 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed t
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', NULL, 'WRN1', '145', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
 -- 寿命予測（区分 146）: 素のメモリ
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
@@ -217,12 +217,12 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
@@ -258,20 +258,20 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', 1, 1, 1);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', 1, 1, 1);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00010;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051.Services;
@@ -34,6 +35,9 @@ namespace CalvaVik.SetupSystem.Tests
             }
             ApplicationSettingsManager.Create();
             project = new ProjectManager();
+            // 機能名称は FrmMain が起動時に設定する（画面タイトルと確認文に使う）
+            SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string> {
+                { SystemConstant.Module_Type.ALARM_CLEAR, "Alarm clear" } };
         }
 
         private ProjectManager project;
@@ -96,6 +100,47 @@ namespace CalvaVik.SetupSystem.Tests
             Service(axis, "A60104");
         }
 
+        /// <summary>メモリを読む（16進の値）</summary>
+        private static string Read(AxisManager axis, int address, int size)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(address, (byte)size, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return AddressParameterReadService.GetValueString(req.RecvService[0]);
+        }
+
+        /// <summary>JOG でソフトリミットまで動かし、スタンドインにアラーム 21 を起こさせる（約 10 秒）</summary>
+        private static void RaiseOverTravel(AxisManager axis)
+        {
+            StartJog(axis);
+            var watch = Stopwatch.StartNew();
+            while (Read(axis, AmpStandIn.StandInAmplifier.AddrAlarm, 1) != "21")
+            {
+                Assert.True(watch.ElapsedMilliseconds < 15000);
+                System.Threading.Thread.Sleep(200);
+            }
+        }
+
+        /// <summary>開いている間、出てきたモーダルの確認・結果画面を OK で閉じる（UI スレッドのタイマ）</summary>
+        private static Timer AnswerDialogs(params Form[] keep)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!keep.Contains(f) && f.Modal)
+                    {
+                        Console.WriteLine("dialog: " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         private static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).First();
@@ -122,6 +167,63 @@ namespace CalvaVik.SetupSystem.Tests
                     StartJog(axis);
                     Assert.True(PumpUntil(() => value("SON") == "01" && value("SPD") == "1000" && int.Parse(value("POS")) > 0));
                     frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void AlarmHistoryShowsTheAlarmTheAmplifierRaised()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    RaiseOverTravel(axis);
+                    var frm = new SS03010.FrmAlarmHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    using (AnswerDialogs(frm))
+                    {
+                        Open(frm);
+                    }
+                    var current = Find<DataGridView>(frm, "dCurrentAlarmList");
+                    var history = Find<DataGridView>(frm, "dAlarmHistoryList");
+                    Func<int, string> cell = i => current.Rows.Count > 0 ? current.Rows[0].Cells[i].FormattedValue as string : null;
+                    // 現在アラーム: コード 21 の記号と名称（TBL_022 / TBL_901）、履歴は RS2 の 8 件から最新を除いた 7 件
+                    bool ok = PumpUntil(() => cell(0) == "AL.21" && current.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => "Software limit over travel".Equals(c.FormattedValue)) && history.Rows.Count == 7);
+                    Assert.True(ok, string.Join(",", current.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue)) + " / " + history.Rows.Count);
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void AlarmClearResetsTheAmplifiersAlarm()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    RaiseOverTravel(axis);
+                    // FunctionManager.Exec_AlarmClear と同じ: 画面は出さずに CallAlarmClear（確認と結果の画面は OK で閉じる）
+                    using (var frm = new SS03010.FrmAlarmHistory())
+                    using (AnswerDialogs())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.CallAlarmClear(null);
+                    }
+                    Assert.Equal("00", Read(axis, AmpStandIn.StandInAmplifier.AddrAlarm, 1));
                 }
                 finally
                 {
