@@ -200,9 +200,11 @@ INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000'
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', 'OPT', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'times', 'RLY', NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 231, '00', 1, 'Total time the amplifier has been powered, in hours.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 232, '00', 1, 'Number of times the inrush current relay has switched.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 232, '00', 1, 'Inrush relay operations');
 -- ステータス履歴（区分 410）: 素のメモリ。1 件 = 表示1(1) + 表示2(1) + 表示3(2) バイト
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 62464);  -- 00F400

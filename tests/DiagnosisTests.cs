@@ -34,6 +34,7 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
             ApplicationSettingsManager.Create();
+            SS00004.ExternalResourceManager.Create();
             project = new ProjectManager();
             // 機能名称は FrmMain が起動時に設定する（画面タイトルと確認文に使う）
             SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string> {
@@ -48,7 +49,19 @@ namespace CalvaVik.SetupSystem.Tests
             frm.ProjectManager = project;
             frm.Init();
             Assert.True(frm.PrepareLoad());
-            frm.Show();
+            // 画面のイベント中の例外は Mono では Application.Exit になるので、ここで受けて失敗にする
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                frm.Show();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            Assert.Null(error);
         }
 
         private AxisManager Connect(AmpStandIn.StandInAmplifier amp)
@@ -224,6 +237,68 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.CallAlarmClear(null);
                     }
                     Assert.Equal("00", Read(axis, AmpStandIn.StandInAmplifier.AddrAlarm, 1));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void WarningInfoLightsTheWarningBitsTheAmplifierHolds()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 警告バイト1（145/000）のビット1 = 回生過負荷警告
+                    Write(axis, 0xF120, 1, "02");
+                    var frm = new SS03020.FrmWarningInfo();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    Func<string, SS03020.StatusPanel> panel = name => All(frm).OfType<SS03020.StatusPanel>().FirstOrDefault(p => p.StatusName == name);
+                    Assert.True(PumpUntil(() => panel("Regeneration overload warning") != null && panel("Regeneration overload warning").Status));
+                    Assert.False(panel("Overload warning").Status);
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void LifeExpectancyShowsTheElapsedCountersOfTheAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 累積稼働時間（146/000、4 バイト）= 0x3039 = 12345 h
+                    Write(axis, 0xF124, 4, "00003039");
+                    var frm = new SS03030.FrmLifeExpectancy();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    Func<string, SS03030.Parts.LifeExpectancyItem> item = name => All(frm).OfType<SS03030.Parts.LifeExpectancyItem>().FirstOrDefault(i => i.ItemName == name);
+                    Assert.True(PumpUntil(() => item("Accumulated operating time") != null && item("Accumulated operating time").Value == "12345"),
+                        frm.IsDisposed + " " + string.Join(",", All(frm).Select(i => i.Name + "=" + i.Text)));
+                    Assert.Equal("h", item("Accumulated operating time").Unit);
+                    frm.Close();
                 }
                 finally
                 {
