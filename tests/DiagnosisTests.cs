@@ -306,5 +306,63 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void StatusHistoryListsTheRecordsNewestFirst()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 3 件の履歴、最新は 1 番。1 件 = 表示1(1) + 表示2(1) + 表示3(2)。表示3 はリトルエンディアンで記録されている
+                    Write(axis, 0xF3F0, 1, "01");
+                    Write(axis, 0xF3F1, 1, "03");
+                    Write(axis, 0xF400, 12, "01021000" + "03042000" + "05063000");
+                    var frm = new SS03040.FrmStatusHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    var grid = All(frm).OfType<DataGridView>().First();
+                    Func<int, string> row = i => string.Join(",", grid.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+                    bool ok = PumpUntil(() => grid.Rows.Count == 3 && row(0).Contains("32"));
+                    Assert.True(ok, grid.Rows.Count + ": " + string.Join(" | ", Enumerable.Range(0, grid.Rows.Count).Select(row)));
+                    Assert.Contains("16", row(1));
+                    Assert.Contains("48", row(2));
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void MonitorIOShowsTheInputSignalsOfTheAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Write(axis, 0xF500, 1, "01");   // 入力 1 オン、入力 2 オフ
+                    var frm = new SS03050.FrmMonitorIO();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    Func<int, SS03050.UIParts.InputSignalStatus> input = addr => All(frm).OfType<SS03050.UIParts.InputSignalStatus>().FirstOrDefault(i => i.StatusAddress == addr);
+                    bool ok = PumpUntil(() => input(0xF500) != null && input(0xF500).Status && input(0xF501) != null && !input(0xF501).Status);
+                    Assert.True(ok, string.Join(",", All(frm).OfType<SS03050.UIParts.InputSignalStatus>().Select(i => i.StatusAddress.ToString("X") + "=" + i.Status)));
+                    Write(axis, 0xF501, 1, "01");
+                    Assert.True(PumpUntil(() => input(0xF501).Status));
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
