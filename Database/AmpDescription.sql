@@ -155,15 +155,20 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 202, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 203, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61708, 204, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, 201, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, 202, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, 203, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, 204, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', 205, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 201, '00', 1, 'Position of the motor, in encoder pulses.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 202, '00', 1, 'Speed of the motor, in encoder pulses per second.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 203, '00', 1, 'Torque output, in percent of the rated torque.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the servo is on.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
 -- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D

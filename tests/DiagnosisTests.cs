@@ -364,5 +364,61 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SnapshotOfTheMonitorOpensOffline()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "diag-snapshot-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var settings = ApplicationSettingsManager.Instance;
+            byte mode = settings.MonitorSaveMode;
+            string path = settings.MonitorSaveFilePath;
+            try
+            {
+                // 保存先は固定フォルダ（表示オプションの設定）: SnapShot000.snp から連番
+                settings.MonitorSaveMode = (byte)ApplicationSettingsManager.MonitorOutputPathMode.FixedPath;
+                settings.MonitorSaveFilePath = folder;
+                string file = Path.Combine(folder, "SnapShot000.snp");
+                using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+                {
+                    AxisManager axis = Connect(amp);
+                    try
+                    {
+                        StartJog(axis);
+                        var monitor = new SS03000.FrmSS03000();
+                        monitor.Axis = axis;
+                        Open(monitor);
+                        var grid = Find<DataGridView>(monitor, "dgvParamList");
+                        Assert.True(PumpUntil(() => grid.Rows.Count == 5 && "01".Equals(grid.Rows[3].Cells["colNowValue"].FormattedValue)));
+                        Find<Button>(monitor, "btnSnapShot").PerformClick();
+                        Assert.True(File.Exists(file));
+                        monitor.Close();
+                    }
+                    finally
+                    {
+                        axis.DisConnect();
+                    }
+                }
+
+                // アンプ無しで開く（データファイルからと同じくファイルパスを渡す）
+                var view = new SS03000.FrmSS03005();
+                view.FilePath = file;
+                view.ProjectManager = project;
+                view.Show();
+                var rows = Find<DataGridView>(view, "dgvParamList");
+                Func<string, string> value = symbol => rows.Rows.Cast<DataGridViewRow>()
+                    .Where(r => symbol.Equals(r.Cells["colSymbol"].FormattedValue)).Select(r => r.Cells["colNowValue"].FormattedValue as string).FirstOrDefault();
+                Assert.True(PumpUntil(() => rows.Rows.Count == 5));
+                Assert.Equal("01", value("SON"));
+                Assert.Equal("1000", value("SPD"));
+                view.Close();
+            }
+            finally
+            {
+                settings.MonitorSaveMode = mode;
+                settings.MonitorSaveFilePath = path;
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

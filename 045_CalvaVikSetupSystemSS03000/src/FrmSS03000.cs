@@ -1203,7 +1203,7 @@ namespace CalvaVik.SetupSystem.SS03000
 					
 					// The number is always written with three digits, which matches the pattern
 					// used to search for it.
-					savePath = folderFixPath + @"\" + string.Format(Resources.FileName_SnapShotFull, number.ToString("000"));
+					savePath = Path.Combine(folderFixPath, string.Format(Resources.FileName_SnapShotFull, number.ToString("000")));
 				}
 				else
 				{
