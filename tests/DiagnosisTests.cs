@@ -138,6 +138,11 @@ namespace CalvaVik.SetupSystem.Tests
         /// <summary>開いている間、出てきたモーダルの確認・結果画面を OK で閉じる（UI スレッドのタイマ）</summary>
         private static Timer AnswerDialogs(params Form[] keep)
         {
+            return AnswerDialogs(null, keep);
+        }
+
+        private static Timer AnswerDialogs(System.Collections.Generic.List<string> texts, params Form[] keep)
+        {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -146,6 +151,7 @@ namespace CalvaVik.SetupSystem.Tests
                     if (!keep.Contains(f) && f.Modal)
                     {
                         Console.WriteLine("dialog: " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        if (texts != null) texts.AddRange(All(f).OfType<TextBox>().Select(t => t.Text));
                         f.DialogResult = DialogResult.OK;
                     }
                 }
@@ -418,6 +424,40 @@ namespace CalvaVik.SetupSystem.Tests
                 settings.MonitorSaveMode = mode;
                 settings.MonitorSaveFilePath = path;
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AlarmHistoryPrintPreviewListsTheAlarms()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var frm = new SS03010.FrmAlarmHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    var current = Find<DataGridView>(frm, "dCurrentAlarmList");
+                    Assert.True(PumpUntil(() => current.Rows.Count == 1 && "No alarm".Equals(current.Rows[0].Cells[2].FormattedValue)));
+                    // ファイル ▸ 印刷プレビュー（帳票は RptAlermHistory、プレビュー画面は閉じるまでの本文を取っておく）
+                    var texts = new System.Collections.Generic.List<string>();
+                    using (AnswerDialogs(texts, frm))
+                    {
+                        All(frm).OfType<ToolStrip>().SelectMany(m => m.Items.Cast<ToolStripItem>())
+                            .First(i => i.Name == "dToolbarItem_PrintPreview").PerformClick();
+                    }
+                    string report = Assert.Single(texts);
+                    Assert.Contains("Alarm history", report);
+                    Assert.Contains("STANDIN-AMP", report);
+                    Assert.Contains("No alarm", report);
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
             }
         }
     }
