@@ -151,7 +151,11 @@ namespace CalvaVik.SetupSystem.Tests
                     if (!keep.Contains(f) && f.Modal)
                     {
                         Console.WriteLine("dialog: " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                        if (texts != null) texts.AddRange(All(f).OfType<TextBox>().Select(t => t.Text));
+                        if (texts != null)
+                        {
+                            texts.Add(f.Text);
+                            texts.AddRange(All(f).OfType<TextBox>().Select(t => t.Text));
+                        }
                         f.DialogResult = DialogResult.OK;
                     }
                 }
@@ -448,10 +452,78 @@ namespace CalvaVik.SetupSystem.Tests
                         All(frm).OfType<ToolStrip>().SelectMany(m => m.Items.Cast<ToolStripItem>())
                             .First(i => i.Name == "dToolbarItem_PrintPreview").PerformClick();
                     }
-                    string report = Assert.Single(texts);
+                    string report = string.Join("\n", texts);
                     Assert.Contains("Alarm history", report);
                     Assert.Contains("STANDIN-AMP", report);
                     Assert.Contains("No alarm", report);
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void JetParenthesisedSubqueryJoinRunsOnSqlite()
+        {
+            // 047 の保存処理と同じ形の SQL（Jet の "LEFT JOIN ((SELECT ...) AS 別名)"）。DataManager が SQLite の形に直して走らせる
+            string names = "(SELECT * FROM TBL_901_DataName WHERE PatternCode = '01' AND Division = 3 AND LanguageCode = 1 AND AmpMainID IN ('', '0096'))";
+            string sql = "SELECT AppAddr.AppCode As AppCode, ParamName.NameString As ParameterName"
+                + " FROM ((TBL_500_SetupApplicationAddress as AppAddr"
+                + " LEFT JOIN TBL_100_MemoryMap as MemMap ON AppAddr.AmpMainID = MemMap.AmpMainID AND AppAddr.AmpSubID = MemMap.AmpSubID AND AppAddr.Address = MemMap.Address)"
+                + " LEFT JOIN (SELECT * FROM TBL_030_Parameter WHERE PatternCode = '01' AND AmpMainID IN ('', '0096') ) AS ParamTbl ON MemMap.ParameterCode = ParamTbl.ParameterCode)"
+                + " LEFT JOIN (" + names + " AS ParamName) ON ParamTbl.AmpMainID = ParamName.AmpMainID AND ParamTbl.ParameterCode = ParamName.KanriID"
+                + " WHERE AppAddr.AmpMainID = '0096' AND AppAddr.AmpSubID = '0001' AND AppAddr.AppDivision = 410;";
+            var ds = new DataSet();
+            new DataManager().ExecuteSelectSQL(sql, ds, "dtTmp");
+            var rows = ds.Tables["dtTmp"].Select("AppCode >= '003'", "AppCode");
+            Assert.Equal(new[] { "Event", "Status", "Elapsed time" }, rows.Select(r => r["ParameterName"]).ToArray());
+        }
+
+        [Fact]
+        public void AlarmHistoryRingIsReadNewestFirstFromThePointer()
+        {
+            var ampInfo = new SS00080.DSAmpInfo();
+            ampInfo.LoadTBL_010_Amp("0096", "0001");
+            ampInfo.LoadTBL_500_SetupApplicationAddress("0096", "0001", 0, string.Empty, 0, string.Empty);
+            var manager = new SS03010.RS2AlarmParamManager();
+            manager.DataTypeDictionary = DataTypeManager.CreateDataTypeDictionary("01", "00960001", 1);
+            manager.LoadParamInfo(ampInfo.TBL_010_Amp[0], ampInfo.TBL_500_SetupApplicationAddress);
+
+            // 8 件 x 8 バイト（時刻4・予備1・通過1・状態1・コード1）、コードは 01～08。次の書込み位置 3 → 最新は 3 番
+            string ring = string.Concat(Enumerable.Range(1, 8).Select(i => (i * 10).ToString("X8") + "00" + "00" + "00" + i.ToString("X2")));
+            var history = manager.ParseAlarmHistory(ring, "03");
+            Assert.Equal(new[] { "04", "03", "02", "01", "08", "07", "06" }, history.Select(h => h.AlarmCode).ToArray());
+
+            // 通過回数は位置をずらす（-1 が 2 件で 2 つ戻る）。短すぎるバッファは読めない
+            string passed = ring.Substring(0, 10) + "FF" + ring.Substring(12, 4) + ring.Substring(16, 10) + "FF" + ring.Substring(28);
+            Assert.Equal("02", manager.ParseAlarmHistory(passed, "03")[0].AlarmCode);
+            Assert.Null(manager.ParseAlarmHistory(ring.Substring(2), "03"));
+        }
+
+        [Fact]
+        public void StatusHistoryWithTheLatestIndexBeyondTheCountIsRefused()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Write(axis, 0xF3F0, 1, "05");   // 最新番号 5 は件数 3 の範囲外
+                    Write(axis, 0xF3F1, 1, "03");
+                    var frm = new SS03040.FrmStatusHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    var dialogs = new System.Collections.Generic.List<string>();
+                    using (AnswerDialogs(dialogs, frm))
+                    {
+                        Open(frm);
+                        // 想定外（MSG_E000）を出して、一覧を作らずに閉じる
+                        Assert.True(PumpUntil(() => dialogs.Count > 0 && !frm.Visible, 4000));
+                    }
+                    Assert.Equal(0, All(frm).OfType<DataGridView>().Sum(g => g.Rows.Count));
                     frm.Close();
                 }
                 finally
