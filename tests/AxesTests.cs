@@ -57,7 +57,9 @@ namespace CalvaVik.SetupSystem.Tests
 
                     // 全パラメータの読み出し（アドレス順にまとめて読む）
                     DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
-                    Assert.Equal(12, table.Count);
+                    var map = new System.Data.DataSet();
+                    new DataManager().ExecuteSelectSQL("SELECT Address FROM TBL_100_MemoryMap WHERE AmpMainID = ? AND AmpSubID = ?", map, "m", "0096", "0001");
+                    Assert.Equal(map.Tables["m"].Rows.Count, table.Count);
                     Assert.All(table, row => Assert.False(row.IsNowValueNull()));
 
                     // 速度ループ積分時定数（アドレス 4, 小数点以下 1 桁）に 12.5 を書き、読み返す

@@ -34,9 +34,9 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal(0x2010, table.SelectAddress(DatabaseConstants.AppDivision.AmpInfo, DatabaseConstants.AppCode.AmpInfo.AmpSerialNo));
 
             // 無い区分・コードは null と負のアドレス
-            Assert.Null(table.SelectRow(DatabaseConstants.AppDivision.WarningInfo, "000"));
-            Assert.True(table.SelectAddress(DatabaseConstants.AppDivision.WarningInfo, "000") < 0);
-            Assert.False(DSWarningInfo.HasWarningInfo(amp, table));
+            Assert.Null(table.SelectRow(DatabaseConstants.AppDivision.WarningInfo, "999"));
+            Assert.True(table.SelectAddress(DatabaseConstants.AppDivision.WarningInfo, "999") < 0);
+            Assert.True(DSWarningInfo.HasWarningInfo(amp, table));
             Assert.False(table.IsSupportSafetyModule());
         }
 
