@@ -184,11 +184,11 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62208, 214, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 213, '00', 1, 'Alarm history pointer');
@@ -198,15 +198,15 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed t
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
 -- 寿命予測（区分 146）: 素のメモリ
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 231, '00', 1, 'Total time the amplifier has been powered, in hours.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 232, '00', 1, 'Number of times the inrush current relay has switched.');
@@ -224,12 +224,12 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
@@ -265,20 +265,20 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL,
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', 1, 1, 1);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', 1, 1, 1);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');
