@@ -1,0 +1,15 @@
+using CalvaVik.SetupSystem.SS00020;
+
+namespace CalvaVik.SetupSystem.SS06100.SettingCtrl {
+    /// <summary>
+    /// トリガレベル入力の対象情報（トリガCHのデータ型・小数点以下桁数・単位）
+    /// </summary>
+    public class TriggerParamInfo {
+        /// <summary>トリガレベルのデータ型</summary>
+        public DataType DataType { get; set; }
+        /// <summary>小数点以下桁数</summary>
+        public int DecimalPlace { get; set; }
+        /// <summary>単位</summary>
+        public string Unit { get; set; }
+    }
+}
