@@ -84,7 +84,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 dMeasureHistoryDelete.Click += new EventHandler(dMeasureHistoryDelete_Click);
 
                 // トレース状況
-                dTraceStatusPanel.Visible = this.OpenKBN == OPEN_KBN.RUNNING;
+                dTraceStatusPanel.Visible = this.OpenKBN == OPEN_KBN.AMP;
                 dTraceStatusProgress.Minimum = 0;
                 dTraceStatusProgress.Maximum = 100;
                 dTraceStatusProgress.Value = 0;
@@ -573,7 +573,7 @@ namespace CalvaVik.SetupSystem.SS06100
 
             byte? triggerTarget = null;
             decimal triggerLevel = 0;
-            if (traceInfo.TriggerMode != TriggerMode.Free)
+            if (traceInfo.TriggerMode != TriggerMode.Auto)
             {
                 // The graph receives the trigger channel as TriggerCh + 1. For Free mode it
                 // receives null and a level of 0.

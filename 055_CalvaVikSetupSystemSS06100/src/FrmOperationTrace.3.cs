@@ -90,7 +90,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 					dTopMenuItemJump.Enabled = hasData;
 					// Jump to trigger needs data and a trigger mode other than CycleStart. The
 					// same rule is used for DataFile.
-					dTopMenuItemJump_ToTriggerPos.Enabled = (hasData && this.traceInfo.TriggerMode != TriggerMode.CycleStart);
+					dTopMenuItemJump_ToTriggerPos.Enabled = (hasData && this.traceInfo.TriggerMode != TriggerMode.Auto);
 					break;
 				case DisplayStatus.DataFile:
 					dTopMenuItemFile.Enabled = true;
@@ -109,7 +109,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 					dTopMenuItemTrace_Clear.Enabled = false;
 					dTopMenuItemTrace_ConditionSetting.Enabled = false;
 					dTopMenuItemJump.Enabled = hasData;
-					dTopMenuItemJump_ToTriggerPos.Enabled = (hasData && this.traceInfo.TriggerMode != TriggerMode.CycleStart);
+					dTopMenuItemJump_ToTriggerPos.Enabled = (hasData && this.traceInfo.TriggerMode != TriggerMode.Auto);
 					break;
 				default:
 					// The value is cast to byte only to print it in the failure message.
@@ -501,7 +501,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 				dGraph.T1Color = measurementInfo.CursorAttributes.T1Color;
 				// Colours are written back to the application settings only when the form is
 				// opened as ACTIVE. Otherwise only the graph changes.
-				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.ACTIVE) {
+				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP) {
 					var index= (int)measurementInfo.CursorType;
 					ApplicationSettingsManager.Instance.AnyTCursorColors[index][0] = measurementInfo.CursorAttributes.T1Color;
 				}
@@ -509,7 +509,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 			cursorForm.T2CursorColorChanged += new EventHandler((s, arg) => {
 				var measurementInfo = this.cursorForm.CurrentMeasurementInfo;
 				dGraph.T2Color = measurementInfo.CursorAttributes.T2Color;
-				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.ACTIVE) {
+				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP) {
 					var index = (int)measurementInfo.CursorType;
 					ApplicationSettingsManager.Instance.AnyTCursorColors[index][1] = measurementInfo.CursorAttributes.T2Color;
 				}
@@ -521,7 +521,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 			cursorForm.V1CursorColorChanged += new EventHandler((s, arg) => {
 				var measurementInfo = this.cursorForm.CurrentMeasurementInfo;
 				dGraph.V1Color = measurementInfo.CursorAttributes.V1Color;
-				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.ACTIVE) {
+				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP) {
 					var index = (int)measurementInfo.CursorType;
 					ApplicationSettingsManager.Instance.AnyVCursorColors[index][0] = measurementInfo.CursorAttributes.V1Color;
 				}
@@ -529,7 +529,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 			cursorForm.V2CursorColorChanged += new EventHandler((s, arg) => {
 				var measurementInfo = this.cursorForm.CurrentMeasurementInfo;
 				dGraph.V2Color = measurementInfo.CursorAttributes.V2Color;
-				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.ACTIVE) {
+				if (base.OpenKBN == global::CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.AMP) {
 					var index = (int)measurementInfo.CursorType;
 					ApplicationSettingsManager.Instance.AnyVCursorColors[index][1] = measurementInfo.CursorAttributes.V2Color;
 				}

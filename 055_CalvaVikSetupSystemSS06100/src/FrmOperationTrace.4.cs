@@ -517,12 +517,12 @@ namespace CalvaVik.SetupSystem.SS06100 {
             {
                 openFileDialog.CheckPathExists = true;
                 openFileDialog.CheckFileExists = true;
-                var expName0 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.TRC];
-                var bfDExt0 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.TRC];
-                var expName1 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.TRA];
-                var bfDExt1 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.TRA];
-                var expName2 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.BIN];
-                var bfDExt2 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.BIN];
+                var expName0 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.OperationTrace];
+                var bfDExt0 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.OperationTrace];
+                var expName1 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.OperationTraceBinary];
+                var bfDExt1 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.OperationTraceBinary];
+                var expName2 = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.OperationTraceBinary];
+                var bfDExt2 = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.OperationTraceBinary];
                 var filterList = new Dictionary<string, string>();
                 // The first filter covers both trace extensions together and is selected as the
                 // default.
@@ -540,7 +540,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 
                 // In normal mode, the file opens in a separate form. Otherwise it loads into this
                 // form, which is then no longer tied to a project file.
-                if (base.OpenKBN == OPEN_KBN.Normal)
+                if (base.OpenKBN == OPEN_KBN.AMP)
                 {
                     string path = openFileDialog.FileName;
                     openDataFileForm(path, null);
@@ -617,7 +617,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
             var projInfo = (DataFileInfo)menuItem.Tag;
 
             /// プロジェクトフォルダを作成
-            string path = GetTempFilePath(SystemConstant.FILE_KBN.TRC, projInfo.Axis);
+            string path = GetTempFilePath(SystemConstant.FILE_KBN.OperationTrace, projInfo.Axis);
 
             string filePath = Path.Combine(path, projInfo.FILE_NAME);
             // The path is normalized before the existence check and before it is shown in the
@@ -629,7 +629,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 return;
             }
 
-            if (base.OpenKBN == OPEN_KBN.Normal)
+            if (base.OpenKBN == OPEN_KBN.AMP)
             {
                 openDataFileForm(filePath, projInfo);
             }
@@ -656,13 +656,13 @@ namespace CalvaVik.SetupSystem.SS06100 {
         {
             // The file is saved under a newly generated name first. It is registered in the
             // project only if that save succeeded.
-            var fileName = GetNextFileName(SystemConstant.FILE_KBN.TRC);
+            var fileName = GetNextFileName(SystemConstant.FILE_KBN.OperationTrace);
             if (!saveDataFile(fileName))
             {
                 return;
             }
 
-            AddProjectFile(SystemConstant.FILE_KBN.TRC, fileName);
+            AddProjectFile(SystemConstant.FILE_KBN.OperationTrace, fileName);
         }
 
         /// <summary>
@@ -683,8 +683,8 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 var appSetting = ApplicationSettingsManager.Instance;
                 // Margins are kept in the single-trace page settings. The orientation is shared
                 // with, and stored in, the multi-trace settings.
-                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace]; // 単一波形用印刷設定
-                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.TraceMulti]; // 複数波形用印刷設定
+                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationTrace]; // 単一波形用印刷設定
+                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Common]; // 複数波形用印刷設定
                 psdialog.PageSettings = pageSetting;
                 // The dialog opens with the orientation from the multi-trace settings.
                 psdialog.PageSettings.Landscape = oldSetting.Landscape;
@@ -715,8 +715,8 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 // the preview fails.
                 cursorForm.Opacity = 0;
                 var appSetting = ApplicationSettingsManager.Instance;
-                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace]; // 単一波形用印刷設定
-                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.TraceMulti]; // 複数波形用印刷設定
+                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationTrace]; // 単一波形用印刷設定
+                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Common]; // 複数波形用印刷設定
                 // The orientation from the multi-trace settings is applied before each preview,
                 // print or page setup.
                 pageSetting.Landscape = oldSetting.Landscape;
@@ -748,8 +748,8 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 var isSilent = true;  // 印刷ダイアログを表示するか
 
                 var appSetting = ApplicationSettingsManager.Instance;
-                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace]; // 単一波形用印刷設定
-                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.TraceMulti]; // 複数波形用印刷設定
+                var pageSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationTrace]; // 単一波形用印刷設定
+                var oldSetting = appSetting.PrintPageSettings[ApplicationSettingsManager.FuncType.Common]; // 複数波形用印刷設定
                 pageSetting.Landscape = oldSetting.Landscape;
                 TracePrintManager.ProcPrint(createPrintInfo(), measureInfoTable, isSilent, pageSetting);
             }

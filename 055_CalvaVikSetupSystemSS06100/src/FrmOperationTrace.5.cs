@@ -143,7 +143,7 @@ namespace CalvaVik.SetupSystem.SS06100
             }
 
             var fft = new FrmFFT();
-            fft.OpenKBN = OPEN_KBN.FROM_FFT;
+            fft.OpenKBN = OPEN_KBN.FILE;
             fft.SourceData = rangeResults;
             // Sampling period is the standard period times the cycle count written to parameter
             // 025; standard 62.5 and cycle 4 give 250 in the unit of SamplingStandard.
@@ -197,7 +197,7 @@ namespace CalvaVik.SetupSystem.SS06100
         private void dTopMenuItemFile_DropDownOpening(object sender, EventArgs e)
         {
             this.dTopMenuItemFile_DataFile.DropDownItems.Clear();
-            DataFileInfo[] dataInfos = this.ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.TRACE);
+            DataFileInfo[] dataInfos = this.ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.OperationTrace);
 
             //メニュー動的骨格作成
             foreach (var info in dataInfos)
@@ -410,7 +410,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 graphProperty.Color = analogCtrl.ChannelColor;
                 // Colours chosen on a screen opened from the frequency analysis are applied only
                 // to that screen and are not saved to the application settings.
-                if (this.OpenKBN != OPEN_KBN.FROM_FFT)
+                if (this.OpenKBN != OPEN_KBN.FILE)
                 {
                     settings.AnalogColors[index] = analogCtrl.ChannelColor;
                 }
@@ -422,7 +422,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 int index = digitalCtrl.CH.GetNo() - 1;
                 graphProperty = this.digitalGraphProperties[index];
                 graphProperty.Color = digitalCtrl.ChannelColor;
-                if (this.OpenKBN != OPEN_KBN.FROM_FFT)
+                if (this.OpenKBN != OPEN_KBN.FILE)
                 {
                     settings.DigitalColors[index] = digitalCtrl.ChannelColor;
                 }

@@ -211,7 +211,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
             this.traceInfo.IsUnknownTriggerLevel = true;
             // Free running is the default when the trigger mode read fails. In that mode the
             // trigger channel and slope names are not required.
-            this.traceInfo.TriggerMode = TriggerMode.FreeRunning; //値変更後は再表示を行うのでText系はここではNullのまま
+            this.traceInfo.TriggerMode = TriggerMode.Auto; //値変更後は再表示を行うのでText系はここではNullのまま
 
 
             // 基本情報読み込み
@@ -266,15 +266,15 @@ namespace CalvaVik.SetupSystem.SS06100 {
                     Channel maxHardwareCh = this.traceInfo.TraceMode.GetMaxEnableAnalogCh();
                     int maxCountAnalog;
                     switch (this.traceInfo.TraceMode) {
-                        case TraceMode.FourCh_1Mod:
-                        case TraceMode.FourCh_2Mod:
+                        case TraceMode.Buffering256P:
+                        case TraceMode.Buffering256Px2:
                             maxCountAnalog = 24;
                             break;
-                        case TraceMode.TwoCh_1Mod:
-                        case TraceMode.TwoCh_2Mod:
+                        case TraceMode.Buffering512P:
+                        case TraceMode.Buffering512Px2:
                             maxCountAnalog = 12;
                             break;
-                        case TraceMode.OneCh_1Mod:
+                        case TraceMode.Buffering1024P:
                         default:
                             maxCountAnalog = 6;
                             break;
@@ -565,7 +565,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
 
             // The channel and slope names are only built, and only checked, when a trigger is in
             // use.
-            if (this.traceInfo.TriggerMode != TriggerMode.FreeRunning) {
+            if (this.traceInfo.TriggerMode != TriggerMode.Auto) {
                 this.traceInfo.TriggerChName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "080", this.traceInfo.TriggerChHex, Util.SS06000MDBMng.DisplayedType.Description);
 
                 this.traceInfo.TriggerSlopeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "100", this.traceInfo.TriggerSlopeHex, Util.SS06000MDBMng.DisplayedType.Description);
@@ -615,7 +615,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
             bool trsw = (this.traceInfo.TraceModeName.Length != 0)
                 && (this.traceInfo.TriggerModeName.Length != 0)
                 && flgChSelected;
-            if (this.traceInfo.TriggerMode != TriggerMode.FreeRunning) {
+            if (this.traceInfo.TriggerMode != TriggerMode.Auto) {
                 trsw = trsw && (this.traceInfo.TriggerChName.Length != 0);
                 trsw = trsw && (this.traceInfo.TriggerSlopeName.Length != 0);
             }

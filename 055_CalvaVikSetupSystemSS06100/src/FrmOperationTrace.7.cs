@@ -346,7 +346,7 @@ namespace CalvaVik.SetupSystem.SS06100
 			// トレース条件設定:サンプリング周期
 			this.traceInfo.SamplingCycle = record.SamplingTimeDiv;
 			// トレース開始方式とトリガ条件
-			this.traceInfo.TriggerMode = TriggerMode.Repeat;
+			this.traceInfo.TriggerMode = TriggerMode.Auto;
 			// トリガ条件:トリガチャンネル
 			this.traceInfo.TriggerCh = (Channel)record.TriggerCHSelect;
 			// トリガ条件:トリガ設定
@@ -380,17 +380,17 @@ namespace CalvaVik.SetupSystem.SS06100
 			bool setPointChAlready = false;
 			int pointChUsedLength = 0;
 			int maxAnalogChCount = 1;
-			Channel maxAnalogCh = Channel.A1;
+			Channel maxAnalogCh = Channel.AnalogChannel_1;
 			switch (this.traceInfo.TraceMode)
 			{
-				case TraceMode.Mode2ch4_0kHz:
-				case TraceMode.Mode2ch0_5kHz:
+				case TraceMode.Buffering256P:
+				case TraceMode.Buffering256Px2:
 					{
 						maxAnalogChCount = 24;
 						break;
 					}
-				case TraceMode.Mode2ch4_1kHz:
-				case TraceMode.Mode2ch1_0kHz:
+				case TraceMode.Buffering512P:
+				case TraceMode.Buffering512Px2:
 					{
 						maxAnalogChCount = 12;
 						break;

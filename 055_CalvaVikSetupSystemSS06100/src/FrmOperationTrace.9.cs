@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS06100
 
             // NG is the starting value, so the finally block skips resume when suspend was never
             // attempted or did not return.
-            AxisUtils.DriveRecorderSuspendResult dRecSuspRes = AxisUtils.DriveRecorderSuspendResult.NG;
+            AxisUtils.DriveRecorderSuspendResult dRecSuspRes = AxisUtils.DriveRecorderSuspendResult.Failed;
 
             try
             {
@@ -93,12 +93,12 @@ namespace CalvaVik.SetupSystem.SS06100
                     // throws.
                     switch (dRecSuspRes)
                     {
-                        case AxisUtils.DriveRecorderSuspendResult.Cancelled:
+                        case AxisUtils.DriveRecorderSuspendResult.Canceled:
                             // Returning from inside the try still runs the finally, which resumes
                             // the recorder.
                             e.Cancel = true;
                             return;
-                        case AxisUtils.DriveRecorderSuspendResult.OK:
+                        case AxisUtils.DriveRecorderSuspendResult.Success:
                             break; // Suspend OK
                         default: // NG
                             throw new SetupApplicationException(
@@ -168,7 +168,7 @@ namespace CalvaVik.SetupSystem.SS06100
                     #endregion
 
                     // If need stop measuring
-                    if ((traceInfo.TriggerMode == TriggerMode.External)
+                    if ((traceInfo.TriggerMode == TriggerMode.Single)
                         || ((traceInfo.TriggerMode == TriggerMode.Normal) && (!traceInfo.ContinuousAutoMode))
                         || this.traceThread.CancellationPending)
                     {
@@ -179,7 +179,7 @@ namespace CalvaVik.SetupSystem.SS06100
             finally
             {
                 // Resume Drive Recorder service if suspend was requested
-                if (srvDrvRecSrvAvailable && dRecSuspRes != AxisUtils.DriveRecorderSuspendResult.NG)
+                if (srvDrvRecSrvAvailable && dRecSuspRes != AxisUtils.DriveRecorderSuspendResult.Failed)
                 {
                     // A resume failure is swallowed so it cannot replace an exception already
                     // leaving the try block.
@@ -788,7 +788,7 @@ namespace CalvaVik.SetupSystem.SS06100
             // The new form opens in read-file mode, and OnChildFormOpen passes it to the host to
             // show.
             FrmOperationTrace childForm = new FrmOperationTrace();
-            childForm.OpenKBN = OPEN_KBN.READ_FILE;
+            childForm.OpenKBN = OPEN_KBN.FILE;
             childForm.FilePath = dataFilePath;
             childForm.ProjectFileInfo = dataFile;
 
@@ -801,7 +801,7 @@ namespace CalvaVik.SetupSystem.SS06100
         private bool traceCanPerforme()
         {
             CheckExclusiveArgs checkArgs = 
-                new CheckExclusiveArgs(FORM_TYPE.REGION_OPERATION_TRACE, this.Axis.AxisNo);
+                new CheckExclusiveArgs(FORM_TYPE.OperationTrace, this.Axis.AxisNo);
             base.OnCheckExclusive(checkArgs);
             // True when no other form claims exclusive trace use of this axis.
             return !checkArgs.IsExclusive;

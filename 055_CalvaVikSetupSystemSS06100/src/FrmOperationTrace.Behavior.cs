@@ -168,8 +168,8 @@ namespace CalvaVik.SetupSystem.SS06100
         {
             using (var dialog = new SaveFileDialog())
             {
-                dialog.DefaultExt = SS00000.SystemConstant.FILE_EXT[(int)SS00000.SystemConstant.FILE_KBN.Trace];
-                dialog.Filter = SS00001.CommonUtil.MakeFileFilter(SS00000.SystemConstant.FILE_KBN.Trace, default(SS00000.SystemConstant.FILE_KBN));
+                dialog.DefaultExt = SS00000.SystemConstant.FILE_EXT[(int)SS00000.SystemConstant.FILE_KBN.OperationTrace];
+                dialog.Filter = SS00001.CommonUtil.MakeFileFilter(SS00000.SystemConstant.FILE_KBN.OperationTrace, default(SS00000.SystemConstant.FILE_KBN));
 
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
@@ -185,7 +185,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 this.FilePath = dialog.FileName;
                 // A screen opened as new drops its project file link once it has been saved under
                 // its own name.
-                if (this.OpenKBN == OPEN_KBN.New)
+                if (this.OpenKBN == OPEN_KBN.AMP)
                 {
 
                     this.ProjectFileInfo = null;
@@ -279,9 +279,9 @@ namespace CalvaVik.SetupSystem.SS06100
                     this.digitalMeasurePoints.Add(ch - 1, measureHistDatas);
                 }
 
-                this.traceFileManager.Save(SS00000.SystemConstant.FILE_KBN.Trace, this.traceInfo, this.axisInfoTable, this.channelSelectTable, this.channelInfoTable, this.measureInfoTable, this.analogMeasurePoints, this.digitalMeasurePoints);
+                this.traceFileManager.Save(SS00000.SystemConstant.FILE_KBN.OperationTrace, this.traceInfo, this.axisInfoTable, this.channelSelectTable, this.channelInfoTable, this.measureInfoTable, this.analogMeasurePoints, this.digitalMeasurePoints);
 
-                if (this.OpenKBN == OPEN_KBN.New)
+                if (this.OpenKBN == OPEN_KBN.AMP)
                 {
                     this.FilePath = filePath;
                     this.Text = GetFormTitle();
@@ -566,7 +566,7 @@ namespace CalvaVik.SetupSystem.SS06100
                     {
                         if (this.cursorForm.CurrentMeasurementInfo.CursorAttributes.TEnabled)
                         {
-                            analogDisp.Value1DisplayType = SS00020.ExtDecimalHexaLabel.DecimalHexaType.DecimalSign;
+                            analogDisp.Value1DisplayType = SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
                             analogDisp.Value1 = this.dGraph.GetT1Value(true, analogDisp.CH.GetNo());
                         }
                         if (this.cursorForm.CurrentMeasurementInfo.CursorAttributes.VEnabled)
@@ -578,7 +578,7 @@ namespace CalvaVik.SetupSystem.SS06100
                                 if (v1 != null && v2 != null)
                                 {
                                     var diff = (decimal)v1 - (decimal)v2;
-                                    analogDisp.Value2DisplayType = SS00020.ExtDecimalHexaLabel.DecimalHexaType.DecimalSign;
+                                    analogDisp.Value2DisplayType = SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
                                     analogDisp.Value2 = diff;
                                 }
                             }

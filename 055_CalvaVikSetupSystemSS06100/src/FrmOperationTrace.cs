@@ -644,7 +644,7 @@ namespace CalvaVik.SetupSystem.SS06100
             get
             {
                 // 排他対象
-                return traceThread == null ? FORM_TYPE.NONE : FORM_TYPE.ONLOAD_STARTING_TRACING_TOOL;
+                return traceThread == null ? FORM_TYPE.None : FORM_TYPE.OperationTrace;
             }
         }
 
@@ -655,7 +655,7 @@ namespace CalvaVik.SetupSystem.SS06100
         /// <returns></returns>
         public override bool IsNewFormOpen(FrmSS00101 openingForm)
         {
-            if (openingForm.OpenKBN == OPEN_KBN.WORKSPACE)
+            if (openingForm.OpenKBN == OPEN_KBN.AMP)
             {
                 if (openingForm.OpenKBN == this.OpenKBN)
                 {
@@ -674,8 +674,8 @@ namespace CalvaVik.SetupSystem.SS06100
 
                             // A workspace form for the same axis that locks out the tracing tool
                             // at startup is refused, and the user is told why.
-                            if ((openingForm.ExclusiveForms & FORM_TYPE.ONLOAD_STARTING_DATA_TRACING_TOOL) ==
-                                FORM_TYPE.ONLOAD_STARTING_DATA_TRACING_TOOL)
+                            if ((openingForm.ExclusiveForms & FORM_TYPE.OperationTrace) ==
+                                FORM_TYPE.OperationTrace)
                             {
                                 // 起動時に排他するので、他のフォームが存在したら開かない
                                 this.ShowExclusiveMessage();
@@ -716,7 +716,7 @@ namespace CalvaVik.SetupSystem.SS06100
         {
             base.OnLoad(e);
             this.Cursor = Cursors.WaitCursor;
-            this.moduleName = SystemConstant.GetModuleName(SystemConstant.Module_Type.ModuleDataTracing);
+            this.moduleName = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_TRACE);
             // Order matters. The tables and channel colours must exist before the cursor form and
             // the controls that bind to them are created.
             this.initData();
@@ -737,7 +737,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 this.Cursor = Cursors.WaitCursor;
                 switch (base.OpenKBN)
                 {
-                    case OPEN_KBN.WORKSPACE:
+                    case OPEN_KBN.AMP:
                         // アプリケーションアドレスを取得します。
                         this.targetInfo.AppAddrTable = base.Axis.TBL500SetupApplicationAddress;
 
@@ -795,7 +795,7 @@ namespace CalvaVik.SetupSystem.SS06100
                         }
 
                         break;
-                    case OPEN_KBN.DATA:
+                    case OPEN_KBN.FILE:
                         // 絶対パスに変換し、フォームを起動する
                         if (0 < base.FilePath.Length)
                         {
@@ -825,7 +825,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 this.updateUIStatus(false);
                 this.Cursor = Cursors.Default;
                 // 読み込み中に失敗した場合はメッセージを表示する
-                if (base.OpenKBN == OPEN_KBN.WORKSPACE && this.displayStatus == DisplayStatus.Invalid)
+                if (base.OpenKBN == OPEN_KBN.AMP && this.displayStatus == DisplayStatus.Invalid)
                 {
                     DialogResult result = MessageManager.Show(
                         this,
@@ -938,7 +938,7 @@ namespace CalvaVik.SetupSystem.SS06100
             this.Enabled = true;
 
             //このフォームがワークスペース上から開かれていた場合
-            if (this.OpenKBN == OPEN_KBN.WORKSPACE)
+            if (this.OpenKBN == OPEN_KBN.AMP)
             {
                 //フォームに関連する軸が無いか、Offlineだったら
                 if (this.Axis == null || this.Axis.IsConnected == false)
@@ -959,7 +959,7 @@ namespace CalvaVik.SetupSystem.SS06100
                         }
 
                         // データトレースフォームをファイルモードに変更する
-                        this.OpenKBN = OPEN_KBN.DATA;
+                        this.OpenKBN = OPEN_KBN.FILE;
                         this.displayStatus = DisplayStatus.DataFile;
 
                         // トレース状態の進捗情報を非表示にする

@@ -102,8 +102,8 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 			resources.ApplyResources(this.dhlValue02, "dhlValue02");
 			this.dhlValue02.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dhlValue02.ContextMessage = "{0}進表示";
-			this.dhlValue02.DataType = CalvaVik.SetupSystem.SS00020.DataType.U32;
-			this.dhlValue02.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
+			this.dhlValue02.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+			this.dhlValue02.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 			this.dhlValue02.Font = null;
 			this.dhlValue02.IsError = false;
 			this.dhlValue02.MaxValue = new decimal(new int[] {
@@ -127,8 +127,8 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 			resources.ApplyResources(this.dhlValue01, "dhlValue01");
 			this.dhlValue01.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dhlValue01.ContextMessage = "{0}進表示";
-			this.dhlValue01.DataType = CalvaVik.SetupSystem.SS00020.DataType.U32;
-			this.dhlValue01.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
+			this.dhlValue01.DataType = CalvaVik.SetupSystem.SS00020.DataType.UInt;
+			this.dhlValue01.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 			this.dhlValue01.Font = null;
 			this.dhlValue01.IsError = false;
 			this.dhlValue01.MaxValue = new decimal(new int[] {

@@ -5,6 +5,7 @@ using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS06000;
+using DataType = CalvaVik.SetupSystem.SS00020.DataType;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Util;
 
@@ -282,16 +283,16 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 				switch (row.DataLen)
 				{
 					case 1:
-						type = isSigned ? DataType.S8 : DataType.U8;
+						type = isSigned ? DataType.SByte : DataType.Byte;
 						break;
 					case 2:
-						type = isSigned ? DataType.S16 : DataType.U16;
+						type = isSigned ? DataType.Short : DataType.UShort;
 						break;
 					case 4:
-						type = isSigned ? DataType.S32 : DataType.U32;
+						type = isSigned ? DataType.Int : DataType.UInt;
 						break;
 					default:
-						type = isSigned ? DataType.S64 : DataType.U64;
+						type = isSigned ? DataType.Long : DataType.ULong;
 						break;
 				}
 
@@ -304,13 +305,13 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 					|| (row.DataTypeCode.Equals("80"))
 					|| (row.DataTypeCode.Equals("81")))
 				{
-					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
-					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
+					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
+					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 				}
 				else
 				{
-					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEXADECIMAL;
-					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEXADECIMAL;
+					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
 				}
 			}
 			else
@@ -321,44 +322,44 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 				switch (Convert.ToByte(rowChSel.DataType, 16))
 				{
 					case 0x00:
-						type = DataType.S8;
+						type = DataType.SByte;
 						break;
 					case 0x01:
-						type = DataType.U8;
+						type = DataType.Byte;
 						break;
 					case 0x02:
-						type = DataType.S16;
+						type = DataType.Short;
 						break;
 					case 0x03:
-						type = DataType.U16;
+						type = DataType.UShort;
 						break;
 					case 0x04:
-						type = DataType.S32;
+						type = DataType.Int;
 						break;
 					case 0x05:
-						type = DataType.U32;
+						type = DataType.UInt;
 						break;
 					case 0x06:
-						type = DataType.S64;
+						type = DataType.Long;
 						break;
 					case 0x08:
-						type = DataType.U32;
+						type = DataType.UInt;
 						break;
 					default:
-						type = DataType.U64;
+						type = DataType.ULong;
 						break;
 				}
 				unit = string.Empty;
 				// Codes 0x06 and up show in hex, so S64 and the 0x08 U32 both display hexadecimal.
 				if (Convert.ToByte(rowChSel.DataType, 16) >= 0x06)
 				{
-					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEXADECIMAL;
-					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEXADECIMAL;
+					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
 				}
 				else
 				{
-					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
-					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DECIMAL;
+					dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
+					dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 				}
 			}
 			// Both values always share one type and one decimal-place count.

@@ -13,6 +13,7 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06000;
+using DataType = CalvaVik.SetupSystem.SS00020.DataType;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.FileManager;
 using CalvaVik.SetupSystem.SS06000.Util;
@@ -297,7 +298,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
             bool isEnabled = true;
             // Selected values are hex text, so the default mode is compared in its two-digit form.
-            if (cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.IsDefault).ToString("X2")))
+            if (cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.Auto).ToString("X2")))
             {
                 isEnabled = false;
             }
@@ -346,7 +347,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
         private void dhiTriggerLevel_DisplayChanged(object sender, EventArgs e)
         {
             // 下限値と上限値を表示形式に合わせて表示
-            if (dhiTriggerLevel.DisplayType == ExtDecimalHexaInput.DecimalHexaType.DECIMAL)
+            if (dhiTriggerLevel.DisplayType == ExtDecimalHexaInput.DecimalHexaType.Decimal)
             {
                 this.lblLimit.Text = string.Format("({0} - {1})",
                     this.dhiTriggerLevel.MinValue, this.dhiTriggerLevel.MaxValue);
@@ -497,14 +498,14 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             this.Init_RdoTextTriggerSlope();
 
             // Init Analog CH
-            for (byte ch = (byte)Channel.CH1; ch <= (byte)Channel.CH6; ch++)
+            for (byte ch = (byte)Channel.AnalogChannel_1; ch <= (byte)Channel.AnalogChannel_6; ch++)
             {
                 // コントロールのインスタンスを生成
                 CtrlAnalogSetting ctrlAnalogSetting = new CtrlAnalogSetting(
                     (Channel)ch,
                     SS06000MDBMng.Get_ExtAmpTableItemValueTable(tbl500, tblExt121,
                         "160", // アンプテーブルコード.トレース
-                        ClsGetApplicationCode.GetDataTypeApplicationCode((Channel)ch)), // データタイプ
+                        ((Channel)ch).GetTraceDataTypeCode()), // データタイプ
                     this.tblExt400, // アドレスリスト-チャネル選択パラメータリストのデータテーブル
                     this.Axis // 軸情報
                     );
@@ -524,17 +525,17 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             }
 
             // Init Digital CH
-            for (byte ch = (byte)Channel.CH01; ch <= (byte)Channel.CH04; ch++)
+            for (byte ch = (byte)Channel.DigitalChannel_1; ch <= (byte)Channel.DigitalChannel_4; ch++)
             {
                 // コントロールのインスタンスを生成
                 CtrlDigitalSetting ctrlDigitalSetting = new CtrlDigitalSetting(
                     (Channel)ch,
                     SS06000MDBMng.Get_ExtAmpTableItemValueTable(tbl500, tblExt121,
                         "160", // アンプテーブルコード.トレース
-                        ClsGetApplicationCode.GetDataTypeApplicationCode((Channel)ch)), // データタイプ
+                        ((Channel)ch).GetTraceDataTypeCode()), // データタイプ
                     SS06000MDBMng.Get_ExtAmpTableItemValueTable(tbl500, tblExt121,
                         "160", // アンプテーブルコード.トレース
-                        ClsGetApplicationCode.GetChannelApplicationCode((Channel)ch)), // チャネル
+                        ((Channel)ch).GetTraceSelectParamCode()), // チャネル
                     this.Axis // 軸情報
                     );
                 ((IChannelSettings)ctrlDigitalSetting).ChannelColor = ApplicationSettingsManager.Instance.DigitalColors[ch - 128];
@@ -707,10 +708,10 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             {
                 switch (cls_trace_info.TriggerSlope)
                 {
-                    case TriggerSlope.UpEdge:
+                    case TriggerSlope.Up:
                         this.rdoTriggerUp.Checked = true;
                         break;
-                    case TriggerSlope.DownEdge:
+                    case TriggerSlope.Down:
                         this.rdoTriggerDown.Checked = true;
                         break;
                     default:
@@ -735,7 +736,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             {
                 // [チャネル]をONに変更する
                 // アナログ
-                if (cls_trace_info.TriggerCh < Channel.CH01)
+                if (cls_trace_info.TriggerCh < Channel.DigitalChannel_1)
                 {
                     // The trigger channel is looked up in its own group; any value from CH01 up
                     // counts as digital.
@@ -775,7 +776,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 else
                 {
                     // 各チャネルの値を更新する前に値を保持
-                    if (cls_trace_info.TriggerCh < Channel.CH01)
+                    if (cls_trace_info.TriggerCh < Channel.DigitalChannel_1)
                     {
                         // Set after the trigger channel is marked. If marking it reaches
                         // Changed_AnalogParameter_TriggerCH, the standard value set there is
@@ -842,8 +843,8 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
             // In these modes the channels form pairs (CH1,CH2), (CH3,CH4) and (CH5,CH6). An 8-byte
             // value on the first channel disables the second.
-            if (traceMode == TraceMode.CH1_6ch_2x_trace ||
-                traceMode == TraceMode.CH1_6ch_2x_trace_use_sampling_cycle)
+            if (traceMode == TraceMode.Buffering256P ||
+                traceMode == TraceMode.Buffering256Px2)
             {
                 // パラメータ設定値に応じて8byteの入力をチェック
                 bool isInputOdd = false;
@@ -851,7 +852,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 // is set before the even channel reads it.
                 foreach (Channel ch in Enum.GetValues(typeof(Channel)))
                 {
-                    if ((int)ch > (int)Channel.CH6)
+                    if ((int)ch > (int)Channel.AnalogChannel_6)
                         break;
 
                     // コントロールを取得
@@ -868,9 +869,9 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
                     switch (ch)
                     {
-                        case Channel.CH1:
-                        case Channel.CH3:
-                        case Channel.CH5:
+                        case Channel.AnalogChannel_1:
+                        case Channel.AnalogChannel_3:
+                        case Channel.AnalogChannel_5:
                             // CH1, 3, 5はずれることが無いので必ず有効
                             isInputOdd = false;
 
@@ -917,8 +918,8 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     }
                 }
             }
-            else if (traceMode == TraceMode.CH1_4ch_2x_trace ||
-                traceMode == TraceMode.CH1_4ch_2x_trace_use_sampling_cycle)
+            else if (traceMode == TraceMode.Buffering512P ||
+                traceMode == TraceMode.Buffering512Px2)
             {
                 // パラメータ設定値に応じて8byteの入力をチェック
                 bool isInputOddChPair = false;
@@ -926,7 +927,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 // CH4–CH6 are off.
                 foreach (Channel ch in Enum.GetValues(typeof(Channel)))
                 {
-                    if ((int)ch > (int)Channel.CH6)
+                    if ((int)ch > (int)Channel.AnalogChannel_6)
                         break;
 
                     // コントロールを取得
@@ -942,16 +943,16 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     }
 
                     // CH4～CH6は入力不可
-                    if ((int)ch >= (int)Channel.CH4)
+                    if ((int)ch >= (int)Channel.AnalogChannel_4)
                     {
                         ctrlParam.Enabled = false;
                     }
-                    else if (ch == Channel.CH3)
+                    else if (ch == Channel.AnalogChannel_3)
                     {
                         ctrlParam.Enabled = true;
                         ((IParameterSettings)ctrlParam).IsPossible8Byte = false;
                     }
-                    else if (ch == Channel.CH1)
+                    else if (ch == Channel.AnalogChannel_1)
                     {
                         isInputOddChPair = false;
 
@@ -996,8 +997,8 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     }
                 }
             }
-            else if (traceMode == TraceMode.R1_6ch_trace ||
-                traceMode == TraceMode.R1_6ch_trace_use_sampling_cycle)
+            else if (traceMode == TraceMode.Buffering1024P ||
+                traceMode == TraceMode.Buffering1024Px2)
             {
                 // CH1以外のチャネルの入力を不可状態に設定する
                 foreach (Control ctrl in this.grpAnalogCH.Controls)
@@ -1005,7 +1006,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     // These modes use only CH1, and it may not select 8 bytes.
                     if (ctrl is CtrlAnalogSetting)
                     {
-                        if (((IChannelSettings)ctrl).CH == Channel.CH1)
+                        if (((IChannelSettings)ctrl).CH == Channel.AnalogChannel_1)
                         {
                             ((IParameterSettings)ctrl).IsPossible8Byte = false;
                             ctrl.Enabled = true;
@@ -1046,8 +1047,8 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
             // Only the pair-based modes react to a change; in any other mode nothing is enabled or
             // disabled here.
-            if (traceMode == TraceMode.CH1_6ch_2x_trace ||
-                traceMode == TraceMode.CH1_6ch_2x_trace_use_sampling_cycle)
+            if (traceMode == TraceMode.Buffering256P ||
+                traceMode == TraceMode.Buffering256Px2)
             {
                 foreach (Control ctrl in this.grpAnalogCH.Controls)
                 {
@@ -1062,14 +1063,14 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     }
                 }
             }
-            else if (traceMode == TraceMode.CH1_4ch_2x_trace ||
-                traceMode == TraceMode.CH1_4ch_2x_trace_use_sampling_cycle)
+            else if (traceMode == TraceMode.Buffering512P ||
+                traceMode == TraceMode.Buffering512Px2)
             {
                 // CH4は入力不可状態のままにするためCH3の場合は処理をしない
                 foreach (Control ctrl in this.grpAnalogCH.Controls)
                 {
                     if (ctrl is IChannelSettings &&
-                        channel != Channel.CH3 &&
+                        channel != Channel.AnalogChannel_3 &&
                         ((IChannelSettings)ctrl).CH == channel + 1)
                     {
                         ctrl.Enabled = isEnabled;
@@ -1109,7 +1110,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             param.Value = rec.Value;
             // List parameters get UINT16 as data type. Only address selections ("FF") carry the
             // stored address, data type and point-under length.
-            param.DataType = ((byte)DataType.UINT16).ToString("X2");
+            param.DataType = ((byte)BytesLength.Byte2_OffSign).ToString("X2");
 
             // Valが「FF」の場合はアドレス、データタイプ、小数点位置をセットする
             if (param.Value.Equals("FF"))
@@ -1166,7 +1167,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 IChannelSettings ch = ctrl as IChannelSettings;
                 if (ch != null)
                 {
-                    if (ch.CH == Channel.CH1)
+                    if (ch.CH == Channel.AnalogChannel_1)
                     {
                         ch.IsTriggerCH = true;
                     }
@@ -1204,7 +1205,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             }
 
             // トレースタイミングがデフォルト以外の場合はトリガの設定を判定する
-            if (!cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.IsDefault).ToString("X2")))
+            if (!cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.Auto).ToString("X2")))
             {
                 // トリガースロープの選択を判定
                 if (!rdoTriggerUp.Checked && !rdoTriggerDown.Checked && !rdoTriggerUpDown.Checked)
@@ -1263,7 +1264,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             {
                 // Relies on Enum.GetValues returning values in ascending order, with the analog
                 // channels below the digital ones.
-                if ((int)ch > (int)Channel.CH6)
+                if ((int)ch > (int)Channel.AnalogChannel_6)
                     break;
 
                 Control channel = null;
@@ -1303,22 +1304,22 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         long a = 0;
                         switch (Convert.ToByte(((IParameterSettings)channel).Parameter.DataType, 16))
                         {
-                            case ((byte)DataType.INT8):
-                            case ((byte)DataType.UINT8):
+                            case ((byte)BytesLength.Byte1_OnSign):
+                            case ((byte)BytesLength.Byte1_OffSign):
                                 a = 1;
                                 break;
-                            case ((byte)DataType.INT16):
-                            case ((byte)DataType.UINT16):
+                            case ((byte)BytesLength.Byte2_OnSign):
+                            case ((byte)BytesLength.Byte2_OffSign):
                                 a = 2;
                                 break;
-                            case ((byte)DataType.INT32):
-                            case ((byte)DataType.UINT32):
-                            case ((byte)DataType.FLOAT):
+                            case ((byte)BytesLength.Byte4_OnSign):
+                            case ((byte)BytesLength.Byte4_OffSign):
+                            case ((byte)BytesLength.Byte4_Float):
                                 a = 4;
                                 break;
-                            case ((byte)DataType.INT64):
-                            case ((byte)DataType.UINT64):
-                            case ((byte)DataType.DOUBLE):
+                            case ((byte)BytesLength.Byte8_OnSign):
+                            case ((byte)BytesLength.Byte8_OffSign):
+                            case ((byte)BytesLength.Byte8_Double):
                                 a = 8;
                                 break;
                         }
@@ -1337,7 +1338,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             {
                 // Only the four digital channels are checked here, whether enabled or not, and
                 // with no alignment check.
-                if ((int)ch < (int)Channel.CH01 || (int)ch > (int)Channel.CH04)
+                if ((int)ch < (int)Channel.DigitalChannel_1 || (int)ch > (int)Channel.DigitalChannel_4)
                     continue;
 
                 // コントロールを取得
@@ -1409,7 +1410,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             }
 
             // デフォルトにしているか判定
-            if (((string)cmbTriggerMode.SelectedValue).Equals(((byte)TriggerMode.IsDefault).ToString("X2")))
+            if (((string)cmbTriggerMode.SelectedValue).Equals(((byte)TriggerMode.Auto).ToString("X2")))
             {
                 isSetToDefault = true;
             }
@@ -1790,84 +1791,84 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // Branches on the trace mode just read at 010. If that read failed, TraceModeHex was
             // not updated, so the branch follows the mode clsTraceInfo already held.
             byte size = 0;
-            if (this.clsTraceInfo.TraceMode.Equals(TraceMode.CH1_6ch_2x_trace) ||
-                this.clsTraceInfo.TraceMode.Equals(TraceMode.CH1_6ch_2x_trace_use_sampling_cycle))
+            if (this.clsTraceInfo.TraceMode.Equals(TraceMode.Buffering256P) ||
+                this.clsTraceInfo.TraceMode.Equals(TraceMode.Buffering256Px2))
             {
                 // Ch1
-                size = this.ReadAddressSelectParameterToAmpData(Channel.CH1);
+                size = this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_1);
                 // The channels form pairs. When CH1 needs more than 4 bytes (size 8), CH2 is not
                 // read and gets an empty, hidden row. Size is 0 when CH1's read failed, so CH2 is
                 // still read in that case.
                 if (size <= 4)
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH2);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_2);
                 }
                 else
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH2, false);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_2, false);
                 }
 
                 // Ch3
-                size = this.ReadAddressSelectParameterToAmpData(Channel.CH3);
+                size = this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_3);
                 if (size <= 4)
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH4);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_4);
                 }
                 else
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH4, false);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_4, false);
                 }
 
                 // Ch5
-                size = this.ReadAddressSelectParameterToAmpData(Channel.CH5);
+                size = this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_5);
                 if (size <= 4)
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH6);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_6);
                 }
                 else
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH6, false);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_6, false);
                 }
             }
-            else if (this.clsTraceInfo.TraceMode.Equals(TraceMode.CH1_4ch_2x_trace) ||
-                this.clsTraceInfo.TraceMode.Equals(TraceMode.CH1_4ch_2x_trace_use_sampling_cycle))
+            else if (this.clsTraceInfo.TraceMode.Equals(TraceMode.Buffering512P) ||
+                this.clsTraceInfo.TraceMode.Equals(TraceMode.Buffering512Px2))
             {
                 // Ch1
-                size = this.ReadAddressSelectParameterToAmpData(Channel.CH1);
+                size = this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_1);
                 if (size <= 4)
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH2);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_2);
                 }
                 else
                 {
-                    this.ReadAddressSelectParameterToAmpData(Channel.CH2, false);
+                    this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_2, false);
                 }
 
                 // Ch3
-                this.ReadAddressSelectParameterToAmpData(Channel.CH3);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_3);
 
                 // In the 4-channel modes CH4–CH6 are never read. They get empty rows and are
                 // hidden, in line with the controls Set_CHInputPossible disables.
-                this.ReadAddressSelectParameterToAmpData(Channel.CH4, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH5, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH6, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_4, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_5, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_6, false);
             }
             else
             {
                 // Any other mode reads only CH1 and stores CH2–CH6 as unused.
-                this.ReadAddressSelectParameterToAmpData(Channel.CH1);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH2, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH3, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH4, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH5, false);
-                this.ReadAddressSelectParameterToAmpData(Channel.CH6, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_1);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_2, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_3, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_4, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_5, false);
+                this.ReadAddressSelectParameterToAmpData(Channel.AnalogChannel_6, false);
             }
             // Digital channels are read in every mode. Their size result is always 0 and is
             // ignored.
-            this.ReadAddressSelectParameterToAmpData(Channel.CH01);
-            this.ReadAddressSelectParameterToAmpData(Channel.CH02);
-            this.ReadAddressSelectParameterToAmpData(Channel.CH03);
-            this.ReadAddressSelectParameterToAmpData(Channel.CH04);
+            this.ReadAddressSelectParameterToAmpData(Channel.DigitalChannel_1);
+            this.ReadAddressSelectParameterToAmpData(Channel.DigitalChannel_2);
+            this.ReadAddressSelectParameterToAmpData(Channel.DigitalChannel_3);
+            this.ReadAddressSelectParameterToAmpData(Channel.DigitalChannel_4);
 
             // トレースタイミング
             str = this.ReadParameter("070");
@@ -1876,7 +1877,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 clsTraceInfo.IsUnknownTriggerMode = true;
                 // An unreadable trigger mode is treated as the default mode, so the trigger inputs
                 // come up disabled when the values are shown again.
-                this.clsTraceInfo.TriggerMode = TriggerMode.IsDefault;
+                this.clsTraceInfo.TriggerMode = TriggerMode.Auto;
             }
             else
             {
@@ -1901,19 +1902,19 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 string address_code = "030";
                 switch (clsTraceInfo.TriggerCh)
                 {
-                    case Channel.CH2:
+                    case Channel.AnalogChannel_2:
                         address_code = "031";
                         break;
-                    case Channel.CH3:
+                    case Channel.AnalogChannel_3:
                         address_code = "032";
                         break;
-                    case Channel.CH4:
+                    case Channel.AnalogChannel_4:
                         address_code = "033";
                         break;
-                    case Channel.CH5:
+                    case Channel.AnalogChannel_5:
                         address_code = "034";
                         break;
-                    case Channel.CH6:
+                    case Channel.AnalogChannel_6:
                         address_code = "035";
                         break;
                 }
@@ -1941,10 +1942,10 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
                             switch (Convert.ToByte(channel.DataType, 16))
                             {
-                                case ((byte)DataType.UINT8):
-                                case ((byte)DataType.UINT16):
-                                case ((byte)DataType.UINT32):
-                                case ((byte)DataType.UINT64):
+                                case ((byte)BytesLength.Byte1_OffSign):
+                                case ((byte)BytesLength.Byte2_OffSign):
+                                case ((byte)BytesLength.Byte4_OffSign):
+                                case ((byte)BytesLength.Byte8_OffSign):
                                     signedValue = false;
                                     break;
                             }
@@ -2090,47 +2091,47 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             string dataCode = "050";
             switch (channel)
             {
-                case Channel.CH2:
+                case Channel.AnalogChannel_2:
                     addrValueCode = "031";
                     addrCode = "041";
                     dataCode = "051";
                     break;
-                case Channel.CH3:
+                case Channel.AnalogChannel_3:
                     addrValueCode = "032";
                     addrCode = "042";
                     dataCode = "052";
                     break;
-                case Channel.CH4:
+                case Channel.AnalogChannel_4:
                     addrValueCode = "033";
                     addrCode = "043";
                     dataCode = "053";
                     break;
-                case Channel.CH5:
+                case Channel.AnalogChannel_5:
                     addrValueCode = "034";
                     addrCode = "044";
                     dataCode = "054";
                     break;
-                case Channel.CH6:
+                case Channel.AnalogChannel_6:
                     addrValueCode = "035";
                     addrCode = "045";
                     dataCode = "055";
                     break;
-                case Channel.CH01:
+                case Channel.DigitalChannel_1:
                     addrValueCode = "036";
                     addrCode = "046";
                     dataCode = "060";
                     break;
-                case Channel.CH02:
+                case Channel.DigitalChannel_2:
                     addrValueCode = "037";
                     addrCode = "047";
                     dataCode = "061";
                     break;
-                case Channel.CH03:
+                case Channel.DigitalChannel_3:
                     addrValueCode = "038";
                     addrCode = "048";
                     dataCode = "062";
                     break;
-                case Channel.CH04:
+                case Channel.DigitalChannel_4:
                     addrValueCode = "039";
                     addrCode = "049";
                     dataCode = "063";
@@ -2159,23 +2160,23 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     rowChannelSelect[this.tblChannelSelect.PointUnderLenColumn] = 0;
 
                     // アナログCHの場合はデータタイプからサイズを求める
-                    if (channel < Channel.CH01)
+                    if (channel < Channel.DigitalChannel_1)
                     {
                         // Only analog channels report a size, which ReadBack_TraceCondition uses
                         // to decide whether the next channel of the pair is read. Any type code
                         // not listed counts as 8 bytes.
                         switch (Convert.ToByte((string)rowChannelSelect[this.tblChannelSelect.DataTypeColumn], 16))
                         {
-                            case ((byte)DataType.INT8):
-                            case ((byte)DataType.UINT8):
+                            case ((byte)BytesLength.Byte1_OnSign):
+                            case ((byte)BytesLength.Byte1_OffSign):
                                 size = 1;
                                 break;
-                            case ((byte)DataType.INT16):
-                            case ((byte)DataType.UINT16):
+                            case ((byte)BytesLength.Byte2_OnSign):
+                            case ((byte)BytesLength.Byte2_OffSign):
                                 size = 2;
                                 break;
-                            case ((byte)DataType.INT32):
-                            case ((byte)DataType.UINT32):
+                            case ((byte)BytesLength.Byte4_OnSign):
+                            case ((byte)BytesLength.Byte4_OffSign):
                                 size = 4;
                                 break;
                             default:
@@ -2193,7 +2194,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
 
                     // For a list parameter the size is the DataLen of its tbl400 row. Digital
                     // channels always return 0.
-                    if (channel <= Channel.CH6)
+                    if (channel <= Channel.AnalogChannel_6)
                     {
                         DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow ctrlParam =
                             SS06000MDBMng.Get_ExtAddressListChannelSelPrmRow(
@@ -2332,7 +2333,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             }
 
             // デフォルトモード以外の場合はトリガレベルを入力可能にする
-            if (!this.cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.IsDefault).ToString("X2")))
+            if (!this.cmbTriggerMode.SelectedValue.Equals(((byte)TriggerMode.Auto).ToString("X2")))
             {
                 this.dhiTriggerLevel.Enabled = true;
             }
@@ -2387,19 +2388,19 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 {
                     case 1:
                         dataType = signedValue ?
-                            DataType.INT8 : DataType.UINT8;
+                            DataType.SByte : DataType.Byte;
                         break;
                     case 2:
                         dataType = signedValue ?
-                            DataType.INT16 : DataType.UINT16;
+                            DataType.Short : DataType.UShort;
                         break;
                     case 4:
                         dataType = signedValue ?
-                            DataType.INT32 : DataType.UINT32;
+                            DataType.Int : DataType.UInt;
                         break;
                     default:
                         dataType = signedValue ?
-                            DataType.INT64 : DataType.UINT64;
+                            DataType.Long : DataType.ULong;
                         break;
                 }
 
@@ -2424,34 +2425,34 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                 // コントロールにパラメータをセットする
                 switch (Convert.ToByte(param.DataType, 16))
                 {
-                    case ((byte)DataType.INT8):
-                        dataType = DataType.INT8;
+                    case ((byte)BytesLength.Byte1_OnSign):
+                        dataType = DataType.SByte;
                         break;
-                    case ((byte)DataType.UINT8):
-                        dataType = DataType.UINT8;
+                    case ((byte)BytesLength.Byte1_OffSign):
+                        dataType = DataType.Byte;
                         break;
-                    case ((byte)DataType.INT16):
-                        dataType = DataType.INT16;
+                    case ((byte)BytesLength.Byte2_OnSign):
+                        dataType = DataType.Short;
                         break;
-                    case ((byte)DataType.UINT16):
-                        dataType = DataType.UINT16;
+                    case ((byte)BytesLength.Byte2_OffSign):
+                        dataType = DataType.UShort;
                         break;
-                    case ((byte)DataType.INT32):
-                        dataType = DataType.INT32;
+                    case ((byte)BytesLength.Byte4_OnSign):
+                        dataType = DataType.Int;
                         break;
-                    case ((byte)DataType.UINT32):
-                        dataType = DataType.UINT32;
+                    case ((byte)BytesLength.Byte4_OffSign):
+                        dataType = DataType.UInt;
                         break;
-                    case ((byte)DataType.INT64):
-                        dataType = DataType.INT64;
+                    case ((byte)BytesLength.Byte8_OnSign):
+                        dataType = DataType.Long;
                         break;
-                    case ((byte)DataType.FLOAT):
+                    case ((byte)BytesLength.Byte4_Float):
                         // A FLOAT address gives the level input type UINT32; any unlisted code
                         // gives UINT64.
-                        dataType = DataType.UINT32;
+                        dataType = DataType.UInt;
                         break;
                     default:
-                        dataType = DataType.UINT64;
+                        dataType = DataType.ULong;
                         break;
                 }
 
@@ -2499,7 +2500,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // both map to the third code. Any channel not listed gets the CH04 codes.
             switch (ch)
             {
-                case Channel.CH1:
+                case Channel.AnalogChannel_1:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2509,7 +2510,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "050";
                     }
-                case Channel.CH2:
+                case Channel.AnalogChannel_2:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2519,7 +2520,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "051";
                     }
-                case Channel.CH3:
+                case Channel.AnalogChannel_3:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2529,7 +2530,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "052";
                     }
-                case Channel.CH4:
+                case Channel.AnalogChannel_4:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2539,7 +2540,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "053";
                     }
-                case Channel.CH5:
+                case Channel.AnalogChannel_5:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2549,7 +2550,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "054";
                     }
-                case Channel.CH6:
+                case Channel.AnalogChannel_6:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2559,7 +2560,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "055";
                     }
-                case Channel.CH01:
+                case Channel.DigitalChannel_1:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2569,7 +2570,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "060";
                     }
-                case Channel.CH02:
+                case Channel.DigitalChannel_2:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2579,7 +2580,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         default:
                             return "061";
                     }
-                case Channel.CH03:
+                case Channel.DigitalChannel_3:
                     switch (key)
                     {
                         case KeyCode.Value:
@@ -2815,9 +2816,9 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // 
             this.dhiTriggerLevel.AllowsReadOnlyUpDown = false;
             this.dhiTriggerLevel.BackColor = System.Drawing.SystemColors.Window;
-            this.dhiTriggerLevel.DataType = DataType.INT32;
+            this.dhiTriggerLevel.DataType = DataType.Int;
             this.dhiTriggerLevel.DecimalPlaces = 2;
-            this.dhiTriggerLevel.DisplayType = ExtDecimalHexaInput.DecimalHexaType.DECIMAL;
+            this.dhiTriggerLevel.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiTriggerLevel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.dhiTriggerLevel.HexaZeroPadding = true;
             this.dhiTriggerLevel.Increment = new decimal(new int[] {

@@ -501,7 +501,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
 			// Manual parameters are named from address, data type and decimal place; others by
 			// ParamID. If a needed table is null or nothing matches, name and info stay null; a
 			// parameter with unknown parts gets only the "(Unknown)" name.
-			if (param.ParamType == ChannelParameter.SettingType.Manual)
+			if (param.ParamType == ChannelParameter.SettingType.Address)
 			{
 				if (this.appAddrTable != null && this.ampDependItemTable != null)
 				{

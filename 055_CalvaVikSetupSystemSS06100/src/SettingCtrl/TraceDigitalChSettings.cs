@@ -555,7 +555,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
 			// row matches.
 			string paramName = null;
             var chParam = this.chAttributes[ch].Parameter;
-			if (chParam.ParamType == ChannelParameter.SettingType.DeviceMonitor)
+			if (chParam.ParamType == ChannelParameter.SettingType.Address)
 			{
 				// モータモニタの場合
 				if ((this.appAddrTable != null) && (this.ampDependItemTable != null))

@@ -287,14 +287,24 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl {
                 return;
             }
             string unit = string.Empty;
+            byte paramID = param.ParamID;
             if (param.ParamType == ChannelParameter.SettingType.Select && channelSelectParamTable != null) {
-                var row = channelSelectParamTable.FirstOrDefault(r => r.ParamID == param.ParamID);
+                var row = channelSelectParamTable.FirstOrDefault(r => r.ParamID == paramID);
                 if (row != null) { unit = row.Unit; }
             }
+            // 上下限はデータ型の範囲を小数点以下桁数でスケールした値。初期値は今のレベルを範囲に収めたもの
+            decimal scale = (decimal)Math.Pow(10, param.DecimalPlace);
+            decimal max = param.DataType.GetMaxValue() / scale;
+            decimal min = param.DataType.GetMinValue() / scale;
+            decimal level = dSettingTriggerCtrl.TriggerLevel ?? 0m;
             dSettingTriggerCtrl.SetTriggerTargetInfo(new TriggerParamInfo {
                 DataType = param.DataType.GetAppDataType(),
                 DecimalPlace = param.DecimalPlace,
                 Unit = unit,
+                EnableProperInfo = true,
+                MaxValue = max,
+                MinValue = min,
+                DefaultValue = Math.Max(min, Math.Min(max, level)),
             });
         }
 
@@ -317,9 +327,10 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl {
                 if (ch.IsAnalogChannel()) { param.DataType = (BytesLength)val; } else { param.BitPosition = val; }
             } else {
                 param.ParamType = ChannelParameter.SettingType.Select;
-                param.ParamID = Convert.ToByte(row.Value, 16);
+                byte paramID = Convert.ToByte(row.Value, 16);
+                param.ParamID = paramID;
                 if (ch.IsAnalogChannel()) {
-                    var prm = channelSelectParamTable == null ? null : channelSelectParamTable.FirstOrDefault(r => r.ParamID == param.ParamID);
+                    var prm = channelSelectParamTable == null ? null : channelSelectParamTable.FirstOrDefault(r => r.ParamID == paramID);
                     if (prm == null) {
                         param.HasUnknown = true;
                     } else {

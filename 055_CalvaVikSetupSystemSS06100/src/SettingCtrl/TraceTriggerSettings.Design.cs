@@ -175,7 +175,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             resources.ApplyResources(this.dTriggerLevelValue, "dTriggerLevelValue");
             this.dTriggerLevelValue.BackColor = System.Drawing.SystemColors.Window;
             this.dTriggerLevelValue.BackgroundImage = null;
-            this.dTriggerLevelValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.S32;
+            this.dTriggerLevelValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dTriggerLevelValue.DecimalPlaces = 2;
             this.dTriggerLevelValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dTriggerLevelValue.Font = null;

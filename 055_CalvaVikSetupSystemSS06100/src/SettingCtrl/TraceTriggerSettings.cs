@@ -586,7 +586,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
                 {
                     bool needDispContinuousAutoMode =
                            (propTriggerMode.Body != null)
-                        && (propTriggerMode.Body.Value == TriggerMode.Auto);
+                        && (propTriggerMode.Body.Value == SS06000.TriggerMode.Auto);
 
                     control.Visible = (needDispContinuousAutoMode && propEditMode);
                     label.Visible = (needDispContinuousAutoMode && (! propEditMode));
@@ -764,7 +764,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             // unknown.
             if ( (propTriggerMode.IsUnknown)
               || (propTriggerMode.Body == null)
-              || (propTriggerMode.Body.Value == TriggerMode.Auto) )
+              || (propTriggerMode.Body.Value == SS06000.TriggerMode.Auto) )
             {
                 needEnable = false;
             }

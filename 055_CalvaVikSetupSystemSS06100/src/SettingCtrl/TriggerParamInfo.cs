@@ -11,5 +11,13 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl {
         public int DecimalPlace { get; set; }
         /// <summary>単位</summary>
         public string Unit { get; set; }
+        /// <summary>上限・下限・初期値が有効か</summary>
+        public bool EnableProperInfo { get; set; }
+        /// <summary>トリガレベルの上限</summary>
+        public decimal MaxValue { get; set; }
+        /// <summary>トリガレベルの下限</summary>
+        public decimal MinValue { get; set; }
+        /// <summary>トリガレベルの初期値</summary>
+        public decimal DefaultValue { get; set; }
     }
 }
