@@ -10,5 +10,6 @@ namespace CalvaVik.SetupSystem.SS06000
         /// </summary>
         Screen = 0,         // 画面
         Print = 1,          // 印刷
+        None = 2,           // 値欄なし（055 の CH 表示コントロールが値欄を隠す）
     }
 }

@@ -259,7 +259,7 @@ namespace CalvaVik.SetupSystem.SS06100
                     CtrlAnalogDisp analogDisp = new CtrlAnalogDisp(channelSelectTable, channelInfoTable);
                     analogDisp.CH = ch;
                     analogDisp.ChannelColor = channelColors[ch];
-                    analogDisp.CtrlType = ControlDispType.Unit;
+                    analogDisp.CtrlType = ControlDispType.Screen;
                     analogDisp.Dock = DockStyle.Top;
                     // The tab order follows the channel's numeric value, not the order in which
                     // the controls were added.
@@ -278,7 +278,7 @@ namespace CalvaVik.SetupSystem.SS06100
                     CtrlDigitalDisp digitalDisp = new CtrlDigitalDisp(channelSelectTable, channelInfoTable);
                     digitalDisp.CH = ch;
                     digitalDisp.ChannelColor = channelColors[ch];
-                    digitalDisp.CtrlType = ControlDispType.Unit;
+                    digitalDisp.CtrlType = ControlDispType.Screen;
                     digitalDisp.Dock = DockStyle.Top;
                     digitalDisp.TabIndex = (int)ch;
 

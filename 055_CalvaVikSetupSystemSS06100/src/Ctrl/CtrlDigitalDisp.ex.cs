@@ -89,7 +89,7 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
 			// Set after Changed_Parameter so the source panel's checkbox wins over the info table;
 			// a change writes through to the shared row.
 			digital.ChannelEffectived = this.ChannelEffectived;
-			digital.CtrlType = ControlDispType.TriggerDispType;
+			digital.CtrlType = ControlDispType.Print;
 			return digital;
 		}
 
