@@ -89,7 +89,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 dTraceStatusProgress.Maximum = 100;
                 dTraceStatusProgress.Value = 0;
                 // The progress bars start at 0 on a 0–100 scale, and the status starts as idle.
-                updateTraceStatus(Resources.TraceStatusIdle, Color.Black);
+                updateTraceStatus(Resources.TraceStatusIdle, Color.Black, null);
 
                 // 波形の拡大・縮小表示選択
                 dGraphScaleSelector.DisplayMember = CommonUtil.GetPropertyName<ScaleChItem>(item => item.Display);
@@ -160,8 +160,8 @@ namespace CalvaVik.SetupSystem.SS06100
                 dGraph.T2Color = ApplicationSettingsManager.Instance.TCursorColors[1];
                 dGraph.V1Color = ApplicationSettingsManager.Instance.VCursorColors[0];
                 dGraph.V2Color = ApplicationSettingsManager.Instance.VCursorColors[1];
-                dGraph.OffsetChanging += new Graph.OffsetChangingEventHandler(dGraph_OffsetChanging);
-                dGraph.OffsetChanged += new Graph.OffsetChangedEventHandler(dGraph_OffsetChanged);
+                dGraph.OffsetChanging += new SS06000.Graph.OffsetChangingEventHandler(dGraph_OffsetChanging);
+                dGraph.OffsetChanged += new SS06000.Graph.OffsetChangedEventHandler(dGraph_OffsetChanged);
                 dGraph.CursorMoved += new EventHandler(dGraph_CursorMoved);
                 // The graph's left property area uses the same width as the form.
                 dGraph.GraphPropertyLeftWidth = propertyLeftWidth;
@@ -518,8 +518,8 @@ namespace CalvaVik.SetupSystem.SS06100
         /// </summary>
         void updateGraphControl()
         {
-            analogGraphProperties = new Graph.ChannelProperty[ChannelExtensions.TraceableAnalogChannels.Count()];
-            digitalGraphProperties = new Graph.ChannelProperty[ChannelExtensions.TraceableDigitalChannels.Count()];
+            analogGraphProperties = new SS06000.Graph.ChannelProperty[ChannelExtensions.TraceableAnalogChannels.Count()];
+            digitalGraphProperties = new SS06000.Graph.ChannelProperty[ChannelExtensions.TraceableDigitalChannels.Count()];
 
             foreach (Channel ch in ChannelExtensions.TraceableAnyChannels)
             {
@@ -550,7 +550,7 @@ namespace CalvaVik.SetupSystem.SS06100
                                                        ref dispDataType, ref dispSign, ref dispDecimalPoint, ref dispDataTypeDecided);
                     }
 
-                    Graph.ChannelProperty prop = new Graph.ChannelProperty(ch.GetNo(), channelColors[ch], 
+                    SS06000.Graph.ChannelProperty prop = new SS06000.Graph.ChannelProperty(ch.GetNo(), channelColors[ch], 
                                                                            (ushort)traceInfo.TraceMode.GetBufferingPoints(),
                                                                            !chSelectRow.IsValueNull(),
                                                                            dispSign, dispDataType, dispDecimalPoint, dispDataTypeDecided);
@@ -562,7 +562,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 }
                 else
                 {
-                    Graph.ChannelProperty prop = new Graph.ChannelProperty(ch.GetNo(), channelColors[ch], 
+                    SS06000.Graph.ChannelProperty prop = new SS06000.Graph.ChannelProperty(ch.GetNo(), channelColors[ch], 
                                                                            (ushort)traceInfo.TraceMode.GetBufferingPoints(),
                                                                            !chSelectRow.IsValueNull(),
                                                                            false, (byte)0, (byte)0, false);

@@ -40,7 +40,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 chSelInfo => chSelInfo.Channel, chDispInfo => chDispInfo.Channel,
                 (chSelInfo, chDispInfo) => new
                 {
-                    Channel = chSelInfo.Channel.FromHex(),
+                    Channel = CalvaVik.SetupSystem.SS06000.Extensions.ChannelExtensions.FromHex(chSelInfo.Channel),
                     Enable = !chSelInfo.IsValueNull(),
                     Value = chSelInfo.IsValueNull() ? null : chSelInfo.Value,
                     Visible = chDispInfo.ChannelVisible,

@@ -261,7 +261,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 }
                 foreach (DSTraceInfo.ChannelSelectRow row in chSelects)
                 {
-                    Channel ch = row.Channel.FromHex();
+                    Channel ch = CalvaVik.SetupSystem.SS06000.Extensions.ChannelExtensions.FromHex(row.Channel);
 
 
                     // An empty selection is sent as FE. FF means a direct address, so its address

@@ -170,10 +170,10 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 // trace keeps its undo state.
                 if (!settings.AlwaysTraceHistory) {
                     this.dGraph.HistoryMaximum = 1;
-                    this.clearMeasureInfo(clearTable: true);
+                    this.clearMeasureInfo(keepLatestData: false);
                     this.updateMeasHistSelector();
-                    this.updateMeasHistDeleteButton(undoState: this.traceThread != null);
-                    this.updateFFTRelationButton(undoState: this.traceThread != null);
+                    this.updateMeasHistDeleteButton(measuring: this.traceThread != null);
+                    this.updateFFTRelationButton(measuring: this.traceThread != null);
                 }
 
                 int selH = -1; //再描画の前に波形履歴データ数を変化させてしまうとSelectedValueが見切れた値を保持することがあるため予め参照しておいて再描画してから制御する
@@ -386,7 +386,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
                                 isSigned = Util.SS06000Util.IsChannelDataSigned(selAmpAddr);
                                 maximumValue = selAmpAddr.LimitUpper;
                                 minimumValue = selAmpAddr.LimitLower;
-                                dataBytes = selAmpAddr.DataLen;
+                                dataBytes = (byte)selAmpAddr.DataLen;
                                 pointUnderLen = (byte)selAmpAddr.PointUnderLen;
                                 unit = selAmpAddr.Unit;
                             }
@@ -559,16 +559,16 @@ namespace CalvaVik.SetupSystem.SS06100 {
             }
 
             // トレース条件の名称文字列を更新
-            this.traceInfo.TraceModeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "010", this.traceInfo.TraceModeHex, Util.SS06000MDBMng.DisplayedType.Description);
+            this.traceInfo.TraceModeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "010", this.traceInfo.TraceModeHex, Util.SS06000MDBMng.DisplayedType.NameString);
 
-            this.traceInfo.TriggerModeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "070", this.traceInfo.TriggerModeHex, Util.SS06000MDBMng.DisplayedType.Description);
+            this.traceInfo.TriggerModeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "070", this.traceInfo.TriggerModeHex, Util.SS06000MDBMng.DisplayedType.NameString);
 
             // The channel and slope names are only built, and only checked, when a trigger is in
             // use.
             if (this.traceInfo.TriggerMode != TriggerMode.Auto) {
-                this.traceInfo.TriggerChName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "080", this.traceInfo.TriggerChHex, Util.SS06000MDBMng.DisplayedType.Description);
+                this.traceInfo.TriggerChName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "080", this.traceInfo.TriggerChHex, Util.SS06000MDBMng.DisplayedType.NameString);
 
-                this.traceInfo.TriggerSlopeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "100", this.traceInfo.TriggerSlopeHex, Util.SS06000MDBMng.DisplayedType.Description);
+                this.traceInfo.TriggerSlopeName = Util.SS06000MDBMng.Get_TableValueNameString(this.targetInfo.AppAddrTable, this.targetInfo.AmpDependItemTable, "160", "100", this.traceInfo.TriggerSlopeHex, Util.SS06000MDBMng.DisplayedType.NameString);
             }
 
             bool flgChSelected = true;
@@ -585,7 +585,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
                                                                                 "160",
                                                                                 ch.GetTraceDataTypeCode(),
                                                                                 r.DataType,
-                                                                                Util.SS06000MDBMng.DisplayedType.Description);
+                                                                                Util.SS06000MDBMng.DisplayedType.NameString);
 
                         if (string.IsNullOrEmpty(name)) {
                             r.NM_Value = string.Empty;
@@ -603,7 +603,7 @@ namespace CalvaVik.SetupSystem.SS06100 {
                                                                                     this.targetInfo.AmpDependItemTable,
                                                                                     "160", ch.GetTraceSelectParamCode(),
                                                                                     r.Value,
-                                                                                    Util.SS06000MDBMng.DisplayedType.DisplayString);
+                                                                                    Util.SS06000MDBMng.DisplayedType.Symbol_NameString);
                     }
 
                     // A single channel whose name could not be resolved makes the whole result

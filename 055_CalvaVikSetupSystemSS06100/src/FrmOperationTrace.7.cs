@@ -53,7 +53,7 @@ namespace CalvaVik.SetupSystem.SS06100
 					for (int i = 0; i < this.traceFileManager.Cursors.Length; i++)
 					{
 						TraceFileManager.CursorInfo cursorInfo = this.traceFileManager.Cursors[i];
-						MeasureCursorForm.IMeasurementInfo measureInfo = this.cursorForm.Cursors[i];
+						MeasureCursorForm.IMeasurementInfo measureInfo = this.cursorForm.Cursors.ElementAt(i);
 						CursorPanel.ICursorAttributes attributes = measureInfo.CursorAttributes;
 						// Negative positions and empty colors mean the file stored no value; the
 						// current cursor place and the settings colors fill them in.
@@ -535,7 +535,7 @@ namespace CalvaVik.SetupSystem.SS06100
 					{
 						chSelectRow.Address = traceRecord.PchAnalog[analogCHsValuesIndex].ToString("X8").ToUpper();
 						chSelectRow.DataType = traceRecord.AnalogDataType[analogCHsValuesIndex].ToString("X2").ToUpper();
-						BytesLength bytesLength = chSelectRow.DataType.FromHex();
+						BytesLength bytesLength = CalvaVik.SetupSystem.SS06000.Extensions.BytesLengthExtensions.FromHex(chSelectRow.DataType);
 						dataLength = bytesLength.GetDataLength();
 					}
 					else
@@ -692,10 +692,10 @@ namespace CalvaVik.SetupSystem.SS06100
 			this.Width = this.traceFileManager.WindowWidth;
 			this.Height = this.traceFileManager.WindowHeight;
 
-			this.selectTimeRangeValue(this.traceFileManager.TimeRange);
+			this.selectTimeRangeValue((double)this.traceFileManager.TimeRange);
 
 			//チャンネル重ね合わせ表示CHの確定
-			this.selectScaleChValue(((int)traceFileManager.ScaleCH).FromAnalogChNo());
+			this.selectScaleChValue(CalvaVik.SetupSystem.SS06000.Extensions.ChannelExtensions.FromAnalogChNo((int)traceFileManager.ScaleCH));
 
 			//カーソル
 			foreach (MeasureCursorForm.IMeasurementInfo measureInfo in this.cursorForm.Cursors)

@@ -994,7 +994,7 @@ namespace CalvaVik.SetupSystem.SS06100
             // from the matching select parameter.
             if (selRow.Value == "FF")
             {
-                var byteLength = selRow.DataType.FromHex();
+                var byteLength = CalvaVik.SetupSystem.SS06000.Extensions.BytesLengthExtensions.FromHex(selRow.DataType);
                 maxValue = byteLength.GetMaxValue();
                 minValue = byteLength.GetMinValue();
                 pointUnderLen = selRow.PointUnderLen;

@@ -169,7 +169,7 @@ namespace CalvaVik.SetupSystem.SS06100
             using (var dialog = new SaveFileDialog())
             {
                 dialog.DefaultExt = SS00000.SystemConstant.FILE_EXT[(int)SS00000.SystemConstant.FILE_KBN.OperationTrace];
-                dialog.Filter = SS00001.CommonUtil.MakeFileFilter(SS00000.SystemConstant.FILE_KBN.OperationTrace, default(SS00000.SystemConstant.FILE_KBN));
+                dialog.Filter = SS00001.CommonUtil.MakeFileFilter(new[] { SS00000.SystemConstant.FILE_KBN.OperationTrace, default(SS00000.SystemConstant.FILE_KBN) });
 
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {

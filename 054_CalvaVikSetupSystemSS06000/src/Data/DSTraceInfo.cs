@@ -299,6 +299,7 @@ namespace CalvaVik.SetupSystem.SS06000.Data
             public DataColumn IndexColumn { get { return Columns["Index"]; } }
             public DataColumn MeasureVisibleColumn { get { return Columns["MeasureVisible"]; } }
 
+            public MeasureCommentRow NewMeasureCommentRow() { return (MeasureCommentRow)NewRow(); }
             public MeasureCommentRow AddMeasureCommentRow(bool measureVisible, int index, DateTime measureDate, string comment)
             {
                 var row = (MeasureCommentRow)NewRow();

@@ -11,6 +11,7 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06000.Extensions;
@@ -296,7 +297,7 @@ namespace CalvaVik.SetupSystem.SS06100.ChCtrl {
                         row.ParamID,
                         row.DisplayNameString,
                         string.Format("[{0}]", row.Unit),
-                        ((int)row.DataLen).FromLength(sign),
+                        BytesLengthExtensions.FromLength((int)row.DataLen, sign),
                         row.PointUnderLen));
                 }
                 // The full list keeps table order; the lesser list drops items whose data type is
@@ -311,7 +312,7 @@ namespace CalvaVik.SetupSystem.SS06100.ChCtrl {
                     foreach (var item in values) {
                         // TableValue is text parsed as hex into the byte data-type code; the
                         // lesser list later drops 8-byte codes.
-                        program2.Add(new DataTypeItem(item.TableValue.FromHex(), item.TableValueNameString));
+                        program2.Add(new DataTypeItem(BytesLengthExtensions.FromHex(item.TableValue), item.TableValueNameString));
                     }
                     this.allDataTypeItems = program2.ToArray();
                     // 小容量のみ

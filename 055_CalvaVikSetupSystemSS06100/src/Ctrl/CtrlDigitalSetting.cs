@@ -10,6 +10,7 @@ using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Util;
