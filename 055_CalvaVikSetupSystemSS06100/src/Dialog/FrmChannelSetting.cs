@@ -2199,7 +2199,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                         DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow ctrlParam =
                             SS06000MDBMng.Get_ExtAddressListChannelSelPrmRow(
                                 this.tblExt400, Convert.ToByte(str, 16));
-                        size = ctrlParam.DataLen;
+                        size = (byte)ctrlParam.DataLen;
                     }
                 }
             }
