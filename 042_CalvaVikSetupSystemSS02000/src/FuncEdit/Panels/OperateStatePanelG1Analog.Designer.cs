@@ -108,7 +108,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dPositioningStateContainer.HeaderBackGradient = true;
             this.dPositioningStateContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dPositioningStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dPositioningStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dPositioningStateContainer.Name = "dPositioningStateContainer";
             // 
@@ -117,7 +117,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             resources.ApplyResources(this.dPositioningStateContent, "dPositioningStateContent");
             this.dPositioningStateContent.Controls.Add(this.dPositioningStatePanel);
             this.dPositioningStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Inner;
+            this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dPositioningStateContent.FrameWidth = 4;
             this.dPositioningStateContent.Name = "dPositioningStateContent";
             // 
@@ -132,7 +132,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Near
             // 
             resources.ApplyResources(this.dPosState_Near, "dPosState_Near");
-            this.dPosState_Near.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dPosState_Near.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dPosState_Near.DecimalPlaces = 0;
             this.dPosState_Near.IsHexData = false;
             this.dPosState_Near.LimitLower = new decimal(new int[] {
@@ -162,7 +162,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_Inp
             // 
             resources.ApplyResources(this.dPosState_Inp, "dPosState_Inp");
-            this.dPosState_Inp.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dPosState_Inp.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dPosState_Inp.DecimalPlaces = 0;
             this.dPosState_Inp.IsHexData = false;
             this.dPosState_Inp.LimitLower = new decimal(new int[] {
@@ -192,7 +192,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dPosState_ExplainImage
             // 
             resources.ApplyResources(this.dPosState_ExplainImage, "dPosState_ExplainImage");
-            this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_PosStateExplain;
+            this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_PosStateExplain;
             this.dPosState_ExplainImage.MinimumSize = new System.Drawing.Size(580, 150);
             this.dPosState_ExplainImage.Name = "dPosState_ExplainImage";
             this.dPosState_ExplainImage.TabStop = false;
@@ -208,7 +208,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dVelocityStateContainer.HeaderBackGradient = true;
             this.dVelocityStateContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dVelocityStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dVelocityStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dVelocityStateContainer.Name = "dVelocityStateContainer";
             // 
@@ -221,7 +221,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dVelocityStateContent.Controls.Add(this.dVelState_LowVelocityPanel);
             this.dVelocityStateContent.Controls.Add(this.dVelState_ZeroVelocityPanel);
             this.dVelocityStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Inner;
+            this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dVelocityStateContent.FrameWidth = 4;
             this.dVelocityStateContent.Name = "dVelocityStateContent";
             // 
@@ -235,7 +235,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRatio
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRatio, "dVelState_VelocityCompRatio");
-            this.dVelState_VelocityCompRatio.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityCompRatio.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityCompRatio.DecimalPlaces = 0;
             this.dVelState_VelocityCompRatio.IsHexData = false;
             this.dVelState_VelocityCompRatio.LimitLower = new decimal(new int[] {
@@ -265,7 +265,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityCompRange
             // 
             resources.ApplyResources(this.dVelState_VelocityCompRange, "dVelState_VelocityCompRange");
-            this.dVelState_VelocityCompRange.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityCompRange.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityCompRange.DecimalPlaces = 0;
             this.dVelState_VelocityCompRange.IsHexData = false;
             this.dVelState_VelocityCompRange.LimitLower = new decimal(new int[] {
@@ -340,7 +340,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_VelocityArrival
             // 
             resources.ApplyResources(this.dVelState_VelocityArrival, "dVelState_VelocityArrival");
-            this.dVelState_VelocityArrival.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_VelocityArrival.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_VelocityArrival.DecimalPlaces = 0;
             this.dVelState_VelocityArrival.IsHexData = false;
             this.dVelState_VelocityArrival.LimitLower = new decimal(new int[] {
@@ -383,7 +383,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_LowVelocity
             // 
             resources.ApplyResources(this.dVelState_LowVelocity, "dVelState_LowVelocity");
-            this.dVelState_LowVelocity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_LowVelocity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_LowVelocity.DecimalPlaces = 0;
             this.dVelState_LowVelocity.IsHexData = false;
             this.dVelState_LowVelocity.LimitLower = new decimal(new int[] {
@@ -426,7 +426,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dVelState_ZeroVelocity
             // 
             resources.ApplyResources(this.dVelState_ZeroVelocity, "dVelState_ZeroVelocity");
-            this.dVelState_ZeroVelocity.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dVelState_ZeroVelocity.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dVelState_ZeroVelocity.DecimalPlaces = 0;
             this.dVelState_ZeroVelocity.IsHexData = false;
             this.dVelState_ZeroVelocity.LimitLower = new decimal(new int[] {
@@ -464,7 +464,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dTorqueStateContainer.HeaderBackGradient = true;
             this.dTorqueStateContainer.HeaderForeColor = System.Drawing.Color.White;
             this.dTorqueStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+            this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
             this.dTorqueStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
             this.dTorqueStateContainer.Name = "dTorqueStateContainer";
             // 
@@ -474,7 +474,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalRatePanel);
             this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalPanel);
             this.dTorqueStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Inner;
+            this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
             this.dTorqueStateContent.FrameWidth = 4;
             this.dTorqueStateContent.Name = "dTorqueStateContent";
             // 
@@ -487,7 +487,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // dTrqState_ArrivalRate
             // 
             resources.ApplyResources(this.dTrqState_ArrivalRate, "dTrqState_ArrivalRate");
-            this.dTrqState_ArrivalRate.DataTypeCode = CalvaVik.SetupSystem.SS00020.DataType.DCITgr;
+            this.dTrqState_ArrivalRate.DataTypeCode = default(CalvaVik.SetupSystem.SS00020.DataType);
             this.dTrqState_ArrivalRate.DecimalPlaces = 0;
             this.dTrqState_ArrivalRate.IsHexData = false;
             this.dTrqState_ArrivalRate.LimitLower = new decimal(new int[] {
@@ -562,7 +562,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // 
             // dShowAllCollapse
             // 
-            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+            this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
             resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
             this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
             this.dShowAllCollapse.Name = "dShowAllCollapse";
@@ -570,7 +570,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // 
             // dShowAllExpand
             // 
-            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+            this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
             resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
             this.dShowAllExpand.FlatAppearance.BorderSize = 0;
             this.dShowAllExpand.Name = "dShowAllExpand";
