@@ -57,7 +57,7 @@ namespace CalvaVik.SetupSystem.Tests
 
                     // 全パラメータの読み出し（アドレス順にまとめて読む）
                     DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
-                    Assert.Equal(58, table.Count);   // 12 + 機能別パラメータ編集のインポジション範囲・ニア範囲（paramedit）+ 動作トレースの条件・読出しアドレス 41 と CH 選択パラメータ 3（trace）
+                    Assert.Equal(59, table.Count);   // 12 + 機能別パラメータ編集のインポジション範囲・ニア範囲（paramedit）+ 動作トレースの条件・読出しアドレス 42 と CH 選択パラメータ 3（trace）
                     Assert.All(table, row => Assert.False(row.IsNowValueNull()));
 
                     // 速度ループ積分時定数（アドレス 4, 小数点以下 1 桁）に 12.5 を書き、読み返す

@@ -71,6 +71,10 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.Show();
                         Application.DoEvents();
                         Console.WriteLine("displayStatus=" + Field(frm, "displayStatus"));
+                        var mi = typeof(FrmOperationTrace).GetMethod("updateTraceConditionsDisplayStrings", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Console.WriteLine("strings=" + mi.Invoke(frm, null));
+                        var ti = Field(frm, "traceInfo");
+                        foreach (var pr in ti.GetType().GetProperties().Where(q => q.Name.StartsWith("IsUnknown"))) Console.WriteLine(pr.Name + "=" + pr.GetValue(ti, null));
                         frm.Close();
                     }
                 }
