@@ -56,8 +56,18 @@ namespace CalvaVik.SetupSystem.Tests
             throw new MissingFieldException(name);
         }
 
+        private static object Call(object target, string method, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(target, args);
+            }
+            throw new MissingMethodException(method);
+        }
+
         [Fact]
-        public void TraceWindowOpensOnStandIn()
+        public void TraceConditionsLoadAndApplyOnStandIn()
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -70,11 +80,22 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.Axis = axis;
                         frm.Show();
                         Application.DoEvents();
-                        Console.WriteLine("displayStatus=" + Field(frm, "displayStatus"));
-                        var mi = typeof(FrmOperationTrace).GetMethod("updateTraceConditionsDisplayStrings", BindingFlags.Instance | BindingFlags.NonPublic);
-                        Console.WriteLine("strings=" + mi.Invoke(frm, null));
-                        var ti = Field(frm, "traceInfo");
-                        foreach (var pr in ti.GetType().GetProperties().Where(q => q.Name.StartsWith("IsUnknown"))) Console.WriteLine(pr.Name + "=" + pr.GetValue(ti, null));
+                        Assert.Equal("Axis", Field(frm, "displayStatus").ToString());
+
+                        // 条件：トリガ方式シングル、トリガ CH1 を設定パネルで編集して適用（アンプの 070/080 に書く）
+                        var settings = (SS06100.SettingCtrl.TraceSettings)Field(frm, "dTraceSettings");
+                        settings.EditMode = true;
+                        var trigger = (SS06100.SettingCtrl.TraceTriggerSettings)Field(settings, "dSettingTriggerCtrl");
+                        trigger.TriggerMode = SS06000.TriggerMode.Single;
+                        trigger.TriggerCh = SS06000.Channel.AnalogChannel_1;
+                        Assert.True(settings.IsChanged);
+                        Assert.True(settings.Apply());
+                        var traceInfo = (SS06000.Util.ClsTraceInfo)Field(frm, "traceInfo");
+                        // 適用後の再読込はアンプから読み直すので、値がアンプに届いていることも確かめられる
+                        Assert.Equal(SS06000.TriggerMode.Single, traceInfo.TriggerMode);
+                        Assert.Equal(SS06000.Channel.AnalogChannel_1, traceInfo.TriggerCh);
+                        Assert.False(settings.IsChanged);
+
                         frm.Close();
                     }
                 }
