@@ -414,3 +414,87 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57424, 1648, 2, NULL, NULL
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1648, NULL, 2, '02', 3, '0', '65.535', '1.000', 'ms', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1648, '00', 1, 'Sampling base');
 INSERT INTO TBL_022_TableItem VALUES ('01', '', 1608, '000102', 'POS	SPD	TRQ');
+-- trial: rows for the test operation (application addresses at F300-F33F, outside the EEPROM/RAM parameter ranges) (AppDivision 150), auto tuning (151/152/154) and offset adjustment (153) jobs
+-- 150/010 終了時アラーム（テーブル型 "10", 管理ID 1501）: F300
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '010', 62208);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62208, 1501, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1501, NULL, 1, '10', 0, '00', '01', '00', NULL, 'ENDALM', '1501', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '00', 1, 'No alarm at end');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '01', 1, 'Alarm at end');
+-- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '110', 61696);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '120', 61700);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '130', 61704);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 1511, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 1512, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 1513, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'APOS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');
+-- 153 制御調整用定数: 100/200 速度・トルク指令オフセット（F310/F312）、101/201 そのモニタ（F314/F316）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '100', 62224);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '200', 62226);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '101', 62228);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '201', 62230);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62224, 1531, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62226, 1532, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62228, 1533, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62230, 1534, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1531, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'VOFS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1532, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'TOFS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1533, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'VMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1534, NULL, 2, '01', 0, '-1000', '1000', '0', 'mV', 'TMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1531, '00', 1, 'Speed command offset');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1532, '00', 1, 'Torque command offset');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1533, '00', 1, 'Speed command input');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1534, '00', 1, 'Torque command input');
+-- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '060', 61710);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61710, 1506, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '02', 0, '0', '1', '0', NULL, 'BRKST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake released');
+-- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）, 030 モニタ・040 設定パラメータ（ゲイン）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '010', 62240);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '011', 62241);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '020', 62242);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '021', 62244);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 0);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 2);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62240, 1521, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62241, 1522, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62242, 1523, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62244, 1524, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1521, NULL, 1, '10', 0, '00', '01', '00', NULL, 'TUNMODE', '1521', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1522, NULL, 1, '10', 0, '00', '01', '00', NULL, 'TUNCHAR', '1522', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1523, NULL, 1, '10', 0, '00', '01', '00', NULL, 'TUNSAVE', '1523', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1524, NULL, 2, '02', 0, '1', '30', '10', NULL, 'TUNRESP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1521, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1521, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1522, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1522, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1523, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1523, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1521, '00', 1, 'Auto');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1521, '01', 1, 'Manual');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1522, '00', 1, 'Standard');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1522, '01', 1, 'High response');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1523, '00', 1, 'Gain set 1');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1523, '01', 1, 'Gain set 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1521, '00', 1, 'Tuning mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1522, '00', 1, 'Tuning characteristic');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1523, '00', 1, 'Save to');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1524, '00', 1, 'Response');
+-- 154 適応フィルタ: 000 ノッチ周波数のモニタ（F330）、020 その保存先（F332）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '154', '000', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '154', '020', 62258);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62256, 1541, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62258, 1542, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1541, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'ANFMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1542, NULL, 2, '02', 0, '0', '5000', '5000', 'Hz', 'NFFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1541, '00', 1, 'Adaptive notch frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter frequency');
