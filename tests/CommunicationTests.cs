@@ -15,6 +15,24 @@ namespace CalvaVik.SetupSystem.Tests
     [Collection("Communication")]
     public class CommunicationTests
     {
+        /// <summary>
+        /// 通信エラーは CommunicationThreadManager.EntryError がプールスレッドのメッセージボックスで知らせる。
+        /// 開いたままだとそのスレッドが X11 のイベントを取り、後のテストの画面表示が止まるので、現れたら閉じる。
+        /// </summary>
+        internal static void CloseComErrorBox()
+        {
+            for (DateTime until = DateTime.Now.AddSeconds(5); DateTime.Now < until; Thread.Sleep(20))
+            {
+                System.Windows.Forms.Form box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>()
+                    .FirstOrDefault(f => f.Text == "Communication Error");
+                if (box != null)
+                {
+                    box.BeginInvoke(new Action(box.Close));
+                    return;
+                }
+            }
+        }
+
         private static byte[] Hex(string text)
         {
             return text.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
@@ -107,6 +125,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal(CommunicationResult.ServiceResponseError, unknown.Result);
                     Assert.Equal("0F02", Encoding.ASCII.GetString(unknown.ErrorPacket, 4, 4));
                     Assert.True(manager.IsOnlineAxis(1));
+                    CloseComErrorBox();
 
                     manager.DisconnectAxis(1);
                     Assert.False(manager.IsOnlineAxis(1));

@@ -232,6 +232,7 @@ namespace CalvaVik.SetupSystem.Tests
                         var ex = Assert.Throws<SS01200.ParamInit.ParamInitCommException>(() => op.Execute());
                         Assert.Equal("E1", ex.ErrorPoint);
                     }
+                    CommunicationTests.CloseComErrorBox();
                 }
                 finally
                 {
