@@ -29,6 +29,11 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
             ApplicationSettingsManager.Create();
+            // 版数はエントリアセンブリから取る（テストホストでは取れない）。トレースファイルの見出しに書かれる
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
             // 機能名の表は FrmMain が起動時に設定する（画面タイトルに使う）
             SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string>
             {
@@ -60,7 +65,8 @@ namespace CalvaVik.SetupSystem.Tests
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
             {
-                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
                 if (m != null) return m.Invoke(target, args);
             }
             throw new MissingMethodException(method);
@@ -102,6 +108,115 @@ namespace CalvaVik.SetupSystem.Tests
                 finally
                 {
                     axis.DisConnect();
+                }
+            }
+        }
+
+        private static bool PumpUntil(Func<bool> done, int millis = 20000)
+        {
+            for (DateTime until = DateTime.Now.AddMilliseconds(millis); !done(); System.Threading.Thread.Sleep(10))
+            {
+                if (DateTime.Now > until) return false;
+                Application.DoEvents();
+            }
+            return true;
+        }
+
+        /// <summary>開いたメッセージボックスの本文を集めて閉じる（テストが止まらないように）</summary>
+        private static Timer AnswerMessages(System.Collections.Generic.List<string> texts)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box))));
+                    box.Controls.OfType<Button>().OrderBy(b => b.Left).First().PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Write(AxisManager axis, int address, int size, string hex)
+        {
+            var req = new SS00050.RequestProcess(axis.AxisNumber);
+            req.SendService.Add(SS00051.Services.AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), (byte)size, hex));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(SS00050.CommunicationResult.Success, req.Result);
+        }
+
+        [Fact]
+        public void TraceRunsOnStandInIsDrawnAndItsFileReopens()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "trace-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // CH 選択（取込条件設定ダイアログが書くレジスタ）：CH2 はアドレス指定でアンプ型式の先頭 2 バイト "ST"、
+                    // デジタル CH1 は INP（停止中なので 1）
+                    Write(axis, 0xE011, 1, "FF");
+                    Write(axis, 0xE024, 4, "00002000");
+                    Write(axis, 0xE041, 1, "04");
+                    Write(axis, 0xE016, 1, "01");
+                    object[] ch2, dch1;
+                    var messages = new System.Collections.Generic.List<string>();
+                    using (AnswerMessages(messages))
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+
+                        // 条件：512 点（アナログ 3CH）、周期 1（スタンドインの基準 1 ms ごと）、シングル、トリガ位置 25 %（トリガ前 128 点）
+                        var settings = (SS06100.SettingCtrl.TraceSettings)Field(frm, "dTraceSettings");
+                        settings.EditMode = true;
+                        var method = (SS06100.SettingCtrl.TraceMethodSettings)Field(settings, "dSettingMethodCtrl");
+                        method.TraceMode = SS06000.TraceMode.Buffering512P;
+                        method.SamplingDivision = 1;
+                        var trigger = (SS06100.SettingCtrl.TraceTriggerSettings)Field(settings, "dSettingTriggerCtrl");
+                        trigger.TriggerMode = SS06000.TriggerMode.Single;
+                        trigger.TriggerCh = SS06000.Channel.AnalogChannel_1;
+                        trigger.TriggerPosition = 25;
+                        Assert.True(settings.Apply());
+
+                        Call(frm, "dTopMenuItemTrace_Start_Click", null, EventArgs.Empty);
+                        var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
+                        Assert.True(PumpUntil(() => Field(frm, "traceThread") == null), "trace did not finish");
+                        Assert.True(graph.DataCount > 0);
+                        ch2 = graph.GetDatas(true, 2, 0);
+                        dch1 = graph.GetDatas(false, 1, 0);
+                        Assert.Equal(512, ch2.Length);
+                        Assert.All(ch2, v => Assert.Equal((decimal)0x5354, Convert.ToDecimal(v)));
+                        Assert.All(dch1, v => Assert.Equal(1m, Convert.ToDecimal(v)));
+
+                        Assert.True((bool)Call(frm, "saveDataFile", file));
+                        frm.Close();
+                    }
+
+                    // ファイルを開く（FILE モードの画面、openDataFileForm と同じ）
+                    using (AnswerMessages(messages))
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+                        frm.FilePath = file;
+                        frm.Show();
+                        Application.DoEvents();
+                        Assert.Empty(messages);
+                        var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
+                        Assert.Equal(ch2.Select(Convert.ToDecimal), graph.GetDatas(true, 2, 0).Select(Convert.ToDecimal));
+                        Assert.Equal(dch1.Select(Convert.ToDecimal), graph.GetDatas(false, 1, 0).Select(Convert.ToDecimal));
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(file);
                 }
             }
         }

@@ -32,9 +32,19 @@ namespace AmpStandIn
     public const int AddrTraceNowIndex = 0x00F000;      // 160/120 (4 bytes)
     public const int AddrTraceTriggerIndex = 0x00F004;  // 160/121 (4 bytes)
     public const int AddrTraceLastIndex = 0x00F008;     // 160/122 (4 bytes)
-    public const int AddrTraceBuffer = 0x010000;        // 160/123: 点ごとに 位置,速度,トルク,デジタル (各4 bytes)
-    public const int TracePoints = 1000;                // 1 ms 周期
-    public const int TracePointBytes = 16;
+    public const int AddrTraceBuffer = 0x010000;        // 160/123: 点ごとに CH1..最大CH の値, デジタル (各4 bytes、値は右詰め)
+    // トレース条件（160 の条件レジスタ。アプリが書き、開始時にここから読む）
+    public const int AddrTraceMode = 0x00E000;          // 160/010: 00-05 バッファリング点数のモード
+    public const int AddrTraceCycle = 0x00E002;         // 160/025: サンプリング周期（基準の倍数, 2 bytes）
+    public const int AddrTraceSamplingBase = 0x00E050;  // 160/020: サンプリング基準 (2 bytes, 小数 3 桁 ms)。1 ms ごとに動くので 1.000
+    public const int AddrTracePreTrigger = 0x00E00C;    // 160/110: トリガ前の点数 (2 bytes)
+    public const int AddrTraceChSelect = 0x00E010;      // 160/030-035: アナログCH の選択 (00 位置, 01 速度, 02 トルク, FF アドレス指定)
+    public const int AddrTraceDChSelect = 0x00E016;     // 160/036-039: デジタルCH の選択 (00 SON, 01 INP, 02 ALM, FF アドレス指定)
+    public const int AddrTraceChAddress = 0x00E020;     // 160/040-045: アドレス指定時のアドレス (4 bytes ずつ)
+    public const int AddrTraceChType = 0x00E040;        // 160/050-055: アドレス指定時のデータ型 (01-06: 1,1,2,2,4,4 bytes)
+    public const int AddrTraceDChBit = 0x00E048;        // 160/060-063: アドレス指定時のビット位置
+    public const int AddrTraceDChAddress = 0x00E060;    // 160/046-049: アドレス指定時のアドレス (4 bytes ずつ)
+    public const int TraceDigitalChannels = 4;
     public const int AddrPosition = 0x00F100;           // 4 bytes
     public const int AddrSpeed = 0x00F104;              // 4 bytes
     public const int AddrTorque = 0x00F108;             // 4 bytes
@@ -79,6 +89,7 @@ namespace AmpStandIn
       public readonly List<byte> AlarmHistory = new List<byte>();
       public bool Tracing, TraceDone;
       public int TraceCount;
+      public int TracePoints, TracePointBytes, TraceAnalogChannels, TracePreTrigger, TraceCycle, TraceTick;   // 開始時の条件
       public bool Scrolling;
       public byte UploadMode;     // E5: 0 通常 1 準備済み 2 アップロードモード
       public int ScrollCount;
@@ -106,6 +117,7 @@ namespace AmpStandIn
         Axis a = new Axis();
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
+        WriteValue(a, AddrTraceSamplingBase, 2, 1000);
         axes[no] = a;
       }
     }
@@ -355,15 +367,14 @@ namespace AmpStandIn
           case "A2":
             if (data == "01")
             {
-              a.Tracing = true;
-              a.TraceDone = false;
-              a.TraceCount = 0;
+              if (!StartTrace(a)) return Error("05");
             }
             else if (data == "00") a.Tracing = false;
             else return Error("05");
             return "A2";
           case "A3":
-            if (a.Tracing) return "A302" + (TracePoints - a.TraceCount).ToString("X4");
+            if (a.Tracing && a.TraceCount < a.TracePreTrigger) return "A301";
+            if (a.Tracing) return "A302" + (a.TracePoints - a.TraceCount).ToString("X4");
             if (a.TraceDone) return "A300";
             return Error("07");
           case "A8":
@@ -591,7 +602,7 @@ namespace AmpStandIn
       for (; a.LastTick < now; a.LastTick++)
       {
         if (a.Moving) Step(a);
-        if (a.Tracing) Sample(a);
+        if (a.Tracing && ++a.TraceTick % a.TraceCycle == 0) Sample(a);
       }
     }
 
@@ -617,19 +628,71 @@ namespace AmpStandIn
       a.Position = next;
     }
 
+    /// <summary>
+    /// トレース開始(A2 01)。モード（点数・1 点のバイト数・アナログCH 数）とトリガ前の点数を条件レジスタから読む。
+    /// 点数とバイト数はモード 00-05 ごとに 256/512/1024 点 x 32/16/8 bytes（x2 は点数 2 倍）、アナログ 6/3/1 CH。
+    /// サンプリング周期 n なら n ms ごとに 1 点。トリガ条件は判定せず、トリガ前の点数を取り込んだ時点をトリガとする。
+    /// </summary>
+    private static bool StartTrace(Axis a)
+    {
+      int mode = ReadValue(a, AddrTraceMode, 1);
+      if (mode > 5) return false;
+      int kind = mode % 3;
+      a.TracePoints = (256 << kind) * (mode < 3 ? 1 : 2);
+      a.TracePointBytes = 32 >> kind;
+      a.TraceAnalogChannels = new[] { 6, 3, 1 }[kind];
+      a.TracePreTrigger = Math.Min(ReadValue(a, AddrTracePreTrigger, 2), a.TracePoints - 1);
+      a.TraceCycle = Math.Max(1, ReadValue(a, AddrTraceCycle, 2));
+      a.TraceTick = 0;
+      a.Tracing = true;
+      a.TraceDone = false;
+      a.TraceCount = 0;
+      return true;
+    }
+
     private static void Sample(Axis a)
     {
-      int at = AddrTraceBuffer + a.TraceCount * TracePointBytes;
-      WriteValue(a, at, 4, (int)Math.Round(a.Position));
-      WriteValue(a, at + 4, 4, a.Speed);
-      WriteValue(a, at + 8, 4, Torque(a));
-      WriteValue(a, at + 12, 4, Digital(a));
-      if (++a.TraceCount < TracePoints) return;
+      int at = AddrTraceBuffer + a.TraceCount * a.TracePointBytes;
+      for (int ch = 0; ch < a.TraceAnalogChannels; ch++) WriteValue(a, at + ch * 4, 4, AnalogValue(a, ch));
+      int bits = 0;
+      for (int ch = 0; ch < TraceDigitalChannels; ch++) bits |= DigitalValue(a, ch) << ch;
+      WriteValue(a, at + a.TraceAnalogChannels * 4, 4, bits);
+      if (++a.TraceCount < a.TracePoints) return;
       a.Tracing = false;
       a.TraceDone = true;
-      WriteValue(a, AddrTraceNowIndex, 4, 0);             // 次の書込み位置（一周して先頭）
-      WriteValue(a, AddrTraceTriggerIndex, 4, 0);         // 開始時に即トリガ
-      WriteValue(a, AddrTraceLastIndex, 4, TracePoints - 1);
+      // 点 0 から順に取り込んだので、トリガ点はトリガ前の点数の位置、その後に残りの点が続く
+      WriteValue(a, AddrTraceNowIndex, 4, a.TracePreTrigger);
+      WriteValue(a, AddrTraceTriggerIndex, 4, a.TracePreTrigger);
+      WriteValue(a, AddrTraceLastIndex, 4, a.TracePoints - 1 - a.TracePreTrigger);
+    }
+
+    /// <summary>アナログCH の値：選択 00-02 はモニタ値、FF は指定アドレスのデータ型の長さの値</summary>
+    private static int AnalogValue(Axis a, int ch)
+    {
+      switch (ReadValue(a, AddrTraceChSelect + ch, 1))
+      {
+        case 0x00: return (int)Math.Round(a.Position);
+        case 0x01: return a.Speed;
+        case 0x02: return Torque(a);
+        case 0xFF:
+          int type = ReadValue(a, AddrTraceChType + ch, 1);
+          int size = type >= 1 && type <= 6 ? 1 << ((type - 1) / 2) : 4;
+          return ReadValue(a, ReadValue(a, AddrTraceChAddress + ch * 4, 4), size);
+        default: return 0;
+      }
+    }
+
+    /// <summary>デジタルCH の値：選択 00 SON, 01 INP（停止中）, 02 ALM、FF は指定アドレスのバイトのビット</summary>
+    private static int DigitalValue(Axis a, int ch)
+    {
+      switch (ReadValue(a, AddrTraceDChSelect + ch, 1))
+      {
+        case 0x00: return a.ServoOn ? 1 : 0;
+        case 0x01: return a.Moving ? 0 : 1;
+        case 0x02: return a.Alarm != 0 ? 1 : 0;
+        case 0xFF: return (ReadValue(a, ReadValue(a, AddrTraceDChAddress + ch * 4, 4), 1) >> (ReadValue(a, AddrTraceDChBit + ch, 1) & 7)) & 1;
+        default: return 0;
+      }
     }
 
     private static int Torque(Axis a) { return a.Moving ? Math.Sign(a.Speed) * 100 : 0; }   // 摩擦分のみ
@@ -649,6 +712,18 @@ namespace AmpStandIn
       {
         a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
       }
+    }
+
+    private static int ReadValue(Axis a, int addr, int size)
+    {
+      int value = 0;
+      for (int i = 0; i < size; i++)
+      {
+        byte b;
+        a.Memory.TryGetValue(addr + i, out b);
+        value = (value << 8) | b;
+      }
+      return value;
     }
 
     private static void WriteValue(Axis a, int addr, int size, int value)
