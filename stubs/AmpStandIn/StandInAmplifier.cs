@@ -118,6 +118,7 @@ namespace AmpStandIn
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
         WriteValue(a, AddrTraceSamplingBase, 2, 1000);
+        WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
         axes[no] = a;
       }
     }
