@@ -12,8 +12,6 @@ using CalvaVik.SetupSystem.SS06000.Cursor;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
-using CalvaVik.SetupSystem.SS06000.Send;
-using CalvaVik.SetupSystem.SS06000.Send.View.Axis;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06200.ComManager;
 

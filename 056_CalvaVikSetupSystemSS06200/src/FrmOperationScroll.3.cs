@@ -9,7 +9,6 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
-using CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;

@@ -2,7 +2,6 @@ namespace CalvaVik.SetupSystem.SS06200
 {
     partial class FrmOperationScroll
     {
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl dInformationTabHost;
         private System.Windows.Forms.TabPage dScrollConditionTab;
         private System.Windows.Forms.TabPage dAxisInfoTab;

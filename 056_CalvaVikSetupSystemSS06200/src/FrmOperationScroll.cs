@@ -21,8 +21,6 @@ using CalvaVik.SetupSystem.SS06000.Cursor;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.FileManager;
 using CalvaVik.SetupSystem.SS06000.Graph;
-using CalvaVik.SetupSystem.SS06000.Measure;
-using CalvaVik.SetupSystem.SS06000.UI;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06200.ComManager;
 using CalvaVik.SetupSystem.SS06200.SettingCtrl;
@@ -46,31 +44,6 @@ namespace CalvaVik.SetupSystem.SS06200
         /// Mouse wheel delta of one notch; a delta of 240 equals two notches.
         /// </summary>
         const int StandardWheelDelta = 120;
-        #endregion
-
-        #region Enum
-
-        private enum DisplayStatus
-        {
-            /// <summary>
-            /// None: nothing loaded. Invalid: axis info or channel conditions could not be
-            /// restored, shown with a warning in OnShown.
-            /// </summary>
-            None,
-            Invalid,
-            /// <summary>
-            /// 監視設定
-            /// </summary>
-            Setting,
-            /// <summary>
-            /// 軸情報表示
-            /// </summary>
-            Axis,
-            /// <summary>
-            /// データ情報表示
-            /// </summary>
-            Data,
-        }
         #endregion
 
         #region Native

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06000.Extensions;

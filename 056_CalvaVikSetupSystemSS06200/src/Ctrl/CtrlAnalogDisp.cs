@@ -914,7 +914,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         /// <summary>
         /// レンジコンボボックスの内容をセットします。
         /// </summary>
-        private void Set_CmbRangeItem(DataType type, int iPointUnderLen)
+        private void Set_CmbRangeItem(SS06000.DataType type, int iPointUnderLen)
         {
             // Clearing the bound table also empties cmbRange. This method is only called while
             // isInitting is true, so the resulting selection change is ignored.
