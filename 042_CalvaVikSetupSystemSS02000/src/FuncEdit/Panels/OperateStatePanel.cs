@@ -10,7 +10,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 	internal class OperateStatePanel : CalvaVik.SetupSystem.SS02000.FuncEdit.FuncPanelBase
 	{
 		// Class methods
-		public OperateStatePanel(CalvaVik.SetupSystem.SS00140.IParameterEditHost editorHost) : base(editorHost)
+		public OperateStatePanel(CalvaVik.SetupSystem.SS02000.IParameterEditHost editorHost) : base(editorHost)
 		{
 			this.InitializeComponent();
 			// The buttons expand or collapse every section at once, including any section hidden
@@ -223,7 +223,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPositioningStateContainer.HeaderBackGradient = true;
 			this.dPositioningStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dPositioningStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dPositioningStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dPositioningStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dPositioningStateContainer.Name = "dPositioningStateContainer";
 			// 
@@ -240,14 +240,14 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPositioningStateContent.Controls.Add(this.dPosState_InpValue);
 			this.dPositioningStateContent.Controls.Add(this.dPosState_InpCaption);
 			this.dPositioningStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dPositioningStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dPositioningStateContent.FrameWidth = 4;
 			this.dPositioningStateContent.Name = "dPositioningStateContent";
 			// 
 			// dPosState_ExplainImage
 			// 
 			resources.ApplyResources(this.dPosState_ExplainImage, "dPosState_ExplainImage");
-			this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_PosStateExplain;
+			this.dPosState_ExplainImage.Image = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_PosStateExplain;
 			this.dPosState_ExplainImage.Name = "dPosState_ExplainImage";
 			this.dPosState_ExplainImage.TabStop = false;
 			// 
@@ -268,7 +268,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPosState_NearValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dPosState_NearValue, "dPosState_NearValue");
 			this.dPosState_NearValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dPosState_NearValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dPosState_NearValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dPosState_NearValue.DecimalPlaces = 0;
 			this.dPosState_NearValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dPosState_NearValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -329,7 +329,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dPosState_InpValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dPosState_InpValue, "dPosState_InpValue");
 			this.dPosState_InpValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dPosState_InpValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dPosState_InpValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dPosState_InpValue.DecimalPlaces = 0;
 			this.dPosState_InpValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dPosState_InpValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -388,7 +388,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityStateContainer.HeaderBackGradient = true;
 			this.dVelocityStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dVelocityStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dVelocityStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dVelocityStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dVelocityStateContainer.Name = "dVelocityStateContainer";
 			// 
@@ -408,7 +408,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelocityStateContent.Controls.Add(this.dVelState_LowVelocityGroup);
 			this.dVelocityStateContent.Controls.Add(this.dVelState_ZeroVelocityGroup);
 			this.dVelocityStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dVelocityStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dVelocityStateContent.FrameWidth = 4;
 			this.dVelocityStateContent.Name = "dVelocityStateContent";
 			this.dVelocityStateContent.TitleText = null;
@@ -430,7 +430,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityCompRatioValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityCompRatioValue, "dVelState_VelocityCompRatioValue");
 			this.dVelState_VelocityCompRatioValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityCompRatioValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dVelState_VelocityCompRatioValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityCompRatioValue.DecimalPlaces = 0;
 			this.dVelState_VelocityCompRatioValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityCompRatioValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -491,7 +491,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityCompRangeValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityCompRangeValue, "dVelState_VelocityCompRangeValue");
 			this.dVelState_VelocityCompRangeValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityCompRangeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dVelState_VelocityCompRangeValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityCompRangeValue.DecimalPlaces = 0;
 			this.dVelState_VelocityCompRangeValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityCompRangeValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -587,7 +587,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_VelocityArrivalValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_VelocityArrivalValue, "dVelState_VelocityArrivalValue");
 			this.dVelState_VelocityArrivalValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_VelocityArrivalValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dVelState_VelocityArrivalValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_VelocityArrivalValue.DecimalPlaces = 0;
 			this.dVelState_VelocityArrivalValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_VelocityArrivalValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -658,7 +658,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_LowVelocityValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_LowVelocityValue, "dVelState_LowVelocityValue");
 			this.dVelState_LowVelocityValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_LowVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dVelState_LowVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_LowVelocityValue.DecimalPlaces = 0;
 			this.dVelState_LowVelocityValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_LowVelocityValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -729,7 +729,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dVelState_ZeroVelocityValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dVelState_ZeroVelocityValue, "dVelState_ZeroVelocityValue");
 			this.dVelState_ZeroVelocityValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dVelState_ZeroVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dVelState_ZeroVelocityValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dVelState_ZeroVelocityValue.DecimalPlaces = 0;
 			this.dVelState_ZeroVelocityValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dVelState_ZeroVelocityValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -788,7 +788,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueStateContainer.HeaderBackGradient = true;
 			this.dTorqueStateContainer.HeaderForeColor = System.Drawing.Color.White;
 			this.dTorqueStateContainer.HeaderHoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.DesignElem_Settings;
+			this.dTorqueStateContainer.HeaderImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.DesignElem_Settings;
 			this.dTorqueStateContainer.HeaderImagePadding = new System.Windows.Forms.Padding(3, 1, 1, 1);
 			this.dTorqueStateContainer.Name = "dTorqueStateContainer";
 			// 
@@ -801,7 +801,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalRateCaption);
 			this.dTorqueStateContent.Controls.Add(this.dTrqState_ArrivalGroup);
 			this.dTorqueStateContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-			this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.LeftBottom;
+			this.dTorqueStateContent.FrameStyle = CalvaVik.SetupSystem.SS00020.FrameRegionPanel.FrameStyleType.Solid;
 			this.dTorqueStateContent.FrameWidth = 4;
 			this.dTorqueStateContent.Name = "dTorqueStateContent";
 			this.dTorqueStateContent.TitleText = null;
@@ -823,7 +823,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			this.dTrqState_ArrivalRateValue.AllowsReadOnlyUpDown = false;
 			resources.ApplyResources(this.dTrqState_ArrivalRateValue, "dTrqState_ArrivalRateValue");
 			this.dTrqState_ArrivalRateValue.BackColor = System.Drawing.SystemColors.Window;
-			this.dTrqState_ArrivalRateValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Dec;
+			this.dTrqState_ArrivalRateValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
 			this.dTrqState_ArrivalRateValue.DecimalPlaces = 0;
 			this.dTrqState_ArrivalRateValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
 			this.dTrqState_ArrivalRateValue.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -909,7 +909,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			// dShowAllCollapse
 			// 
 			resources.ApplyResources(this.dShowAllCollapse, "dShowAllCollapse");
-			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllCollapse;
+			this.dShowAllCollapse.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllCollapse;
 			this.dShowAllCollapse.FlatAppearance.BorderSize = 0;
 			this.dShowAllCollapse.Name = "dShowAllCollapse";
 			this.dShowAllCollapse.UseVisualStyleBackColor = true;
@@ -917,7 +917,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			// dShowAllExpand
 			// 
 			resources.ApplyResources(this.dShowAllExpand, "dShowAllExpand");
-			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEdit.FuncEditImages.Icon_AllExpand;
+			this.dShowAllExpand.BackgroundImage = global::CalvaVik.SetupSystem.SS02000.FuncEditImages.Icon_AllExpand;
 			this.dShowAllExpand.FlatAppearance.BorderSize = 0;
 			this.dShowAllExpand.Name = "dShowAllExpand";
 			this.dShowAllExpand.UseVisualStyleBackColor = true;
