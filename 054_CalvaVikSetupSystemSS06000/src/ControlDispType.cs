@@ -10,5 +10,6 @@ namespace CalvaVik.SetupSystem.SS06000
         /// </summary>
         Screen = 0,         // 画面
         Print = 1,          // 印刷
+        None = 2,           // 値表示なし（チャネル表示部品の値欄を隠す）
     }
 }

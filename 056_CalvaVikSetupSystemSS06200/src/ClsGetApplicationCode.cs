@@ -10,17 +10,17 @@ namespace CalvaVik.SetupSystem.SS06200 {
         public static string GetChannelApplicationCode(Channel ch) {
 
             switch (ch) {
-                case Channel.CH1:
+                case Channel.AnalogChannel_1:
                     return "030";
-                case Channel.CH2:
+                case Channel.AnalogChannel_2:
                     return "031";
-                case Channel.CH3:
+                case Channel.AnalogChannel_3:
                     return "032";
-                case Channel.CH5:
+                case Channel.DigitalChannel_1:
                     return "033";
-                case Channel.CH6:
+                case Channel.DigitalChannel_2:
                     return "034";
-                case Channel.CH7:
+                case Channel.DigitalChannel_3:
                     return "035";
                 default:
                     return string.Empty;
@@ -34,17 +34,17 @@ namespace CalvaVik.SetupSystem.SS06200 {
         public static string GetDataTypeApplicationCode(Channel ch) {
 
             switch (ch) {
-                case Channel.CH1:
+                case Channel.AnalogChannel_1:
                     return "050";
-                case Channel.CH2:
+                case Channel.AnalogChannel_2:
                     return "051";
-                case Channel.CH3:
+                case Channel.AnalogChannel_3:
                     return "052";
-                case Channel.CH5:
+                case Channel.DigitalChannel_1:
                     return "060";
-                case Channel.CH6:
+                case Channel.DigitalChannel_2:
                     return "061";
-                case Channel.CH7:
+                case Channel.DigitalChannel_3:
                     return "062";
                 default:
                     return string.Empty;

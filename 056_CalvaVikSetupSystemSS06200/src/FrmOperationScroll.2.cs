@@ -90,7 +90,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 if (ChannelExtensions.IsAnalogChannel(channel))
                 {
                     // アナログ
-                    var chCtrl = new Ctrl.CtrlAnalogDisp(this.axisInfoTable, this.channelSelectTable, this.channelInfoTable) { CH = channel, ChannelColor = this.channelColors[channel], CtrlType = ControlDispType.OperationScroll, Dock = DockStyle.Top, TabIndex = (int)channel };
+                    var chCtrl = new Ctrl.CtrlAnalogDisp(this.axisInfoTable, this.channelSelectTable, this.channelInfoTable) { CH = channel, ChannelColor = this.channelColors[channel], CtrlType = ControlDispType.Screen, Dock = DockStyle.Top, TabIndex = (int)channel };
                     this.dInfoAnalogChGroup.Controls.Add(chCtrl);
 
                     chCtrl.Channel_VisibledChanged += this.chCtrl_Channel_VisibledChanged;
@@ -102,7 +102,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 else
                 {
                     // デジタル
-                    var chCtrl = new Ctrl.CtrlDigitalDisp(this.axisInfoTable, this.channelSelectTable, this.channelInfoTable) { CH = channel, ChannelColor = this.channelColors[channel], CtrlType = ControlDispType.OperationScroll, Dock = DockStyle.Top, TabIndex = (int)channel };
+                    var chCtrl = new Ctrl.CtrlDigitalDisp(this.axisInfoTable, this.channelSelectTable, this.channelInfoTable) { CH = channel, ChannelColor = this.channelColors[channel], CtrlType = ControlDispType.Screen, Dock = DockStyle.Top, TabIndex = (int)channel };
                     this.dInfoDigitalChGroup.Controls.Add(chCtrl);
 
                     chCtrl.Channel_VisibledChanged += this.chCtrl_Channel_VisibledChanged;
@@ -572,18 +572,18 @@ namespace CalvaVik.SetupSystem.SS06200
             AxisList projectAxisInfo = null;
             // Axis information from the project is passed only when the window was opened from a
             // project. Otherwise it is null.
-            if (this.OpenKBN == OPEN_KBN.Project)
+            if (this.OpenKBN == OPEN_KBN.AMP)
             {
                 projectAxisInfo = this.ProjectManager.AxisInfo;
             }
             this.dScrollConditions.SetControlData(
                 axisInfoTable: this.axisInfoTable,
                 axisTableManager: this.axisTableManager,
-                projectAxisInfo: projectAxisInfo,
+                axisList: projectAxisInfo,
                 scrollInfo: this.scrollInfo,
                 channelSelectTable: this.channelSelectTable,
                 channelInfoTable: this.channelInfoTable,
-                channelColors: this.channelColors);
+                chColors: this.channelColors);
         }
 
         /// <summary>

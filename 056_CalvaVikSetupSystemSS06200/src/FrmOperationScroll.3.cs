@@ -9,6 +9,7 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
+using static CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
@@ -37,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS06200
                                 chDispInfo => chDispInfo.Channel,
                                 (chSelInfo, chDispInfo) => new
                                 {
-                                    Channel = chSelInfo.Channel.FromHex(),
+                                    Channel = ChannelExtensions.FromHex(chSelInfo.Channel),
                                     AxisNo = chSelInfo.IsValueNull() ? null : chSelInfo.AxisNo,
                                     Enable = !chSelInfo.IsValueNull(),
                                     Value = chSelInfo.IsValueNull() ? null : chSelInfo.Value,
@@ -185,7 +186,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 // The factor 1000 converts the period, taken as milliseconds, into a frequency per
                 // second. The result is rounded half away from zero to one decimal place to match
                 // the "f1" text below.
-                var frequency = Math.Round(1 / Math.Abs(period) * 1000, 1, MidpointRounding.AwayFromZero);    // (s)→(ms)に 1000
+                var frequency = Math.Round(1.0 / Math.Abs(period) * 1000, 1, MidpointRounding.AwayFromZero);    // (s)→(ms)に 1000
 
                 attribs.TPeriod = period.ToString("f3");
                 attribs.TFrequency = frequency.ToString("f1");
@@ -515,7 +516,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 dGraph.T1Color = info.CursorAttributes.T1Color;
 
                 // オープンモード時は設定保存を行わない。
-                if (OpenKBN == OPEN_KBN.SETTING_SW)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     var no = (int)info.CursorType;
                     ApplicationSettingsManager.Instance.AnyTCursorColors[no][0] = info.CursorAttributes.T1Color;
@@ -527,7 +528,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 dGraph.T2Color = info.CursorAttributes.T2Color;
 
                 // オープンモード時は設定保存を行わない。
-                if (OpenKBN == OPEN_KBN.SETTING_SW)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     var no = (int)info.CursorType;
                     ApplicationSettingsManager.Instance.AnyTCursorColors[no][1] = info.CursorAttributes.T2Color;
@@ -544,7 +545,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 dGraph.V1Color = info.CursorAttributes.V1Color;
 
                 // オープンモード時は設定保存を行わない。
-                if (OpenKBN == OPEN_KBN.SETTING_SW)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     var no = (int)info.CursorType;
                     ApplicationSettingsManager.Instance.AnyVCursorColors[no][0] = info.CursorAttributes.V1Color;
@@ -556,7 +557,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 dGraph.V2Color = info.CursorAttributes.V2Color;
 
                 // オープンモード時は設定保存を行わない。
-                if (OpenKBN == OPEN_KBN.SETTING_SW)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     var no = (int)info.CursorType;
                     ApplicationSettingsManager.Instance.AnyVCursorColors[no][1] = info.CursorAttributes.V2Color;
@@ -725,7 +726,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 fileDialog.CheckPathExists = true;
                 fileDialog.CheckFileExists = true;
                 fileDialog.Filter = CommonUtil.MakeFileFilter(
-                    new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.PRJ_OPE_SCROLL, default(SystemConstant.FILE_KBN) });
+                    new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.OperationScroll, default(SystemConstant.FILE_KBN) });
                 fileDialog.FilterIndex = 0;
 
                 // Open File Dialog
@@ -737,7 +738,7 @@ namespace CalvaVik.SetupSystem.SS06200
 
                 // In SETTING_SW mode the chosen file is opened as a project. In other modes it is
                 // loaded as a data file only.
-                if (OpenKBN == OPEN_KBN.SETTING_SW)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     // プロジェクトファイルを開く
                     openDataFileForm(fileDialog.FileName, null);

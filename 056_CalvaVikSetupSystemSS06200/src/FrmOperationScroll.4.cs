@@ -80,7 +80,7 @@ namespace CalvaVik.SetupSystem.SS06200
             var item = (ToolStripMenuItem)sender;
             var dataFileInfo = (DataFileInfo)item.Tag;
 
-            var sourcePath = GetTempFilePath(SystemConstant.FILE_KBN.DATA, dataFileInfo.Axis);
+            var sourcePath = GetTempFilePath(SystemConstant.FILE_KBN.OperationScroll, dataFileInfo.Axis);
             var sourceFilePath = Path.Combine(sourcePath, dataFileInfo.FILE_NAME);
             // The path is normalised before the existence check, so the message shows the absolute
             // path that was actually tested.
@@ -93,7 +93,7 @@ namespace CalvaVik.SetupSystem.SS06200
 
             // A form opened as NEW launches a separate form for the file. Any other form loads the
             // file into itself, and adopts it as its project file only if loading succeeds.
-            if (OpenKBN == OPEN_KBN.NEW)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 openDataFileForm(sourceFilePath, dataFileInfo);
                 return;
@@ -114,7 +114,7 @@ namespace CalvaVik.SetupSystem.SS06200
         /// <param name="e"></param>
         private void dTopMenuItemFile_AddProject_Click(object sender, EventArgs e)
         {
-            var newFileName = GetNextFileName(SystemConstant.FILE_KBN.DATA);
+            var newFileName = GetNextFileName(SystemConstant.FILE_KBN.OperationScroll);
 
             // The file is added to the project only after it has been saved successfully.
             if (!saveDataFile(newFileName))
@@ -122,7 +122,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 return;
             }
 
-            AddProjectFile(SystemConstant.FILE_KBN.DATA, newFileName);
+            AddProjectFile(SystemConstant.FILE_KBN.OperationScroll, newFileName);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 dlg.EnableMetric = true;
 
                 var settings = ApplicationSettingsManager.Instance;
-                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace];
+                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationScroll];
                 var commonSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
                 dlg.PageSettings = traceSettings;
                 // Orientation always comes from the common settings and is written back there on
@@ -176,7 +176,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 cursorForm.Opacity = 0.0;
 
                 var settings = ApplicationSettingsManager.Instance;
-                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace];
+                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationScroll];
                 var commonSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
                 traceSettings.Landscape = commonSettings.Landscape;     // 向き(縦横)は共通設定を反映
 
@@ -207,7 +207,7 @@ namespace CalvaVik.SetupSystem.SS06200
 
                 var isShowPrintDialog = true;
                 var settings = ApplicationSettingsManager.Instance;
-                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Trace];
+                var traceSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.OperationScroll];
                 var commonSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
                 traceSettings.Landscape = commonSettings.Landscape;     // 向き(縦横)は共通設定を反映
 
@@ -463,7 +463,7 @@ namespace CalvaVik.SetupSystem.SS06200
             dTopMenuItemFile_DataFile.DropDownItems.Clear();
 
             // データファイル情報配下のファイルを取る
-            var datas = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.DATA);
+            var datas = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.OperationScroll);
 
             // データファイルをメニューに表示
             foreach (var dataFile in datas)
@@ -504,7 +504,7 @@ namespace CalvaVik.SetupSystem.SS06200
                         // Each channel's selection is written for every axis. A channel not
                         // assigned to the current axis is set to "FE", so the amplifier receives
                         // an explicit none rather than an unsupported acquisition target.
-                        var channel = ch.Channel.FromHex();
+                        var channel = ChannelExtensions.FromHex(ch.Channel);
                         if (ch.IsValueNull() || ch.AxisNo != axis.AxisNo)
                         {
                             // 軸の選択が「選択なし」か、軸が異なる場合は、チャンネル選択を「選択なし」とする。

@@ -201,7 +201,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 						hasError = (4 < dataLen);
 						// CH0 keeps a wide selection, but any other analog channel that reads more
 						// than 4 bytes is disabled after being read.
-						if (4 < dataLen && channel != CalvaVik.SetupSystem.SS06000.Channel.CH0) {
+						if (4 < dataLen && channel != CalvaVik.SetupSystem.SS06000.Channel.AnalogChannel_1) {
 							disableChSelectInfo(channel);
 						}
 					}
@@ -323,7 +323,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 				if (row.Value == "FF") {
 					// "170" is the same table key used for every parameter lookup in this form.
 					String str = SS06000MDBMng.Get_TableValueNameString(axisTableManager.GetTBL500(row.AxisNo), axisTableManager.GetExtTBL121(row.AxisNo), "170"
-						, ch.GetScrollDataTypeCode(), row.DataType, SS06000MDBMng.DisplayedType.fullname);
+						, ch.GetScrollDataTypeCode(), row.DataType, SS06000MDBMng.DisplayedType.Code_Symbol_NameString);
 					if (String.IsNullOrEmpty(str)) {
 						row.NM_Value = string.Empty;
 					} else {
@@ -335,7 +335,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 					}
 				} else {
 					row.NM_Value = SS06000MDBMng.Get_TableValueNameString(axisTableManager.GetTBL500(row.AxisNo), axisTableManager.GetExtTBL121(row.AxisNo), "170"
-						, ch.GetScrollSelectParamCode(), row.Value, SS06000MDBMng.DisplayedType.name);
+						, ch.GetScrollSelectParamCode(), row.Value, SS06000MDBMng.DisplayedType.NameString);
 				}
 				// Returns false if any selected channel has no display name; an empty name for one
 				// channel does not stop the others from being updated.
@@ -537,7 +537,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 				// current cursor position or the configured colour.
 				for (int i = 0; i < scrollFileManager.Cursors.Length; i++) {
 					TraceFileManager.CursorInfo cursorInfo = scrollFileManager.Cursors[i];
-					CursorPanel.ICursorAttributes comp = cursorForm.Cursors[i].CursorAttributes;
+					CursorPanel.ICursorAttributes comp = cursorForm.Cursors.ElementAt(i).CursorAttributes;
 					if (cursorInfo.TPositions[0] < 0) { cursorInfo.TPositions[0] = comp.T1Index; }
 					if (cursorInfo.TPositions[1] < 0) { cursorInfo.TPositions[1] = comp.T2Index; }
 					if (cursorInfo.VPositions[0] < 0) { cursorInfo.VPositions[0] = comp.V1Index; }
@@ -579,7 +579,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 				}
 			}
 			catch (SetupApplicationException ex) {
-				MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType._Error);
+				MessageManager.Show(this, ex.Message, Text, MessageManager.MessageType.Error);
 				return false;
 			}
 			catch (Exception ex) {
@@ -622,7 +622,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 		            dScrollConditions.ResetDisplay();
 		            dScrollConditions.EditMode = false;
 	            }
-	            OpenKBN = SS00100.FrmSS00101.OPEN_KBN.SCROLL;
+	            OpenKBN = SS00100.FrmSS00101.OPEN_KBN.FILE;
 	            // With no data left, the controls are reset; otherwise the loaded graph stays on
 	            // as a data file.
 	            if (dGraph.DataCount < 1) {

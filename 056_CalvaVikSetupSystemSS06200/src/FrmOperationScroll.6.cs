@@ -184,8 +184,8 @@ namespace CalvaVik.SetupSystem.SS06200
         {
             using (SaveFileDialog projectSaveFileDialog = new SaveFileDialog())
             {
-                projectSaveFileDialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.TRACE];
-                projectSaveFileDialog.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.TRACE, default(SystemConstant.FILE_KBN));
+                projectSaveFileDialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.OperationScroll];
+                projectSaveFileDialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.OperationScroll, default(SystemConstant.FILE_KBN) });
                 DialogResult result = projectSaveFileDialog.ShowDialog(this);
                 // Cancelling the dialog returns false, which makes confirmSaveChanges ask again.
                 if (result != DialogResult.OK)
@@ -203,7 +203,7 @@ namespace CalvaVik.SetupSystem.SS06200
                     base.FilePath = projectSaveFileDialog.FileName;
                     // A new document is detached from its project info once saved, and the title
                     // is rebuilt to match.
-                    if (base.OpenKBN == OPEN_KBN.NEW)
+                    if (base.OpenKBN == OPEN_KBN.AMP)
                     {
                         base.ProjectFileInfo = null;
                         this.Text = base.GetFormTitle();
@@ -301,7 +301,7 @@ namespace CalvaVik.SetupSystem.SS06200
 
                 // Data保存
                 this.scrollFileManager.Save(
-                    SystemConstant.FILE_KBN.TRACE,
+                    SystemConstant.FILE_KBN.OperationScroll,
                     this.scrollInfo, this.axisInfoTable, this.channelSelectTable, this.channelInfoTable, this.measureInfoTable,
                     analogMeasurePoints,
                     digitalMeasurePoints);
@@ -309,7 +309,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 #endregion
                 // For a new document the title and path follow the file just written; an opened
                 // document keeps its path.
-                if (base.OpenKBN == OPEN_KBN.NEW)
+                if (base.OpenKBN == OPEN_KBN.AMP)
                 {
                     base.FilePath = filePath;
                     this.Text = base.GetFormTitle();
@@ -454,7 +454,7 @@ namespace CalvaVik.SetupSystem.SS06200
         // 印刷するデータを作る
         private ClsPrintInfo createPrintInfo()
         {
-            const DrivingType DRIVING_TYPE = DrivingType.SCROLL;
+            const DrivingType DRIVING_TYPE = DrivingType.Scroll;
             ClsPrintInfo printInfo = new ClsPrintInfo(DRIVING_TYPE);
 
             // Row index 0 is the current measurement as set by newMeasureHistory, and its date and
@@ -481,7 +481,7 @@ namespace CalvaVik.SetupSystem.SS06200
                         {
                             if (this.cursorForm.CurrentMeasurementInfo.CursorAttributes.TEnabled == true)
                             {
-                                targetCtrl.Value1DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Invalid;
+                                targetCtrl.Value1DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
                                 targetCtrl.Value1 = this.dGraph.GetT1Value(true, targetCtrl.CH.GetNo());
                             }
                             if (this.cursorForm.CurrentMeasurementInfo.CursorAttributes.VEnabled == true)
@@ -497,7 +497,7 @@ namespace CalvaVik.SetupSystem.SS06200
                                     if (v1 != null && v2 != null)
                                     {
                                         decimal v = (decimal)v1 - (decimal)v2;
-                                        targetCtrl.Value2DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Invalid;
+                                        targetCtrl.Value2DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
                                         targetCtrl.Value2 = v;
                                     }
                                 }

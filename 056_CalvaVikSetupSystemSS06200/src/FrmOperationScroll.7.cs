@@ -79,7 +79,7 @@ namespace CalvaVik.SetupSystem.SS06200
                         if (parsedTo0x71Response != null)
                         {
                             // 8バイトデータは2項目を連結して取る
-                            if (channelAnalog == Channel.CH1 && 8 <= info.DataLen)
+                            if (channelAnalog == Channel.AnalogChannel_1 && 8 <= info.DataLen)
                             {
                                 // An 8-byte value is split over two fields; field 3 is placed
                                 // first, so it forms the upper half of the hex string.
@@ -109,7 +109,7 @@ namespace CalvaVik.SetupSystem.SS06200
                                 }
                             }
                         }
-                        this.dGraph.AddPoint(true, channelAnalog.GetNo(), value);
+                        this.dGraph.AddPoint(true, channelAnalog.GetNo(), (decimal?)value);
                     }
                 }
 
@@ -128,7 +128,7 @@ namespace CalvaVik.SetupSystem.SS06200
                             // Digital traces are plotted as 1 or 0.
                             value = bit ? 1m : 0m;
                         }
-                        this.dGraph.AddPoint(false, channelDigital.GetNo(), value);
+                        this.dGraph.AddPoint(false, channelDigital.GetNo(), (decimal?)value);
                     }
                 }
             }
@@ -152,7 +152,7 @@ namespace CalvaVik.SetupSystem.SS06200
             // A second instance of this form is opened in existing-file mode and handed to the
             // parent through OnChildFormOpen.
             FrmOperationScroll frm = new FrmOperationScroll();
-            frm.OpenKBN = FrmSS00101.OPEN_KBN.EXISTS_FILE;
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
             frm.FilePath = dataFilePath;
             frm.ProjectFileInfo = dataFile;
             this.OnChildFormOpen(new ChildFormOpenArgs(frm));
@@ -167,7 +167,7 @@ namespace CalvaVik.SetupSystem.SS06200
         /// <param name="table2">テーブル2</param>
         /// <param name="skipColumn">飛ばす列</param>
         /// <returns>同じならtrue / 異なるならfalse</returns>
-        private bool equalsDataTable(DataTable table1, DataTable table2, int skipColumn)
+        private bool equalsDataTable(DataTable table1, DataTable table2, int skipColumn = -1)
         {
             // The same reference, including both null, counts as equal; otherwise both tables must
             // be non-null.

@@ -161,7 +161,7 @@ namespace CalvaVik.SetupSystem.SS06200
         public override bool IsNewFormOpen(FrmSS00101 openingForm)
         {
             // 同じ配下の画面の場合
-            if (openingForm.OpenKBN == OPEN_KBN.Dependence && openingForm.OpenKBN == OpenKBN)
+            if (openingForm.OpenKBN == OPEN_KBN.AMP && openingForm.OpenKBN == OpenKBN)
             {
                 // 同じフォーム型は許可しない(SelectedServoを参照するので)　それ以外は排他のみを行う
                 if (openingForm is FrmOperationScroll)
@@ -170,7 +170,7 @@ namespace CalvaVik.SetupSystem.SS06200
                     // would work on the same selected servo.
                     return false;
                 }
-                else if ((openingForm.ExclusiveForms & ExclusiveKBN.Operation) == ExclusiveKBN.Operation)
+                else if ((openingForm.ExclusiveForms & FORM_TYPE.TestOperation) == FORM_TYPE.TestOperation)
                 {
                     // Other forms are refused only when they declare the Operation exclusivity
                     // flag; all others may open alongside this one.
@@ -192,7 +192,7 @@ namespace CalvaVik.SetupSystem.SS06200
             base.OnLoad(e);
             this.Cursor = Cursors.WaitCursor;
 
-            moduleName = SystemConstant.GetModuleName(SystemConstant.Module_Type.OperationScroll);
+            moduleName = SystemConstant.GetModuleName(SystemConstant.Module_Type.OPERATION_SCROLL);
             // Order matters: initData fills the channel tables and colours, createCursorForm must
             // exist before initFormControls hooks its VisibleChanged event and dGraphCursor
             // toggles it.
@@ -216,7 +216,7 @@ namespace CalvaVik.SetupSystem.SS06200
 
                 switch (OpenKBN)
                 {
-                    case OPEN_KBN.Dependence:
+                    case OPEN_KBN.AMP:
                         // 軸情報の読み込み
                         AxisList axisList = ProjectManager.AxisInfo;
                         scrollableAxisManager = new ScrollableAxisManager(axisList);
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS06200
                             updateControls(DisplayStatus.Invalid);
                         }
                         break;
-                    case OPEN_KBN.LetInData:
+                    case OPEN_KBN.FILE:
                         // データファイルが指定されている場合は、指定されたファイルを展開する
                         if (0 < this.FilePath.Length)
                         {
@@ -288,7 +288,7 @@ namespace CalvaVik.SetupSystem.SS06200
                 this.Cursor = Cursors.Default;
 
                 // 軸情報が無効の場合は警告メッセージの表示を行う
-                if (OpenKBN == OPEN_KBN.Dependence && displayStatus == DisplayStatus.Invalid)
+                if (OpenKBN == OPEN_KBN.AMP && displayStatus == DisplayStatus.Invalid)
                 {
                     // 軸が無ければブロック
                     if (axisInfoTable.Count <= 0)
@@ -379,7 +379,7 @@ namespace CalvaVik.SetupSystem.SS06200
             }
 
             // Scrollの場合は設定情報を保存する
-            if (OpenKBN == OPEN_KBN.Dependence)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 // Channel conditions are saved only in Dependence mode, matching
                 // restoreChConditions in OnShown; data-file mode never changes the stored

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
@@ -131,7 +132,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl
 			set
 			{
 				// アドレス編集モードかどうか.
-				if( this.enableDirectAddr && ( value.ParamType == ChannelParameter.SettingType.ADDRESS ) ) this.addressEditMode = true;
+				if( this.enableDirectAddr && ( value.ParamType == ChannelParameter.SettingType.Address ) ) this.addressEditMode = true;
 				else this.addressEditMode = false;
 
 				// セレクタにも入れておく.
@@ -409,7 +410,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl
 			{
 				signed = SS06000Util.IsChannelDataSigned( r );
 				// The unit is bracketed for display, e.g. "V" becomes "[V]".
-				pList.Add( new AnalogParameterItem( r.ParamID, r.DisplayNameString, string.Format( "[{0}]", r.Unit ), ( (int)r.DataLen ).FromLength( signed ), r.PointUnderLen ) );
+				pList.Add( new AnalogParameterItem( r.ParamID, r.DisplayNameString, string.Format( "[{0}]", r.Unit ), BytesLengthExtensions.FromLength( (int)r.DataLen, signed ), r.PointUnderLen ) );
 			}
 			this.allParameterItems = pList.ToArray();
 
@@ -421,7 +422,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl
 
 			// リストを作る.
 			List<DataTypeItem> dList = new List<DataTypeItem>();
-			foreach( DSAmpInfo.EXT_TBL_121_AmpTableItemValueRow r in itemRows ) dList.Add( new DataTypeItem( r.TableValue.FromHex(), r.TableValueNameString ) );
+			foreach( DSAmpInfo.EXT_TBL_121_AmpTableItemValueRow r in itemRows ) dList.Add( new DataTypeItem( BytesLengthExtensions.FromHex( r.TableValue ), r.TableValueNameString ) );
 			this.allDataTypeItems = dList.ToArray();
 
 			// サイズを絞る.

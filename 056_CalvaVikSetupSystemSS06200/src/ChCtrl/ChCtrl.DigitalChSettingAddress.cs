@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
             propCh = ch;
             // InitValues runs before ParamType is set, so the address type stays after the reset.
             propParameter.InitValues();
-            propParameter.ParamType = ChannelParameter.SettingType.ByAddress;
+            propParameter.ParamType = ChannelParameter.SettingType.Address;
         }
 
         //傳遞CH給Scroll區塊
@@ -51,7 +51,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
             set {
                 // Values whose ParamType is not ByAddress are dropped without notice. This keeps
                 // propParameter always in address mode.
-                if (value.ParamType != ChannelParameter.SettingType.ByAddress) return;
+                if (value.ParamType != ChannelParameter.SettingType.Address) return;
                 updateParameter(ref value);
             }
         }

@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
             propCh = ch;
 
             propParameter.InitValues();
-            propParameter.ParamType = ChannelParameter.SettingType.ByParamSelect;
+            propParameter.ParamType = ChannelParameter.SettingType.Select;
         }
 
         //傳遞CH給Scroll區塊
@@ -49,7 +49,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
             set {
                 // Values whose ParamType is not ByParamSelect are ignored, so this control only
                 // holds select-mode parameters.
-                if (value.ParamType != ChannelParameter.SettingType.ByParamSelect) return;
+                if (value.ParamType != ChannelParameter.SettingType.Select) return;
                 updateParameter(ref value);
             }
         }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00080;
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06000.Extensions;
@@ -74,7 +75,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl
 				// Address mode is only possible with maintenance enabled and a RAM-type value;
 				// otherwise the selector is used. A null value throws here, since ParamType is
 				// read first.
-				if (this.enableDirectAddr == true && value.ParamType == ChannelParameter.SettingType.Ram)
+				if (this.enableDirectAddr == true && value.ParamType == ChannelParameter.SettingType.Address)
 				{
 					this.addressEditMode = true;
 				}

@@ -137,7 +137,7 @@ namespace CalvaVik.SetupSystem.SS06200.ComManager {
             ch = kvp.Key;
             serviceCommand = kvp.Value;
 
-            req = new RequestProcess(ch, PriorityLevel.Level0);
+            req = new RequestProcess(ch, PriorityLevel.Priority);
             req.SendService.Add(serviceCommand);
 
             // Time already spent in this tick; an axis whose turn comes after more than LimitDelay

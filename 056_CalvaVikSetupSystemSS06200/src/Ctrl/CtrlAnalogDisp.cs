@@ -10,6 +10,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
     using CalvaVik.SetupSystem.SS00080;
     using CalvaVik.SetupSystem.SS06000;
     using CalvaVik.SetupSystem.SS06000.Data;
+    using DataType = CalvaVik.SetupSystem.SS00020.DataType;
     using CalvaVik.SetupSystem.SS06000.Util;
     using Welverix.Framework.Controls.Windows;
 
@@ -73,11 +74,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 // Only the height changes. The double layout ends just below the offset input, and
                 // the single layout ends just below the first value label, cutting off what lies
                 // under it.
-                if (value == ControlDispType.AnalogDouble)
+                if (value == ControlDispType.Screen)
                 {
                     this.Size = new System.Drawing.Size(this.Width, this.dhiOffset.Top + this.dhiOffset.Height + 1);
                 }
-                else //ControlDispType.AnalogSingle
+                else //ControlDispType.Print
                 {
                     this.Size = new System.Drawing.Size(this.Width, this.dhlValue01.Top + this.dhlValue01.Height + 1);
                 }
@@ -256,7 +257,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             clone.btnAddress.Visible = false;
             clone.chkAutoRange.Visible = false;
 
-            clone.CtrlType = ControlDispType.AnalogSingle;
+            clone.CtrlType = ControlDispType.Print;
             // Display types are copied after Changed_Parameter, which overwrites the value labels'
             // display type, so the clone ends up showing what this panel currently shows.
             clone.OffsetDisplayType = this.dhiOffset.DisplayType;
@@ -372,50 +373,50 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 {
                     case 0:
                         {
-                            dhType = DataType.SIZE_INT8;
+                            dhType = DataType.SByte;
                             break;
                         }
                     case 1:
                         {
-                            dhType = DataType.SIZE_UINT8;
+                            dhType = DataType.Byte;
                             break;
                         }
                     case 2:
                         {
-                            dhType = DataType.SIZE_INT16;
+                            dhType = DataType.Short;
                             break;
                         }
                     case 3:
                         {
-                            dhType = DataType.SIZE_UINT16;
+                            dhType = DataType.UShort;
                             break;
                         }
                     case 4:
                         {
-                            dhType = DataType.SIZE_INT32;
+                            dhType = DataType.Int;
                             break;
                         }
                     case 5:
                         {
-                            dhType = DataType.SIZE_UINT32;
+                            dhType = DataType.UInt;
                             break;
                         }
                     case 6:
                         {
-                            dhType = DataType.SIZE_INT64;
+                            dhType = DataType.Long;
                             break;
                         }
                     // Code 8 maps to SIZE_UINT32, even though it falls in the hexadecimal display
                     // group below.
                     case 8:
                         {
-                            dhType = DataType.SIZE_UINT32;
+                            dhType = DataType.UInt;
                             break;
                         }
 
                     default://未サポートの場合→64bit扱い
                         {
-                            dhType = DataType.SIZE_UINT64;
+                            dhType = DataType.ULong;
                             break;
                         }
                 }
@@ -425,8 +426,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 // hexadecimal.
                 if (Convert.ToByte(selectedChannelRow.DataType, 16) >= 6)
                 {
-                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;  //ラベル10進・16進表示切替
-                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
+                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;  //ラベル10進・16進表示切替
+                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
                 }
                 else
                 {
@@ -456,11 +457,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                         {
                             if (isSigned == true)
                             {
-                                dhType = DataType.SIZE_INT8;
+                                dhType = DataType.SByte;
                             }
                             else
                             {
-                                dhType = DataType.SIZE_UINT8;
+                                dhType = DataType.Byte;
                             }
 
                             break;
@@ -469,11 +470,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                         {
                             if (isSigned == true)
                             {
-                                dhType = DataType.SIZE_INT16;
+                                dhType = DataType.Short;
                             }
                             else
                             {
-                                dhType = DataType.SIZE_UINT16;
+                                dhType = DataType.UShort;
                             }
 
                             break;
@@ -482,11 +483,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                         {
                             if (isSigned == true)
                             {
-                                dhType = DataType.SIZE_INT32;
+                                dhType = DataType.Int;
                             }
                             else
                             {
-                                dhType = DataType.SIZE_UINT32;
+                                dhType = DataType.UInt;
                             }
 
                             break;
@@ -496,11 +497,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                         {
                             if (isSigned)
                             {
-                                dhType = DataType.SIZE_INT64;
+                                dhType = DataType.Long;
                             }
                             else
                             {
-                                dhType = DataType.SIZE_UINT64;
+                                dhType = DataType.ULong;
                             }
 
                             break;
@@ -523,8 +524,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 }
                 else
                 {
-                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;  //ラベル10進・16進表示切替
-                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
+                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;  //ラベル10進・16進表示切替
+                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
                 }
             }
 
@@ -665,13 +666,13 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 if (this.dhiRange.Visible == true)
                 {
                     this.ChannelRange_ValueChanged(this, new ChannelDisplaydArgs(this.channel,
-                                                                                 ChannelDisplaydArgs.ValueType.TYPE_RANGE,
+                                                                                 ChannelDisplaydArgs.ValueType.Range,
                                                                                  this.dhiRange.Value));
                 }
                 else
                 {
                     this.ChannelRange_ValueChanged(this, new ChannelDisplaydArgs(this.channel,
-                                                                                 ChannelDisplaydArgs.ValueType.TYPE_RANGE,
+                                                                                 ChannelDisplaydArgs.ValueType.Range,
                                                                                  (decimal)this.cmbRange.SelectedValue));
                 }
             }
@@ -722,7 +723,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             {
                 //ユーザーが選択した値を通知する
                 this.ChannelRange_ValueChanged(this, new ChannelDisplaydArgs(this.channel,
-                                                                             ChannelDisplaydArgs.ValueType.TYPE_RANGE,
+                                                                             ChannelDisplaydArgs.ValueType.Range,
                                                                              (decimal)this.cmbRange.SelectedValue));
             }
 
@@ -743,7 +744,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             if (this.ChannelRange_ValueChanged != null)
             {
                 this.ChannelRange_ValueChanged(this, new ChannelDisplaydArgs(this.channel,
-                                                                             ChannelDisplaydArgs.ValueType.TYPE_RANGE,
+                                                                             ChannelDisplaydArgs.ValueType.Range,
                                                                              this.dhiRange.Value));
             }
         }
@@ -820,7 +821,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             if (this.ChannelOffset_ValueChanged != null)
             {
                 this.ChannelOffset_ValueChanged(this, new ChannelDisplaydArgs(this.channel,
-                                                                              ChannelDisplaydArgs.ValueType.TYPE_OFFSET,
+                                                                              ChannelDisplaydArgs.ValueType.Offset,
                                                                               this.dhiOffset.Value));
             }
         }
@@ -914,7 +915,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         /// <summary>
         /// レンジコンボボックスの内容をセットします。
         /// </summary>
-        private void Set_CmbRangeItem(SS06000.DataType type, int iPointUnderLen)
+        private void Set_CmbRangeItem(DataType type, int iPointUnderLen)
         {
             // Clearing the bound table also empties cmbRange. This method is only called while
             // isInitting is true, so the resulting selection change is ignored.
@@ -924,8 +925,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             {
                 // Each branch adds values in ascending order. The Range setter, btnAddress_Click,
                 // RangeZoom and dhiRange_UpDownClick all rely on that order.
-                case DataType.SIZE_INT8:
-                case DataType.SIZE_UINT8:
+                case DataType.SByte:
+                case DataType.Byte:
                     {
                         //10,20,50,100,200,500
                         this.AddCmbRangeItemTable(10, 0, iPointUnderLen);
@@ -937,8 +938,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
 
                         break;
                     }
-                case DataType.SIZE_INT16:
-                case DataType.SIZE_UINT16:
+                case DataType.Short:
+                case DataType.UShort:
                     {
                         //10,20,50,100,200,500,1k,2k,5k,10k,20k,50k,100k
                         this.AddCmbRangeItemTable(10, 0, iPointUnderLen);
@@ -958,8 +959,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
 
                         break;
                     }
-                case DataType.SIZE_INT32:
-                case DataType.SIZE_UINT32:
+                case DataType.Int:
+                case DataType.UInt:
                     {
                         //10,20,50,100,200,500,1k,2k,5k,10k,20k,50k,100k,500k,1M,5M … 5G
                         this.AddCmbRangeItemTable(10, 0, iPointUnderLen);
@@ -1347,7 +1348,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             resources.ApplyResources(this.dhiRange, "dhiRange");
             this.dhiRange.BackColor = System.Drawing.SystemColors.Window;
             this.dhiRange.BackgroundImage = null;
-            this.dhiRange.DataType = DataType.SIZE_UINT64;
+            this.dhiRange.DataType = DataType.ULong;
             this.dhiRange.DecimalPlaces = 0;
             this.dhiRange.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiRange.Font = null;
@@ -1392,7 +1393,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             resources.ApplyResources(this.dhiOffset, "dhiOffset");
             this.dhiOffset.BackColor = System.Drawing.SystemColors.Window;
             this.dhiOffset.BackgroundImage = null;
-            this.dhiOffset.DataType = DataType.SIZE_INT64;
+            this.dhiOffset.DataType = DataType.Long;
             this.dhiOffset.DecimalPlaces = 0;
             this.dhiOffset.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiOffset.Font = null;
@@ -1474,7 +1475,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             resources.ApplyResources(this.dhlValue02, "dhlValue02");
             this.dhlValue02.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dhlValue02.ContextMessage = "{0}進表示";
-            this.dhlValue02.DataType = DataType.SIZE_INT32;
+            this.dhlValue02.DataType = DataType.Int;
             this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
             this.dhlValue02.Font = null;
             this.dhlValue02.IsError = true;
@@ -1499,7 +1500,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             resources.ApplyResources(this.dhlValue01, "dhlValue01");
             this.dhlValue01.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dhlValue01.ContextMessage = "{0}進表示";
-            this.dhlValue01.DataType = DataType.SIZE_INT32;
+            this.dhlValue01.DataType = DataType.Int;
             this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
             this.dhlValue01.Font = null;
             this.dhlValue01.IsError = true;

@@ -9,6 +9,7 @@ using CalvaVik.SetupSystem.SS00090;
 
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Util;
+using CalvaVik.SetupSystem.SS01030;
 
 namespace CalvaVik.SetupSystem.SS06200.Ctrl
 {

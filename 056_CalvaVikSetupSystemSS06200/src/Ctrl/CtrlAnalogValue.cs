@@ -8,6 +8,7 @@ using CalvaVik.SetupSystem.SS06000;
 using static CalvaVik.SetupSystem.SS06000.Data.DSTraceInfo;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS00070;
+using DataType = CalvaVik.SetupSystem.SS00020.DataType;
 
 namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 	[ToolboxItem( false )]
@@ -221,7 +222,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 			AxisInfoRow axisRow = tblAxis.SelectAxisInfoRow(row.AxisNo);
 			this.txtAxisNo.Text = axisRow.AxisNo;
 			this.txtAxisNM.Text = axisRow.AxisNM;
-			DataType dataType = DataType.WORD;
+			DataType dataType = DataType.Short;
 			String unit = String.Empty;
 			int underLen = 0;
 			//FF選択時
@@ -239,28 +240,28 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 				// Any length other than 1, 2 or 4 is treated as 8 bytes.
 				switch (row400.DataLen) {
 					case 1://1byte
-						if (isSigned) { dataType = DataType.BYTE; } else { dataType = DataType.UBYTE; }
+						if (isSigned) { dataType = DataType.SByte; } else { dataType = DataType.Byte; }
 						break;
 					case 2://2byte
-						if (isSigned) { dataType = DataType.WORD; } else { dataType = DataType.UWORD; }
+						if (isSigned) { dataType = DataType.Short; } else { dataType = DataType.UShort; }
 						break;
 					case 4://4byte
-						if (isSigned) { dataType = DataType.DWORD; } else { dataType = DataType.UDWORD; }
+						if (isSigned) { dataType = DataType.Int; } else { dataType = DataType.UInt; }
 						break;
 					default://8byte
-						if (isSigned) { dataType = DataType.DDWORD; } else { dataType = DataType.UDDWORD; }
+						if (isSigned) { dataType = DataType.Long; } else { dataType = DataType.ULong; }
 						break;
 				}
 				unit = row400.Unit;
 				// Codes 01, 02, 80 and 81 display in decimal, and every other code in hex.
 				if (row400.DataTypeCode.Equals("02") || row400.DataTypeCode.Equals("01")
 					|| row400.DataTypeCode.Equals("80") || row400.DataTypeCode.Equals("81")) {
-					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
-					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
+					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
+					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 				}
 				else {
-					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEX;
-					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEX;
+					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
 				}
 			}
 			else {//FFの時
@@ -268,42 +269,42 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 				// Code 8 maps to UDWORD. Code 7 and codes above 8 fall to UDDWORD.
 				switch (Convert.ToByte(row.DataType, 16)) {
 					case 0:
-						dataType = DataType.BYTE;
+						dataType = DataType.SByte;
 						break;
 					case 1:
-						dataType = DataType.UBYTE;
+						dataType = DataType.Byte;
 						break;
 					case 2:
-						dataType = DataType.WORD;
+						dataType = DataType.Short;
 						break;
 					case 3:
-						dataType = DataType.UWORD;
+						dataType = DataType.UShort;
 						break;
 					case 4:
-						dataType = DataType.DWORD;
+						dataType = DataType.Int;
 						break;
 					case 5:
-						dataType = DataType.UDWORD;
+						dataType = DataType.UInt;
 						break;
 					case 6:
-						dataType = DataType.DDWORD;
+						dataType = DataType.Long;
 						break;
 					case 8:
-						dataType = DataType.UDWORD;
+						dataType = DataType.UInt;
 						break;
 					default:
-						dataType = DataType.UDDWORD;
+						dataType = DataType.ULong;
 						break;
 				}
 				unit = String.Empty;
 				// Codes 6 and above display in hex, lower codes in decimal.
 				if (Convert.ToByte(row.DataType, 16) >= 6) {
-					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEX;
-					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.HEX;
+					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
 				}
 				else {
-					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
-					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
+					this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
+					this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 				}
 			}
 
@@ -464,8 +465,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 			resources.ApplyResources(this.dhlValue02, "dhlValue02");
 			this.dhlValue02.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dhlValue02.ContextMessage = "{0}進表示";
-			this.dhlValue02.DataType = DataType.DWORD;
-			this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
+			this.dhlValue02.DataType = DataType.Int;
+			this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 			this.dhlValue02.Font = null;
 			this.dhlValue02.IsError = false;
 			this.dhlValue02.MaxValue = new decimal(new int[] { 0, 0, 0, 0 });
@@ -481,8 +482,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl {
 			resources.ApplyResources(this.dhlValue01, "dhlValue01");
 			this.dhlValue01.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dhlValue01.ContextMessage = "{0}進表示";
-			this.dhlValue01.DataType = DataType.DWORD;
-			this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.DEC;
+			this.dhlValue01.DataType = DataType.Int;
+			this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Decimal;
 			this.dhlValue01.Font = null;
 			this.dhlValue01.IsError = false;
 			this.dhlValue01.MaxValue = new decimal(new int[] { 0, 0, 0, 0 });

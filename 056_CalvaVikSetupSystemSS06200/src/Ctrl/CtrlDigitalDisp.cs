@@ -81,7 +81,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             // Set after Changed_Parameter so this control's check state wins over the table. If it
             // differs, the handler writes it back into the shared channel info row.
             ctrl.ScrollChannelEffectived = ScrollChannelEffectived;
-            ctrl.CtrlType = ControlDispType.ValueDisplay;
+            ctrl.CtrlType = ControlDispType.Print;
 
             return ctrl;
         }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000.Util;
 
 namespace CalvaVik.SetupSystem.SS06200.Ctrl

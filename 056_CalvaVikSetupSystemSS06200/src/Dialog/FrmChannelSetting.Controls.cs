@@ -1057,7 +1057,7 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
                 this.tblChannelSelect.Rows.Add(grdRow);
                 
                 // 描画判断用のDataRowを更新
-                ChannelInfoRow chsInfoRow = this.tblChannelInfo.SelectChannelInfoRow(channel);
+                ChannelInfoRow chsInfoRow = this.tblChannelInfo.SelectChannelInfoRow((Channel)channel);
                 chsInfoRow[this.tblChannelInfo.ChannelVisibleColumn] = false;
 
                 // A disabled channel keeps a row holding only its channel number, so Set_Parameter
@@ -1172,7 +1172,7 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
                             = SS06000MDBMng.Get_ExtAddressListChannelSelPrmRow(this.ProjectManager.AxisInfo[axisNo].TBL400AddressList_ScrollAnalogParameter, this.tblAxisInfo.SelectAxisInfoAmpID(axisNo), Convert.ToByte(axisNoParam, 16));
                         // For an ID selection, the width comes from the axis's address list entry
                         // for that ID.
-                        dataSize = extAddressListChSelRec.DataLen;
+                        dataSize = (byte)extAddressListChSelRec.DataLen;
                     }
                 }
             }

@@ -128,7 +128,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             {
                 // This reads CH1 alone, because the setter gives every channel the same items. It
                 // throws if CH1 is not a scrollable analog channel.
-                return this.chInternalInfos[Channel.CH1].SettingControl.AxisItems;
+                return this.chInternalInfos[Channel.AnalogChannel_1].SettingControl.AxisItems;
             }
 
             set
@@ -368,7 +368,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
 
             var settingCtrl = this.chInternalInfos[ch].SettingControl;
 
-            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Analog)
+            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Address)
             {
                 // Both tables must have been supplied through SetControlData. If either is
                 // missing, name, info and unit stay null.

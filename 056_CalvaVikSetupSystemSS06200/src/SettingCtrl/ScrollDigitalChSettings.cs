@@ -138,7 +138,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             get
             {
 				// 1CH目を返す
-                return chInternalInfos[Channel.DigitalCh1].SettingControl.AxisItems;
+                return chInternalInfos[Channel.DigitalChannel_1].SettingControl.AxisItems;
             }
             set
             {
@@ -360,7 +360,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                 axisNameStr = string.Format(Resources.ChParameterAdditionalAxisNameFormat, chAttr.AxisName);
             }
             var setting = chInternalInfos[ch].SettingControl;
-            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Digital)
+            if (chAttr.Parameter.ParamType == ChannelParameter.SettingType.Address)
             {
                 // Without both tables set through SetControlData, the name stays null. In the
                 // digital branch this check comes before the Unknown check, so "(Unknown)" appears

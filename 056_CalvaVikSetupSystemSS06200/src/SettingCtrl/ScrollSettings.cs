@@ -501,7 +501,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                     // analog channel and the channel before it does not use 8 or more bytes. For
                     // example, if channel 1 selects 8 bytes, channel 2 is disabled.
                     bool visible = ((int)ch <= (int)trMaxAnalog) && (isLenOver8 == false);
-                    bool isMtrPos = (ch == Channel.MtrPos);
+                    bool isMtrPos = (ch == Channel.AnalogChannel_1);
                     // Large data is allowed only on the motor position channel.
                     ScrollAnalogChSettings.IChannelAttributes attr = this.dSettingAnalogChCtrl.ChannelAttributes[ch];
                     attr.Enable = visible;
@@ -588,7 +588,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             if (chParamInfo.Value == "FF")
             {
                 // 直接設定
-                chParam.ParamType = ChannelParameter.SettingType.Direct;
+                chParam.ParamType = ChannelParameter.SettingType.Address;
                 chParam.Address = chParamInfo.Address;
                 chParam.DecimalPlace = chParamInfo.PointUnderLen;
                 Byte val = byte.Parse(chParamInfo.DataType, System.Globalization.NumberStyles.HexNumber);
@@ -606,7 +606,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             else
             {
                 // 間接設定
-                chParam.ParamType = ChannelParameter.SettingType.Indirect;
+                chParam.ParamType = ChannelParameter.SettingType.Select;
                 chParam.ParamID = byte.Parse(chParamInfo.Value, System.Globalization.NumberStyles.HexNumber);
 
 
@@ -625,7 +625,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                     else
                     {
                         bool isSigned = SS06000Util.IsChannelDataSigned(selectPrmRow);
-                        chParam.DataType = selectPrmRow.DataLen.FromLength(isSigned);
+                        chParam.DataType = BytesLengthExtensions.FromLength(selectPrmRow.DataLen, isSigned);
                         chParam.DecimalPlace = selectPrmRow.PointUnderLen;
                     }
 
@@ -658,7 +658,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                 if (chParamInfo.Value == "FF")
                 {
                     // 直接指定なら、設定から既知
-                    BytesLength dataLen = chParamInfo.DataType.FromHex();
+                    BytesLength dataLen = BytesLengthExtensions.FromHex(chParamInfo.DataType);
                     len = (int)dataLen.GetDataLength();
 
                 }
@@ -831,7 +831,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                         Messages.Show(this, "MSG_W310", this.messageTitle);
                         return false;
                     }
-                    else if (attr.Parameter.ParamType == ChannelParameter.SettingType.Direct)
+                    else if (attr.Parameter.ParamType == ChannelParameter.SettingType.Address)
                     {
                         // An empty address is rejected before the hex parse below.
                         if (attr.Parameter.Address.Length <= 0)
@@ -888,7 +888,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                         Messages.Show(this, "MSG_W310", this.messageTitle);
                         return false;
                     }
-                    else if (attr.Parameter.ParamType == ChannelParameter.SettingType.Direct)
+                    else if (attr.Parameter.ParamType == ChannelParameter.SettingType.Address)
                     {
                         // Digital channels report a missing address with their own message and
                         // skip the alignment check.
@@ -945,7 +945,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                     // Axis 10 is stored as "A", the same key format that validateSettings and the
                     // axis list use.
                     chParamInfo.AxisNo = attr.AxisNo.ToString("X");
-                    if (attr.Parameter.ParamType == ChannelParameter.SettingType.Direct)
+                    if (attr.Parameter.ParamType == ChannelParameter.SettingType.Address)
                     {
                         chParamInfo.Value = "FF";
                         chParamInfo.Address = attr.Parameter.Address;
@@ -979,7 +979,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                 // written and shown.
                 chInfoRow.ChannelVisible = true;
                 chParamInfo.AxisNo = attr.AxisNo.ToString("X");
-                if (attr.Parameter.ParamType == ChannelParameter.SettingType.Direct)
+                if (attr.Parameter.ParamType == ChannelParameter.SettingType.Address)
                 {
                     chParamInfo.Value = "FF";
                     chParamInfo.Address = attr.Parameter.Address;
@@ -1159,7 +1159,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
 
         private void dSettingAnalogChCtrl_ChannelParameterChanged(Object sender, ChSettingChangedEventArgs e)
         {
-            Channel maxAnalogChannel = ((int)(ChannelExtensions.ScrollableAnalogChannels.Count())).FromAnalogChNo();
+            Channel maxAnalogChannel = ChannelExtensions.FromAnalogChNo((int)(ChannelExtensions.ScrollableAnalogChannels.Count()));
             ScrollAnalogChSettings.IChannelAttributes nowAttr = this.dSettingAnalogChCtrl.ChannelAttributes[e.Channel];
             // This is the enum value one above the current channel. It is checked below before it
             // is used as a key.
@@ -1323,7 +1323,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                 dialog.CheckFileExists = true;
                 // The dialog accepts only an existing path and file. Cancelling leaves everything
                 // unchanged.
-                dialog.Filter = CommonUtil.MakeFileFilter(new CommonConstant.FILE_KBN[] { CommonConstant.FILE_KBN.SCRL, default(CommonConstant.FILE_KBN) });
+                dialog.Filter = CommonUtil.MakeFileFilter(new CommonConstant.FILE_KBN[] { CommonConstant.FILE_KBN.OperationScroll, default(CommonConstant.FILE_KBN) });
 
                 if (dialog.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                 {
@@ -1437,7 +1437,7 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
                     {
                         // Messages from SetupApplicationException are shown to the user as
                         // information. Other exceptions are logged and shown as MSG_W030.
-                        Messages.Show(ex.Message, this.messageTitle, Messages.MessageType.INFORM);
+                        Messages.Show(ex.Message, this.messageTitle, Messages.MessageType.Information);
                         return;
                     }
                     catch (Exception excep)
