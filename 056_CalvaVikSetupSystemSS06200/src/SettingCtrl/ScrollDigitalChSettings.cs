@@ -46,6 +46,9 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             chAttrAdapter = new ChannelAttributesAdapter(this);
             initChSettings();
             createChControls();
+            // 子の CreateControl で自分のハンドルも作られ子の Load が走る（.NET）。Mono は親が未作成だと子を作らず、子の Load（軸選択の ValueMember 設定）が
+            // SetControlData より後になるので、子を足し終えたここで作る
+            this.CreateControl();
         }
 		
         /// <summary>
