@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00010;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
@@ -73,6 +74,11 @@ namespace CalvaVik.SetupSystem.Tests
         /// </summary>
         private static System.Windows.Forms.Timer AnswerDialogs(string saveAs, params Form[] keep)
         {
+            return AnswerDialogs(saveAs, DialogResult.OK, null, keep);
+        }
+
+        private static System.Windows.Forms.Timer AnswerDialogs(string saveAs, DialogResult answer, System.Collections.Generic.List<string> texts, params Form[] keep)
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -80,6 +86,9 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     if (keep.Contains(f) || !f.Modal) continue;
                     Console.WriteLine("dialog: " + f.GetType().FullName + " " + f.Text);
+                    // Mono のメッセージボックスは本文を自分で描くので、その欄から読む
+                    var body = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (texts != null && body != null) texts.Add((string)body.GetValue(f));
                     // ファイル保存ダイアログ（Mono の画面）: ファイル名の欄に入れて「Save」を押す
                     ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                     Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
@@ -90,7 +99,7 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     else
                     {
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = answer;
                     }
                 }
             };
@@ -113,7 +122,7 @@ namespace CalvaVik.SetupSystem.Tests
         [Fact]
         public void ScrollRecordsSavesAndReopensOffline()
         {
-            int recorded;
+            object[] recorded;
             string file = Path.Combine(Path.GetTempPath(), "scroll-" + Guid.NewGuid().ToString("N") + ".csv");
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -138,12 +147,12 @@ namespace CalvaVik.SetupSystem.Tests
 
                         using (AnswerDialogs(file, frm))
                         {
-                            Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                                .Single(i => i.Name == "dTopMenuItemFile_SaveAs").PerformClick();
+                            FileMenu(frm, "dTopMenuItemFile_SaveAs").PerformClick();
                         }
                         Assert.Equal(file, frm.FilePath);
                         Assert.StartsWith("FILE_KBN:OperationScroll", File.ReadAllText(file));
-                        recorded = graph.DataCount;
+                        recorded = graph.GetDatas(true, 1, 0);
+                        Assert.NotEmpty(recorded);
                         // 保存済みなので閉じるときに保存の確認は出ない（出れば OK = 閉じない）
                         using (AnswerDialogs(null, frm)) { frm.Close(); }
                         Assert.True(frm.IsDisposed);
@@ -160,7 +169,8 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.True(frm.PrepareLoad());
                         frm.Show();
                         Pump(300);
-                        Assert.Equal(recorded, Find<GraphTrace>(frm, "dGraph").DataCount);
+                        // CH1 の波形が同じ値で戻る
+                        Assert.Equal(recorded.Select(Convert.ToDecimal), Find<GraphTrace>(frm, "dGraph").GetDatas(true, 1, 0).Select(Convert.ToDecimal));
                         using (AnswerDialogs(null, frm)) { frm.Close(); }
                         Assert.True(frm.IsDisposed);
                     }
@@ -168,6 +178,93 @@ namespace CalvaVik.SetupSystem.Tests
                 finally
                 {
                     project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+    
+        private static ToolStripMenuItem FileMenu(Form frm, string name)
+        {
+            return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
+        }
+
+        private static FrmOperationScroll OpenFile(string path)
+        {
+            // FunctionManager.Exec_DataWindow と同じ順（プロジェクト・軸なし）
+            var frm = new FrmOperationScroll();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = path;
+            frm.ProjectFileInfo = null;
+            frm.ProjectManager = new ProjectManager();
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            return frm;
+        }
+
+        /// <summary>
+        /// 別の機能のファイル（トレース）や無いファイルはスクロールとして開かず、理由を示して空の画面のまま。
+        /// </summary>
+        [Fact]
+        public void FilesThatAreNoScrollRecordingAreRejected()
+        {
+            string trace = Path.Combine(Path.GetTempPath(), "trace-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(trace, "FILE_KBN:OperationTrace\r\n[FileInfo]\r\n");
+            string missing = Path.Combine(Path.GetTempPath(), "none-" + Guid.NewGuid().ToString("N") + ".csv");
+            var cases = new[] { Tuple.Create(trace, MessageManager.GetMessage("MSG_W701")), Tuple.Create(missing, "MSG_W039") };
+            foreach (var c in cases)
+            {
+                var texts = new System.Collections.Generic.List<string>();
+                using (var frm = OpenFile(c.Item1))
+                {
+                    using (AnswerDialogs(null, DialogResult.OK, texts, frm))
+                    {
+                        frm.Show();
+                        Pump(500);
+                    }
+                    Assert.Single(texts);
+                    if (c.Item2.StartsWith("MSG_"))
+                        Assert.Contains(c.Item1, texts[0]);
+                    else
+                        Assert.Equal(c.Item2, texts[0]);
+                    Assert.Equal(0, Find<GraphTrace>(frm, "dGraph").DataCount);
+                    Assert.False(FileMenu(frm, "dTopMenuItemFile_SaveAs").Enabled);
+                    frm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 採取中に軸の接続が切れると採取を止め、採れた波形はデータファイルとして残る。閉じるときは保存を尋ね、「いいえ」で閉じる。
+        /// </summary>
+        [Fact]
+        public void AxisLostWhileScrollingStopsAndKeepsTheRecording()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                using (var frm = new FrmOperationScroll())
+                {
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.ProjectManager = project;
+                    frm.Init();
+                    Assert.True(frm.PrepareLoad());
+                    frm.Show();
+                    Pump(200);
+                    var graph = Find<GraphTrace>(frm, "dGraph");
+                    Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                    Pump(1000);
+
+                    project.AxisInfo["1"].DisConnect();
+                    Pump(300);
+                    int kept = graph.DataCount;
+                    Assert.True(kept > 0);
+                    Assert.Equal(FrmSS00101.OPEN_KBN.FILE, frm.OpenKBN);
+                    Pump(500);
+                    Assert.Equal(kept, graph.DataCount);
+
+                    var texts = new System.Collections.Generic.List<string>();
+                    using (AnswerDialogs(null, DialogResult.No, texts, frm)) { frm.Close(); }
+                    Assert.Single(texts);
+                    Assert.True(frm.IsDisposed);
                 }
             }
         }
