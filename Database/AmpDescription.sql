@@ -701,3 +701,89 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+
+-- scroll: 動作スクロール（AppDivision 170）のチャネル条件。F340-F36F（テスト運転の F300-F33F の後）
+-- 030-032 アナログCH1-3 の選択パラメータ（表 1700: 171 リストの ParamID、FF = アドレス指定）: F340-F342
+-- 033-035 デジタルCH1-3 の選択信号（表 1701）: F343-F345
+-- 040-045 CH のアドレス指定（4 バイト）: F348-F35C
+-- 050-052 アナログCH のデータ型（表 1702 = BytesLength）、060-062 デジタルCH のビット位置（表 1703）: F360-F365
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '030', 62272);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '031', 62273);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '032', 62274);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '033', 62275);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '034', 62276);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '035', 62277);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '040', 62280);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '041', 62284);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '042', 62288);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '043', 62292);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '044', 62296);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '045', 62300);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '050', 62304);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '051', 62305);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '052', 62306);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '060', 62307);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '061', 62308);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '062', 62309);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62272, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62273, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62274, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62275, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62276, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62277, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62280, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62284, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62288, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62292, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62296, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62300, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62304, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62305, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62306, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62307, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62308, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62309, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1700, NULL, 1, '10', 0, '00', 'FF', '00', NULL, 'SCRSEL', '1700', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1701, NULL, 1, '10', 0, '00', '02', '00', NULL, 'SCRDSEL', '1701', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1702, NULL, 1, '10', 0, '01', '0A', '06', NULL, 'SCRTYPE', '1702', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1703, NULL, 1, '10', 0, '00', '07', '00', NULL, 'SCRBIT', '1703', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1704, NULL, 4, '03', 0, '00000000', 'FFFFFFFF', '00000000', NULL, 'SCRADDR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, 'FF');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '04');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '06');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '08');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '02');
+-- デジタル信号の記号（TBL_022: Code は値の並び、Symbol はタブ区切り）
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1701, '000102', 'SON' || char(9) || 'MOVE' || char(9) || 'ALM');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1700, '00', 1, 'Scroll analog channel select');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1701, '00', 1, 'Scroll digital channel select');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1702, '00', 1, 'Scroll analog data type');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1703, '00', 1, 'Scroll digital bit position');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1704, '00', 1, 'Scroll channel address');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '00', 1, 'Position');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '01', 1, 'Speed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '02', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, 'FF', 1, 'Address');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '00', 1, 'Servo ON');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '01', 1, 'Moving');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '02', 1, 'Alarm');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '02', 1, '1 byte signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '04', 1, '2 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '06', 1, '4 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '08', 1, '8 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '00', 1, 'Bit 0');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '01', 1, 'Bit 1');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '02', 1, 'Bit 2');
+-- 171 スクロールで選べるアナログ量: ParamID 0-2 = スタンドインの位置・速度・トルク（trial の F100/F104/F108 の行）
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 0, 61696);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 1, 61700);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 2, 61704);
