@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00100;
-using CalvaVik.SyncManager.SharedMemory;
 using System.Diagnostics;
 
 namespace CalvaVik.SetupSystem.SS06300

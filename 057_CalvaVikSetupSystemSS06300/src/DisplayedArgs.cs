@@ -1,5 +1,4 @@
 using System;
-using CalvaVik.SyncManager.SharedMemory;
 using System.Drawing;
 
 namespace CalvaVik.SetupSystem.SS06300

@@ -6,7 +6,7 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS06300.UIParts;
 
-using SysAna = CalvaVik.Library.R449.Sys.Ana;
+
 
 namespace CalvaVik.SetupSystem.SS06300
 {

@@ -14,6 +14,7 @@ using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS06300.Running;
 
 namespace CalvaVik.SetupSystem.SS06300
 {
@@ -72,7 +73,7 @@ namespace CalvaVik.SetupSystem.SS06300
         private System.Threading.Timer timerSystemAnalysis;
         private SendType typTimer;
 
-        private FrmRunMessage frmRun;
+        private FrmNmlRunMsg frmRun;
 
         private ClsMeasureInfo measureinfo;
         private string strModuleName;
@@ -645,11 +646,11 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 this.frmRun.Dispose();
             }
-            this.frmRun = new FrmRunMessage();
+            this.frmRun = new FrmNmlRunMsg();
             this.frmRun.Text = this.Text;
             this.frmRun.Owner = this;
             this.frmRun.StartPosition = FormStartPosition.CenterParent;
-            this.frmRun.MODE = FrmRunMessage.MODE_TYPE.Measure;
+            this.frmRun.MODE = FrmNmlRunMsg.MODE_TYPE.Measure;
             this.frmRun.TIMES = iMeasureCount;
             this.frmRun.MaxTimes = iMeasureMaxTimes;
             return this.frmRun.ShowDialog();
@@ -986,7 +987,7 @@ namespace CalvaVik.SetupSystem.SS06300
         /// </summary>
         private void ReadData()
         {
-            this.frmRun.MODE = FrmRunMessage.MODE_TYPE.Read;
+            this.frmRun.MODE = FrmNmlRunMsg.MODE_TYPE.Read;
 
             // 64 pages of 32 four-byte reads give 2048 values, which is 1024 points of two values
             // each.
@@ -1096,7 +1097,7 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 // 現計測数書込み
                 this.WriteMeasureCount(this.iMeasureCount);
-                this.frmRun.MODE = FrmRunMessage.MODE_TYPE.Measure;
+                this.frmRun.MODE = FrmNmlRunMsg.MODE_TYPE.Measure;
                 this.frmRun.TIMES = this.iMeasureCount;
                 // The polling type is still Continue at this point, so this call returns early and
                 // the polling that is already running carries on.

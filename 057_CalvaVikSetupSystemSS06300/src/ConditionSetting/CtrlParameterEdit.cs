@@ -7,7 +7,7 @@ using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
+using static CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager;
 using static CalvaVik.SetupSystem.SS00080.DSAmpInfo;
 using static CalvaVik.SetupSystem.SS00080.DSTableItemManager;
 using CalvaVik.SetupSystem.SS00090;

@@ -41,7 +41,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
         /// <summary>
         ///  測定情報
         /// </summary>
-        protected SysAna.MeasureInfo measureinfo;
+        protected MeasureInfo measureinfo;
 
         /// <summary>
         /// 画面読み込み済みフラグ
@@ -96,7 +96,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
         /// <summary>
         /// 測定情報
         /// </summary>
-        public SysAna.MeasureInfo MeasInfo
+        public MeasureInfo MeasInfo
         {
             get { return this.measureinfo; }
             set { this.measureinfo = value; }

@@ -12,7 +12,7 @@ using CalvaVik.SetupSystem.SS00051;
 using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS06300.Communication.SysanaContoroller;
+using static CalvaVik.SetupSystem.SS06300.Communication.SysanaContoroller;
 using CalvaVik.SetupSystem.SS06300.Properties;
 using CalvaVik.SetupSystem.SS06300.Running;
 using CalvaVik.SetupSystem.SS06300.ScreenMain;

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS06000.Firm.NormalAmp;
-using CalvaVik.SetupSystem.SS06300.Firm;
 
 
 

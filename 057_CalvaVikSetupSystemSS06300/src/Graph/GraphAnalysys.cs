@@ -70,7 +70,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         Boolean isSuspend = false;
 
         GraphScale scaleControl = null;
-        GraphHScaleAnalysys hScaleControl = null;
+        GraphHScaleAnalysis hScaleControl = null;
 
 
         Color clrT1 = Color.LightGreen;
@@ -1018,7 +1018,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
             }
         }
 
-        public GraphHScaleAnalysys ControlHScale
+        public GraphHScaleAnalysis ControlHScale
         {
             get { return this.hScaleControl; }
             set

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using CalvaVik.SetupSystem.SS00001.Constant;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00020;
 

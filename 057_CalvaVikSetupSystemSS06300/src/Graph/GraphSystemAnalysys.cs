@@ -386,7 +386,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
             this.spGraph = new System.Windows.Forms.SplitContainer();
             this.pnlGraphGain = new System.Windows.Forms.Panel();
             this.graphGain = new CalvaVik.SetupSystem.SS06300.Graph.GraphAnalysys();
-            this.graphHScaleGain = new CalvaVik.SetupSystem.SS06300.Graph.GraphHScaleAnalysys();
+            this.graphHScaleGain = new CalvaVik.SetupSystem.SS06300.Graph.GraphHScaleAnalysis();
             this.graphScaleGain = new CalvaVik.SetupSystem.SS06000.Graph.GraphScale();
             this.label3 = new System.Windows.Forms.Label();
             this.pnlScaleGain = new System.Windows.Forms.Panel();
@@ -395,7 +395,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
             this.label2 = new System.Windows.Forms.Label();
             this.pnlGraphPhase = new System.Windows.Forms.Panel();
             this.graphPhase = new CalvaVik.SetupSystem.SS06300.Graph.GraphAnalysys();
-            this.graphHScalePhase = new CalvaVik.SetupSystem.SS06300.Graph.GraphHScaleAnalysys();
+            this.graphHScalePhase = new CalvaVik.SetupSystem.SS06300.Graph.GraphHScaleAnalysis();
             this.graphScalePhase = new CalvaVik.SetupSystem.SS06000.Graph.GraphScale();
             this.label4 = new System.Windows.Forms.Label();
             this.pnlScalePhase = new System.Windows.Forms.Panel();
@@ -747,7 +747,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         #endregion
         private SplitContainer spGraph;
         private Label label3;
-        private GraphHScaleAnalysys graphHScaleGain;
+        private GraphHScaleAnalysis graphHScaleGain;
         private Panel pnlScaleGain;
         private GraphScale graphScaleGain;
         private Panel pnlLeftTitleGain;
@@ -760,7 +760,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private Label label7;
         private Panel pnlScalePhase;
         private GraphScale graphScalePhase;
-        private GraphHScaleAnalysys graphHScalePhase;
+        private GraphHScaleAnalysis graphHScalePhase;
         private Label label4;
         private Panel pnlGraphPhase;
         private GraphAnalysys graphPhase;

@@ -8,7 +8,6 @@ using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051;
 using CalvaVik.SetupSystem.SS00051.Services;
-using CalvaVik.SetupSystem.SS00070.SettingSystem.Common;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00082;
 using CalvaVik.SetupSystem.SS00090;

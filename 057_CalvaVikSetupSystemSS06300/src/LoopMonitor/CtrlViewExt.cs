@@ -20,7 +20,6 @@ using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06300.Common;
 using CalvaVik.SetupSystem.SS06300.Properties;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 
 #endregion

@@ -1,7 +1,5 @@
 using CalvaVik.SetupSystem.SS06300.Common;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.Common;
-using CalvaVik.SetupSystem.SS01030;
 
 namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
 {

@@ -5,36 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 
-using CalvaVik.SetupSystem.Properties;
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS06000.Parameters.CD;
-using CalvaVik.SetupSystem.SS06000.Parameters.DI;
-using CalvaVik.SetupSystem.SS06000.Parameters.EN;
-using CalvaVik.SetupSystem.SS06000.Parameters.FC;
-using CalvaVik.SetupSystem.SS06000.Parameters.FE;
-using CalvaVik.SetupSystem.SS06000.Parameters.FV;
-using CalvaVik.SetupSystem.SS06000.Parameters.HO;
-using CalvaVik.SetupSystem.SS06000.Parameters.IN;
-using CalvaVik.SetupSystem.SS06000.Parameters.JL;
-using CalvaVik.SetupSystem.SS06000.Parameters.MC;
-using CalvaVik.SetupSystem.SS06000.Parameters.MN;
-using CalvaVik.SetupSystem.SS06000.Parameters.PF;
-using CalvaVik.SetupSystem.SS06000.Parameters.PN;
-using CalvaVik.SetupSystem.SS06000.Parameters.PP;
-using CalvaVik.SetupSystem.SS06000.Parameters.PS;
-using CalvaVik.SetupSystem.SS06000.Parameters.PT;
-using CalvaVik.SetupSystem.SS06000.Parameters.PV;
-using CalvaVik.SetupSystem.SS06000.Parameters.RJ;
-using CalvaVik.SetupSystem.SS06000.Parameters.SA;
-using CalvaVik.SetupSystem.SS06000.Parameters.SF;
-using CalvaVik.SetupSystem.SS06000.Parameters.SV;
-using CalvaVik.SetupSystem.SS06000.Parameters.UD;
 using CalvaVik.SetupSystem.SS06300.Graph;
 using CalvaVik.SetupSystem.SS06300.ScreenMain;
-using CalvaVik.SetupSystem.SS08103;
-using CalvaVik.SetupSystem.SS08111;
-using CalvaVik.SetupSystem.SS08116;
-using CalvaVik.SetupSystem.SS08130;
 
 namespace CalvaVik.SetupSystem.SS06300.Running
 {

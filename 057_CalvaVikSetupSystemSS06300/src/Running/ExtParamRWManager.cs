@@ -7,9 +7,7 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06300.ScreenMain;
-using CalvaVik.SetupSystem.SS00082.DialogForm;
 
 namespace CalvaVik.SetupSystem.SS06300.Running
 {

@@ -13,7 +13,6 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00082;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06300.UIParts;
 

@@ -5,11 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Impl;
-using CalvaVik.SetupSystem.SS00020.ScreenCommon;
-using CalvaVik.SetupSystem.SS00030.AmpCom;
-using CalvaVik.SetupSystem.SS01030;
-using CalvaVik.SetupSystem.SS01030.DataModel.AccDec;
 
 /// <summary>共振検出処理</summary>
 public class DetectResonance

@@ -1,8 +1,6 @@
 namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 {
-using Com.Impl;
 using CalvaVik.SetupSystem.SS00001;
-using CalvaVik.SetupSystem.SS00100.Controller;
 
 /// <summary>ノッチフィルタ情報</summary>
 public class InfoNotchFilter

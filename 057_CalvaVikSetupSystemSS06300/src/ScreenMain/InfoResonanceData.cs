@@ -2,9 +2,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 {
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Com.Impl;
 using CalvaVik.SetupSystem.SS00001;
-using CalvaVik.SetupSystem.SS00020.ScreenCommon;
 
 /// <summary>共振周波数/反共振周波数抽出情報</summary>
 public class InfoResonanceData

@@ -10,11 +10,7 @@ using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00020.DataGridViewExtension;
-using CalvaVik.SetupSystem.SS00020.DataGridViewExtension.Service;
 using CalvaVik.SetupSystem.SS06300.Common;
-using CalvaVik.SetupSystem.SS06300.Common.DSSysanaInfoTableAdapters;
-using CalvaVik.SetupSystem.SS06300.Common.DSSysanaInfoTableAdapters.Extensions;
 using CalvaVik.SetupSystem.SS06300.Graph;
 using CalvaVik.SetupSystem.SS06300.Properties;
 

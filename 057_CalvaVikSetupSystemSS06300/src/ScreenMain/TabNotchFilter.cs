@@ -11,7 +11,7 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS06300.Graph;
-using CalvaVik.SetupSystem.SS06300.Graph.GraphAnalysis;
+using static CalvaVik.SetupSystem.SS06300.Graph.GraphAnalysis;
 using CalvaVik.SetupSystem.SS06300.Properties;
 
 namespace CalvaVik.SetupSystem.SS06300.ScreenMain

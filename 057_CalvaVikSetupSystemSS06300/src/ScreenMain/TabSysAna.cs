@@ -7,24 +7,16 @@ using Drawing = System.Drawing;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions; 
 using CalvaVik.SetupSystem.SS00020;
-using CalvaVik.SetupSystem.SS00080.ServoIO;
-using CalvaVik.SetupSystem.SS00050.Contract.Enum;
 
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS00090.Utility;
-using CalvaVik.SetupSystem.SS00000.Control;
-
-using CalvaVik.SetupSystem.SS06000.Contract.Enum;
 
 
-using CalvaVik.SetupSystem.SS00051.Extensions; 
+
 
 using CalvaVik.SetupSystem.SS00070;
-using CalvaVik.SetupSystem.SS00080.DataLoader.Contract.Enum;
 using CalvaVik.SetupSystem.SS00082;
 using CalvaVik.SetupSystem.SS06300.UIParts;
 using CalvaVik.SetupSystem.SS06300.LoopMonitor;
-using CalvaVik.SetupSystem.SS00080.DataLoader.Contract;
 
 namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using SysAna;
+using static CalvaVik.SetupSystem.SS06300.SysAna;
 using System.CodeDom;
 
 
