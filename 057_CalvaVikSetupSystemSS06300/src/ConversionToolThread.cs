@@ -17,8 +17,10 @@ namespace CalvaVik.SetupSystem.SS06300
         private Thread thread;
         private Process process;
 
-        public event EventHandler<ErrorEventArgs> Error;
         public event EventHandler Complite;
+
+        /// <summary>エラー通知</summary>
+        protected abstract void OnError(Exception ex);
 
         /// <summary>一時ファイル作成</summary>
         protected abstract void CreateTemporaryFile();
@@ -82,10 +84,7 @@ namespace CalvaVik.SetupSystem.SS06300
             }
             catch (Exception ex)
             {
-                if (Error != null)
-                {
-                    Error(this, new ErrorEventArgs(ex));
-                }
+                OnError(ex);
             }
         }
     }
@@ -104,9 +103,19 @@ namespace CalvaVik.SetupSystem.SS06300
             this.minfo = minfo;
         }
 
+        public event EventHandler<ErrorEventArgs> Error;
+
         public void start()
         {
             Start();
+        }
+
+        protected override void OnError(Exception ex)
+        {
+            if (Error != null)
+            {
+                Error(this, new ErrorEventArgs(ex));
+            }
         }
 
         protected override void CreateTemporaryFile()
@@ -115,6 +124,10 @@ namespace CalvaVik.SetupSystem.SS06300
         }
     }
 
+}
+
+namespace CalvaVik.SetupSystem.SS06300.Running
+{
     /// <summary>
     /// 拡張測定の変換ツールスレッド
     /// </summary>
@@ -129,9 +142,19 @@ namespace CalvaVik.SetupSystem.SS06300
             this.measureinfo = measureinfo;
         }
 
+        public event EventHandler<ErrorEventArgs> Error;
+
         protected override void CreateTemporaryFile()
         {
             fileManager.CreateTemporaryFile(measureinfo);
+        }
+
+        protected override void OnError(Exception ex)
+        {
+            if (Error != null)
+            {
+                Error(this, new ErrorEventArgs(ex));
+            }
         }
     }
 }

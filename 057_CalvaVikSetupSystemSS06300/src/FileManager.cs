@@ -1179,8 +1179,8 @@ namespace CalvaVik.SetupSystem.SS06300
         private void ReadFileKbn(StreamReader sr, ref int line)
         {
             string sData = string.Empty;
-            string fileNormal = "FILE_KBN:" + SystemConstant.FILE_KBN.HP_SAVE.ToString();
-            string fileExtension = "FILE_KBN:" + SystemConstant.FILE_KBN.EXT_HP_SAVE.ToString();
+            string fileNormal = "FILE_KBN:" + SystemConstant.FILE_KBN.SystemAnalysis.ToString();
+            string fileExtension = "FILE_KBN:" + SystemConstant.FILE_KBN.ExtensionSystemAnalysis.ToString();
             while (sr.Peek() != -1)
             {
                 sData = sr.ReadLine().Trim();
@@ -1922,7 +1922,7 @@ namespace CalvaVik.SetupSystem.SS06300
         private void SaveToBase(StreamWriter sw)
         {
             string fileKbn = (this.FileMeasKind == MeasKind.Extension) ?
-                SystemConstant.FILE_KBN.EXT_HP_SAVE.ToString() : SystemConstant.FILE_KBN.HP_SAVE.ToString();
+                SystemConstant.FILE_KBN.ExtensionSystemAnalysis.ToString() : SystemConstant.FILE_KBN.SystemAnalysis.ToString();
             sw.WriteLine("FILE_KBN:" + fileKbn);
 
             sw.WriteLine(SECTION_FILE_INFO);

@@ -110,7 +110,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 // set below applies only while execAnalyze has measureSts set to Running.
                 if (measureSts != MeasureStatus.Running)
                 {
-                    return FORM_TYPE.NONE;
+                    return FORM_TYPE.None;
                 }
                 return (FORM_TYPE)6367;
             }
@@ -272,7 +272,7 @@ namespace CalvaVik.SetupSystem.SS06300
         {
             // Both forms must be project-opened for the same axis before either rule below
             // applies. Master-opened file viewers never block one another.
-            if (openingForm.OpenKBN == OPEN_KBN.PROJECT_OPEN
+            if (openingForm.OpenKBN == OPEN_KBN.AMP
                 && openingForm.OpenKBN == OpenKBN
                 && openingForm.Axis != null
                 && openingForm.Axis.AxisNo == Axis.AxisNo)
@@ -286,7 +286,7 @@ namespace CalvaVik.SetupSystem.SS06300
 
                 // 計測中は排他対象の画面を開かない
                 if (measureSts == MeasureStatus.Running
-                    && (openingForm.ExclusiveForms & FORM_TYPE.SYSANA) == FORM_TYPE.SYSANA)
+                    && (openingForm.ExclusiveForms & FORM_TYPE.SystemAnalysis) == FORM_TYPE.SystemAnalysis)
                 {
                     // An exclusive screen for this axis is refused only during a measurement. Once
                     // measureSts returns to None it may open.
@@ -389,7 +389,7 @@ namespace CalvaVik.SetupSystem.SS06300
             // start with no file at all.
             switch (OpenKBN)
             {
-                case FrmSS00101.OPEN_KBN.PROJECT_OPEN:
+                case FrmSS00101.OPEN_KBN.AMP:
 
                     // The finally restores the cursor even when the sampling-cycle read fails and
                     // the method returns early.
@@ -410,7 +410,7 @@ namespace CalvaVik.SetupSystem.SS06300
                             // If the sampling cycle cannot be read, the window drops to
                             // file-viewer mode with no axis. startupProcess and the live setup
                             // below are then skipped.
-                            OpenKBN = FrmSS00101.OPEN_KBN.MASTER_OPEN;
+                            OpenKBN = FrmSS00101.OPEN_KBN.FILE;
                             Axis = null;
                             AxisName = string.Empty;
                             AxisNoHex = string.Empty;
@@ -462,7 +462,7 @@ namespace CalvaVik.SetupSystem.SS06300
                     break;
 
                 // マスター起動状態の場合
-                case FrmSS00101.OPEN_KBN.MASTER_OPEN:
+                case FrmSS00101.OPEN_KBN.FILE:
 
                     // メニュー項目の状態を設定
                     Set_MenuEnabled();
@@ -496,7 +496,7 @@ namespace CalvaVik.SetupSystem.SS06300
 
             // A user close of a project window whose axis is gone does not close it. The window
             // turns into a file viewer and keeps any measured data on screen.
-            if (OpenKBN == OPEN_KBN.PROJECT_OPEN) // プロジェクトから開いた場合
+            if (OpenKBN == OPEN_KBN.AMP) // プロジェクトから開いた場合
             {
                 if (Axis == null || !Axis.IsConnected)
                 {
@@ -507,7 +507,7 @@ namespace CalvaVik.SetupSystem.SS06300
                         Axis = null;
 
                         // マスター機能で開き直す
-                        OpenKBN = OPEN_KBN.MASTER_OPEN;
+                        OpenKBN = OPEN_KBN.FILE;
                         FilePath = string.Empty;
 
                         // Without measured data everything axis-related is cleared. With data, the
@@ -911,7 +911,7 @@ namespace CalvaVik.SetupSystem.SS06300
             }
 
             // プロジェクト起動
-            else if (OpenKBN == OPEN_KBN.PROJECT_OPEN)
+            else if (OpenKBN == OPEN_KBN.AMP)
             {
                 dTopMenu_File.Enabled = true;
 
@@ -993,7 +993,7 @@ namespace CalvaVik.SetupSystem.SS06300
             this.dTopMenu_FileDataFile.DropDownItems.Clear();
             // The list is rebuilt on every opening so files newly added to the project appear.
             // Each item's Tag carries the DataFileInfo read by the click handler.
-            DataFileInfo[] files = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.CSVFILE);
+            DataFileInfo[] files = ProjectManager.DataFileInfo.GetFiles(SystemConstant.FILE_KBN.SystemAnalysis);
             foreach (DataFileInfo af in files)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem(af.FileDisplayAxisName);
@@ -1011,7 +1011,7 @@ namespace CalvaVik.SetupSystem.SS06300
         {
             // A project window is never replaced by the file, so unsaved data is checked only in
             // file-viewer mode.
-            if (OpenKBN != OPEN_KBN.PROJECT_OPEN)
+            if (OpenKBN != OPEN_KBN.AMP)
             {
                 // ファイルを開く前にシステム解析終了処理を実行する
                 if (ToSave() == DialogResult.Cancel)
@@ -1026,12 +1026,12 @@ namespace CalvaVik.SetupSystem.SS06300
                 ofd.CheckFileExists = true;
 
                 // 開けるファイルの拡張子  
-                string CSV_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.CSVFILE];
-                string CSV_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.CSVFILE];
-                string BIN_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.BINARYFILE];
-                string BIN_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.BINARYFILE];
-                string MCR_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.MCRFILE];
-                string MCR_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.MCRFILE];
+                string CSV_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SystemAnalysis];
+                string CSV_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis];
+                string BIN_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SystemAnalysisBinary];
+                string BIN_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysisBinary];
+                string MCR_NAME = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.ProgramMacro];
+                string MCR_EXT = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.ProgramMacro];
                 Dictionary<string, string> extDesc = new Dictionary<string, string>();
                 // The first filter entry combines both readable extensions, so it is the default
                 // selection in the dialog.
@@ -1048,13 +1048,13 @@ namespace CalvaVik.SetupSystem.SS06300
                 }
 
                 // プロジェクト起動の場合
-                if (OpenKBN == OPEN_KBN.PROJECT_OPEN)
+                if (OpenKBN == OPEN_KBN.AMP)
                 {
                     // システム解析画面を開く
                     FrmSystemAnalysis frmChild = new FrmSystemAnalysis();
                     // In project mode the chosen file opens in a new file-viewer window. This
                     // window keeps the live axis and its data.
-                    frmChild.OpenKBN = OPEN_KBN.MASTER_OPEN;
+                    frmChild.OpenKBN = OPEN_KBN.FILE;
                     frmChild.FilePath = ofd.FileName;
 
                     ChildFormOpenArgs args = new ChildFormOpenArgs(frmChild);
@@ -1094,7 +1094,7 @@ namespace CalvaVik.SetupSystem.SS06300
         private void dTopMenu_FileDataFile_Click(object sender, EventArgs e)
         {
 
-            if (OpenKBN != OPEN_KBN.PROJECT_OPEN)
+            if (OpenKBN != OPEN_KBN.AMP)
             {
                 // ファイルを開く前にシステム解析終了処理を実行する
                 if (ToSave() == DialogResult.Cancel)
@@ -1105,7 +1105,7 @@ namespace CalvaVik.SetupSystem.SS06300
 
             // The sender's Tag is the DataFileInfo set when the submenu was built. Its axis
             // selects the temporary folder where the project keeps the file.
-            string filepath = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.CSVFILE, ((DataFileInfo)((ToolStripMenuItem)sender).Tag).Axis), ((DataFileInfo)((ToolStripMenuItem)sender).Tag).FILE_NAME);
+            string filepath = Path.Combine(GetTempFilePath(SystemConstant.FILE_KBN.SystemAnalysis, ((DataFileInfo)((ToolStripMenuItem)sender).Tag).Axis), ((DataFileInfo)((ToolStripMenuItem)sender).Tag).FILE_NAME);
 
             // ファイルのチェック
             if (!File.Exists(filepath))
@@ -1116,13 +1116,13 @@ namespace CalvaVik.SetupSystem.SS06300
             }
 
             // プロジェクト起動の場合
-            if (OpenKBN == OPEN_KBN.PROJECT_OPEN)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 // システム解析画面を開く
                 FrmSystemAnalysis frmChild = new FrmSystemAnalysis();
                 // The child window gets ProjectFileInfo as well, so it stays linked to the project
                 // entry it was opened from.
-                frmChild.OpenKBN = OPEN_KBN.MASTER_OPEN;
+                frmChild.OpenKBN = OPEN_KBN.FILE;
                 frmChild.FilePath = Path.GetFullPath(filepath);
                 frmChild.ProjectFileInfo = (DataFileInfo)((ToolStripMenuItem)sender).Tag;
 
@@ -1162,10 +1162,10 @@ namespace CalvaVik.SetupSystem.SS06300
 
                 ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
                 // システム解析印刷設定
-                PageSettings value = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SYSTEM_ANALYSYS];
+                PageSettings value = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis];
 
                 // 統合画面印刷設定
-                PageSettings integrateSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.INTEGRATE];
+                PageSettings integrateSettings = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
 
                 // 横・縦レイアウト以外はシステム解析印刷設定を入れ込む
                 dialog.PageSettings = value;
@@ -1198,10 +1198,10 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
                 // システム解析印刷設定
-                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SYSTEM_ANALYSYS];
+                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis];
 
                 // 統合画面印刷設定
-                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.INTEGRATE];
+                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
 
                 // 横・縦レイアウト以外はシステム解析印刷設定を入れ込む
                 psValue.Landscape = psIntegrateValue.Landscape;
@@ -1225,10 +1225,10 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
                 // システム解析印刷設定
-                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SYSTEM_ANALYSYS];
+                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis];
 
                 // 統合画面印刷設定
-                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.INTEGRATE];
+                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
 
                 // 横・縦レイアウト以外はシステム解析印刷設定を入れ込む
                 psValue.Landscape = psIntegrateValue.Landscape;
@@ -1252,10 +1252,10 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
                 // システム解析印刷設定
-                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SYSTEM_ANALYSYS];
+                PageSettings psValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis];
 
                 // 統合画面印刷設定
-                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.INTEGRATE];
+                PageSettings psIntegrateValue = settings.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
 
                 // 横・縦レイアウト以外はシステム解析印刷設定を入れ込む
                 psValue.Landscape = psIntegrateValue.Landscape;
@@ -1595,10 +1595,10 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 // DefaultExt makes the dialog append the text-record extension when the user types
                 // a bare name.
-                sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.CSVFILE];
-                sfd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.CSVFILE]
-                + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.CSVFILE] + ")|*."
-                + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.CSVFILE];
+                sfd.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis];
+                sfd.Filter = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SystemAnalysis]
+                + "(*." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis] + ")|*."
+                + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis];
                 if (sfd.ShowDialog() == DialogResult.Cancel)
                 {
                     return false;
@@ -1613,7 +1613,7 @@ namespace CalvaVik.SetupSystem.SS06300
             }
             // A file saved by name from a file viewer is no longer the project's copy, so the
             // project link is dropped.
-            if (OpenKBN == OPEN_KBN.MASTER_OPEN)
+            if (OpenKBN == OPEN_KBN.FILE)
             {
                 ProjectFileInfo = null;
             }
@@ -1635,8 +1635,8 @@ namespace CalvaVik.SetupSystem.SS06300
             }
 
             if (fileMng.GainOn != graph.IsVisibleGain ||
-                fileMng.Range != graph.Range ||
-                fileMng.Offset != graph.Offset)
+                (byte)fileMng.Range != graph.Range ||
+                (sbyte)fileMng.Offset != graph.Offset)
             {
                 return true;
             }
@@ -1892,7 +1892,7 @@ namespace CalvaVik.SetupSystem.SS06300
                     return false;
             }
 
-            using (FrmExtensions dialog = new FrmExtensions())
+            using (ConditionSetting.FrmExtensions dialog = new ConditionSetting.FrmExtensions())
             {
                 dialog.SetContainerAllControls(container);
                 dialog.Axis = Axis;
@@ -1937,7 +1937,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 // The drive recorder is paused only on axes that support it. Elsewhere the result
                 // stays ImplementationDenied and no resume is sent.
                 bool suspendedDriveRecorder = Axis.SupportFunctionStatus.DriveRecorder;
-                AxisUtils.DriveRecorderSuspendResult susentresult = AxisUtils.DriveRecorderSuspendResult.ImplementationDenied;
+                AxisUtils.DriveRecorderSuspendResult susentresult = AxisUtils.DriveRecorderSuspendResult.Failed;
 
                 try
                 {
@@ -1960,7 +1960,7 @@ namespace CalvaVik.SetupSystem.SS06300
                                 break;
                             // HandOver ends without measuring. The finally still sends a resume,
                             // because the result is not ImplementationDenied.
-                            case AxisUtils.DriveRecorderSuspendResult.HandOver:
+                            case AxisUtils.DriveRecorderSuspendResult.Conflict:
                                 return;
                             // Any other result throws to the caller. Resume is skipped only when
                             // that result was ImplementationDenied.
@@ -2049,7 +2049,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 finally
                 {
                     // ドライブレコーダを一時停止していたかつ一時停止の操作権を放棄していない場合は再開する
-                    if (suspendedDriveRecorder && susentresult != AxisUtils.DriveRecorderSuspendResult.ImplementationDenied)
+                    if (suspendedDriveRecorder && susentresult != AxisUtils.DriveRecorderSuspendResult.Failed)
                     {
                         try
                         {
@@ -2180,7 +2180,7 @@ namespace CalvaVik.SetupSystem.SS06300
             dInfoTabSysAna.Proc_DisplayedCommentSettings(fileMng);
 
             // 比較対象データのグラフ描画領域へデータ追加
-            if (OpenKBN == OPEN_KBN.PROJECT_OPEN)
+            if (OpenKBN == OPEN_KBN.AMP)
             {
                 // Live data and file data are registered differently in the compare tab. File data
                 // also keeps its path.
@@ -2307,7 +2307,7 @@ namespace CalvaVik.SetupSystem.SS06300
         private bool CheckAction()
         {
             // The check is scoped to this axis's AxisNo, so Axis must be non-null.
-            CheckExclusiveArgs args = new CheckExclusiveArgs(FORM_TYPE.SYSANA, Axis.AxisNo);
+            CheckExclusiveArgs args = new CheckExclusiveArgs(FORM_TYPE.SystemAnalysis, Axis.AxisNo);
             OnCheckExclusive(args);
             return !args.IsExclusive;
         }
@@ -2320,12 +2320,12 @@ namespace CalvaVik.SetupSystem.SS06300
         {
             // The project supplies the next free file name. The file is registered only after it
             // was written.
-            string filepath = GetNextFileName(SystemConstant.FILE_KBN.CSVFILE);
+            string filepath = GetNextFileName(SystemConstant.FILE_KBN.SystemAnalysis);
             if (!SaveDataFile(filepath))
             {
                 return;
             }
-            base.AddProjectFile(SystemConstant.FILE_KBN.CSVFILE, filepath);
+            base.AddProjectFile(SystemConstant.FILE_KBN.SystemAnalysis, filepath);
             isNew = false;
         }
 
@@ -2366,7 +2366,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 fileMng.Save(filepath, container.MeasureInfo.MeasureCnt - 1);
                 FilePath = filepath;
                 // In project mode the title shows the axis, not the file, so it is left unchanged.
-                if (OpenKBN == OPEN_KBN.MASTER_OPEN)
+                if (OpenKBN == OPEN_KBN.FILE)
                 {
                     this.Text = this.GetFormTitle();
                 }
@@ -3006,7 +3006,7 @@ namespace CalvaVik.SetupSystem.SS06300
             string ext = Path.GetExtension(path).Substring(1);
             
             // 拡張子判定
-            if (string.Compare(ext, SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.BINARYFILE], true) != 0)
+            if (string.Compare(ext, SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysisBinary], true) != 0)
             {
                 // The extension is compared case-insensitively, so upper- and lower-case forms
                 // both count as binary.
@@ -3448,7 +3448,7 @@ namespace CalvaVik.SetupSystem.SS06300
             // dGraph
             // 
             resources.ApplyResources(this.dGraph, "dGraph");
-            this.dGraph.ForemostGraph = CalvaVik.SetupSystem.SS06300.Graph.GraphSystemAnalysis.GraphType.Gain;
+            this.dGraph.ForemostGraph = 0;
             this.dGraph.FrequencyMarker = null;
             this.dGraph.GainMarkerSize = 5;
             this.dGraph.IsCloseVisible = false;
@@ -3460,10 +3460,10 @@ namespace CalvaVik.SetupSystem.SS06300
             this.dGraph.PhaseMarkerSize = 5;
             this.dGraph.Range = 10;
             this.dGraph.T1Color = System.Drawing.Color.LightGreen;
-            this.dGraph.T1Point = 0F;
+            this.dGraph.T1Point = 0;
             this.dGraph.T1Visible = false;
             this.dGraph.T2Color = System.Drawing.Color.LightYellow;
-            this.dGraph.T2Point = 0F;
+            this.dGraph.T2Point = 0;
             this.dGraph.T2Visible = false;
             // 
             // dGraphOperate

@@ -19,6 +19,14 @@ namespace CalvaVik.SetupSystem.SS06300
 		}
 
         /// <summary>
+        /// 開ループのみ（閉ループは 0、トルクリミット不明）
+        /// </summary>
+        public MeasureResultData(double freq, double openGain, double openPhase)
+            : this(freq, openGain, openPhase, 0, 0, null)
+        {
+        }
+
+        /// <summary>
         /// A null trqlimit means the torque-limit state is unknown. This is kept apart from false.
         /// </summary>
         public MeasureResultData(double freq, double openGain, double openPhase, double closeGain, double closePhase, bool? trqlimit)

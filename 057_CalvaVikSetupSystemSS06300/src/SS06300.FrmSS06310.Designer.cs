@@ -347,7 +347,7 @@ namespace CalvaVik.SetupSystem.SS06300
             resources.ApplyResources(this.munParamValue1, "munParamValue1");
             this.munParamValue1.BackColor = System.Drawing.SystemColors.Window;
             this.munParamValue1.BackgroundImage = null;
-            this.munParamValue1.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+            this.munParamValue1.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.munParamValue1.DecimalPlaces = 0;
             this.munParamValue1.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.munParamValue1.Font = null;

@@ -917,7 +917,7 @@ namespace CalvaVik.SetupSystem.SS06300
             // None means polling is idle, and no request is sent.
             if (typ == SendType.None) return null;
 
-            CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType timOpg = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.TorquePositionDetection;
+            CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType timOpg = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.SystemIdentification;
             CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.RequestCode tunOpeReq;
 
             switch (typ)
@@ -948,7 +948,7 @@ namespace CalvaVik.SetupSystem.SS06300
             }
 
             // 通信プロセス設定
-            CalvaVik.SetupSystem.SS00050.RequestProcess req = new CalvaVik.SetupSystem.SS00050.RequestProcess(Byte.Parse(base.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), CalvaVik.SetupSystem.SS00050.PriorityLevel.Normal);
+            CalvaVik.SetupSystem.SS00050.RequestProcess req = new CalvaVik.SetupSystem.SS00050.RequestProcess(Byte.Parse(base.Axis.AxisNo, System.Globalization.NumberStyles.HexNumber), CalvaVik.SetupSystem.SS00050.PriorityLevel.Usually);
 
             req.SendService.Add(CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.CreateSendServiceString(timOpg, tunOpeReq));
 
@@ -958,7 +958,7 @@ namespace CalvaVik.SetupSystem.SS06300
                 // remaining point count in index 4. In every reply, index 2 is the status code.
                 if (typ == SendType.Continue)
                 {
-                    return CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.ParseRecieveData(req.RecvService[(byte)0], CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.TorquePositionDetection);
+                    return CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.ParseRecieveData(req.RecvService[(byte)0], CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType.SystemIdentification);
                 }
 
                 return CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.ParseRecieveData(req.RecvService[(byte)0]);

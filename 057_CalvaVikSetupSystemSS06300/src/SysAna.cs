@@ -308,6 +308,10 @@ namespace CalvaVik.SetupSystem.SS06300
             /// Additional to none ...
             /// </summary>
             None = 4,
+            /// <summary>
+            /// エンドレス（拡張・測定モード行なし）
+            /// </summary>
+            ExtEndless = 5,
         }
 
         /// <summary>
@@ -544,13 +548,13 @@ namespace CalvaVik.SetupSystem.SS06300
                 decimal number = 0;
                 switch (info.DataLengthType)
                 {
-                    case SS06000.BytesLength.length_4_Floating:
-                    case SS06000.BytesLength.length_8_Double:
+                    case SS06000.BytesLength.Byte4_Float:
+                    case SS06000.BytesLength.Byte8_Double:
                         number = ConvertUtil.ToFloatingValue(loopmon);
                         break;
-                    case SS06000.BytesLength.length_0_SignedByte:
-                    case SS06000.BytesLength.length_2_Signed:
-                    case SS06000.BytesLength.length_4_Signed:
+                    case SS06000.BytesLength.Byte1_OnSign:
+                    case SS06000.BytesLength.Byte2_OnSign:
+                    case SS06000.BytesLength.Byte4_OnSign:
                         number = ConvertUtil.ToNumber(loopmon, 0, true);
                         break;
                     default:

@@ -302,7 +302,7 @@ namespace CalvaVik.SetupSystem.SS06300
 
 				if (str_line.Length >= 1)	//スペースしかなければ無視する
 				{
-					if (!str_line.Equals("FILE_KBN:" + SystemConstant.FILE_KBN.OperationRefference))
+					if (!str_line.Equals("FILE_KBN:" + SystemConstant.FILE_KBN.SystemAnalysis))
 					{
 						//データの形式が正しくありません。
 						throw new SetupApplicationException(MessageManager.GetMessage("MSG_W701"));
@@ -804,7 +804,7 @@ namespace CalvaVik.SetupSystem.SS06300
 		public void SaveToBase(StreamWriter sw)
 		{
 			// FILE_KBN
-			sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.OperationRefference);
+			sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.SystemAnalysis);
 
 			#region
 			// ファイル情報

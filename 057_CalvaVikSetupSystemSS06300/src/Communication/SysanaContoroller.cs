@@ -550,9 +550,9 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
                 case Type.SysAnaOpen:   return TestOperationTuningService.TestOperationTuningType.ExtSysAnaOpen;
                 case Type.SysAnaClose:  return TestOperationTuningService.TestOperationTuningType.ExtSysAnaClose;
                 case Type.SysAnaCLoop:  return TestOperationTuningService.TestOperationTuningType.ExtSysAnaLoop;
-                case Type.All:          return TestOperationTuningService.TestOperationTuningType.TYPE_ALL;
+                case Type.All:          return TestOperationTuningService.TestOperationTuningType.None;
                 // Unknown types fall back to TYPE_ALL.
-                default:                return TestOperationTuningService.TestOperationTuningType.TYPE_ALL;
+                default:                return TestOperationTuningService.TestOperationTuningType.None;
             }
         }
 
@@ -586,7 +586,7 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
             string sendStr = TestOperationTuningService.CreateSendServiceString(tunetype, reqcode);
 
             // createRequestProcess
-            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.High);
+            RequestProcess request = new RequestProcess(axisNo, PriorityLevel.Priority);
             request.SendService.Add(sendStr);
             return request;
         }

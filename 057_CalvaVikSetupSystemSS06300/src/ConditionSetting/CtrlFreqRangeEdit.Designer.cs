@@ -70,7 +70,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             // 
             this.dUpperEdit.AllowsReadOnlyUpDown = false;
             this.dUpperEdit.BackColor = System.Drawing.SystemColors.Window;
-            this.dUpperEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+            this.dUpperEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dUpperEdit.DecimalPlaces = 1;
             this.dUpperEdit.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dUpperEdit.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -116,7 +116,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             // 
             this.dLowerEdit.AllowsReadOnlyUpDown = false;
             this.dLowerEdit.BackColor = System.Drawing.SystemColors.Window;
-            this.dLowerEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+            this.dLowerEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dLowerEdit.DecimalPlaces = 1;
             this.dLowerEdit.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dLowerEdit.ForeColor = System.Drawing.SystemColors.ControlText;

@@ -503,33 +503,33 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                     byte.Parse(this.mRowFrequencyUpper.DataLen), req.RecvService[index]);
                 // Element 1 of the parsed reply holds the parameter's hex value, which is
                 // converted using the row attached to the control.
-                ctrlEditFreqRange.ValueU = recvData[1].ParseParameterHexValue(
+                ctrlEditFreqRange.ValueU = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditFreqRange.TagU);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowFrequencyLower.DataLen), req.RecvService[index]);
-                ctrlEditFreqRange.ValueL = recvData[1].ParseParameterHexValue(
+                ctrlEditFreqRange.ValueL = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditFreqRange.TagL);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowFrequencyResolution.DataLen), req.RecvService[index]);
-                ctrlEditDeltaLog.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditDeltaLog.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditDeltaLog.Tag);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowMeasNumFThreshold.DataLen), req.RecvService[index]);
-                this.measNumFThreshold = recvData[1].ParseParameterHexValue(this.mRowMeasNumFThreshold);
+                this.measNumFThreshold = AxisUtils.ParseParameterHexValue(recvData[1], this.mRowMeasNumFThreshold);
                 index++;
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowMeasNumN1.DataLen), req.RecvService[index]);
-                this.measNumN1 = recvData[1].ParseParameterHexValue(this.mRowMeasNumN1);
+                this.measNumN1 = AxisUtils.ParseParameterHexValue(recvData[1], this.mRowMeasNumN1);
                 index++;
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowMeasNumN2.DataLen), req.RecvService[index]);
-                this.measNumN2 = recvData[1].ParseParameterHexValue(this.mRowMeasNumN2);
+                this.measNumN2 = AxisUtils.ParseParameterHexValue(recvData[1], this.mRowMeasNumN2);
                 index++;
             }
         }
@@ -561,25 +561,25 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // SendService作成時に追加した順番に送信データを解析する
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowTorqueLimit.DataLen), req.RecvService[index]);
-                ctrlEditTorqueLimit.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditTorqueLimit.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditTorqueLimit.Tag);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowMisalignmentPrevention.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam1.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam1.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam1.Tag);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowDevCounterOverflow.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam2.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam2.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam2.Tag);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowDevWarningLevel.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam3.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam3.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam3.Tag);
                 index++;
             }
@@ -606,13 +606,13 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // SendService作成時に追加した順番に送信データを解析する
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowVelCmdAmplitude.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam1.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam1.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam1.Tag);
                 index++;
 
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowVelCmdOffset.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam2.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam2.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam2.Tag);
                 index++;
             }
@@ -636,7 +636,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // SendService作成時に追加した順番に送信データを解析する
                 recvData = AddressParameterReadService.ParseRecieveData(
                     byte.Parse(this.mRowCurrentCmd.DataLen), req.RecvService[index]);
-                ctrlEditOptionParam1.Value = recvData[1].ParseParameterHexValue(
+                ctrlEditOptionParam1.Value = AxisUtils.ParseParameterHexValue(recvData[1],
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)ctrlEditOptionParam1.Tag);
                 index++;
             }
@@ -847,7 +847,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             // 外部共通
             if (!this.WriteParameter(
                 this.mRowFrequencyUpper.Address.ToString("X"),
-                this.ctrlEditFreqRange.ValueU.ParameterToHexString(
+                AxisUtils.ParameterToHexString(this.ctrlEditFreqRange.ValueU,
                 (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditFreqRange.TagU),
                 byte.Parse(this.mRowFrequencyUpper.DataLen)))
             {
@@ -856,7 +856,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             }
             if (!this.WriteParameter(
                 this.mRowFrequencyLower.Address.ToString("X"),
-                this.ctrlEditFreqRange.ValueL.ParameterToHexString(
+                AxisUtils.ParameterToHexString(this.ctrlEditFreqRange.ValueL,
                 (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditFreqRange.TagL),
                 byte.Parse(this.mRowFrequencyLower.DataLen)))
             {
@@ -865,7 +865,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             }
             if (!this.WriteParameter(
                 this.mRowFrequencyResolution.Address.ToString("X"),
-                this.ctrlEditDeltaLog.Value.ParameterToHexString(
+                AxisUtils.ParameterToHexString(this.ctrlEditDeltaLog.Value,
                 (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditDeltaLog.Tag),
                 byte.Parse(this.mRowFrequencyResolution.DataLen)))
             {
@@ -878,7 +878,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // 外部力印加（オープンモード）
                 if (!this.WriteParameter(
                     this.mRowTorqueLimit.Address.ToString("X"),
-                    this.ctrlEditTorqueLimit.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditTorqueLimit.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditTorqueLimit.Tag),
                     byte.Parse(this.mRowTorqueLimit.DataLen)))
                 {
@@ -887,7 +887,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 }
                 if (!this.WriteParameter(
                     this.mRowMisalignmentPrevention.Address.ToString("X"),
-                    this.ctrlEditOptionParam1.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam1.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam1.Tag),
                     byte.Parse(this.mRowMisalignmentPrevention.DataLen)))
                 {
@@ -896,7 +896,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 }
                 if (!this.WriteParameter(
                     this.mRowDevCounterOverflow.Address.ToString("X"),
-                    this.ctrlEditOptionParam2.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam2.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam2.Tag),
                     byte.Parse(this.mRowDevCounterOverflow.DataLen)))
                 {
@@ -905,7 +905,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 }
                 if (!this.WriteParameter(
                     this.mRowDevWarningLevel.Address.ToString("X"),
-                    this.ctrlEditOptionParam3.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam3.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam3.Tag),
                     byte.Parse(this.mRowDevWarningLevel.DataLen)))
                 {
@@ -918,7 +918,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // 外部力印加（クローズドモード）
                 if (!this.WriteParameter(
                     this.mRowVelCmdAmplitude.Address.ToString("X"),
-                    this.ctrlEditOptionParam1.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam1.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam1.Tag),
                     byte.Parse(this.mRowVelCmdAmplitude.DataLen)))
                 {
@@ -927,7 +927,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 }
                 if (!this.WriteParameter(
                     this.mRowVelCmdOffset.Address.ToString("X"),
-                    this.ctrlEditOptionParam2.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam2.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam2.Tag),
                     byte.Parse(this.mRowVelCmdOffset.DataLen)))
                 {
@@ -940,7 +940,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 // 電流ループゲイン特性
                 if (!this.WriteParameter(
                     this.mRowCurrentCmd.Address.ToString("X"),
-                    this.ctrlEditOptionParam1.Value.ParameterToHexString(
+                    AxisUtils.ParameterToHexString(this.ctrlEditOptionParam1.Value,
                     (DSAmpInfo.TBL_500_SetupApplicationAddressRow)this.ctrlEditOptionParam1.Tag),
                     byte.Parse(this.mRowCurrentCmd.DataLen)))
                 {
@@ -1015,10 +1015,10 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 openFileDialog.CheckFileExists = true;
 
                 // ファイルのフィルタを生成する。
-                string workFileName = SystemConstant.FILE_NAME[(int)SideFile.SideFileType.SysAnaFile];
-                string workFileExt = SystemConstant.FILE_EXT[(int)SideFile.SideFileType.SysAnaFile];
-                string eigenmodeFileName = SystemConstant.FILE_NAME[(int)SideFile.SideFileType.EigenmodeFile];
-                string eigenmodeFileExt = SystemConstant.FILE_EXT[(int)SideFile.SideFileType.EigenmodeFile];
+                string workFileName = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SystemAnalysis];
+                string workFileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis];
+                string eigenmodeFileName = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.ExtensionSystemAnalysis];
+                string eigenmodeFileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.ExtensionSystemAnalysis];
 
                 Dictionary<string, string> filter = new Dictionary<string, string>();
                 // Dictionary.Add throws if the two file types share the same extension, so the two

@@ -146,33 +146,33 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             DSAmpInfo.TBL_500_SetupApplicationAddressDataTable address = this.Axis.TBL500SetupApplicationAddress;
             // The "050" entry gives the buffer start address as an index, not a row; a negative
             // value means it is missing.
-            int index = address.SelectAddress(this.DBAppDivSysAna, "050");
+            int index = address.SelectAddress(DBAppDivSysAna, "050");
             if (index < 0) {
               isOK = false;
               break;
             }
             this.mAddressBufferStart = index;
-            this.mRowTriggerPoint = address.SelectRow(this.DBAppDivSysAna, "060");
+            this.mRowTriggerPoint = address.SelectRow(DBAppDivSysAna, "060");
             if (this.mRowTriggerPoint == null) {
               isOK = false;
               break;
             }
-            this.mRowBeforeTrigger = address.SelectRow(this.DBAppDivSysAna, "065");
+            this.mRowBeforeTrigger = address.SelectRow(DBAppDivSysAna, "065");
             if (this.mRowBeforeTrigger == null) {
               isOK = false;
               break;
             }
-            this.mRowMeasureCount = address.SelectRow(this.DBAppDivSysAna, "030");
+            this.mRowMeasureCount = address.SelectRow(DBAppDivSysAna, "030");
             if (this.mRowMeasureCount == null) {
               isOK = false;
               break;
             }
-            this.mRowTorqueLimit = address.SelectRow(this.DBAppDivSysAna, "020");
+            this.mRowTorqueLimit = address.SelectRow(DBAppDivSysAna, "020");
             if (this.mRowTorqueLimit == null) {
               isOK = false;
               break;
             }
-            this.mRowFrequencyRange = address.SelectRow(this.DBAppDivSysAna, "025");
+            this.mRowFrequencyRange = address.SelectRow(DBAppDivSysAna, "025");
             if (this.mRowFrequencyRange == null) {
               isOK = false;
               break;
@@ -956,9 +956,9 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
           //
           this.hexInputTorque.AllowsReadOnlyUpDown = false;
           this.hexInputTorque.BackColor = System.Drawing.SystemColors.Window;
-          this.hexInputTorque.DataType = CalvaVik.SetupSystem.SS00020.DataType.Signed;
+          this.hexInputTorque.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
           this.hexInputTorque.DecimalPlaces = 0;
-          this.hexInputTorque.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Hex;
+          this.hexInputTorque.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Hexa;
           this.hexInputTorque.ForeColor = System.Drawing.SystemColors.ControlText;
           this.hexInputTorque.HexaZeroPadding = true;
           this.hexInputTorque.Increment = new decimal(new int[] {

@@ -172,7 +172,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             foreach (ExtLoopParamInfo paramInfo in ctrlExt.ParamInfos) {
 
                 if (paramInfo.IsView) {
-                    InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Group;
+                    InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Param;
                     int id = 0;
                     byte tableID = 0;
 
@@ -591,7 +591,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
                 // Only the first parsed value is kept for each parameter.
                 paramInfo.ReadValue = AddressParameterReadService.ParseRecieveValue(dataLen, proc.RecvService[0])[0];
 
-                InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Group;
+                InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Param;
                 byte groupID = paramInfo.GroupID;
                 byte addressID = paramInfo.ID;
 

@@ -287,7 +287,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             {
                 fileDialog.CheckPathExists = true; // 存在しないパスが指定されたとき、警告を表示するかどうかを設定
                 fileDialog.CheckFileExists = true; // 存在しないファイルが指定されたとき、警告を表示するかどうかを設定
-                fileDialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.BinaryFile, default(SystemConstant.FILE_KBN) }); // 現在のフィルタ文字列を取得または設定する
+                fileDialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.SystemAnalysisBinary, default(SystemConstant.FILE_KBN) }); // 現在のフィルタ文字列を取得または設定する
 
                 // ファイル選択ダイアログ
                 if (fileDialog.ShowDialog() != DialogResult.OK)

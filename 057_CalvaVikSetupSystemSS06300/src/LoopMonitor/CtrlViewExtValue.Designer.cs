@@ -152,7 +152,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             this.ctrlAddress.MaxValue = "";
             this.ctrlAddress.MinValue = "";
             this.ctrlAddress.Name = "ctrlAddress";
-            this.ctrlAddress.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.AllInput;
+            this.ctrlAddress.TextEditMode = CalvaVik.SetupSystem.SS00020.AddressTextbox.EditMode.Normal;
             // 
             // btnSelectAddress
             // 

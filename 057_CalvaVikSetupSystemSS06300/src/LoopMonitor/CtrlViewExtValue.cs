@@ -147,7 +147,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             try
             {
                 int addr = Convert.ToInt32(this.ctrlAddress.Text, 16);
-                BytesLength length = this.ctrlDataTypeSelector.SelectedValue.ToString().FromHex();
+                BytesLength length = (BytesLength)Convert.ToByte(this.ctrlDataTypeSelector.SelectedValue.ToString(), 16);
                 // The address must be a multiple of the data length: with a length of 4, 0x001004
                 // passes and 0x001002 leaves 2 and is rejected. Non-hex text, no selection, or a
                 // zero length throws and is caught, so every bad input returns false.
@@ -174,7 +174,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             {
                 // Throws on text that is not hex; call CheckEditData first.
                 this.ParamInfo.Address = Convert.ToInt32(this.ctrlAddress.Text, 16);
-                BytesLength ble = this.ctrlDataTypeSelector.SelectedValue.ToString().FromHex();
+                BytesLength ble = (BytesLength)Convert.ToByte(this.ctrlDataTypeSelector.SelectedValue.ToString(), 16);
                 this.ParamInfo.DataLengthType = ble;
                 this.ParamInfo.DataLen = ble.GetDataLength();
             }
@@ -279,11 +279,11 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
             // F64, and any length other than 1, 2, 4 or 8 falls back to I8.
             switch (len)
             {
-                case 1: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.I8).ToString("X2"); break;
-                case 2: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.I16).ToString("X2"); break;
-                case 4: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.I32).ToString("X2"); break;
-                case 8: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.F64).ToString("X2"); break;
-                default: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.I8).ToString("X2"); break;
+                case 1: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.Byte1_OnSign).ToString("X2"); break;
+                case 2: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.Byte2_OnSign).ToString("X2"); break;
+                case 4: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.Byte4_OnSign).ToString("X2"); break;
+                case 8: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.Byte8_Double).ToString("X2"); break;
+                default: this.ctrlDataTypeSelector.SelectedValue = ((int)BytesLength.Byte1_OnSign).ToString("X2"); break;
             }
         }
 

@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
         /// <summary>測定器情報のデータサイズ</summary>
         private byte dataLen;
         /// <summary>測定器情報のデータサイズ種別</summary>
-        private CalvaVik.SetupSystem.SS06000.BytesLength bytesLengthType = CalvaVik.SetupSystem.SS06000.BytesLength.LONG;
+        private CalvaVik.SetupSystem.SS06000.BytesLength bytesLengthType = CalvaVik.SetupSystem.SS06000.BytesLength.Byte4_OnSign;
 
         /// <summary>測定器情報のDataRow</summary>
         private DSSysanaInfo.TBL_EXTLoopMonitorInfoRow rowParamInfo;
@@ -51,7 +51,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
         public ExtLoopParamInfo()
         {
             // Default construction leaves the row null, so every field keeps its initial value:
-            // BytesLength.LONG, empty strings and zero numbers.
+            // BytesLength.Byte4_OnSign, empty strings and zero numbers.
             rowParamInfo = null;
         }
         /// <summary>

@@ -153,7 +153,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             // graphSysana
             // 
             resources.ApplyResources(this.graphSysana, "graphSysana");
-            this.graphSysana.ForemostGraph = CalvaVik.SetupSystem.SS06300.Graph.GraphSystemAnalysis.ForemostGraphEnum.None;
+            this.graphSysana.ForemostGraph = 0;
             this.graphSysana.FrequencyMarker = null;
             this.graphSysana.GainMarkerSize = 5;
             this.graphSysana.IsCloseVisible = false;

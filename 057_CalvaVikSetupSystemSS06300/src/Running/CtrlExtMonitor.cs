@@ -248,7 +248,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             {
                 if (kv.Value.Visible)
                 {
-                    var request = new RequestProcess(axisNo,PriorityLevel.Medium);
+                    var request = new RequestProcess(axisNo,PriorityLevel.Usually);
 
                     request.SendService.Add(kv.Value.Command);
                     AxisUtils.LoggedCommandRequest(request);
@@ -275,7 +275,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             {
                 if (kv.Value.Visible)
                 {
-                    var request = new RequestProcess(axisNo, PriorityLevel.Medium);
+                    var request = new RequestProcess(axisNo, PriorityLevel.Usually);
 
                     request.SendService.Add(kv.Value.Command);
                     AxisUtils.LoggedCommandRequest(request);
@@ -302,7 +302,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
 
             var lamp = this.monLamps[IDX_AlarmLamp.lamp2];
 
-            var request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Medium);
+            var request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Usually);
 
             request.SendService.Add(lamp.Command);
             AxisUtils.LoggedCommandRequest(request);

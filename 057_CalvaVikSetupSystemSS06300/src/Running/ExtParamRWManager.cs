@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             string writeFreq = AxisUtils.ParameterToHexString(freq, rowMeasFreq);
 
             //パラメータ書込み要求
-            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Level2);
+            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Usually);
             // The address is sent as six uppercase hex digits, so 0x1A2B becomes "001A2B". DataLen
             // is a string column, and a non-numeric value throws FormatException.
             request.SendService.Add(AddressParameterWriteService.CreateSendServiceString(this.rowMeasFreq.Address.ToString("X6"), byte.Parse(this.rowMeasFreq.DataLen), writeFreq));
@@ -150,7 +150,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
         private decimal readParameter(DSAmpInfo.TBL_500_SetupApplicationAddressRow tuneRow)
         {
             //パラメータ文字列取得
-            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Level2);
+            RequestProcess request = new RequestProcess(this.axisMng.AxisNumber, PriorityLevel.Usually);
             request.SendService.Add(AddressParameterReadService.CreateSendServiceString(tuneRow.Address.ToString("X6"), byte.Parse(tuneRow.DataLen)));
             AxisUtils.LoggedCommandRequest(request);
             CommunicationResult cResult = request.Result;

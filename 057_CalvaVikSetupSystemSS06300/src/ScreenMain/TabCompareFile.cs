@@ -739,7 +739,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                 // 「存在しないファイル名」が指定されたときに、警告を表示する.
                 dialog.CheckFileExists = true;
                 // ファイルをサーチする拡張子を制限する.
-                dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.Sys_ana, default(SystemConstant.FILE_KBN) });
+                dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.SystemAnalysis, default(SystemConstant.FILE_KBN) });
 
                 // ダイアログが「OK」で無い(キャンセル)ならば、「nothing to do」.
                 if (dialog.ShowDialog() != DialogResult.OK) {

@@ -147,7 +147,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             {
                 // Missing parameter info or a failed read leaves the box empty rather than stale.
                 if (paramInfo == null) { ctrl.Text = String.Empty; return; }
-                var nullableValue = this.container.AxisNo.ReadParameterValue(paramInfo);
+                var nullableValue = AxisUtils.ReadParameterValue(this.container.AxisNo, paramInfo);
                 if (!nullableValue.HasValue) { ctrl.Text = String.Empty; return; }
 
                 ctrl.Text = nullableValue.Value.ParameterToDispString(paramInfo);
@@ -189,19 +189,19 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             // 入力された値のパラメータに設定する.
             double spec = double.Parse(this.dModelCtrlSrcValNumber1.Text);
             double reso = double.Parse(this.dModelCtrlSrcValNumber2.Text);
-            container.AxisNo.WriteParameterValue(this.container.AddrInfoModelAntiReso, (Decimal)spec);
-            container.AxisNo.WriteParameterValue(this.container.AddrInfoModelResonance, (Decimal)reso);
+            AxisUtils.WriteParameterValue(container.AxisNo, this.container.AddrInfoModelAntiReso, (Decimal)spec);
+            AxisUtils.WriteParameterValue(container.AxisNo, this.container.AddrInfoModelResonance, (Decimal)reso);
 
 			// Values are read back from the drive rather than echoed from the input, so the boxes
 			// show what the drive holds. A failed read shows an empty string.
-			var fromValue = this.container.AxisNo.ReadParameterValue(this.container.AddrInfoModelAntiReso);
-			var toValue = this.container.AxisNo.ReadParameterValue(this.container.AddrInfoModelResonance);
+			var fromValue = AxisUtils.ReadParameterValue(this.container.AxisNo, this.container.AddrInfoModelAntiReso);
+			var toValue = AxisUtils.ReadParameterValue(this.container.AxisNo, this.container.AddrInfoModelResonance);
 
 			var fromValueString = string.Empty;
 			var toValueString = string.Empty;
 
-			if( fromValue.HasValue ){ fromValueString = fromValue.Value.ParameterValueToDecimalString( this.container.AddrInfoModelAntiReso.Row ); }
-			if( toValue.HasValue ){ toValueString = toValue.Value.ParameterValueToDecimalString( this.container.AddrInfoModelResonance.Row ); }
+			if( fromValue.HasValue ){ fromValueString = AxisUtils.ParameterValueToDecimalString(fromValue.Value, this.container.AddrInfoModelAntiReso.Row ); }
+			if( toValue.HasValue ){ toValueString = AxisUtils.ParameterValueToDecimalString(toValue.Value, this.container.AddrInfoModelResonance.Row ); }
 
 			dModelCtrlPresentValueNumber1.Text = fromValueString;
 			dModelCtrlPresentValueNumber2.Text = toValueString;
@@ -472,7 +472,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                 double value = resultT1.Frequency;
                 // Formatted with the parameter's row, so the text has the same decimal places the
                 // drive parameter uses.
-                txtFreq1 = value.ParameterValueToDecimalString( this.container.AddrInfoModelAntiReso.Row );
+                txtFreq1 = AxisUtils.ParameterValueToDecimalString(value, this.container.AddrInfoModelAntiReso.Row );
                 // The gain comes from the closed-loop or open-loop curve, matching the current
                 // view.
                 freq1Gain = this.container.IsViewClose ? resultT1.CloseGain : resultT1.OpenGain;
@@ -484,7 +484,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             if( container.dGrpCursor.Checked && resultT2 != null )
             {
                 double value = resultT2.Frequency;
-                txtFreq2 = value.ParameterValueToDecimalString( this.container.AddrInfoModelResonance.Row );
+                txtFreq2 = AxisUtils.ParameterValueToDecimalString(value, this.container.AddrInfoModelResonance.Row );
                 freq2Gain = this.container.IsViewClose ? resultT2.CloseGain : resultT2.OpenGain;
             }
 

@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+
+namespace CalvaVik.SetupSystem.SS00100
+{
+    public partial class FrmSS00101
+    {
+        /// <summary>
+        /// 画面を閉じて破棄する（別スレッドから呼ばれたときは UI スレッドで行う）
+        /// </summary>
+        protected void DisposeWindow()
+        {
+            DisposeWindow(DialogResult.Cancel);
+        }
+
+        /// <summary>
+        /// 結果を設定して画面を閉じ、破棄する（別スレッドから呼ばれたときは UI スレッドで行う）
+        /// </summary>
+        /// <param name="res">画面の結果</param>
+        protected void DisposeWindow(DialogResult res)
+        {
+            if (IsDisposed)
+            {
+                return;
+            }
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(() => DisposeWindow(res)));
+                return;
+            }
+            DialogResult = res;
+            if (!Modal)
+            {
+                Close();
+                Dispose();
+            }
+        }
+    }
+}
