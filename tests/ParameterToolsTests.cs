@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00081;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS00100.Interfaces;
+using CalvaVik.SetupSystem.SS00100.Utils;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>パラメータ道具（バックアップ/リカバリ、安全パラメータ、比較、変換）のジョブとその規則</summary>
+    [Collection("Communication")]
+    public class ParameterToolsTests
+    {
+        public ParameterToolsTests()
+        {
+            // データベースと設定の準備は軸のテストと同じ
+            new AxesTests();
+            // 機能名称は FrmMain が起動時に入れる
+            SS00000.SystemConstant.ModuleNames = new Dictionary<SS00000.SystemConstant.Module_Type, string>
+            {
+                { SS00000.SystemConstant.Module_Type.BACKUP, "Parameter backup" },
+                { SS00000.SystemConstant.Module_Type.RECOVER, "Parameter recovery" },
+            };
+        }
+
+        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return axis;
+        }
+
+        /// <summary>
+        /// FunctionManager の execFuncModeless / execFuncModal と同じ順（Init, PrepareLoad, BeginLoad か ShowDialog）で画面を起動し、
+        /// 閉じるまでメッセージを回す。メッセージボックスは先頭のボタン（OK / はい）か、cancel なら最後のボタンで答え、
+        /// その本文を返す。画面が出ている間は onShown を呼ぶ。画面から開いた別のモーダル画面は閉じる。
+        /// </summary>
+        private static List<string> RunWindow(FrmSS00101 frm, AxisManager axis, bool cancel = false, Action<FrmSS00101> onShown = null)
+        {
+            var shown = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible).ToList())
+                    {
+                        if (other.GetType().Name != "MessageBoxForm")
+                        {
+                            other.Close();
+                            continue;
+                        }
+                        // Mono の MessageBoxForm は本文を文字列フィールドに持つ
+                        shown.Add(string.Join("|", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(other))));
+                        List<Button> buttons = other.Controls.OfType<Button>().OrderBy(b => b.Left).ToList();
+                        (cancel ? buttons.Last() : buttons.First()).PerformClick();
+                    }
+                    if (onShown != null && frm.Visible && !frm.IsDisposed)
+                    {
+                        onShown(frm);
+                    }
+                };
+                timer.Start();
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                frm.Init();
+                if (frm.PrepareLoad())
+                {
+                    if (frm.IsDefaultLoad)
+                    {
+                        frm.ShowDialog();
+                    }
+                    else
+                    {
+                        frm.BeginLoad();
+                    }
+                }
+                var sw = Stopwatch.StartNew();
+                while (!frm.IsDisposed && (frm.Visible || sw.ElapsedMilliseconds < 500) && sw.ElapsedMilliseconds < 15000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.True(sw.ElapsedMilliseconds < 15000, "window did not finish");
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void BackupThenRecoverBringsBackTheBackedUpParameterValue()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    DSParameter.TBL_ParameterInfoRow tvi = axis.ParameterTable.DSParameter.SelectRow(4);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 12.5m));
+
+                    List<string> messages = RunWindow(new SS02050.FrmSS02051(), axis);
+                    Assert.Contains(messages, m => m.Contains(" finished"));
+
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 30.0m));
+                    var recover = new SS02050.FrmSS02052();
+                    int runEnd = 0;
+                    recover.RunEnd += (s, e) => runEnd++;
+                    messages = RunWindow(recover, axis);
+                    Assert.Contains(messages, m => m.Contains(" finished"));
+                    Assert.Equal(1, runEnd);
+                    Assert.Equal(12.5m, AxisUtils.ReadParameterValue(axis.AxisNumber, tvi));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        [Fact]
+        public void RecoverWithoutBackupEndsWithTheStopMessageAndCancelRunsNothing()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 確認で取り消すと要求は出ず、RunEnd も来ない
+                    var recover = new SS02050.FrmSS02052();
+                    int runEnd = 0;
+                    recover.RunEnd += (s, e) => runEnd++;
+                    List<string> messages = RunWindow(recover, axis, cancel: true);
+                    Assert.Single(messages);
+                    Assert.Equal(0, runEnd);
+
+                    // バックアップの無いアンプは継続応答 06 を返す: 中断のメッセージで閉じ、起動済みなので RunEnd は来る
+                    recover = new SS02050.FrmSS02052();
+                    recover.RunEnd += (s, e) => runEnd++;
+                    messages = RunWindow(recover, axis);
+                    Assert.Contains(messages, m => m.Contains("cannot be started"));
+                    Assert.Equal(1, runEnd);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void EditPermissionFormProtectsTheSafetyParametersAndReportsIt()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
+                    Assert.True(adapter.Check());
+
+                    var frm = new SS01200.EditPermissionForm();
+                    FunctionSituationEventArgs reported = null;
+                    frm.FunctionSituation += (s, e) => reported = e;
+                    RunWindow(frm, axis, onShown: f =>
+                    {
+                        ((RadioButton)f.Controls.Find("dPermissionRestrict", true)[0]).Checked = true;
+                        ((Button)f.Controls.Find("dAccept", true)[0]).PerformClick();
+                    });
+
+                    Assert.False(frm.EditPermission);
+                    Assert.False(((EditPermissionChangedEventArgs)reported).EditPermission);
+                    Assert.False(adapter.Check());
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void ParameterInitFormInitializesTheSafetyParametersAndReportsCompletion()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
+                    Assert.True(adapter.SetPassword("1234"));
+                    Assert.False(adapter.Verify(""));
+
+                    var frm = new SS01200.ParameterInitForm();
+                    FunctionSituationEventArgs reported = null;
+                    frm.FunctionSituation += (s, e) => reported = e;
+                    RunWindow(frm, axis);
+
+                    Assert.Equal(FunctionSituationKind.ParamInitCompleted, reported.Kind);
+                    // 初期化で保護パスワードも消えている
+                    Assert.True(adapter.Verify(""));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void ParamInitRefusedByTheAmplifierFailsAtTheStartPoint()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 保護中のアンプは実行要求を 0F で返す: 開始点 E1 の通信エラーになる
+                    Assert.True(new SS00090.Safety.SafetyEditProtectAdapter(axis).SetRestrict());
+                    using (var op = new SS01200.ParamInit.ParamInitOperator(axis) { ObserveInterval = 50 })
+                    {
+                        var ex = Assert.Throws<SS01200.ParamInit.ParamInitCommException>(() => op.Execute());
+                        Assert.Equal("E1", ex.ErrorPoint);
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>軸の全パラメータをパラメータファイルに保存する（パラメータ編集画面の保存と同じ ParameterFileManager で）</summary>
+        private static string SaveAxisParameters(AxisManager axis)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "paramtools-" + Guid.NewGuid().ToString("N") + ".prm");
+            DSParameter.TBL_ParameterInfoDataTable table = ParamUtils.CreateLoadParameters(null, axis, null, "read");
+            var file = new ParameterFileManager { AmpID = axis.AmpId, AmpType = axis.AmpModel, MotorType = axis.MotorModel };
+            file.Open(path, false);
+            using (var bar = new SS00030.FrmProcessBar())
+            {
+                file.Save(bar, 1, (DSParameter)table.DataSet, axis.AxisNo);
+            }
+            file.Close();
+            return path;
+        }
+
+        /// <summary>比較対象の選択画面で右側にファイルを選んで比較を押す</summary>
+        private static bool PickRightFile(Form other, string path)
+        {
+            var selector = other as SS02040.FrmCompareSelector;
+            if (selector == null) return false;
+            selector.TargetInfo2.ParameterSource = SS02040.ParameterSelector.SourceType.FromFile;
+            selector.TargetInfo2.FilePath = path;
+            ((Button)selector.Controls.Find("dCompareButton", true)[0]).PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void CompareAmplifierWithFileFindsTheChangedValueAndTheSavedResultReopens()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                string file = null, log = Path.Combine(Path.GetTempPath(), "paramtools-" + Guid.NewGuid().ToString("N") + ".csv");
+                try
+                {
+                    DSParameter.TBL_ParameterInfoRow tvi = axis.ParameterTable.DSParameter.SelectRow(4);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 12.5m));
+                    file = SaveAxisParameters(axis);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, tvi, 30.0m));
+
+                    // パラメータ編集画面から開いたときと同じく軸を左に固定し、右にファイルを選ぶ
+                    var compare = new SS02040.FrmParameterCompare { FixedAxis = axis };
+                    compare.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    compare.Axis = axis;
+                    compare.Init();
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => PickRightFile(f, file));
+                        timer.Start();
+                        Assert.True(compare.PrepareLoad());
+                    }
+                    DSDifferentParameter.TBL_DifferentParameterRow diff = compare.DifferentParameters.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
+                    Assert.Equal(4, diff.CommonAddress);
+                    Assert.Equal("30.0", diff.LeftDispNowValue);
+                    Assert.Equal("12.5", diff.RightDispNowValue);
+
+                    // 比較結果を保存し、比較結果画面で読み直す
+                    compare.SaveCompareLog(log);
+                    compare.Dispose();
+                    var view = new SS02045.FrmParameterCompareLog(null) { FilePath = log };
+                    Assert.True(view.PrepareLoad());
+                    var reread = view.CompareLog.DetailData_DiffParams.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
+                    Assert.Equal("12.5", reread.RightDispNowValue);
+                    Assert.Equal("Axis 1", view.CompareLog.CompareInfo_TargetLabel[0]);
+                    view.Dispose();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    foreach (string f in new[] { file, log }) if (f != null && File.Exists(f)) File.Delete(f);
+                }
+            }
+        }
+
+        [Fact]
+        public void CompareSkipsEqualValuesAndClassesNotComparedAndMarksOneSidedParametersUnknown()
+        {
+            var ds = new DSParameter();
+            var left = ds.TBL_ParameterInfo;
+            var right = (DSParameter.TBL_ParameterInfoDataTable)left.Clone();
+            Action<DSParameter.TBL_ParameterInfoDataTable, int, string, string> add = (t, address, level, value) =>
+            {
+                var row = (DSParameter.TBL_ParameterInfoRow)t.NewRow();
+                row.Address = address;
+                row.Name = "P" + address;
+                if (level != null) row.ParameterLevel = level;
+                row.NowValue = value;
+                t.Rows.Add(row);
+            };
+            add(left, 0, "1", "001E"); add(right, 0, "1", "001e");   // 同じ値（大小文字違い）
+            add(left, 2, "1", "0032"); add(right, 2, "1", "0033");   // 違う値
+            add(left, 4, "3", "0001"); add(right, 4, "3", "0002");   // 比較しない分類
+            add(left, 6, null, "00"); add(right, 6, null, "01");     // 分類なしは "0000"
+            add(right, 8, "1", "0005");                              // 右にだけある
+
+            var rows = SS02040.FrmParameterCompare.CreateDifferentParameters(left, right, new[] { "1", "0000" })
+                .TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().ToList();
+            Assert.Equal(new[] { 2, 6, 8 }, rows.Select(r => r.CommonAddress));
+            Assert.Equal("(Unknown)", rows[2].LeftNowValue);
+            Assert.Equal("0005", rows[2].RightNowValue);
+        }
+
+    }
+}
