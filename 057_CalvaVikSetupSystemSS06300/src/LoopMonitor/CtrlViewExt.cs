@@ -20,6 +20,7 @@ using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06300.Common;
 using CalvaVik.SetupSystem.SS06300.Properties;
+using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 
 #endregion

@@ -56,9 +56,9 @@ namespace CalvaVik.SetupSystem.SS06300.PrintManager
         /// <param name="pinfo">SS06300ClsPrintInfo</param>
         public void SetInfoCtrlLoopParams(SS06300ClsPrintInfo pinfo)
         {
-            // AFR measurements print the live monitor controls; every other measurement type
+            // Normal measurements print the live monitor controls; every other measurement type
             // prints the stored parameter list.
-            if ((int)pinfo.MeasType == (int)MeasureType.AFR)
+            if (pinfo.MeasType == SysAna.MeasType.Normal)
             {
                 this.setInfoCtrlLoopParams(pinfo.OpeLoopPrmMonitor);
             }
@@ -80,7 +80,7 @@ namespace CalvaVik.SetupSystem.SS06300.PrintManager
             // Top-docked controls stack with the last added at the top, so the input is walked
             // backwards to print the first item at the top. Every element must be a
             // CtrlParameterDisp or the cast throws.
-            foreach(CtrlParameterDisp ctrl in opeLoopPrmMonitor.Reverse())
+            foreach(CtrlParameterDisp ctrl in Enumerable.Reverse(opeLoopPrmMonitor))
             {
                 var disp = new CtrlParameterDispPrint(ctrl);
                 disp.Dock = DockStyle.Top;

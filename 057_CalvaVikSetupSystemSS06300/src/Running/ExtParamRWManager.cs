@@ -163,7 +163,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             }
             // The reply is parsed with the same DataLen used in the request, and only the first
             // value is used.
-            List<String> list = AddressParameterReadService.ParseRecieveValue(byte.Parse(tuneRow.DataLen), request.RecvService[0]);
+            string[] list = AddressParameterReadService.ParseRecieveValue(byte.Parse(tuneRow.DataLen), request.RecvService[0]);
             string rValue = list[0];
 
             //16進数表記の文字列から10進数表記の数値への変換

@@ -346,7 +346,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
         public void SetTableControl(ComboBox cmb, DSAmpInfo.TBL_500_SetupApplicationAddressRow row)
         {
             // Hang-up
-            System.Diagnostics.Debug.WriteLine(String.Format("---TableControl : {0} : P{1}", row.MasterCode, row.ParameterNo));
+            System.Diagnostics.Debug.WriteLine(String.Format("---TableControl : {0} : P{1}", row.MasterCode, row.ParameterCode));
 
             // ampID is filled from the row only when it is still null. An existing ampID is never
             // overwritten here, and that value then feeds PatternCode and TblItemManager.
@@ -637,21 +637,21 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             // Every alarm lamp entry uses division 180, with codes 160 to 163 in lamp order.
             dicAlarmLamp = new Dictionary<CtrlExtMonitor.IDX_AlarmLamp, CtrlExtMonitor.MdbAppInfo>()
             {
-                { CtrlExtMonitor.IDX_AlarmLamp.BusyAlarm   , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "160" } },
-                { CtrlExtMonitor.IDX_AlarmLamp.OperationCmd, new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "161" } },
-                { CtrlExtMonitor.IDX_AlarmLamp.ControlMode , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "162" } },
-                { CtrlExtMonitor.IDX_AlarmLamp.SpeedLoop   , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "163" } },
+                { CtrlExtMonitor.IDX_AlarmLamp.lamp1   , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "160" } },
+                { CtrlExtMonitor.IDX_AlarmLamp.lamp2, new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "161" } },
+                { CtrlExtMonitor.IDX_AlarmLamp.lamp3 , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "162" } },
+                { CtrlExtMonitor.IDX_AlarmLamp.lamp4   , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "163" } },
             };
 
             // Every monitor data entry uses division 180, with codes 170 to 175 in item order.
             dicMonitorData = new Dictionary<CtrlExtMonitor.IDX_MonitorData, CtrlExtMonitor.MdbAppInfo>()
             {
-                { CtrlExtMonitor.IDX_MonitorData.FeedbackSpeed      , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "170" } },
-                { CtrlExtMonitor.IDX_MonitorData.CmdSpeed           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "171" } },
-                { CtrlExtMonitor.IDX_MonitorData.FeedBackAccel      , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "172" } },
-                { CtrlExtMonitor.IDX_MonitorData.CmdAccel           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "173" } },
-                { CtrlExtMonitor.IDX_MonitorData.Position           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "174" } },
-                { CtrlExtMonitor.IDX_MonitorData.TorqueCmd          , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "175" } },
+                { CtrlExtMonitor.IDX_MonitorData.data1      , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "170" } },
+                { CtrlExtMonitor.IDX_MonitorData.data2           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "171" } },
+                { CtrlExtMonitor.IDX_MonitorData.data3      , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "172" } },
+                { CtrlExtMonitor.IDX_MonitorData.data4           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "173" } },
+                { CtrlExtMonitor.IDX_MonitorData.data5           , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "174" } },
+                { CtrlExtMonitor.IDX_MonitorData.data6          , new CtrlExtMonitor.MdbAppInfo(){ Division = "180", Code = "175" } },
             };
         }
 

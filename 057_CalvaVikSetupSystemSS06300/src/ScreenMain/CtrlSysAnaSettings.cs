@@ -609,7 +609,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             {
                 // Frequency is held as a hex string. It is turned into a number before display,
                 // and readParameterNml converts it back with ToHex.
-                decimal convVal = ConvertUtil.ToNumber(mInfo.Frequency);
+                decimal convVal = ConvertUtil.ToNumber(mInfo.Frequency, 0, false);
                 this.ctrlFreqRange.Value = SysAna.GetDispText(this.rowFreqRange, convVal);
             }
         }
@@ -734,7 +734,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                     // Reverses ConvertUtil.ToNumber in updateValueNml. Frequency is kept as a hex
                     // string whose length is set by the row's DataLen, so DataLen must parse as a
                     // byte.
-                    string revconv = ConvertUtil.ToHex(retVal.Value, byte.Parse(this.rowFreqRange.DataLen));
+                    string revconv = ConvertUtil.ToHex(retVal.Value, byte.Parse(this.rowFreqRange.DataLen), false, 0);
                     mInfo.Frequency = revconv;
                 }
                 else

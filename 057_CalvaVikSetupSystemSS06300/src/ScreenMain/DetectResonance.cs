@@ -74,8 +74,8 @@ public class DetectResonance
         // Returns the first pair in list order whose resonance and anti-resonance both lie within
         // the inclusive min and max limits, or null if none do.
         var value = resonanceList.Where(info =>
-            resonance.MinimumValue <= info.ResonanceFreq && info.ResonanceFreq <= resonance.MaximumValue
-            && antiReso.MinimumValue <= info.AntiresonanceFreq && info.AntiresonanceFreq <= antiReso.MaximumValue)
+            (double)resonance.MinimumValue <= info.ResonanceFreq && info.ResonanceFreq <= (double)resonance.MaximumValue
+            && (double)antiReso.MinimumValue <= info.AntiresonanceFreq && info.AntiresonanceFreq <= (double)antiReso.MaximumValue)
             .FirstOrDefault();
         return value;
     }

@@ -150,7 +150,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                 var nullableValue = AxisUtils.ReadParameterValue(this.container.AxisNo, paramInfo);
                 if (!nullableValue.HasValue) { ctrl.Text = String.Empty; return; }
 
-                ctrl.Text = nullableValue.Value.ParameterToDispString(paramInfo);
+                ctrl.Text = AxisUtils.ParameterToDispString(nullableValue.Value, paramInfo);
             });
             readUnitCurrentConfigValue(this.container.AddrInfoModelAntiReso, this.dModelCtrlPresentValueNumber1);
 

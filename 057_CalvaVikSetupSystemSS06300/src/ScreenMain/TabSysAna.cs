@@ -448,7 +448,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             MeasureInfo sysmeasInfo = this.container.MeasureInfo;
             // With no measure info, no measure type, or no results, the full 0.1–20000 range is
             // applied.
-            if ( sysmeasInfo != null && sysmeasInfo.MeasType != Kind.MeasureType.NotSet )
+            if ( sysmeasInfo != null && sysmeasInfo.MeasType != SysAna.MeasType.None )
             {
                 List<MeasureResultData> resultData = sysmeasInfo.ResultData;
                 // The first result is taken as the lowest frequency and the last as the highest,
