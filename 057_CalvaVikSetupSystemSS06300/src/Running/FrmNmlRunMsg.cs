@@ -116,7 +116,7 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             
             if(_times > 0)
             {
-                lblMsg.Text += ApplicationResourceManager.GetString("SS06300_011", _times.ToString());
+                lblMsg.Text += ApplicationResourceManager.GetString("SS06300_012", _times.ToString());
             }
 
         }
