@@ -1,7 +1,5 @@
 using CalvaVik.SetupSystem.SS00001;
-using CalvaVik.SetupSystem.SS00001.ControlHost;
 using CalvaVik.SetupSystem.SS00001.Extensions;
-using CalvaVik.SetupSystem.SS00001.Parameters;
 using CalvaVik.SetupSystem.SS00001.WinForms;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
@@ -9,19 +7,10 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00095;
 using CalvaVik.SetupSystem.SS00510;
-using CalvaVik.SetupSystem.SS02000.Common.Controls;
 using CalvaVik.SetupSystem.SS02000.Common.EditControls;
 using CalvaVik.SetupSystem.SS02000.FuncEdit.Parts;
 using CalvaVik.SetupSystem.SS02050;
-using CalvaVik.SetupSystem.SS03050.CommunicationParameter.Values;
 using CalvaVik.SetupSystem.SS04200;
-using CalvaVik.SetupSystem.SS04200.Parameter;
-using CalvaVik.SetupSystem.SS04200.Parameter.Values;
-using CalvaVik.SetupSystem.SS04200.Status;
-using CalvaVik.SetupSystem.SS04200.Status.Values;
-using CalvaVik.SetupSystem.SS04200.Status.ValueString;
-using CalvaVik.SetupSystem.SS04200.TunigNetMotion;
-using CalvaVik.SetupSystem.SS04200.Values;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -814,7 +803,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManualEncoderSettingsContent.Controls.Add(this.dManuEncSet_Connection);
             this.dManualEncoderSettingsContent.Font = null;
             this.dManualEncoderSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dManualEncoderSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dManualEncoderSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dManualEncoderSettingsContent.FrameWidth = 4;
             this.dManualEncoderSettingsContent.Name = "dManualEncoderSettingsContent";
             this.dManualEncoderSettingsContent.TitleText = null;
@@ -825,7 +814,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuEncSet_SerEncRotate.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_SerEncRotate, "dManuEncSet_SerEncRotate");
             this.dManuEncSet_SerEncRotate.BackgroundImage = null;
-            this.dManuEncSet_SerEncRotate.DataTypeCode = DataType.UInt16;
+            this.dManuEncSet_SerEncRotate.DataTypeCode = DataType.UShort;
             this.dManuEncSet_SerEncRotate.DecimalPlaces = 0;
             this.dManuEncSet_SerEncRotate.Font = null;
             this.dManuEncSet_SerEncRotate.IsHexData = true;
@@ -850,7 +839,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuEncSet_Resolution.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_Resolution, "dManuEncSet_Resolution");
             this.dManuEncSet_Resolution.BackgroundImage = null;
-            this.dManuEncSet_Resolution.DataTypeCode = DataType.UInt16;
+            this.dManuEncSet_Resolution.DataTypeCode = DataType.UShort;
             this.dManuEncSet_Resolution.DecimalPlaces = 0;
             this.dManuEncSet_Resolution.Font = null;
             this.dManuEncSet_Resolution.IsHexData = false;
@@ -875,7 +864,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuEncSet_EncoderType.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_EncoderType, "dManuEncSet_EncoderType");
             this.dManuEncSet_EncoderType.BackgroundImage = null;
-            this.dManuEncSet_EncoderType.DataTypeCode = DataType.UInt16;
+            this.dManuEncSet_EncoderType.DataTypeCode = DataType.UShort;
             this.dManuEncSet_EncoderType.DecimalPlaces = 0;
             this.dManuEncSet_EncoderType.Font = null;
             this.dManuEncSet_EncoderType.IsHexData = true;
@@ -900,7 +889,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuEncSet_Connection.AccessibleName = null;
             resources.ApplyResources(this.dManuEncSet_Connection, "dManuEncSet_Connection");
             this.dManuEncSet_Connection.BackgroundImage = null;
-            this.dManuEncSet_Connection.DataTypeCode = DataType.UInt16;
+            this.dManuEncSet_Connection.DataTypeCode = DataType.UShort;
             this.dManuEncSet_Connection.DecimalPlaces = 0;
             this.dManuEncSet_Connection.Font = null;
             this.dManuEncSet_Connection.IsHexData = true;
@@ -957,7 +946,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManualMotorSettingsContent.Controls.Add(this.dManuMotSet_MotorCode);
             this.dManualMotorSettingsContent.Font = null;
             this.dManualMotorSettingsContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dManualMotorSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dManualMotorSettingsContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dManualMotorSettingsContent.FrameWidth = 4;
             this.dManualMotorSettingsContent.Name = "dManualMotorSettingsContent";
             this.dManualMotorSettingsContent.TitleText = null;
@@ -989,7 +978,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuMotSet_MotorModel.AccessibleName = null;
             resources.ApplyResources(this.dManuMotSet_MotorModel, "dManuMotSet_MotorModel");
             this.dManuMotSet_MotorModel.BackgroundImage = null;
-            this.dManuMotSet_MotorModel.DataTypeCode = DataType.String;
+            this.dManuMotSet_MotorModel.DataTypeCode = default(DataType);
             this.dManuMotSet_MotorModel.DecimalPlaces = 0;
             this.dManuMotSet_MotorModel.Font = null;
             this.dManuMotSet_MotorModel.IsHexData = true;
@@ -1014,7 +1003,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dManuMotSet_MotorCode.AccessibleName = null;
             resources.ApplyResources(this.dManuMotSet_MotorCode, "dManuMotSet_MotorCode");
             this.dManuMotSet_MotorCode.BackgroundImage = null;
-            this.dManuMotSet_MotorCode.DataTypeCode = DataType.UInt16;
+            this.dManuMotSet_MotorCode.DataTypeCode = DataType.UShort;
             this.dManuMotSet_MotorCode.DecimalPlaces = 0;
             this.dManuMotSet_MotorCode.Font = null;
             this.dManuMotSet_MotorCode.IsHexData = true;
@@ -1069,7 +1058,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dMotorEncoderCurrentContent.Controls.Add(this.ctrlCurrentSettingParamDmy);
             this.dMotorEncoderCurrentContent.Font = null;
             this.dMotorEncoderCurrentContent.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dMotorEncoderCurrentContent.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dMotorEncoderCurrentContent.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dMotorEncoderCurrentContent.FrameWidth = 4;
             this.dMotorEncoderCurrentContent.Name = "dMotorEncoderCurrentContent";
             this.dMotorEncoderCurrentContent.TitleText = null;
@@ -1080,7 +1069,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.ctrlCurrentSettingParamDmy.AccessibleName = null;
             resources.ApplyResources(this.ctrlCurrentSettingParamDmy, "ctrlCurrentSettingParamDmy");
             this.ctrlCurrentSettingParamDmy.BackgroundImage = null;
-            this.ctrlCurrentSettingParamDmy.DataTypeCode = DataType.String;
+            this.ctrlCurrentSettingParamDmy.DataTypeCode = default(DataType);
             this.ctrlCurrentSettingParamDmy.DecimalPlaces = 0;
             this.ctrlCurrentSettingParamDmy.Font = null;
             this.ctrlCurrentSettingParamDmy.IsHexData = true;
@@ -1589,7 +1578,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             this.dMotorEncoderSettingSelectPanel.Controls.Add(this.dMotEncSel_SettingCaption);
             this.dMotorEncoderSettingSelectPanel.Font = null;
             this.dMotorEncoderSettingSelectPanel.FrameColor = System.Drawing.Color.CornflowerBlue;
-            this.dMotorEncoderSettingSelectPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Border;
+            this.dMotorEncoderSettingSelectPanel.FrameStyle = FrameRegionPanel.FrameStyleType.Solid;
             this.dMotorEncoderSettingSelectPanel.Name = "dMotorEncoderSettingSelectPanel";
             this.dMotorEncoderSettingSelectPanel.TitleText = null;
             // 
