@@ -266,3 +266,60 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+
+-- sysana: システム解析（057 SS06300）の標準測定（A6 型32 システム同定）。区分 180 のアドレスはスタンドインの F7A0-F7AB と波形バッファ 40000
+-- 000 測定モード, 001 実行種別, 010 サンプリング周期（0.0001 ms 単位）, 020 加振トルク, 025 周波数レンジ（テーブル型, 管理ID 5705）,
+-- 030 測定回数, 050 波形バッファ先頭, 060 トリガポイント, 065 トリガ前表示範囲, 040-043 モニタする制御ループパラメータ（EEPROM 0-6）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '000', 63397);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '001', 63399);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '010', 63392);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '020', 63394);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '025', 63396);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '030', 63398);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '050', 262144);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '060', 63400);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '065', 63402);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '040', 0);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '041', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '042', 4);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '043', 6);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63392, 5701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63394, 5702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63396, 5705, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63397, 5700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63398, 5703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63399, 5704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63400, 5706, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63402, 5707, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5700, NULL, 1, '02', 0, '0', '3', '0', '-', 'SAMODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5701, NULL, 2, '02', 4, '0.0001', '6.5535', '0.0625', 'ms', 'SACYC', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5702, NULL, 2, '01', 0, '1', '100', '10', '%', 'SATRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5703, NULL, 1, '02', 0, '0', '10', '0', '-', 'SACNT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5704, NULL, 1, '02', 0, '0', '3', '0', '-', 'SAEXEC', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5705, NULL, 1, '10', 0, '00', '03', '00', '-', 'SAFRQ', '5705', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5706, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SATRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5707, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SABTRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '00', 1, 'Up to 8000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '01', 1, 'Up to 4000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '02', 1, 'Up to 2000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '03', 1, 'Up to 1000 Hz');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5700, '00', 1, 'Measurement mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5701, '00', 1, 'Sampling cycle');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5702, '00', 1, 'Excitation torque');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5703, '00', 1, 'Measurement count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5704, '00', 1, 'Execution type');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5705, '00', 1, 'Frequency range');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5706, '00', 1, 'Trigger point');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5707, '00', 1, 'Points before trigger');
+-- 拡張ループモニタで選べる制御ループパラメータ（DSSysanaInfo.LoadTBL_EXTLoopMonitorInfoDataTable）
+CREATE TABLE TBL_EXTLoopMonitorInfo (AmpMainID TEXT, AmpSubID TEXT, GroupID TINYINT, ParamID TINYINT, Address INT,
+  DataLen TINYINT, DataTypeCode TEXT, PointUnderLen TINYINT, MasterCode TEXT, DisplayGroupName TEXT, DisplayParamName TEXT,
+  Symbol TEXT, Unit TEXT, IsEnable TINYINT);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 0, 0, 2, '02', 0, NULL, 'Servo gain', 'Position loop gain', 'KP1', '1/s', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 1, 2, 2, '02', 0, NULL, 'Servo gain', 'Speed loop proportional gain', 'KVP1', 'Hz', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 2, 4, 2, '02', 1, NULL, 'Servo gain', 'Speed loop integral time constant', 'TVI1', 'ms', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 3, 6, 2, '02', 0, NULL, 'Servo gain', 'Torque command filter', 'TCFIL1', 'Hz', 1);

@@ -2,12 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00010;
 using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06300;
 using CalvaVik.SetupSystem.SS06300.Common;
+using CalvaVik.SetupSystem.SS06300.ConditionSetting;
+using CalvaVik.SetupSystem.SS06300.ScreenMain;
 using CalvaVik.SetupSystem.SS06300.Running;
 using Xunit;
 
@@ -29,7 +35,150 @@ namespace CalvaVik.SetupSystem.Tests
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
                 }
             }
+            // 057 が起動する変換ツール（stubs/freqA）は実行ファイルの隣に置かれる
+            string tool = Path.Combine(Application.StartupPath, SysAna.EXE_CONVERSION_TOOL_NAME);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SysAna.EXE_CONVERSION_TOOL_NAME), tool, true);
             ApplicationSettingsManager.Create();
+            SS00004.ExternalResourceManager.Create();
+            // 記録ファイルに書くアプリのバージョンは実行ファイル（エントリアセンブリ）から取る。テストホストには無いので与える
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static void Open(FrmSS00101 frm, ProjectManager project)
+        {
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 測定の画面をユーザの代わりに操作する: モード選択で標準測定、条件設定で加振トルク 20 % とレンジ 01 を入れてサーボオン・実行、
+        /// ほかのメッセージ（結果を使うか）は OK。
+        /// </summary>
+        private static Timer OperateMeasurement(Form main, List<string> messages)
+        {
+            bool servoOn = false, started = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f == main || !f.Visible) continue;
+                    if (f is FrmSelectMeasureMode select)
+                    {
+                        var modes = Field<List<SS06300.UIParts.CtrlInfoMeasureMode>>(select, "modeInfos");
+                        modes.First(m => m.MeasType == SysAna.MeasType.Normal).btnMeasureMode.Checked = true;
+                        select.BeginInvoke(new MethodInvoker(() => Field<Button>(select, "btnNext").PerformClick()));
+                    }
+                    else if (f is FrmNormal normal)
+                    {
+                        var servo = Field<RadioButton>(normal, "rdoServoOn");
+                        var action = Field<Button>(normal, "btnAction");
+                        if (!servoOn && servo.Enabled)
+                        {
+                            Field<SS00020.ExtDecimalHexaInput>(normal, "hexInputTorque").Value = 20;
+                            Field<ComboBox>(normal, "cmbFreqRange").SelectedValue = "01";
+                            servo.Checked = true;
+                            servoOn = true;
+                        }
+                        else if (servoOn && !started && action.Enabled)
+                        {
+                            started = true;
+                            normal.BeginInvoke(new MethodInvoker(action.PerformClick));
+                        }
+                    }
+                    else if (f.Modal && !(f is FrmNmlRunMsg) && !(f is FrmNmlAnalyzing))
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        messages.Add(f.Text + ": " + (text != null ? text.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void StandardMeasurementOnTheStandInGivesThePlantsResponseAndReopensFromItsFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = new AxisManager("1");
+                axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+                axis.NetworkConnect = "127.0.0.1";
+                axis.NetworkPort = amp.Port.ToString();
+                axis.Connect();
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var messages = new List<string>();
+                try
+                {
+                    // FunctionManager.Exec_SystemAnalysis と同じ作り方。閉じるときの保存確認などはタイマーが答える
+                    var frm = new FrmSystemAnalysis();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    FrmSystemAnalysis reopened = null;
+                    using (OperateMeasurement(frm, messages))
+                    {
+                        try
+                        {
+                            Open(frm, project);
+                            Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
+                            var container = Field<ContainerSystemAnalysis>(frm, "container");
+                            List<MeasureResultData> result = container.MeasureInfo.ResultData;
+                            Assert.True(result != null && result.Count > 0, string.Join(" | ", messages));
+                            // スタンドインの機械は 100 (r/min)/% の一次遅れ（遮断 100 Hz）: 低域 40 dB、遮断で -3 dB・約 -45 度
+                            MeasureResultData low = result.OrderBy(r => Math.Abs(r.Frequency - 10)).First();
+                            MeasureResultData fc = result.OrderBy(r => Math.Abs(r.Frequency - 100)).First();
+                            Assert.Equal(40.0, low.OpenGain, 0);
+                            Assert.InRange(fc.OpenGain - 20 * Math.Log10(100 / Math.Sqrt(1 + Math.Pow(fc.Frequency / 100, 2))), -0.5, 0.5);
+                            Assert.InRange(fc.OpenPhase, -52, -42);
+                            Assert.Equal(result.Count, container.dGraph.DataCount);     // グラフに表示されている
+
+                            // 上書き保存して、ファイルから開き直す（FunctionManager がファイルを開く経路）
+                            File.WriteAllText(path, "");
+                            frm.FilePath = path;
+                            Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
+                            frm.Close();
+                            reopened = new FrmSystemAnalysis();
+                            reopened.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+                            reopened.FilePath = path;
+                            Open(reopened, project);
+                            var again = Field<ContainerSystemAnalysis>(reopened, "container").MeasureInfo.ResultData;
+                            Assert.Equal(result.Count, again.Count);
+                            Assert.Equal(fc.OpenGain, again[result.IndexOf(fc)].OpenGain, 3);
+                            Assert.Equal(fc.OpenPhase, again[result.IndexOf(fc)].OpenPhase, 3);
+                        }
+                        finally
+                        {
+                            if (!frm.IsDisposed) frm.Close();
+                            if (reopened != null && !reopened.IsDisposed) reopened.Close();
+                        }
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
         }
 
         /// <summary>一次遅れ 1/(1+s/wc) の周波数応答を結果に持つ標準測定（測定点は 4 点）</summary>

@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS00100
         /// <summary>
         /// 結果を設定して画面を閉じ、破棄する（別スレッドから呼ばれたときは UI スレッドで行う）
         /// </summary>
-        /// <param name="res">画面の結果</param>
+        /// <param name="res">画面の結果（None なら設定済みの結果を変えない: 閉じる途中の FormClosing から呼ばれる）</param>
         protected void DisposeWindow(DialogResult res)
         {
             if (IsDisposed)
@@ -27,7 +27,10 @@ namespace CalvaVik.SetupSystem.SS00100
                 BeginInvoke(new MethodInvoker(() => DisposeWindow(res)));
                 return;
             }
-            DialogResult = res;
+            if (res != DialogResult.None)
+            {
+                DialogResult = res;
+            }
             if (!Modal)
             {
                 Close();

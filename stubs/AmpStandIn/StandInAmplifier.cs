@@ -56,7 +56,17 @@ namespace AmpStandIn
     public const int PositionJogDistance = 1000;
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31 };  // A0
+    // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
+    public const int AddrSysIdSamplingCycle = 0x00F7A0; // 180/010 (2 bytes, 0.0001 ms 単位): 625 = 0.0625 ms
+    public const int AddrSysIdTorque = 0x00F7A2;        // 180/020 (2 bytes, %): 加振トルク振幅
+    public const int AddrSysIdFreqRange = 0x00F7A4;     // 180/025 (1 byte): 周波数レンジ n、サンプリングはサンプリング周期 x 2^n
+    public const int AddrSysIdTriggerPoint = 0x00F7A8;  // 180/060 (2 bytes)
+    public const int AddrSysIdBeforeTrigger = 0x00F7AA; // 180/065 (2 bytes)
+    public const int AddrSysIdBuffer = 0x040000;        // 180/050: 点ごとに 指令トルク<<16|速度, トルク制限中 (各4 bytes)
+    public const int SysIdPoints = 1024;
+    public const int SysIdSamplingCycle = 625;
+
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32 };  // A0
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -88,6 +98,7 @@ namespace AmpStandIn
       public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
+      public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
     }
 
     private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
@@ -106,6 +117,7 @@ namespace AmpStandIn
         Axis a = new Axis();
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
+        WriteValue(a, AddrSysIdSamplingCycle, 2, SysIdSamplingCycle);
         axes[no] = a;
       }
     }
@@ -435,7 +447,7 @@ namespace AmpStandIn
       string result = TestOperationResult(a, type, data.Substring(2, 2));
       if (result == null) return Error("05");
       int status = (a.Ready ? 1 : 0) | (a.ServoOn ? 2 : 0) | (a.Moving ? 4 : 0);
-      string extra = type == 0x32 ? "0000" : (type == 0x50 || type == 0x51) ? Math.Min(a.Processed, 0xFFFF).ToString("X4") : "";
+      string extra = type == 0x32 ? SysIdRemaining(a).ToString("X4") : (type == 0x50 || type == 0x51) ? Math.Min(a.Processed, 0xFFFF).ToString("X4") : "";
       return "A6" + type.ToString("X2") + result + status.ToString("X2") + extra;
     }
 
@@ -443,6 +455,7 @@ namespace AmpStandIn
     {
       string done;
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
+      if (type == 0x32) return SystemIdentification(a, request);
       switch (request)
       {
         case "01":  // Ready
@@ -541,6 +554,94 @@ namespace AmpStandIn
           return TakeDone(a, out done) ? done : "00";
         default: return null;
       }
+    }
+
+    /// <summary>
+    /// 型32 システム同定: 準備(01)・サーボオン(03)の後の起動(04)で、加振トルク（M 系列 ±振幅）を一次遅れの機械
+    /// （速度 = K/(1+sT) x トルク）に入れた応答を計算して波形バッファに書く。継続(06)は 00 と残りポイント数を返し、
+    /// RunMillis で 0 になる。
+    /// </summary>
+    private string SystemIdentification(Axis a, string request)
+    {
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = 0x32;
+          a.SysIdStart = -1;
+          return "00";
+        case "00":
+          EndOperation(a);
+          a.SysIdStart = -1;
+          return "00";
+        case "02":
+          a.ServoOn = false;
+          return "00";
+        case "03":
+          if (!a.Ready) return "01";
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+        case "04":
+          if (!a.Ready) return "01";
+          if (!a.ServoOn) return "03";
+          WriteSysIdResponse(a);
+          a.SysIdStart = clock.ElapsedMilliseconds;
+          return "00";
+        case "06":
+        case "07":
+          return "00";
+        default: return null;
+      }
+    }
+
+    private int SysIdRemaining(Axis a)
+    {
+      if (a.SysIdStart < 0) return SysIdPoints;
+      long done = (clock.ElapsedMilliseconds - a.SysIdStart) * SysIdPoints / RunMillis;
+      return (int)Math.Max(0, SysIdPoints - done);
+    }
+
+    /// <summary>
+    /// 加振: 10 ビット M 系列（x^10+x^7+1、初期値 1）の先頭 SysIdPoints 点を周期として繰り返す ±振幅のトルク。
+    /// 機械: 遮断 100 Hz・ゲイン 100 (r/min)/% の一次遅れを 1 サンプル遅れで離散化（ZOH）。定常になった 2 周期目を記録する。
+    /// </summary>
+    private static void WriteSysIdResponse(Axis a)
+    {
+      int torque = ReadValue(a, AddrSysIdTorque, 2);
+      double ts = ReadValue(a, AddrSysIdSamplingCycle, 2) * 1e-7 * (1 << Math.Min(ReadValue(a, AddrSysIdFreqRange, 1), 8));
+      double pole = Math.Exp(-2 * Math.PI * 100.0 * ts), gain = 100.0;
+      int[] u = new int[SysIdPoints];
+      int lfsr = 1;
+      for (int i = 0; i < SysIdPoints; i++)
+      {
+        u[i] = (lfsr & 1) != 0 ? torque : -torque;
+        int bit = ((lfsr >> 0) ^ (lfsr >> 3)) & 1;
+        lfsr = (lfsr >> 1) | (bit << 9);
+      }
+      double y = 0;
+      for (int n = 0; n < 2 * SysIdPoints; n++)
+      {
+        int i = n % SysIdPoints;
+        if (n >= SysIdPoints)
+        {
+          int at = AddrSysIdBuffer + i * 8;
+          WriteValue(a, at, 4, (u[i] << 16) | ((int)Math.Round(y) & 0xFFFF));
+          WriteValue(a, at + 4, 4, 0);
+        }
+        y = pole * y + gain * (1 - pole) * u[i];
+      }
+      WriteValue(a, AddrSysIdTriggerPoint, 2, 0);
+      WriteValue(a, AddrSysIdBeforeTrigger, 2, 0);
+    }
+
+    private static int ReadValue(Axis a, int addr, int size)
+    {
+      int value = 0;
+      byte b;
+      for (int i = 0; i < size; i++) value = (value << 8) | (a.Memory.TryGetValue(addr + i, out b) ? b : 0);
+      return size == 2 ? (short)value : value;
     }
 
     /// <summary>

@@ -267,8 +267,9 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 return false;
             }
             // The endless type skips the exec-type write, which matches ReadDBParameterInfo
-            // allowing a missing measure-mode row for it.
-            if (MeasInfo.MeasType != SysAna.MeasType.ExtEndless)
+            // allowing a missing measure-mode row for it. The standard measurement has no
+            // exec-type row either (SysanaContoroller reads it only for the extension types).
+            if (MeasInfo.MeasType != SysAna.MeasType.ExtEndless && MeasInfo.MeasType != SysAna.MeasType.Normal)
             {
                 //測定モード設定
                 if(ComSysAnaContoroller.hasDbExecType() == false)
