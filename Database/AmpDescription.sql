@@ -149,6 +149,189 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '11');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '01', 1, 'Control program');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
+-- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- 生きた値、それ以外（F10F 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
+CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
+CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
+  CauseText TEXT, CorrectText TEXT);
+-- 状況（SituationNo）またはサブコード（AlarmSubCode）で除外する処置
+CREATE TABLE TBL_132_AlarmCopeDisable (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, SituationNo TINYINT, AlarmSubCode TEXT, CopeNo TINYINT);
+-- モニタ項目（区分 20）: スタンドインの位置・速度・トルク・サーボオン・アラーム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '010', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '020', 61700);  -- 00F104
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '030', 61704);  -- 00F108
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '040', 61708);  -- 00F10C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '050', 61709);  -- 00F10D
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 201, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 202, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 203, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61708, 204, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, 201, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, 202, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, 203, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, 204, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', 205, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 201, '00', 1, 'Position of the motor, in encoder pulses.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 202, '00', 1, 'Speed of the motor, in encoder pulses per second.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 203, '00', 1, 'Torque output, in percent of the rated torque.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the servo is on.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61711);  -- 00F10F
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '030', 61720);  -- 00F118
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '060', 62976);  -- 00F600
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '100', 61716);  -- 00F114
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '000', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '001', 61700);  -- 00F104
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61711, 211, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62976, 214, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 213, '00', 1, 'Alarm history pointer');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 214, '00', 1, 'Alarm history');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed time');
+-- 警告（区分 145）: 警告バイト1（素のメモリ）と名称テーブル 145
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
+-- 寿命予測（区分 146）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 231, '00', 1, 'Total time the amplifier has been powered, in hours.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 232, '00', 1, 'Number of times the inrush current relay has switched.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 232, '00', 1, 'Inrush relay operations');
+-- ステータス履歴（区分 410）: 素のメモリ。1 件 = 表示1(1) + 表示2(1) + 表示3(2) バイト
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 62464);  -- 00F400
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 62448);  -- 00F3F0
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 62449);  -- 00F3F1
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 62450);  -- 00F3F2
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 62451);  -- 00F3F3
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 62452);  -- 00F3F4
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62464, 241, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62448, 242, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '011', 62737);  -- 00F511
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '020', 62752);  -- 00F520
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '021', 62753);  -- 00F521
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '030', 62768);  -- 00F530
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '031', 62769);  -- 00F531
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '040', 62784);  -- 00F540
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '041', 62785);  -- 00F541
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '000', 62800);  -- 00F550
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '001', 62801);  -- 00F551
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '000', 62816);  -- 00F560
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '001', 62817);  -- 00F561
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62720, 251, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62721, 252, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62736, 253, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62737, 254, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62752, 255, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62753, 256, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62768, 257, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62769, 258, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62784, 259, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62785, 260, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 254, '00', 1, 'Output 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 255, '00', 1, 'Output condition 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 256, '00', 1, 'Output condition 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 257, '00', 1, 'Forced output state 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 258, '00', 1, 'Forced output state 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 259, '00', 1, 'Forced output select 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 260, '00', 1, 'Forced output select 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 261, '00', 1, 'Function 1 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 262, '00', 1, 'Function 2 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 263, '00', 1, 'Function 1 state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 264, '00', 1, 'Function 2 state');
+-- モニタ項目のグループ（03 モニタ）: モニタ画面はグループ内 ID のある項目を読む
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61696, 3, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61700, 3, 1);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61704, 3, 2);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61708, 3, 3);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61709, 3, 4);
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 3, 1, 'Monitor');
+-- アラームコード（テーブル 140）・アラーム状態（141）・警告ビット（145）の値と名称（区分 1）、表示記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '00', 1, 'No alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '21');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '21', 1, 'Software limit over travel');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 141, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 141, '00', 1, 'Occurred');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '01', 1, 'Overload warning');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '02', 1, 'Regeneration overload warning');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 140, '0021', '--' || char(9) || 'AL.21');
+-- アラーム 21 の診断（発生状況・原因と処置）
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 1, 1, 'Occurred while the motor was moving');
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 2, 1, 'Occurred at servo on');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 1, 1, 'The position went past the software limit.', 'Move the axis back inside the limits and clear the alarm.');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 2, 1, 'The software limit parameters are wrong.', 'Check the software limit settings.');
+INSERT INTO TBL_132_AlarmCopeDisable VALUES ('01', '', '21', 2, NULL, 1);
 -- paramedit: 機能別パラメータ編集（RS3 形式。区分 215 位置決め状態のインポジション範囲・ニア範囲）
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 7, 1, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 14, 8, 1, NULL, NULL, NULL);
@@ -167,19 +350,11 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '01');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '00', 1, 'No alarm at end');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '01', 1, 'Alarm at end');
--- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き）
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of test operation');
+-- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き。メモリマップはモニタ項目の 201-203）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '110', 61696);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '120', 61700);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '130', 61704);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 1511, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 1512, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 1513, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'APOS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');
 -- 153 制御調整用定数: 100/200 速度・トルク指令オフセット（F310/F312）、101/201 そのモニタ（F314/F316）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '100', 62224);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '200', 62226);
