@@ -73,7 +73,11 @@ namespace CalvaVik.SetupSystem.SS00100
             /// <summary>サーボチューニング</summary>
             ServoTuning = 2048,
             /// <summary>パラメータ初期化</summary>
-            ParamInit = 4096
+            ParamInit = 4096,
+            /// <summary>同一軸で1つだけ開く画面（ポイントデータ転送）</summary>
+            SAMEAXISWINDOW = 8192,
+            /// <summary>ポイントデータ転送</summary>
+            INTERLIMITEDBW = 16384
         }
         /// <summary>
         /// アプリケーション起動方法

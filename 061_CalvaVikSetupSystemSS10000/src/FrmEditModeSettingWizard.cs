@@ -158,7 +158,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 }
                 catch(SetupApplicationException ex)
                 {
-                    MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Stop);
+                    MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Error);
                     this.SelectedFilePath = string.Empty;
                     // On any load failure, fall back to New mode with no data, so OK stays
                     // disabled.
@@ -284,7 +284,7 @@ namespace CalvaVik.SetupSystem.SS10000
             catch(SetupApplicationException ex)
             {
                 // Amp選択が正しいかどうかエラーチェック
-                MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Stop);
+                MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Error);
                 // Any failure leaves no data loaded and OK disabled.
                 this.clrAmpId();
             }
@@ -333,7 +333,7 @@ namespace CalvaVik.SetupSystem.SS10000
                         dialog.AddExtension = true;
                         dialog.CheckFileExists = true;
                         dialog.CheckPathExists = true;
-                        dialog.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.CommandDatabaseFile, SystemConstant.FILE_KBN.AllFile);
+                        dialog.Filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.PointData, SystemConstant.FILE_KBN.All });
                         dialog.FilterIndex = 0;
                         dialog.Multiselect = false;
                         dialog.RestoreDirectory = true;
@@ -367,7 +367,7 @@ namespace CalvaVik.SetupSystem.SS10000
                     }
                     catch(SetupApplicationException ex)
                     {
-                        MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Stop);
+                        MessageManager.Show(this, ex.Message, this.Text, MessageManager.MessageType.Error);
                         this.SelectedFilePath = string.Empty;
                         this.PointDataEditMode = EDIT_MODE.New;
                         // rbEditModeNew's handler is attached here, so checking it re-enters this

@@ -18,7 +18,7 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS00100.Utils;
-using CalvaVik.SetupSystem.SS00100.Utils.ParameterMonitor;
+using static CalvaVik.SetupSystem.SS00100.Utils.ParameterMonitor;
 using CalvaVik.SetupSystem.SS10000.Communication;
 using CalvaVik.SetupSystem.SS10000.Data;
 using CalvaVik.SetupSystem.SS10000.PointDataSetting;
@@ -719,7 +719,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 return;
             }
 
-            if (OpenKBN == OPEN_KBN.ONLINE && Axis != null)
+            if (OpenKBN == OPEN_KBN.AMP && Axis != null)
             {
                 //オンライン状態の初期化を行う
                 initOnlineMode();
@@ -781,7 +781,7 @@ namespace CalvaVik.SetupSystem.SS10000
         public override bool IsNewFormOpen(FrmSS00101 openingForm)
         {
             // オンライン状態のときに、他画面と排他する
-            if (openingForm.OpenKBN == OPEN_KBN.ONLINE && openingForm.OpenKBN == OpenKBN && openingForm.Axis != null && openingForm.Axis.AxisNo == Axis.AxisNo && ((int)openingForm.ExclusiveForms & 1) == 1)
+            if (openingForm.OpenKBN == OPEN_KBN.AMP && openingForm.OpenKBN == OpenKBN && openingForm.Axis != null && openingForm.Axis.AxisNo == Axis.AxisNo && ((int)openingForm.ExclusiveForms & 1) == 1)
             {
                 // The same form type is refused silently, and other forms get a message. In both
                 // cases the new form is not opened while this online form holds the axis.
@@ -834,7 +834,7 @@ namespace CalvaVik.SetupSystem.SS10000
             try
             {
                 // 切断状態で実機交信エラーの場合、エラーにしない。
-                if (OpenKBN == OPEN_KBN.ONLINE) //Onlineで起動されてない場合はCheckしない。
+                if (OpenKBN == OPEN_KBN.AMP) //Onlineで起動されてない場合はCheckしない。
                 {
                     // A lost connection gets a plain Yes/No file-save prompt. Its result is not
                     // checked, so this path can never cancel the close.
@@ -847,7 +847,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 }
 
                 // 終了確認ダイアログを表示し、ファイルを保存
-                var kind = OpenKBN == OPEN_KBN.ONLINE ? CLOSEKIND.Close_Online : CLOSEKIND.Close_Offline;
+                var kind = OpenKBN == OPEN_KBN.AMP ? CLOSEKIND.Close_Online : CLOSEKIND.Close_Offline;
                 var dlgRet = ToSave(kind);
                 // Only the Close_Offline and Close_Online prompts can return Cancel and keep the
                 // window open.
@@ -1033,7 +1033,7 @@ namespace CalvaVik.SetupSystem.SS10000
         {
             // Online mode reads its layout from the connected axis. Offline mode requires the
             // wizard, which can cancel and close the form.
-            if (OpenKBN == OPEN_KBN.ONLINE && Axis != null)
+            if (OpenKBN == OPEN_KBN.AMP && Axis != null)
             {
                 // オンラインで起動
                 PointData = new PointDataManager();
@@ -1116,7 +1116,7 @@ namespace CalvaVik.SetupSystem.SS10000
         /// --------------------------------------------------------------------
         private bool initDispItem()
         {
-            if (OpenKBN == OPEN_KBN.ONLINE && Axis != null)
+            if (OpenKBN == OPEN_KBN.AMP && Axis != null)
             {
                 // モニタが有効化されているか情報をセットする
                 this.ctrlPointDataSetting.ConnectOnLine = true;
@@ -1287,7 +1287,7 @@ namespace CalvaVik.SetupSystem.SS10000
             // 新規のポイントデータ設定画面を開く
             var frm = new FrmPointDataSettings();
             frm.FilePath = string.Empty;
-            frm.OpenKBN = OPEN_KBN.NEW;
+            frm.OpenKBN = OPEN_KBN.FILE;
             OnChildFormOpen(new ChildFormOpenArgs(frm));
         }
 
@@ -1302,7 +1302,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 ofd.AddExtension = true;
                 ofd.CheckFileExists = true;
                 ofd.CheckPathExists = true;
-                ofd.Filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN));
+                ofd.Filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN) });
                 ofd.FilterIndex = 0;
                 ofd.Multiselect = false;
                 ofd.RestoreDirectory = true;
@@ -1321,7 +1321,7 @@ namespace CalvaVik.SetupSystem.SS10000
             // 選択されたファイルでポイントデータ設定画面を開く
             var frm = new FrmPointDataSettings();
             frm.FilePath = filePath;
-            frm.OpenKBN = OPEN_KBN.NEW;
+            frm.OpenKBN = OPEN_KBN.FILE;
             OnChildFormOpen(new ChildFormOpenArgs(frm));
         }
 
@@ -1934,7 +1934,7 @@ namespace CalvaVik.SetupSystem.SS10000
                             // データが存在しない場合、名前を付けて保存ダイアログを表示し
                             // ユーザにファイルを選択させる
                             var defaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PointData];
-                            var filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN));
+                            var filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN) });
                             filePath = getSaveFileName(defaultExt, filter, filePath);
 
                             // ファイルが指定されなかった場合は、もう一度ユーザに確認を取る
@@ -1982,7 +1982,7 @@ namespace CalvaVik.SetupSystem.SS10000
         {
             // 名前を付けて保存ダイアログを表示
             var defaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PointData];
-            var filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN));
+            var filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.PointData, default(SystemConstant.FILE_KBN) });
             var basePath = FilePath;
             var path = getSaveFileName(defaultExt, filter, basePath);
             if (!string.IsNullOrEmpty(path))
@@ -2399,7 +2399,7 @@ namespace CalvaVik.SetupSystem.SS10000
         private void ampStatusMonitorStart()
         {
             // オンライン起動の場合に、モニタを開始する
-            if (OpenKBN == OPEN_KBN.ONLINE && Axis != null)
+            if (OpenKBN == OPEN_KBN.AMP && Axis != null)
             {
                 ampStatusMonitor.Start();
             }
@@ -2421,8 +2421,8 @@ namespace CalvaVik.SetupSystem.SS10000
         private void outputText()
         {
             // ユーザにファイル名を指定させる。
-            var defaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Text];
-            var filter = CommonUtil.MakeFileFilter(SystemConstant.FILE_KBN.Text, default(SystemConstant.FILE_KBN));
+            var defaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PointDataOutputText];
+            var filter = CommonUtil.MakeFileFilter(new[] { SystemConstant.FILE_KBN.PointDataOutputText, default(SystemConstant.FILE_KBN) });
             var path = getSaveFileName(defaultExt, filter, null);
             if (string.IsNullOrEmpty(path)) return;
 
@@ -2484,7 +2484,7 @@ namespace CalvaVik.SetupSystem.SS10000
                         fileMgr.DBVer = pubMgr.DatabaseVersion;
 
                         // CPUバージョンを格納する
-                        fileMgr.CPUVer = OpenKBN == OPEN_KBN.ONLINE && Axis != null ? Axis.ModuleVersion : string.Empty;
+                        fileMgr.CPUVer = OpenKBN == OPEN_KBN.AMP && Axis != null ? Axis.ModuleVersion : string.Empty;
 
                         // 設定情報セクションの中身を設定
                         setSettingForOutputText(fileMgr);

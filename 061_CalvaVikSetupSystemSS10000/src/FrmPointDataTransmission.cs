@@ -103,7 +103,7 @@ namespace CalvaVik.SetupSystem.SS10000
         {
             // Blocking applies only when both forms were opened independently, the new one is on
             // the same axis and it declares SAMEAXISWINDOW exclusivity.
-            if (openingForm.OpenKBN == OPEN_KBN.INDEPENDENT && this.OpenKBN == OPEN_KBN.INDEPENDENT)
+            if (openingForm.OpenKBN == OPEN_KBN.AMP && this.OpenKBN == OPEN_KBN.AMP)
             {
                 if (openingForm.Axis != null &&
                     openingForm.Axis.AxisNo == this.Axis.AxisNo &&
@@ -147,7 +147,7 @@ namespace CalvaVik.SetupSystem.SS10000
                     this,
                     Properties.Resources.Msg_NotSupportSelectedAmp,
                     this.Text,
-                    MessageManager.MessageType.ERROR);
+                    MessageManager.MessageType.Error);
                 return;
             }
 
@@ -270,7 +270,7 @@ namespace CalvaVik.SetupSystem.SS10000
                     this,
                     ex.Message,
                     this.Text,
-                    MessageManager.MessageType.ERROR);
+                    MessageManager.MessageType.Error);
                 return false;
             }
             catch (Exception ex)
@@ -417,7 +417,7 @@ namespace CalvaVik.SetupSystem.SS10000
                     this,
                     ex.Message,
                     this.Text,
-                    MessageManager.MessageType.ERROR);
+                    MessageManager.MessageType.Error);
                 return false;
             }
             catch (Exception ex)
@@ -444,11 +444,11 @@ namespace CalvaVik.SetupSystem.SS10000
 
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PNTDATA];
+                dialog.DefaultExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.PointData];
                 // The array has two entries but only the first is set; the second keeps the enum's
                 // default value.
                 SystemConstant.FILE_KBN[] fileKbns = new SystemConstant.FILE_KBN[2];
-                fileKbns[0] = SystemConstant.FILE_KBN.PNTDATA;
+                fileKbns[0] = SystemConstant.FILE_KBN.PointData;
                 dialog.Filter = CommonUtil.MakeFileFilter(fileKbns);
                 DialogResult result = dialog.ShowDialog(this);
 
@@ -480,7 +480,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 dialog.CheckFileExists = true;
                 dialog.CheckPathExists = true;
                 SystemConstant.FILE_KBN[] fileKbns = new SystemConstant.FILE_KBN[2];
-                fileKbns[0] = SystemConstant.FILE_KBN.PNTDATA;
+                fileKbns[0] = SystemConstant.FILE_KBN.PointData;
                 dialog.Filter = CommonUtil.MakeFileFilter(fileKbns);
                 dialog.FilterIndex = 0;
                 dialog.Multiselect = false;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
-using DesignUtils = CalvaVik.SetupSystem.SS00510.Utils.Utility;
 using System.Diagnostics.CodeAnalysis;
 using CalvaVik.SetupSystem.SS00080;
 
@@ -206,13 +205,13 @@ namespace CalvaVik.SetupSystem.SS10000
             {
                 var tableItem = new SS00100.Control.TableParameterEdit() { InfoVisible = hasHelp, InfoEnabled = hasHelp };
                 editControl = tableItem;
-                var ret = SS00100.Utils.ParamUtils.InitTableEditControl(addrInfo, tableItem, true);
+                SS00100.Utils.ParamUtils.InitTableEditControl(addrInfo, tableItem, true);
             }
             else
             {
                 var numItem = new SS00100.Control.NumberParameterEdit() { InfoVisible = hasHelp, InfoEnabled = hasHelp };
                 editControl = numItem;
-                var ret = SS00100.Utils.ParamUtils.InitNumberEditControl(addrInfo, numItem, true);
+                SS00100.Utils.ParamUtils.InitNumberEditControl(addrInfo, numItem, true);
             }
             return editControl;
         }

@@ -72,7 +72,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 {
                     // This is an exact whole-line comparison after trimming, so any extra columns
                     // on the marker line cause a rejection.
-                    if (!sDataline.Equals("FILE_KBN:" + SystemConstant.FILE_KBN.POINT_DATA.ToString()))
+                    if (!sDataline.Equals("FILE_KBN:" + SystemConstant.FILE_KBN.PointData.ToString()))
                     {
                         // 該当しない場合はエラー
                         throw new SetupApplicationException(MessageManager.GetMessage("MSG_W701"));

@@ -72,7 +72,7 @@ namespace CalvaVik.SetupSystem.SS10000
                 {
                     // Only a file detected as the new format gets the new reader; anything else is
                     // read as the old format.
-                    case FILE_KIND.New:
+                    case FILE_KIND.NewPointDataFile:
                         readClass = new NewPointDataFileReader();
                         readClass.Open(path);
                         break;

@@ -204,7 +204,7 @@ namespace CalvaVik.SetupSystem.SS10000
         /// <summary>
         /// ファイル種別
         /// </summary>
-        protected SystemConstant.FILE_KBN fileKbn = SystemConstant.FILE_KBN.POINT_DATA;
+        protected SystemConstant.FILE_KBN fileKbn = SystemConstant.FILE_KBN.PointData;
         /// <summary>
         /// 旧位置決めデータファイル指定の文字列
         /// </summary>

@@ -6,7 +6,6 @@ using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS10000.UIParts;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00001;
-using CalvaVik.SetupSystem.SS10000.FileIO;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using CalvaVik.SetupSystem.SS00070;
 using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
@@ -426,7 +425,7 @@ namespace CalvaVik.SetupSystem.SS10000
 
             // Display base follows the address data type, while ValueDataType set above depends
             // only on length and sign.
-            numEdit.ValueDisplayType = (CommonUtil.IsDataTypeHex(addrInfo.DataType) ? ExtDecimalHexaInput_PointData.DecimalHexaType.Hexadecimal : ExtDecimalHexaInput_PointData.DecimalHexaType.Decimal);
+            numEdit.ValueDisplayType = (CommonUtil.IsDataTypeHex(addrInfo.DataType) ? ExtDecimalHexaInput_PointData.DecimalHexaType.Hexa : ExtDecimalHexaInput_PointData.DecimalHexaType.Decimal);
             numEdit.UnitText = ParamUtils.FormatParamUnit(addrInfo);
             numEdit.RangeText = ParamUtils.FormatParamRange(addrInfo, true);
         }

@@ -1184,7 +1184,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
 
 			string operationPacket = TestOperationTuningService.CreateSendServiceString(operationType, request);
 
-			return new RequestProcess(axisNo, PriorityLevel.InfoServiceRead) { SendService = { operationPacket } };
+			return new RequestProcess(axisNo, PriorityLevel.Priority) { SendService = { operationPacket } };
 		}
 
 		/// <summary>

@@ -362,7 +362,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
             ApplicationAddressInfoManager.AppAddrInfo pointDataAddr = PointData.GetPointDataAppAddrInfo("100");
             int startAddr = pointDataAddr.Address;
             // ポイントデータ定義ファイルの定義値取得
-            Dictionary<string, Dictionary<string, string>> pDefine = PointData.PointDataInfo;
+            var pDefine = PointData.PointDataInfo;
 
             // ポイントデータ行データ取得
             DSPointData.TBL_PointDataValueRow row = (DSPointData.TBL_PointDataValueRow)PointData.PointDataValue.Rows[index];
@@ -616,7 +616,7 @@ namespace CalvaVik.SetupSystem.SS10000.Communication
             // ビッグの場合はそのまま
             if (this.ampIsLittleEndian)
             {
-                destList = destList.Reverse().ToArray();
+                destList = Enumerable.Reverse(destList).ToArray();
             }
 
             foreach (string val in destList)

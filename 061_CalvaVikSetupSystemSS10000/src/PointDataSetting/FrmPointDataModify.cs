@@ -11,7 +11,6 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS00100.Dialog;
-using CalvaVik.SetupSystem.SS00510.Control.TablePanel;
 using CalvaVik.SetupSystem.SS10000.UIParts;
 using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
 using AppAddrHelpItem = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrHelpItem;

@@ -16,7 +16,6 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS00100.Utils;
-using CalvaVik.SetupSystem.SS10000.Common;
 using CalvaVik.SetupSystem.SS10000.Communication;
 using CalvaVik.SetupSystem.SS10000.Properties;
 using TestOperationTuningType = CalvaVik.SetupSystem.SS00051.Services.TestOperationTuningService.TestOperationTuningType;
@@ -604,7 +603,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             try
             {
                 UpdateEnabledOperationControls();
-                if (e.Operate == ParameterEditGroup.Operation.Update)
+                if (e.Operate == ParameterEditGroup.Operation.Dicide)
                 {
                     var addrsInfos = grpParameterSetting.EditParams;
                     foreach (var info in addrsInfos)

@@ -867,7 +867,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
 
         private bool readParameterInfo()
         {
-            RequestProcess req = new RequestProcess(Axis.AxisNumber, PriorityLevel.NORMAL);
+            RequestProcess req = new RequestProcess(Axis.AxisNumber, PriorityLevel.Usually);
             req.SendService = this.ParamCommands;
             Send(req);
             if (req.Result != CommunicationResult.Success)
@@ -910,7 +910,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
 
         private bool readStatusHistory()
         {
-            RequestProcess req = new RequestProcess(Axis.AxisNumber, PriorityLevel.NORMAL);
+            RequestProcess req = new RequestProcess(Axis.AxisNumber, PriorityLevel.Usually);
 
             int tempAddress = calcReadAddr();
             string tempSendStr = AddressParameterReadService.CreateSendServiceString(tempAddress.ToString("X6"), 1, this.HistorySize);
@@ -1208,7 +1208,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             this.pnlPointMove = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pnlHistoryMonitor = new System.Windows.Forms.Panel();
-            this.grpHistoryMonitor = new CalvaVik.SetupSystem.SS10000.UIParts.HistoryMonitor();
+            this.grpHistoryMonitor = new CalvaVik.SetupSystem.SS10000.HistoryMonitor();
             this.pnlOptOperation.SuspendLayout();
             this.pnlOptParameter.SuspendLayout();
             this.dOriginSettingGroup.SuspendLayout();

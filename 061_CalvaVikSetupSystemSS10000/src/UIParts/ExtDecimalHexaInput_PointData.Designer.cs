@@ -100,7 +100,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             this.hexData.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             resources.ApplyResources(this.hexData, "hexData");
             this.hexData.ExtAutoZeroPadding = true;
-            this.hexData.ExtByteLength = Welverix.Framework.Controls.Windows.ByteLength.Byte1;
+            this.hexData.ExtByteLength = Welverix.Framework.Controls.Windows.ByteLength.One;
             this.hexData.ExtIsCheck = false;
             this.hexData.ExtIsCheckEmpty = false;
             this.hexData.ExtIsHexTextRange = false;

@@ -64,7 +64,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         /// <summary>
         /// 16進✞の型
         /// </summary>
-        DataType dataType = DataType.TYPE_S32;
+        DataType dataType = DataType.Int;
 
         /// <summary>
         /// エラー表示状態
@@ -610,16 +610,16 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             switch (b)
             {
                 case 1:
-                    return ByteLength.Byte1;
+                    return ByteLength.One;
                 case 2:
-                    return ByteLength.Byte2;
+                    return ByteLength.Two;
                 case 4:
-                    return ByteLength.Byte4;
+                    return ByteLength.Four;
                 case 8:
-                    return ByteLength.Byte8;
+                    return ByteLength.Eight;
                 default:
                     // Any other size falls back to 4 bytes.
-                    return ByteLength.Byte4;
+                    return ByteLength.Four;
             }
         }
 

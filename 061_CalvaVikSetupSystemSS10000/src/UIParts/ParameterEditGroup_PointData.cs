@@ -553,7 +553,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                 editCtrl = tableEdit;
 
                 // パラメータに応じて編集コントロールを初期化する。
-                ParamUtils.InitTableEditControl(addrInfo, tableEdit, statusConfirm: true);
+                ParamUtils.InitTableEditControl(addrInfo, tableEdit, true);
             }
             // 数値文字列形式
             else
