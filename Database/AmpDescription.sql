@@ -266,3 +266,130 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+
+-- ptdata: rows for the point data jobs (061 SS10000: point data settings / transfer). Parameter codes 6100-6165,
+-- addresses F700-F71F (settings, monitors) and 040000-04000D / 042000-042009 (point 0 fields of the 32-byte points, status
+-- history). The stand-in holds 256 at F70A (number of points) and answers 85/86 (write/read one point).
+-- The move-mode bit fields (401/121-128) carry no address: TBL_500.Value names their parameter (TBL_030) instead,
+-- so this section adds the Value column; a later INSERT INTO TBL_500 needs its column list.
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6100, NULL, 1, '02', '0', '0', '1', '0', '', 'DIR', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6100, '00', 1, 'Rotation direction');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6101, NULL, 1, '02', '0', '0', '9', '0', '', 'DECPT', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6101, '00', 1, 'Decimal point position');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6102, NULL, 1, '10', '0', '00', '02', '00', '', 'UNIT', '6102', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6102, '00', 1, 'Position unit');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6103, NULL, 2, '02', '0', '1', '65535', '1', '', 'SYSDIV', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6103, '00', 1, 'System division');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6104, NULL, 2, '02', '0', '1', '65535', '1', '', 'USRDIV', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6104, '00', 1, 'User division');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6106, NULL, 2, '02', '0', '0', '65535', '256', '', 'PNUM', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6106, '00', 1, 'Number of points');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6110, NULL, 4, '02', '0', '0', '100000', '0', 'min-1', 'SPD', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6110, '00', 1, 'Speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6111, NULL, 4, '01', '0', '-99999999', '99999999', '0', 'pulse', 'POS', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6111, '00', 1, 'Target position');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6112, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'MODE', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6112, '00', 1, 'Move mode');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6113, NULL, 2, '02', '0', '0', '65535', '0', 'ms', 'DWELL', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6113, '00', 1, 'Dwell time');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6114, NULL, 2, '02', '0', '0', '65535', '0', '', 'MCODE', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6114, '00', 1, 'M code');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6121, NULL, 2, '02', '0', '0', '3', '0', '', 'MM1', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6121, '00', 1, 'Move mode bits 15-14');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6122, NULL, 2, '02', '0', '0', '3', '0', '', 'MM2', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6122, '00', 1, 'Move mode bits 13-12');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6123, NULL, 2, '02', '0', '0', '1', '0', '', 'MM3', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6123, '00', 1, 'Move mode bit 11');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6124, NULL, 2, '02', '0', '0', '1', '0', '', 'MM4', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6124, '00', 1, 'Move mode bit 10');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6125, NULL, 2, '02', '0', '0', '1', '0', '', 'MM5', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6125, '00', 1, 'Move mode bit 9');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6126, NULL, 2, '02', '0', '0', '1', '0', '', 'MM6', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6126, '00', 1, 'Move mode bit 8');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6127, NULL, 2, '02', '0', '0', '15', '0', '', 'MM7', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6127, '00', 1, 'Move mode bits 7-4');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6128, NULL, 2, '02', '0', '0', '15', '0', '', 'MM8', '', NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6128, '00', 1, 'Move mode bits 3-0');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6140, NULL, 1, '02', '0', '0', '1', '0', '', 'MSTR', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6140, '00', 1, 'MSTR');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6141, NULL, 1, '02', '0', '0', '1', '0', '', 'MFIN', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6141, '00', 1, 'MFIN');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6150, NULL, 2, '02', '0', '0', '6000', '100', 'min-1', 'JOGSPD', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6150, '00', 1, 'JOG speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6151, NULL, 2, '02', '0', '0', '6000', '100', 'min-1', 'ORGSPD', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6151, '00', 1, 'Return to origin speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6152, NULL, 2, '02', '0', '0', '200', '100', '%', 'OVR', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6152, '00', 1, 'Override');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6160, NULL, 4, '04', '0', '00000000', 'FFFFFFFF', '00000000', '', 'HSTART', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6160, '00', 1, 'History start address');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6161, NULL, 2, '02', '0', '0', '65535', '0', '', 'HLAST', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6161, '00', 1, 'History last index');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6162, NULL, 2, '02', '0', '0', '65535', '0', '', 'HTOTAL', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6162, '00', 1, 'History data count');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6163, NULL, 2, '02', '0', '0', '65535', '0', '', 'HPNT', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6163, '00', 1, 'Point No.');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6164, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'HSTAT', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6164, '00', 1, 'State');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6165, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'HERR', NULL, NULL, '1', '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6165, '00', 1, 'Error code');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '00', 1, 'pulse');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '01', 1, 'mm');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '02', 1, 'deg');
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63232, 6140, 2, NULL, NULL, NULL);  -- F700
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63233, 6141, 2, NULL, NULL, NULL);  -- F701
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63234, 6100, 2, NULL, NULL, NULL);  -- F702
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63235, 6101, 2, NULL, NULL, NULL);  -- F703
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63236, 6102, 2, NULL, NULL, NULL);  -- F704
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63238, 6103, 2, NULL, NULL, NULL);  -- F706
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63240, 6104, 2, NULL, NULL, NULL);  -- F708
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63242, 6106, 2, NULL, NULL, NULL);  -- F70A
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63248, 6150, 2, NULL, NULL, NULL);  -- F710
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63250, 6151, 2, NULL, NULL, NULL);  -- F712
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63252, 6152, 2, NULL, NULL, NULL);  -- F714
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63254, 6161, 2, NULL, NULL, NULL);  -- F716
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63256, 6162, 2, NULL, NULL, NULL);  -- F718
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262144, 6110, 2, NULL, NULL, NULL);  -- 40000
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262148, 6111, 2, NULL, NULL, NULL);  -- 40004
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262152, 6112, 2, NULL, NULL, NULL);  -- 40008
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262154, 6113, 2, NULL, NULL, NULL);  -- 4000A
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262156, 6114, 2, NULL, NULL, NULL);  -- 4000C
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270336, 6160, 2, NULL, NULL, NULL);  -- 42000
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270340, 6163, 2, NULL, NULL, NULL);  -- 42004
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270342, 6164, 2, NULL, NULL, NULL);  -- 42006
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270344, 6165, 2, NULL, NULL, NULL);  -- 42008
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '000', 61696);  -- F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '100', 63232);  -- F700
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '101', 63233);  -- F701
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '000', 63234);  -- F702
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '001', 63235);  -- F703
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '002', 63236);  -- F704
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '003', 63238);  -- F706
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '004', 63240);  -- F708
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '005', 262144);  -- 40000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '006', 63242);  -- F70A
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '100', 262144);  -- 40000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '110', 262148);  -- 40004
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '120', 262152);  -- 40008
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '140', 262154);  -- 4000A
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '141', 262156);  -- 4000C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '402', '000', 63248);  -- F710
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '403', '000', 63250);  -- F712
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '404', '000', 63252);  -- F714
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 270336);  -- 42000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 63254);  -- F716
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 63256);  -- F718
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 270340);  -- 42004
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 270342);  -- 42006
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 270344);  -- 42008
+ALTER TABLE TBL_500_SetupApplicationAddress ADD COLUMN Value TEXT;
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '121', NULL, '6121');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '122', NULL, '6122');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '123', NULL, '6123');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '124', NULL, '6124');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '125', NULL, '6125');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '126', NULL, '6126');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '127', NULL, '6127');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '128', NULL, '6128');

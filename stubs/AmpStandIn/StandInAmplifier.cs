@@ -46,6 +46,8 @@ namespace AmpStandIn
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
     public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
+    public const int AddrPointDataCount = 0x00F70A;     // 2 bytes: ポイントデータ総点数（256 固定）
+    public const int PointDataCount = 256, PointDataSize = 32;
     public const int AddrFlashManagement = 0x080000;    // E5 02: フラッシュの管理領域
     public const int AddrFlashData = 0x100000;          // E5 03: データ ID ごとの書き込み先（ID x FlashDataSize）
     public const int FlashDataSize = 0x010000;
@@ -106,6 +108,7 @@ namespace AmpStandIn
         Axis a = new Axis();
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
+        WriteValue(a, AddrPointDataCount, 2, PointDataCount);
         axes[no] = a;
       }
     }
@@ -349,6 +352,8 @@ namespace AmpStandIn
             return "A4";
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
+          case "85":
+          case "86": return PointData(a, code, data);
           case "E5": return DataUpload(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
@@ -425,6 +430,38 @@ namespace AmpStandIn
           return "1D02";
         default: return Error("05");
       }
+    }
+
+    /// <summary>
+    /// 85 ポイントデータ1点書き込み（アドレス6桁+データ種02+データ数10+32 バイト）/ 86 1点読み出し（アドレス6桁+02+10）。
+    /// 1点分の 32 バイトを送られた順のままメモリに置き、その順で返す。書き込みは 80 と同じくロック中は 06。
+    /// </summary>
+    private static string PointData(Axis a, string code, string data)
+    {
+      int addr, type, count, v;
+      bool write = code == "85";
+      if (!Hex(data, 0, 6, out addr) || !Hex(data, 6, 2, out type) || !Hex(data, 8, 2, out count)
+          || type * count != PointDataSize || data.Length != 10 + (write ? PointDataSize * 2 : 0)) return Error("05");
+      if (!write)
+      {
+        StringBuilder sb = new StringBuilder("86");
+        for (int i = 0; i < PointDataSize; i++)
+        {
+          byte b;
+          a.Memory.TryGetValue(addr + i, out b);
+          sb.Append(b.ToString("X2"));
+        }
+        return sb.ToString();
+      }
+      if (!a.Unlocked) return Error("06");
+      byte[] values = new byte[PointDataSize];
+      for (int i = 0; i < PointDataSize; i++)
+      {
+        if (!Hex(data, 10 + i * 2, 2, out v)) return Error("05");
+        values[i] = (byte)v;
+      }
+      for (int i = 0; i < PointDataSize; i++) a.Memory[addr + i] = values[i];
+      return "85";
     }
 
     /// <summary>A6: 型TT+要求RR に 型TT+結果RC+状態ST（型32/50/51 は +4桁）で応答する。</summary>

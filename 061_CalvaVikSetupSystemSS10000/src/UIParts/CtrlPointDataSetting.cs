@@ -78,6 +78,9 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
 
         public CtrlPointDataSetting()
         {
+            chkParamVisible.Name = "chkParamVisible";
+            grpParameter.Name = "grpParameter";
+            dgvPointData.Name = "dgvPointData";
             chkParamVisible.Text = "Parameter settings";
             chkParamVisible.AutoSize = true;
             chkParamVisible.Dock = DockStyle.Top;

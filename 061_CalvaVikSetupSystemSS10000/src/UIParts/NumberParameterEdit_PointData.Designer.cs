@@ -95,7 +95,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             this.dNumberEdit.AllowsReadOnlyUpDown = false;
             this.dNumberEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.dNumberEdit.BackColor = System.Drawing.SystemColors.Window;
-            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Byte;
+            this.dNumberEdit.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dNumberEdit.DecimalPlaces = 0;
             this.dNumberEdit.DisplayType = ExtDecimalHexaInput_PointData.DecimalHexaType.Decimal;
             this.dNumberEdit.ForeColor = System.Drawing.SystemColors.ControlText;

@@ -1,0 +1,181 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS10000;
+using CalvaVik.SetupSystem.SS10000.PointDataSetting;
+using CalvaVik.SetupSystem.SS10000.UIParts;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>
+    /// ポイントデータ（061 SS10000）: スタンドインのアンプに対する編集・書き込み・読み込みと、ファイルの保存・読み込み
+    /// </summary>
+    [Collection("Communication")]
+    public class PointDataTests
+    {
+        public PointDataTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            // 版数はエントリアセンブリ（本体の exe）から取る。テストホストにはそれが無いので、ファイルに書く版数をここで与える
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
+        }
+
+        private static AxisManager ConnectedAxis(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return axis;
+        }
+
+        /// <summary>開いたモーダル画面（確認・完了メッセージ、編集モードの選択）を OK で閉じる</summary>
+        private static Timer AnswerDialogs(System.Collections.Generic.List<string> shown)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private static ToolStripMenuItem Menu(Form frm, string name)
+        {
+            return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>()
+                .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Name == name);
+        }
+
+        /// <summary>FunctionManager（005）の Exec_PointData と同じ手順で開く</summary>
+        private static FrmPointDataSettings OpenSettings(AxisManager axis, string filePath)
+        {
+            var frm = new FrmPointDataSettings();
+            frm.Axis = axis;
+            frm.OpenKBN = axis != null ? FrmSS00101.OPEN_KBN.AMP : FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = filePath;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 8000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>点 3 の目標位置を編集画面で変える（CtrlPointDataSetting が行のダブルクリックで開くのと同じ画面）</summary>
+        private static void EditPosition(PointDataManager pointData, int point, decimal position)
+        {
+            using (var modify = new FrmPointDataModify { PointData = pointData, PointDataNum = point })
+            {
+                modify.Show();
+                var group = Find<ParameterEditGroup_PointData>(modify, "parameterEditGroup_Position");
+                PointDataUtil.SetEditControlValue(group[group.EditParams[0]], position);
+                Find<Button>(modify, "btnOK").PerformClick();
+            }
+        }
+
+        private static string Cell(FrmPointDataSettings frm, int row, string column)
+        {
+            return Find<DataGridView>(frm, "dgvPointData").Rows[row].Cells[column].Value as string;
+        }
+
+        private static PointDataManager PointDataOf(FrmPointDataSettings frm)
+        {
+            return (PointDataManager)typeof(FrmPointDataSettings)
+                .GetField("PointData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
+        /// <summary>
+        /// オンライン: アンプから 256 点を読み、点 3 の目標位置を編集してアンプへ書き、開き直すとアンプから同じ値が読める。
+        /// ファイルへ保存し、オフラインでそのファイルを開くと同じ値と設定が出る。
+        /// </summary>
+        [Fact]
+        public void PointDataIsEditedWrittenToTheAmplifierAndSavedToAFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        Assert.False(frm.IsDisposed, string.Join(" | ", shown));
+                        Assert.Equal(PointDataManager.MaxPointDataDisplayCount, Find<DataGridView>(frm, "dgvPointData").RowCount);
+                        Assert.Equal("0", Cell(frm, 3, "Position"));
+
+                        EditPosition(PointDataOf(frm), 3, -1234);
+                        Menu(frm, "dMenuItem_AmpWrite").PerformClick();
+                        Assert.Equal("-1234", Cell(frm, 3, "Position"));
+
+                        frm.FilePath = path;
+                        Menu(frm, "dMenuItem_FileSave").PerformClick();
+                        frm.Close();
+                    }
+
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        Assert.Equal("-1234", Cell(frm, 3, "Position"));
+                        Assert.Equal("0", Cell(frm, 4, "Position"));
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+
+                using (var frm = OpenSettings(null, path))
+                {
+                    Assert.False(frm.IsDisposed, string.Join(" | ", shown));
+                    Assert.Equal("-1234", Cell(frm, 3, "Position"));
+                    Assert.Equal("00960001", PointDataOf(frm).AmpID);
+                    frm.Close();
+                }
+            }
+            File.Delete(path);
+        }
+    }
+}
