@@ -9,6 +9,7 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS10000;
 using CalvaVik.SetupSystem.SS10000.PointDataSetting;
+using CalvaVik.SetupSystem.SS10000.Communication;
 using CalvaVik.SetupSystem.SS10000.UIParts;
 using Xunit;
 
@@ -57,7 +58,8 @@ namespace CalvaVik.SetupSystem.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                // ファイル選択画面（Mono の DialogForm）は AnswerFileDialog が答える
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "DialogForm").ToArray())
                 {
                     shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     f.DialogResult = DialogResult.OK;
@@ -173,6 +175,95 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal("-1234", Cell(frm, 3, "Position"));
                     Assert.Equal("00960001", PointDataOf(frm).AmpID);
                     frm.Close();
+                }
+            }
+            File.Delete(path);
+        }
+            /// <summary>ファイル選択画面（Mono の FileDialog の画面）にファイル名を入れて保存・開くを押す</summary>
+        private static Timer AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    var all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                    var name = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    var ok = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+                    if (name != null && ok != null)
+                    {
+                        name.Text = path;
+                        ok.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>FunctionManager（005）の Exec_PointDataTransfer と同じ手順で転送画面を開き、転送を押す</summary>
+        private static void Transfer(AxisManager axis, FrmPointDataTransmission.TypeTransferMode mode, System.Collections.Generic.List<string> shown)
+        {
+            using (var trans = new FrmPointDataTransmission())
+            {
+                trans.TransferMode = mode;
+                trans.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                trans.Axis = axis;
+                trans.Init();
+                trans.Show();
+                Find<Button>(trans, "btnTransfer").PerformClick();
+                Assert.True(trans.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+            }
+        }
+
+        private static PointDataManager ReadAmplifier(AxisManager axis)
+        {
+            var pointData = new PointDataManager();
+            pointData.LoadPointDataInfo(axis);
+            new PointDataRWManager { Axis = axis, PointData = pointData }.ReadAllPointData();
+            return pointData;
+        }
+
+        /// <summary>
+        /// 転送: アンプのポイントデータをファイルへ転送し、そのファイルを別のアンプへ転送すると、同じポイントデータが読める
+        /// </summary>
+        [Fact]
+        public void TransferCopiesThePointDataFromOneAmplifierToAnotherThroughAFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp1 = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var amp2 = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            using (AnswerFileDialog(path))
+            {
+                AxisManager axis1 = ConnectedAxis(amp1);
+                try
+                {
+                    var source = ReadAmplifier(axis1);
+                    source.PointDataValue[7].Position = "000186A0";
+                    source.PointDataValue[7].Speed = "000003E8";
+                    new PointDataRWManager { Axis = axis1, PointData = source }.WritePointData(7);
+                    Transfer(axis1, FrmPointDataTransmission.TypeTransferMode.ToFile, shown);
+                }
+                finally
+                {
+                    axis1.DisConnect();
+                }
+                Assert.True(File.Exists(path), string.Join(" | ", shown));
+
+                AxisManager axis2 = ConnectedAxis(amp2);
+                try
+                {
+                    Assert.Equal("00000000", ReadAmplifier(axis2).PointDataValue[7].Position);
+                    Transfer(axis2, FrmPointDataTransmission.TypeTransferMode.ToAmp, shown);
+                    var copied = ReadAmplifier(axis2).PointDataValue[7];
+                    Assert.Equal("000186A0", copied.Position);
+                    Assert.Equal("000003E8", copied.Speed);
+                }
+                finally
+                {
+                    axis2.DisConnect();
                 }
             }
             File.Delete(path);
