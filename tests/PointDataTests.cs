@@ -268,5 +268,53 @@ namespace CalvaVik.SetupSystem.Tests
             }
             File.Delete(path);
         }
+            /// <summary>
+        /// 移動モード（16進）をビット割付の各項目に分けた値は 16進で持つ。編集画面はそれを 16進として読むので、
+        /// 10 以上になる 4 ビットの項目（b7-4 = A）も 10 と出る。
+        /// </summary>
+        [Fact]
+        public void MoveModeIsSplitIntoItsBitFieldsAsHex()
+        {
+            var pointData = new PointDataManager();
+            pointData.LoadPointDataInfo("00960001");
+            var row = pointData.PointDataValue[0];
+            row.MoveMode = "C5A3";
+            pointData.updateMoveModeAssign(row);
+
+            Func<string, decimal> field = code => CalvaVik.SetupSystem.SS00090.AxisUtils.ParseParameterHexValue(
+                pointData.GetMoveModeAssignValue(code, row), pointData.PointDataInfo[code]);
+            Assert.Equal(3, field("121"));    // b15-14
+            Assert.Equal(0, field("122"));    // b13-12
+            Assert.Equal(1, field("124"));    // b10
+            Assert.Equal(1, field("126"));    // b8
+            Assert.Equal(10, field("127"));   // b7-4
+            Assert.Equal(3, field("128"));    // b3-0
+        }
+
+        /// <summary>アンプの総点数が 256 でなければ、ポイントデータは読まずにエラーにする</summary>
+        [Fact]
+        public void ReadingRefusesAnAmplifierWithAnotherNumberOfPoints()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    var pointData = new PointDataManager();
+                    pointData.LoadPointDataInfo(axis);
+                    var count = new CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo(
+                        pointData.dsAmpInfo.TBL_500_SetupApplicationAddress.SelectRow("401", "006"));
+                    Assert.True(CalvaVik.SetupSystem.SS00090.AxisUtils.WriteParameterValue(axis.AxisNumber, count, 128));
+
+                    var reader = new PointDataRWManager { Axis = axis, PointData = pointData };
+                    var ex = Assert.Throws<CalvaVik.SetupSystem.SS00001.SetupApplicationException>(() => reader.ReadAllPointData());
+                    Assert.Equal("The number of point data is not valid.", ex.Message);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

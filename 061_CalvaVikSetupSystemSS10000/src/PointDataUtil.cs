@@ -56,7 +56,7 @@ namespace CalvaVik.SetupSystem.SS10000
                     UInt64 bitPadding = this.getBitRangePadding(bitPos, bitSize);
 
                     // 元の値とマスク値のAND結果をBit位置分右シフトし、ゼロパディングした結果を返却
-                    newValueHex = PointDataUtil.AddZeroPadding(((moveModeParsed & bitPadding) >> bitPos).ToString(),dstInfo.DataLen);
+                    newValueHex = PointDataUtil.AddZeroPadding(((moveModeParsed & bitPadding) >> bitPos).ToString("X"),dstInfo.DataLen);
                 }
                 // Returns an empty string, not a zero-padded zero, when moveMode is null or empty,
                 // so callers cannot tell "no data" from a missing field by length.
