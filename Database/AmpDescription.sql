@@ -149,6 +149,189 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '11');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '01', 1, 'Control program');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
+-- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- 生きた値、それ以外（F10F 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
+CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
+CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
+  CauseText TEXT, CorrectText TEXT);
+-- 状況（SituationNo）またはサブコード（AlarmSubCode）で除外する処置
+CREATE TABLE TBL_132_AlarmCopeDisable (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, SituationNo TINYINT, AlarmSubCode TEXT, CopeNo TINYINT);
+-- モニタ項目（区分 20）: スタンドインの位置・速度・トルク・サーボオン・アラーム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '010', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '020', 61700);  -- 00F104
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '030', 61704);  -- 00F108
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '040', 61708);  -- 00F10C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '050', 61709);  -- 00F10D
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 201, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 202, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 203, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61708, 204, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, 201, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, 202, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, 203, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, 204, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', 205, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 201, '00', 1, 'Position of the motor, in encoder pulses.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 202, '00', 1, 'Speed of the motor, in encoder pulses per second.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 203, '00', 1, 'Torque output, in percent of the rated torque.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the servo is on.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61711);  -- 00F10F
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '030', 61720);  -- 00F118
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '060', 62976);  -- 00F600
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '100', 61716);  -- 00F114
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '000', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '001', 61700);  -- 00F104
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61711, 211, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62976, 214, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 213, '00', 1, 'Alarm history pointer');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 214, '00', 1, 'Alarm history');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed time');
+-- 警告（区分 145）: 警告バイト1（素のメモリ）と名称テーブル 145
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
+-- 寿命予測（区分 146）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 231, '00', 1, 'Total time the amplifier has been powered, in hours.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 232, '00', 1, 'Number of times the inrush current relay has switched.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 232, '00', 1, 'Inrush relay operations');
+-- ステータス履歴（区分 410）: 素のメモリ。1 件 = 表示1(1) + 表示2(1) + 表示3(2) バイト
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 62464);  -- 00F400
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 62448);  -- 00F3F0
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 62449);  -- 00F3F1
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 62450);  -- 00F3F2
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 62451);  -- 00F3F3
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 62452);  -- 00F3F4
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62464, 241, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62448, 242, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '011', 62737);  -- 00F511
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '020', 62752);  -- 00F520
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '021', 62753);  -- 00F521
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '030', 62768);  -- 00F530
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '031', 62769);  -- 00F531
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '040', 62784);  -- 00F540
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '041', 62785);  -- 00F541
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '000', 62800);  -- 00F550
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '001', 62801);  -- 00F551
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '000', 62816);  -- 00F560
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '001', 62817);  -- 00F561
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62720, 251, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62721, 252, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62736, 253, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62737, 254, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62752, 255, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62753, 256, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62768, 257, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62769, 258, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62784, 259, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62785, 260, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 254, '00', 1, 'Output 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 255, '00', 1, 'Output condition 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 256, '00', 1, 'Output condition 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 257, '00', 1, 'Forced output state 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 258, '00', 1, 'Forced output state 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 259, '00', 1, 'Forced output select 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 260, '00', 1, 'Forced output select 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 261, '00', 1, 'Function 1 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 262, '00', 1, 'Function 2 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 263, '00', 1, 'Function 1 state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 264, '00', 1, 'Function 2 state');
+-- モニタ項目のグループ（03 モニタ）: モニタ画面はグループ内 ID のある項目を読む
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61696, 3, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61700, 3, 1);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61704, 3, 2);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61708, 3, 3);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61709, 3, 4);
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 3, 1, 'Monitor');
+-- アラームコード（テーブル 140）・アラーム状態（141）・警告ビット（145）の値と名称（区分 1）、表示記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '00', 1, 'No alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '21');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '21', 1, 'Software limit over travel');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 141, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 141, '00', 1, 'Occurred');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '01', 1, 'Overload warning');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '02', 1, 'Regeneration overload warning');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 140, '0021', '--' || char(9) || 'AL.21');
+-- アラーム 21 の診断（発生状況・原因と処置）
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 1, 1, 'Occurred while the motor was moving');
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 2, 1, 'Occurred at servo on');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 1, 1, 'The position went past the software limit.', 'Move the axis back inside the limits and clear the alarm.');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 2, 1, 'The software limit parameters are wrong.', 'Check the software limit settings.');
+INSERT INTO TBL_132_AlarmCopeDisable VALUES ('01', '', '21', 2, NULL, 1);
 -- paramedit: 機能別パラメータ編集（RS3 形式。区分 215 位置決め状態のインポジション範囲・ニア範囲）
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 7, 1, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 14, 8, 1, NULL, NULL, NULL);
@@ -158,6 +341,266 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 7, '00', 1, 'In-position range
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 8, '00', 1, 'Near range');
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '000', 12);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '001', 14);
+
+-- trace: 動作トレース（区分 160 = トレース条件・チャンネル選択・読出しアドレス、一覧 161 = アナログCH 選択パラメータ）。
+-- 条件レジスタはスタンドインの素のメモリ E000 台（020 サンプリング基準は小数 3 桁の ms）、CH 選択パラメータはスタンドインのモニタ F100/F104/F108（メモリマップと定義は 150/110-130 モニタの行）、読出しアドレス 120-123 はスタンドインの F000/F004/F008/10000。
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '010', 57344);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57344, 1601, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1601, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1601', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1601, '00', 1, 'Trace mode');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '025', 57346);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57346, 1602, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1602, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1602, '00', 1, 'Sampling cycle');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '070', 57348);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57348, 1603, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1603, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1602', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1603, '00', 1, 'Trigger mode');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '080', 57349);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57349, 1604, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1604, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1603', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1604, '00', 1, 'Trigger channel');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '090', 57352);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57352, 1605, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1605, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1605, '00', 1, 'Trigger level');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '100', 57350);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57350, 1606, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1606, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1604', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1606, '00', 1, 'Trigger slope');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '110', 57356);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57356, 1607, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1607, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1607, '00', 1, 'Trigger position');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '030', 57360);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57360, 1608, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1608, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1608, '00', 1, 'CH1 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '040', 57376);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57376, 1609, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1609, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1609, '00', 1, 'CH1 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '050', 57408);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57408, 1610, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1610, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1610, '00', 1, 'CH1 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '031', 57361);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57361, 1611, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1611, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1611, '00', 1, 'CH2 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '041', 57380);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57380, 1612, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1612, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1612, '00', 1, 'CH2 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '051', 57409);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57409, 1613, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1613, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1613, '00', 1, 'CH2 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '032', 57362);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57362, 1614, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1614, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1614, '00', 1, 'CH3 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '042', 57384);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57384, 1615, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1615, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1615, '00', 1, 'CH3 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '052', 57410);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57410, 1616, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1616, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1616, '00', 1, 'CH3 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '033', 57363);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57363, 1617, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1617, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1617, '00', 1, 'CH4 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '043', 57388);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57388, 1618, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1618, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1618, '00', 1, 'CH4 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '053', 57411);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57411, 1619, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1619, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1619, '00', 1, 'CH4 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '034', 57364);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57364, 1620, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1620, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1620, '00', 1, 'CH5 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '044', 57392);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57392, 1621, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1621, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1621, '00', 1, 'CH5 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '054', 57412);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57412, 1622, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1622, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1622, '00', 1, 'CH5 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '035', 57365);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57365, 1623, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1623, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1623, '00', 1, 'CH6 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '045', 57396);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57396, 1624, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1624, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1624, '00', 1, 'CH6 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '055', 57413);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57413, 1625, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1625, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1625, '00', 1, 'CH6 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '036', 57366);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57366, 1626, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1626, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1626, '00', 1, 'DCH1 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '046', 57440);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57440, 1627, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1627, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1627, '00', 1, 'DCH1 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '060', 57416);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57416, 1628, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1628, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1628, '00', 1, 'DCH1 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '037', 57367);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57367, 1629, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1629, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1629, '00', 1, 'DCH2 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '047', 57444);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57444, 1630, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1630, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1630, '00', 1, 'DCH2 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '061', 57417);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57417, 1631, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1631, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1631, '00', 1, 'DCH2 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '038', 57368);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57368, 1632, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1632, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1632, '00', 1, 'DCH3 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '048', 57448);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57448, 1633, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1633, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1633, '00', 1, 'DCH3 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '062', 57418);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57418, 1634, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1634, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1634, '00', 1, 'DCH3 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '039', 57369);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57369, 1635, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1635, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1635, '00', 1, 'DCH4 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '049', 57452);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57452, 1636, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1636, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1636, '00', 1, 'DCH4 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '063', 57419);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57419, 1637, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1637, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1637, '00', 1, 'DCH4 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '120', 61440);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61440, 1638, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1638, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1638, '00', 1, 'Trace now index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '121', 61444);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61444, 1639, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1639, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1639, '00', 1, 'Trace trigger index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '122', 61448);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61448, 1640, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1640, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1640, '00', 1, 'Trace last index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '123', 65536);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 65536, 1641, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1641, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1641, '00', 1, 'Trace buffer');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '00', 1, '256 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '01', 1, '512 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '02', 1, '1024 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '03', 1, '256 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '04', 1, '512 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '05', 1, '1024 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '00', 1, 'Auto');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '01', 1, 'Normal');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '02', 1, 'Single');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '00', 1, 'CH1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '01', 1, 'CH2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '02', 1, 'CH3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '03', 1, 'CH4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '04', 1, 'CH5');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '05', 1, 'CH6');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '80');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '80', 1, 'DCH1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '81');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '81', 1, 'DCH2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '82');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '82', 1, 'DCH3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '83');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '83', 1, 'DCH4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '00', 1, 'Rising');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '01', 1, 'Falling');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '02', 1, 'Both');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '01', 1, '8-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '02', 1, '8-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '03', 1, '16-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '04', 1, '16-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '05', 1, '32-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '06');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '06', 1, '32-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '00', 1, 'Servo ON');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '01', 1, 'In position');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '02', 1, 'Alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '00', 1, 'Bit 0');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '01', 1, 'Bit 1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '02', 1, 'Bit 2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '03', 1, 'Bit 3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '04', 1, 'Bit 4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '05', 1, 'Bit 5');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '06');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '06', 1, 'Bit 6');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '07');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '07', 1, 'Bit 7');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '00', 1, 'Position');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '01', 1, 'Speed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '02', 1, 'Torque');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1606, '000102', 'SON	INP	ALM');
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 0, 61696);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 1, 61700);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 2, 61704);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '020', 57424);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57424, 1648, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1648, NULL, 2, '02', 3, '0', '65.535', '1.000', 'ms', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1648, '00', 1, 'Sampling base');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1608, '000102', 'POS	SPD	TRQ');
 -- trial: rows for the test operation (application addresses at F300-F33F, outside the EEPROM/RAM parameter ranges) (AppDivision 150), auto tuning (151/152/154) and offset adjustment (153) jobs
 -- 150/010 終了時アラーム（テーブル型 "10", 管理ID 1501）: F300
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '010', 62208);
@@ -167,19 +610,11 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '01');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '00', 1, 'No alarm at end');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '01', 1, 'Alarm at end');
--- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き）
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of test operation');
+-- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き。メモリマップはモニタ項目の 201-203）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '110', 61696);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '120', 61700);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '130', 61704);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 1511, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 1512, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 1513, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'APOS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');
 -- 153 制御調整用定数: 100/200 速度・トルク指令オフセット（F310/F312）、101/201 そのモニタ（F314/F316）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '100', 62224);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '200', 62226);
@@ -267,9 +702,9 @@ INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NU
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
 
--- ptdata: rows for the point data jobs (061 SS10000: point data settings / transfer). Parameter codes 6100-6165,
--- addresses F700-F71F (settings, monitors) and 040000-04000D / 042000-042009 (point 0 fields of the 32-byte points, status
--- history). The stand-in holds 256 at F70A (number of points) and answers 85/86 (write/read one point).
+-- ptdata: rows for the point data jobs (061 SS10000: point data settings / transfer). Parameter codes 6100-6152,
+-- addresses F700-F715 (settings, monitors) and 040000-04000D (point 0 fields of the 32-byte points); the status history
+-- (410) is diag's. The stand-in holds 256 at F70A (number of points) and answers 85/86 (write/read one point).
 -- The move-mode bit fields (401/121-128) carry no address: TBL_500.Value names their parameter (TBL_030) instead,
 -- so this section adds the Value column; a later INSERT INTO TBL_500 needs its column list.
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 6100, NULL, 1, '02', '0', '0', '1', '0', '', 'DIR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
@@ -320,18 +755,6 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 6151, NULL, 2, '02', '0', '0', '
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6151, '00', 1, 'Return to origin speed');
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 6152, NULL, 2, '02', '0', '0', '200', '100', '%', 'OVR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6152, '00', 1, 'Override');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6160, NULL, 4, '04', '0', '00000000', 'FFFFFFFF', '00000000', '', 'HSTART', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6160, '00', 1, 'History start address');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6161, NULL, 2, '02', '0', '0', '65535', '0', '', 'HLAST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6161, '00', 1, 'History last index');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6162, NULL, 2, '02', '0', '0', '65535', '0', '', 'HTOTAL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6162, '00', 1, 'History data count');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6163, NULL, 2, '02', '0', '0', '65535', '0', '', 'HPNT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6163, '00', 1, 'Point No.');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6164, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'HSTAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6164, '00', 1, 'State');
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 6165, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'HERR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6165, '00', 1, 'Error code');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '02');
@@ -349,17 +772,11 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63242, 6106, 2, NULL, NULL
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63248, 6150, 2, NULL, NULL, NULL);  -- F710
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63250, 6151, 2, NULL, NULL, NULL);  -- F712
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63252, 6152, 2, NULL, NULL, NULL);  -- F714
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63254, 6161, 2, NULL, NULL, NULL);  -- F716
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63256, 6162, 2, NULL, NULL, NULL);  -- F718
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262144, 6110, 2, NULL, NULL, NULL);  -- 40000
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262148, 6111, 2, NULL, NULL, NULL);  -- 40004
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262152, 6112, 2, NULL, NULL, NULL);  -- 40008
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262154, 6113, 2, NULL, NULL, NULL);  -- 4000A
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262156, 6114, 2, NULL, NULL, NULL);  -- 4000C
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270336, 6160, 2, NULL, NULL, NULL);  -- 42000
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270340, 6163, 2, NULL, NULL, NULL);  -- 42004
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270342, 6164, 2, NULL, NULL, NULL);  -- 42006
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 270344, 6165, 2, NULL, NULL, NULL);  -- 42008
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '000', 61696);  -- F100
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '100', 63232);  -- F700
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '101', 63233);  -- F701
@@ -378,12 +795,6 @@ INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '141'
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '402', '000', 63248);  -- F710
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '403', '000', 63250);  -- F712
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '404', '000', 63252);  -- F714
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 270336);  -- 42000
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 63254);  -- F716
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 63256);  -- F718
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 270340);  -- 42004
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 270342);  -- 42006
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 270344);  -- 42008
 ALTER TABLE TBL_500_SetupApplicationAddress ADD COLUMN Value TEXT;
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '121', NULL, '6121');
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '122', NULL, '6122');
