@@ -787,7 +787,7 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '02', 1, 'Bit 2');
 INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 0, 61696);
 INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 1, 61700);
 INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 2, 61704);
--- sysana: システム解析（057 SS06300）の標準測定（A6 型32 システム同定）。区分 180 のアドレスはスタンドインの F7A0-F7AB と波形バッファ 40000
+-- sysana: システム解析（057 SS06300）の標準測定（A6 型32 システム同定）。区分 180 のアドレスはスタンドインの F7A0-F7AB と波形バッファ 50000
 -- 000 測定モード, 001 実行種別, 010 サンプリング周期（0.0001 ms 単位）, 020 加振トルク, 025 周波数レンジ（テーブル型, 管理ID 5705）,
 -- 030 測定回数, 050 波形バッファ先頭, 060 トリガポイント, 065 トリガ前表示範囲, 040-043 モニタする制御ループパラメータ（EEPROM 0-6）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '000', 63397);
@@ -796,7 +796,7 @@ INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '010'
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '020', 63394);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '025', 63396);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '030', 63398);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '050', 262144);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '050', 327680);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '060', 63400);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '065', 63402);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '040', 0);
@@ -843,3 +843,106 @@ INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 0, 0, 2, '02', 0, 
 INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 1, 2, 2, '02', 0, NULL, 'Servo gain', 'Speed loop proportional gain', 'KVP1', 'Hz', 1);
 INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 2, 4, 2, '02', 1, NULL, 'Servo gain', 'Speed loop integral time constant', 'TVI1', 'ms', 1);
 INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 3, 6, 2, '02', 0, NULL, 'Servo gain', 'Torque command filter', 'TCFIL1', 'Hz', 1);
+
+-- ptdata: rows for the point data jobs (061 SS10000: point data settings / transfer). Parameter codes 6100-6152,
+-- addresses F700-F715 (settings, monitors) and 040000-04000D (point 0 fields of the 32-byte points); the status history
+-- (410) is diag's. The stand-in holds 256 at F70A (number of points) and answers 85/86 (write/read one point).
+-- The move-mode bit fields (401/121-128) carry no address: TBL_500.Value names their parameter (TBL_030) instead,
+-- so this section adds the Value column; a later INSERT INTO TBL_500 needs its column list.
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6100, NULL, 1, '02', '0', '0', '1', '0', '', 'DIR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6100, '00', 1, 'Rotation direction');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6101, NULL, 1, '02', '0', '0', '9', '0', '', 'DECPT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6101, '00', 1, 'Decimal point position');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6102, NULL, 1, '10', '0', '00', '02', '00', '', 'UNIT', '6102', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6102, '00', 1, 'Position unit');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6103, NULL, 2, '02', '0', '1', '65535', '1', '', 'SYSDIV', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6103, '00', 1, 'System division');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6104, NULL, 2, '02', '0', '1', '65535', '1', '', 'USRDIV', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6104, '00', 1, 'User division');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6106, NULL, 2, '02', '0', '0', '65535', '256', '', 'PNUM', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6106, '00', 1, 'Number of points');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6110, NULL, 4, '02', '0', '0', '100000', '0', 'min-1', 'SPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6110, '00', 1, 'Speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6111, NULL, 4, '01', '0', '-99999999', '99999999', '0', 'pulse', 'POS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6111, '00', 1, 'Target position');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6112, NULL, 2, '04', '0', '0000', 'FFFF', '0000', '', 'MODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6112, '00', 1, 'Move mode');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6113, NULL, 2, '02', '0', '0', '65535', '0', 'ms', 'DWELL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6113, '00', 1, 'Dwell time');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6114, NULL, 2, '02', '0', '0', '65535', '0', '', 'MCODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6114, '00', 1, 'M code');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6121, NULL, 2, '02', '0', '0', '3', '0', '', 'MM1', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6121, '00', 1, 'Move mode bits 15-14');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6122, NULL, 2, '02', '0', '0', '3', '0', '', 'MM2', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6122, '00', 1, 'Move mode bits 13-12');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6123, NULL, 2, '02', '0', '0', '1', '0', '', 'MM3', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6123, '00', 1, 'Move mode bit 11');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6124, NULL, 2, '02', '0', '0', '1', '0', '', 'MM4', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6124, '00', 1, 'Move mode bit 10');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6125, NULL, 2, '02', '0', '0', '1', '0', '', 'MM5', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6125, '00', 1, 'Move mode bit 9');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6126, NULL, 2, '02', '0', '0', '1', '0', '', 'MM6', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6126, '00', 1, 'Move mode bit 8');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6127, NULL, 2, '02', '0', '0', '15', '0', '', 'MM7', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6127, '00', 1, 'Move mode bits 7-4');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6128, NULL, 2, '02', '0', '0', '15', '0', '', 'MM8', '', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6128, '00', 1, 'Move mode bits 3-0');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6140, NULL, 1, '02', '0', '0', '1', '0', '', 'MSTR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6140, '00', 1, 'MSTR');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6141, NULL, 1, '02', '0', '0', '1', '0', '', 'MFIN', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6141, '00', 1, 'MFIN');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6150, NULL, 2, '02', '0', '0', '6000', '100', 'min-1', 'JOGSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6150, '00', 1, 'JOG speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6151, NULL, 2, '02', '0', '0', '6000', '100', 'min-1', 'ORGSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6151, '00', 1, 'Return to origin speed');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 6152, NULL, 2, '02', '0', '0', '200', '100', '%', 'OVR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 6152, '00', 1, 'Override');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 6102, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '00', 1, 'pulse');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '01', 1, 'mm');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 6102, '02', 1, 'deg');
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63232, 6140, 2, NULL, NULL, NULL);  -- F700
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63233, 6141, 2, NULL, NULL, NULL);  -- F701
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63234, 6100, 2, NULL, NULL, NULL);  -- F702
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63235, 6101, 2, NULL, NULL, NULL);  -- F703
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63236, 6102, 2, NULL, NULL, NULL);  -- F704
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63238, 6103, 2, NULL, NULL, NULL);  -- F706
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63240, 6104, 2, NULL, NULL, NULL);  -- F708
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63242, 6106, 2, NULL, NULL, NULL);  -- F70A
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63248, 6150, 2, NULL, NULL, NULL);  -- F710
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63250, 6151, 2, NULL, NULL, NULL);  -- F712
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63252, 6152, 2, NULL, NULL, NULL);  -- F714
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262144, 6110, 2, NULL, NULL, NULL);  -- 40000
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262148, 6111, 2, NULL, NULL, NULL);  -- 40004
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262152, 6112, 2, NULL, NULL, NULL);  -- 40008
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262154, 6113, 2, NULL, NULL, NULL);  -- 4000A
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262156, 6114, 2, NULL, NULL, NULL);  -- 4000C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '000', 61696);  -- F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '100', 63232);  -- F700
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '400', '101', 63233);  -- F701
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '000', 63234);  -- F702
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '001', 63235);  -- F703
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '002', 63236);  -- F704
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '003', 63238);  -- F706
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '004', 63240);  -- F708
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '005', 262144);  -- 40000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '006', 63242);  -- F70A
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '100', 262144);  -- 40000
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '110', 262148);  -- 40004
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '120', 262152);  -- 40008
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '140', 262154);  -- 4000A
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '401', '141', 262156);  -- 4000C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '402', '000', 63248);  -- F710
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '403', '000', 63250);  -- F712
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '404', '000', 63252);  -- F714
+ALTER TABLE TBL_500_SetupApplicationAddress ADD COLUMN Value TEXT;
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '121', NULL, '6121');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '122', NULL, '6122');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '123', NULL, '6123');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '124', NULL, '6124');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '125', NULL, '6125');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '126', NULL, '6126');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '127', NULL, '6127');
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '128', NULL, '6128');

@@ -1,0 +1,320 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS10000;
+using CalvaVik.SetupSystem.SS10000.PointDataSetting;
+using CalvaVik.SetupSystem.SS10000.Communication;
+using CalvaVik.SetupSystem.SS10000.UIParts;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>
+    /// ポイントデータ（061 SS10000）: スタンドインのアンプに対する編集・書き込み・読み込みと、ファイルの保存・読み込み
+    /// </summary>
+    [Collection("Communication")]
+    public class PointDataTests
+    {
+        public PointDataTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            // 版数はエントリアセンブリ（本体の exe）から取る。テストホストにはそれが無いので、ファイルに書く版数をここで与える
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
+        }
+
+        private static AxisManager ConnectedAxis(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return axis;
+        }
+
+        /// <summary>開いたモーダル画面（確認・完了メッセージ、編集モードの選択）を OK で閉じる</summary>
+        private static Timer AnswerDialogs(System.Collections.Generic.List<string> shown)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // ファイル選択画面（Mono の DialogForm）は AnswerFileDialog が答える
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "DialogForm").ToArray())
+                {
+                    shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private static ToolStripMenuItem Menu(Form frm, string name)
+        {
+            return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>()
+                .SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Name == name);
+        }
+
+        /// <summary>FunctionManager（005）の Exec_PointData と同じ手順で開く</summary>
+        private static FrmPointDataSettings OpenSettings(AxisManager axis, string filePath)
+        {
+            var frm = new FrmPointDataSettings();
+            frm.Axis = axis;
+            frm.OpenKBN = axis != null ? FrmSS00101.OPEN_KBN.AMP : FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = filePath;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 8000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>点 3 の目標位置を編集画面で変える（CtrlPointDataSetting が行のダブルクリックで開くのと同じ画面）</summary>
+        private static void EditPosition(PointDataManager pointData, int point, decimal position)
+        {
+            using (var modify = new FrmPointDataModify { PointData = pointData, PointDataNum = point })
+            {
+                modify.Show();
+                var group = Find<ParameterEditGroup_PointData>(modify, "parameterEditGroup_Position");
+                PointDataUtil.SetEditControlValue(group[group.EditParams[0]], position);
+                Find<Button>(modify, "btnOK").PerformClick();
+            }
+        }
+
+        private static string Cell(FrmPointDataSettings frm, int row, string column)
+        {
+            return Find<DataGridView>(frm, "dgvPointData").Rows[row].Cells[column].Value as string;
+        }
+
+        private static PointDataManager PointDataOf(FrmPointDataSettings frm)
+        {
+            return (PointDataManager)typeof(FrmPointDataSettings)
+                .GetField("PointData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+        }
+
+        /// <summary>
+        /// オンライン: アンプから 256 点を読み、点 3 の目標位置を編集してアンプへ書き、開き直すとアンプから同じ値が読める。
+        /// ファイルへ保存し、オフラインでそのファイルを開くと同じ値と設定が出る。
+        /// </summary>
+        [Fact]
+        public void PointDataIsEditedWrittenToTheAmplifierAndSavedToAFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        Assert.False(frm.IsDisposed, string.Join(" | ", shown));
+                        Assert.Equal(PointDataManager.MaxPointDataDisplayCount, Find<DataGridView>(frm, "dgvPointData").RowCount);
+                        Assert.Equal("0", Cell(frm, 3, "Position"));
+
+                        EditPosition(PointDataOf(frm), 3, -1234);
+                        Menu(frm, "dMenuItem_AmpWrite").PerformClick();
+                        Assert.Equal("-1234", Cell(frm, 3, "Position"));
+
+                        frm.FilePath = path;
+                        Menu(frm, "dMenuItem_FileSave").PerformClick();
+                        frm.Close();
+                    }
+
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        Assert.Equal("-1234", Cell(frm, 3, "Position"));
+                        Assert.Equal("0", Cell(frm, 4, "Position"));
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+
+                using (var frm = OpenSettings(null, path))
+                {
+                    Assert.False(frm.IsDisposed, string.Join(" | ", shown));
+                    Assert.Equal("-1234", Cell(frm, 3, "Position"));
+                    Assert.Equal("00960001", PointDataOf(frm).AmpID);
+                    frm.Close();
+                }
+            }
+            File.Delete(path);
+        }
+            /// <summary>ファイル選択画面（Mono の FileDialog の画面）にファイル名を入れて保存・開くを押す</summary>
+        private static Timer AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    var all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                    var name = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    var ok = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+                    if (name != null && ok != null)
+                    {
+                        name.Text = path;
+                        ok.PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>FunctionManager（005）の Exec_PointDataTransfer と同じ手順で転送画面を開き、転送を押す</summary>
+        private static void Transfer(AxisManager axis, FrmPointDataTransmission.TypeTransferMode mode, System.Collections.Generic.List<string> shown)
+        {
+            using (var trans = new FrmPointDataTransmission())
+            {
+                trans.TransferMode = mode;
+                trans.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                trans.Axis = axis;
+                trans.Init();
+                trans.Show();
+                Find<Button>(trans, "btnTransfer").PerformClick();
+                Assert.True(trans.DialogResult == DialogResult.OK, string.Join(" | ", shown));
+            }
+        }
+
+        private static PointDataManager ReadAmplifier(AxisManager axis)
+        {
+            var pointData = new PointDataManager();
+            pointData.LoadPointDataInfo(axis);
+            new PointDataRWManager { Axis = axis, PointData = pointData }.ReadAllPointData();
+            return pointData;
+        }
+
+        /// <summary>
+        /// 転送: アンプのポイントデータをファイルへ転送し、そのファイルを別のアンプへ転送すると、同じポイントデータが読める
+        /// </summary>
+        [Fact]
+        public void TransferCopiesThePointDataFromOneAmplifierToAnotherThroughAFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp1 = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var amp2 = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            using (AnswerFileDialog(path))
+            {
+                AxisManager axis1 = ConnectedAxis(amp1);
+                try
+                {
+                    var source = ReadAmplifier(axis1);
+                    source.PointDataValue[7].Position = "000186A0";
+                    source.PointDataValue[7].Speed = "000003E8";
+                    new PointDataRWManager { Axis = axis1, PointData = source }.WritePointData(7);
+                    Transfer(axis1, FrmPointDataTransmission.TypeTransferMode.ToFile, shown);
+                }
+                finally
+                {
+                    axis1.DisConnect();
+                }
+                Assert.True(File.Exists(path), string.Join(" | ", shown));
+
+                AxisManager axis2 = ConnectedAxis(amp2);
+                try
+                {
+                    Assert.Equal("00000000", ReadAmplifier(axis2).PointDataValue[7].Position);
+                    Transfer(axis2, FrmPointDataTransmission.TypeTransferMode.ToAmp, shown);
+                    var copied = ReadAmplifier(axis2).PointDataValue[7];
+                    Assert.Equal("000186A0", copied.Position);
+                    Assert.Equal("000003E8", copied.Speed);
+                }
+                finally
+                {
+                    axis2.DisConnect();
+                }
+            }
+            File.Delete(path);
+        }
+            /// <summary>
+        /// 移動モード（16進）をビット割付の各項目に分けた値は 16進で持つ。編集画面はそれを 16進として読むので、
+        /// 10 以上になる 4 ビットの項目（b7-4 = A）も 10 と出る。
+        /// </summary>
+        [Fact]
+        public void MoveModeIsSplitIntoItsBitFieldsAsHex()
+        {
+            var pointData = new PointDataManager();
+            pointData.LoadPointDataInfo("00960001");
+            var row = pointData.PointDataValue[0];
+            row.MoveMode = "C5A3";
+            pointData.updateMoveModeAssign(row);
+
+            Func<string, decimal> field = code => CalvaVik.SetupSystem.SS00090.AxisUtils.ParseParameterHexValue(
+                pointData.GetMoveModeAssignValue(code, row), pointData.PointDataInfo[code]);
+            Assert.Equal(3, field("121"));    // b15-14
+            Assert.Equal(0, field("122"));    // b13-12
+            Assert.Equal(1, field("124"));    // b10
+            Assert.Equal(1, field("126"));    // b8
+            Assert.Equal(10, field("127"));   // b7-4
+            Assert.Equal(3, field("128"));    // b3-0
+        }
+
+        /// <summary>アンプの総点数が 256 でなければ、ポイントデータは読まずにエラーにする</summary>
+        [Fact]
+        public void ReadingRefusesAnAmplifierWithAnotherNumberOfPoints()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = ConnectedAxis(amp);
+                try
+                {
+                    var pointData = new PointDataManager();
+                    pointData.LoadPointDataInfo(axis);
+                    var count = new CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo(
+                        pointData.dsAmpInfo.TBL_500_SetupApplicationAddress.SelectRow("401", "006"));
+                    Assert.True(CalvaVik.SetupSystem.SS00090.AxisUtils.WriteParameterValue(axis.AxisNumber, count, 128));
+
+                    var reader = new PointDataRWManager { Axis = axis, PointData = pointData };
+                    var ex = Assert.Throws<CalvaVik.SetupSystem.SS00001.SetupApplicationException>(() => reader.ReadAllPointData());
+                    Assert.Equal("The number of point data is not valid.", ex.Message);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+    }
+}
