@@ -205,7 +205,7 @@ namespace CalvaVik.SetupSystem.SS01062
 		{
 			// tuningSequence is assigned in PrepareLoad, so that must run before the form can
 			// close.
-			if (tuningSequence.TuningStatus == PositionTuningSequence.RunStatus.Running)       // 実行状態
+			if (tuningSequence.TuningStatus == PositionTuningSequence.RunStatus.RunTuning)       // 実行状態
 			{
 				// Ｐｏｓｉｔｉｏｎ　Ｔ‐ｕｎｉｎｇの設定中キャンセルを確認する
 				if (!confirmCancel())
@@ -254,7 +254,7 @@ namespace CalvaVik.SetupSystem.SS01062
 			if (!isRebootting)          // 再起動中でない
 			{
 				// アプリケーションの状態が実行状態ならば、
-				if (tuningSequence.TuningStatus == PositionTuningSequence.RunStatus.Running)
+				if (tuningSequence.TuningStatus == PositionTuningSequence.RunStatus.RunTuning)
 				{
 					string axisName = ApplicationResourceManager.GetString("SS00000_001", Axis.AxisNo);
 					string windowKey = Resources.Title_PositionTuningDialog + "(" + axisName + ")";

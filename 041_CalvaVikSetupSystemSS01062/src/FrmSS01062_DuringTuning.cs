@@ -13,7 +13,6 @@ using CalvaVik.SetupSystem.SS01061;
 using CalvaVik.SetupSystem.SS01062.Data;
 using CalvaVik.SetupSystem.SS01062.Properties;
 using CalvaVik.SetupSystem.SS01062.WizardPages;
-using CalvaVik.SetupSystem.SS04000.Data;
 using CalvaVik.SetupSystem.SS06000.Data;
 using static CalvaVik.SetupSystem.SS01062.Data.TuningCommonInfo;
 

@@ -117,7 +117,7 @@ namespace CalvaVik.SetupSystem.SS01062
 
 			// タイトル
 			string axisNo = SS00000.ApplicationResourceManager.GetString("SS00000_001", this.Axis.AxisNo);
-			this.Text = SS00000.SystemConstant.GetModuleName(SS00000.SystemConstant.Module_Type.FilterTuning) + "(" + axisNo + ")";
+			this.Text = SS00000.SystemConstant.GetModuleName(SS00000.SystemConstant.Module_Type.ADVANCED_TUNING) + "(" + axisNo + ")";
 
 			// データバインディング(アンプモーター名称)
 			if (this.dAmpMotorModel.DataBindings["AmpTypeName"] != null) this.dAmpMotorModel.DataBindings.Remove(this.dAmpMotorModel.DataBindings["AmpTypeName"]);

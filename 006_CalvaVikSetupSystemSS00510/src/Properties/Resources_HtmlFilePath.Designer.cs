@@ -43,5 +43,14 @@ namespace CalvaVik.SetupSystem.SS00510.Properties {
                 return ResourceManager.GetString("HelpPage_SystemBasicPanelG1", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   推奨値導出チューニング 条件設定ページの入力支援ページ。
+        /// </summary>
+        public static string HelpPage_PositionTuningPage {
+            get {
+                return ResourceManager.GetString("HelpPage_PositionTuningPage", resourceCulture);
+            }
+        }
     }
 }

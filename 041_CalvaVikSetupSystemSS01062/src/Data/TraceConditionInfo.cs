@@ -21,12 +21,12 @@ namespace CalvaVik.SetupSystem.SS01062.Data
         private static Dictionary<Channel, string> chPropertyHas
             = new Dictionary<Channel, string>()
         {
-            {Channel.CH1,"HasTraceAnalogCH1Selection"},
-            {Channel.CH2,"HasTraceAnalogCH2Selection"},
-            {Channel.CH3,"HasTraceAnalogCH3Selection"},
-            {Channel.CH4,"HasTraceAnalogCH4Selection"},
-            {Channel.CH5,"HasTraceAnalogCH5Selection"},
-            {Channel.CH6,"HasTraceAnalogCH6Selection"},
+            {Channel.AnalogChannel_1,"HasTraceAnalogCH1Selection"},
+            {Channel.AnalogChannel_2,"HasTraceAnalogCH2Selection"},
+            {Channel.AnalogChannel_3,"HasTraceAnalogCH3Selection"},
+            {Channel.AnalogChannel_4,"HasTraceAnalogCH4Selection"},
+            {Channel.AnalogChannel_5,"HasTraceAnalogCH5Selection"},
+            {Channel.AnalogChannel_6,"HasTraceAnalogCH6Selection"},
         };
         /// <summary>
         /// Per-channel property names read by reflection from SettingsPositionTuningInfo; a missing
@@ -35,12 +35,12 @@ namespace CalvaVik.SetupSystem.SS01062.Data
         private static Dictionary<Channel, string> chPropertyId
             = new Dictionary<Channel, string>()
         {
-            {Channel.CH1,"TraceAnalogCH1Selection"},
-            {Channel.CH2,"TraceAnalogCH2Selection"},
-            {Channel.CH3,"TraceAnalogCH3Selection"},
-            {Channel.CH4,"TraceAnalogCH4Selection"},
-            {Channel.CH5,"TraceAnalogCH5Selection"},
-            {Channel.CH6,"TraceAnalogCH6Selection"},
+            {Channel.AnalogChannel_1,"TraceAnalogCH1Selection"},
+            {Channel.AnalogChannel_2,"TraceAnalogCH2Selection"},
+            {Channel.AnalogChannel_3,"TraceAnalogCH3Selection"},
+            {Channel.AnalogChannel_4,"TraceAnalogCH4Selection"},
+            {Channel.AnalogChannel_5,"TraceAnalogCH5Selection"},
+            {Channel.AnalogChannel_6,"TraceAnalogCH6Selection"},
         };
         /// <summary>
         /// Parameter IDs used when a channel is hidden or its stored ID has no row in the analog
@@ -49,22 +49,22 @@ namespace CalvaVik.SetupSystem.SS01062.Data
         private static Dictionary<Channel, byte> chDefaultParamId
             = new Dictionary<Channel, byte>()
         {
-            {Channel.CH1, 08},
-            {Channel.CH2, 03},
-            {Channel.CH3, 04},
-            {Channel.CH4, 00},
-            {Channel.CH5, 00},
-            {Channel.CH6, 01},
+            {Channel.AnalogChannel_1, 08},
+            {Channel.AnalogChannel_2, 03},
+            {Channel.AnalogChannel_3, 04},
+            {Channel.AnalogChannel_4, 00},
+            {Channel.AnalogChannel_5, 00},
+            {Channel.AnalogChannel_6, 01},
         };
         private static Dictionary<Channel, string> chKeyString
             = new Dictionary<Channel, string>()
         {
-            {Channel.CH1,"TraceAnalogCH1Selection"},
-            {Channel.CH2,"TraceAnalogCH2Selection"},
-            {Channel.CH3,"TraceAnalogCH3Selection"},
-            {Channel.CH4,"TraceAnalogCH4Selection"},
-            {Channel.CH5,"TraceAnalogCH5Selection"},
-            {Channel.CH6,"TraceAnalogCH6Selection"},
+            {Channel.AnalogChannel_1,"TraceAnalogCH1Selection"},
+            {Channel.AnalogChannel_2,"TraceAnalogCH2Selection"},
+            {Channel.AnalogChannel_3,"TraceAnalogCH3Selection"},
+            {Channel.AnalogChannel_4,"TraceAnalogCH4Selection"},
+            {Channel.AnalogChannel_5,"TraceAnalogCH5Selection"},
+            {Channel.AnalogChannel_6,"TraceAnalogCH6Selection"},
         };
 
         // トレースCM1Mに設定されているCHごとの表示条件
@@ -116,7 +116,7 @@ namespace CalvaVik.SetupSystem.SS01062.Data
         {
             get
             {
-                if (IsUnknownTraceMode || TriggerMode == TriggerMode.NoTrigger)
+                if (IsUnknownTraceMode || TriggerMode == TriggerMode.Auto)
                 {
                     return false;
                 }
@@ -334,10 +334,10 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                 {
                     // With no visible analog channel the adjustment cannot run, so the error is
                     // reported under the CH1 key.
-                    throw new Exception(chKeyString[Channel.CH1]);
+                    throw new Exception(chKeyString[Channel.AnalogChannel_1]);
                 }
                 // デジタルCHに最初から表示はないのでデフォルトのIDセットだけしておく。
-                Channel digitalCh = Channel.DO1;
+                Channel digitalCh = Channel.DigitalChannel_1;
                 // The digital channels are always added hidden, keeping only their stored IDs;
                 // CreateTraceDigitalChInfo later reads these entries by key.
                 chInfo = new ChInfo(digitalCh);
@@ -345,19 +345,19 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                 chInfo.ParamId = (byte)Convert.ToInt32(tInfo.TraceDigitalCH1Selection);
                 chInfos.Add(digitalCh, chInfo);
 
-                digitalCh = Channel.DO2;
+                digitalCh = Channel.DigitalChannel_2;
                 chInfo = new ChInfo(digitalCh);
                 chInfo.Visible = false;
                 chInfo.ParamId = (byte)Convert.ToInt32(tInfo.TraceDigitalCH2Selection);
                 chInfos.Add(digitalCh, chInfo);
 
-                digitalCh = Channel.DO3;
+                digitalCh = Channel.DigitalChannel_3;
                 chInfo = new ChInfo(digitalCh);
                 chInfo.Visible = false;
                 chInfo.ParamId = (byte)Convert.ToInt32(tInfo.TraceDigitalCH3Selection);
                 chInfos.Add(digitalCh, chInfo);
 
-                digitalCh = Channel.DO4;
+                digitalCh = Channel.DigitalChannel_4;
                 chInfo = new ChInfo(digitalCh);
                 chInfo.Visible = false;
                 chInfo.ParamId = (byte)Convert.ToInt32(tInfo.TraceDigitalCH4Selection);
@@ -368,10 +368,10 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                 //////////////////////////////////////////////
                 TriggerConditions = new Dictionary<TriggerKind, SettingsPositionTuningInfo.TriggerCondition>() 
                 {
-                    {TriggerKind.Trigger1 , tInfo.TriggerCondition1},
-                    {TriggerKind.Trigger2 , tInfo.TriggerCondition2},
-                    {TriggerKind.Trigger3 , tInfo.TriggerCondition3},
-                    {TriggerKind.Trigger4 , tInfo.TriggerCondition4}
+                    {TriggerKind.TrigerCondition1 , tInfo.TriggerCondition1},
+                    {TriggerKind.TrigerCondition2 , tInfo.TriggerCondition2},
+                    {TriggerKind.TrigerCondition3 , tInfo.TriggerCondition3},
+                    {TriggerKind.TrigerCondition4 , tInfo.TriggerCondition4}
                 };
 
                 // 信号設定４種
@@ -398,7 +398,7 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                     }
 
                     // トリガモードが「指定しない」（指定しないないなら以下パラメータは設定不要）
-                    if (item.Value.Mode != (int)TriggerMode.NoTrigger)
+                    if (item.Value.Mode != (int)TriggerMode.Auto)
                     {
                         // チャネル
                         tmp = Convert.ToDecimal(item.Value.Channel);
@@ -488,7 +488,7 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                 var eMsg = e.Message;
                 throw new SetupApplicationException(
                     (MessageManager.GetMessage("MSG_01070_E0001", new[] { eMsg })),
-                    SetupApplicationException.ErrorLevel.Error);
+                    SetupApplicationException.ErrorLevel.Fatal);
 
             }
 
@@ -519,7 +519,7 @@ namespace CalvaVik.SetupSystem.SS01062.Data
                 var graphSigned = SS06000Util.IsChannelDataSigned(row);
                 short pointPos = 0;
                 if (!row.IsPointUnderLenNull())
-                { pointPos = row.PointUnderLen; }
+                { pointPos = (short)row.PointUnderLen; }
                 info.SetChData(visible, paramId, chColor, graphTitle, graphChUnit, graphSigned, pointPos);
                 infos.Add(ch, info);
             }
@@ -550,10 +550,10 @@ namespace CalvaVik.SetupSystem.SS01062.Data
             IsUnknownTriggerIndex = true;
             IsUnknownTriggerLevel = true;
 
-            // TriggerMode is reset to NoTrigger, so RequiredTriggerCH stays false until a trigger
+            // TriggerMode is reset to Auto, so RequiredTriggerCH stays false until a trigger
             // condition is applied.
             ExistsMonitorCH = false;
-            TriggerMode = TriggerMode.NoTrigger;
+            TriggerMode = TriggerMode.Auto;
             ContinuousAutoMode = false;
         }
 

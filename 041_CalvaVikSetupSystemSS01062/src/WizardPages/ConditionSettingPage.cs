@@ -114,7 +114,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages
 
                 string axisNo = ApplicationResourceManager.GetString("SS00000_001", this.Axis.AxisNo);
                 string title = Resources.Title_PositionTuningDialog + "(" + axisNo + ")";
-                MessageManager.Show(ex.Message, title, MessageManager.MessageType.ERROR);
+                MessageManager.Show(ex.Message, title, MessageManager.MessageType.Error);
 
                 // Returning false keeps the user on this page after the error has been shown.
                 return false;

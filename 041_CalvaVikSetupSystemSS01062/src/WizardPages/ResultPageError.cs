@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00004;
 
 using CalvaVik.SetupSystem.SS01062.File;
-using CalvaVik.SetupSystem.SS01062.Internal;
 
 namespace CalvaVik.SetupSystem.SS01062.WizardPages
 {

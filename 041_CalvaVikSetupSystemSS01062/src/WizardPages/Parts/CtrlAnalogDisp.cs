@@ -342,10 +342,10 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
                 asc = RowExt400.Unit;
 
                 // 最大値の設定
-                string ext400LimitUpper = RowExt400.LimitUpper;
+                decimal ext400LimitUpper = RowExt400.LimitUpper;
 
                 // 最小値の設定
-                string ext400LimitLower = RowExt400.LimitLower;
+                decimal ext400LimitLower = RowExt400.LimitLower;
             }
             else
             {

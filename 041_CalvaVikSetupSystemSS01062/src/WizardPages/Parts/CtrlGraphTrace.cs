@@ -431,7 +431,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
 				// CSVファイル保存
 				traceFileManager.Save(
-					SS00000.SystemConstant.FILE_KBN.SS_FILE__TRACE_CSV,
+					SS00000.SystemConstant.FILE_KBN.OperationTrace,
 					tuningInfo.TraceCondition,
 					tuningInfo.AxisInfoTable,
 					tuningInfo.ChannelSelectTable,
@@ -497,7 +497,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 					switch (state)
 					{
 						case 1:
-							if (File.Exists(filePath))
+							if (System.IO.File.Exists(filePath))
 							{
 								state++;
 							}
@@ -955,7 +955,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 				// The choices are built in the reverse of the order GetRanges returns them. When
 				// nothing is at least divTime, the fallback is ranges[0].
 				var ranges = SS06000Util.GetRanges(divTime);
-				foreach (var range in ranges.Reverse())
+				foreach (var range in Enumerable.Reverse(ranges))
 				{
 					var time = (double)range;
 					string disp;
@@ -1266,7 +1266,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 						"160",
 						ch.GetTraceSelectParamCode(),
 						chInfo.Value,
-						SS06000MDBMng.DisplayedType.ChannelName
+						SS06000MDBMng.DisplayedType.NameString
 						);
 
 
@@ -1282,7 +1282,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 					"160",
 					ch.GetTraceSelectParamCode(),
 					chInfo.Value,
-					SS06000MDBMng.DisplayedType.ChannelName
+					SS06000MDBMng.DisplayedType.NameString
 					);
 
 			}

@@ -394,12 +394,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                 switch (result)
                 {
                     case AxisUtils.DriveRecorderSuspendResult.Success:
-                    case AxisUtils.DriveRecorderSuspendResult.NotComplete :
+                    case AxisUtils.DriveRecorderSuspendResult.Timeout :
                         // ok type
                         break;
-                    case AxisUtils.DriveRecorderSuspendResult.CommunicationError:
-                    case AxisUtils.DriveRecorderSuspendResult.DriveRecorderRunning:
-                    case AxisUtils.DriveRecorderSuspendResult.ResponseFormatError:
+                    case AxisUtils.DriveRecorderSuspendResult.Failed:
+                    case AxisUtils.DriveRecorderSuspendResult.Conflict:
                     default:
                         // Memo:
                         //    計測強制終了に失敗した可能性がある。
@@ -468,7 +467,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             // The outbound move goes the way isMinus asks and the return move goes the other way,
             // so the motor comes back to where it started.
             bool moveForward = (currentCommandDirection == Direction.First) ? isCurrentCommandMinus : !isCurrentCommandMinus;
-            TestOperationManager.Operation plusMinus = moveForward ? TestOperationManager.Operation.JogMinus : TestOperationManager.Operation.JogPulse;
+            TestOperationManager.Operation plusMinus = moveForward ? TestOperationManager.Operation.Minus : TestOperationManager.Operation.Plus;
             // The jog is sent only after servo-on answers 00, and then after a 2000 ms one-shot
             // timer, which gives the servo time to settle. The null check means a timer still
             // waiting is not started again.
@@ -704,8 +703,8 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                 case TestOperationManager.Operation.ServoOff:
                     onOperationResponse_ServoOff(rspData);
                     break;
-                case TestOperationManager.Operation.JogPulse:
-                case TestOperationManager.Operation.JogMinus:
+                case TestOperationManager.Operation.Plus:
+                case TestOperationManager.Operation.Minus:
                     onOperationResponse_PlusMinus(rspData);
                     break;
                 case TestOperationManager.Operation.Continue:

@@ -456,7 +456,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             public UpdateProgressEventArgs(bool bTable, bool retry, int step, int exec, bool finish)
             {
                 TableOnly   = bTable;
-                Status      = retry ? CtrlProgressTable.RunStatus.RetryStatus : CtrlProgressTable.RunStatus.NormalStatus;
+                Status      = retry ? CtrlProgressTable.RunStatus.Fail : CtrlProgressTable.RunStatus.Success;
                 CounterStep = step;
                 CounterExec = exec;
                 Finished    = finish;
@@ -556,13 +556,13 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
         /// </summary>
         private Dictionary<CtrlExtMonitor.IDX_AlarmLamp, CtrlExtMonitor.MdbAppInfo> dicAlarmLamp
             = new Dictionary<CtrlExtMonitor.IDX_AlarmLamp, CtrlExtMonitor.MdbAppInfo>() {
-                {   CtrlExtMonitor.IDX_AlarmLamp.IDX0,
+                {   CtrlExtMonitor.IDX_AlarmLamp.lamp1,
                     new CtrlExtMonitor.MdbAppInfo(){Division = "611", Code = "000"} },
-                {   CtrlExtMonitor.IDX_AlarmLamp.IDX1,
+                {   CtrlExtMonitor.IDX_AlarmLamp.lamp2,
                     new CtrlExtMonitor.MdbAppInfo(){Division = "611", Code = "001"} },
-                {   CtrlExtMonitor.IDX_AlarmLamp.IDX2,
+                {   CtrlExtMonitor.IDX_AlarmLamp.lamp3,
                     new CtrlExtMonitor.MdbAppInfo(){Division = "611", Code = "002"} },
-                {   CtrlExtMonitor.IDX_AlarmLamp.IDX3,
+                {   CtrlExtMonitor.IDX_AlarmLamp.lamp4,
                     new CtrlExtMonitor.MdbAppInfo(){Division = "611", Code = "003"} },
         };
         /// <summary>
@@ -570,17 +570,17 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
         /// </summary>
         private Dictionary<CtrlExtMonitor.IDX_MonitorData, CtrlExtMonitor.MdbAppInfo> dicMonitorData
             = new Dictionary<CtrlExtMonitor.IDX_MonitorData, CtrlExtMonitor.MdbAppInfo>() {
-                {   CtrlExtMonitor.IDX_MonitorData.IDX0,
+                {   CtrlExtMonitor.IDX_MonitorData.data1,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="010"}},
-                {   CtrlExtMonitor.IDX_MonitorData.IDX1,
+                {   CtrlExtMonitor.IDX_MonitorData.data2,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="011"}},
-                {   CtrlExtMonitor.IDX_MonitorData.IDX2,
+                {   CtrlExtMonitor.IDX_MonitorData.data3,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="012"}},
-                {   CtrlExtMonitor.IDX_MonitorData.IDX3,
+                {   CtrlExtMonitor.IDX_MonitorData.data4,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="013"}},
-                {   CtrlExtMonitor.IDX_MonitorData.IDX4,
+                {   CtrlExtMonitor.IDX_MonitorData.data5,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="014"}},
-                {   CtrlExtMonitor.IDX_MonitorData.IDX5,
+                {   CtrlExtMonitor.IDX_MonitorData.data6,
                     new CtrlExtMonitor.MdbAppInfo(){Division="611", Code="015"}},
             };
         /// <summary>
@@ -749,7 +749,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             TuningResultInfo result = verifyOutputDataFormat(traceFileNameNumber,
                 PTuningAdjustResult.StatusCompletionFlag.Incomplete,
                 last, progressSize);
-            if (result.Result == TuningResultInfo.ResultKind.NoError)
+            if (result.Result == TuningResultInfo.ResultKind.OK)
             {
                 // 1回目の試行でエラーの場合は開始エラー
                 if (traceFileNameNumber == 1 && last.ErrorFlag != 0)
@@ -789,13 +789,13 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             TuningResultInfo result = verifyOutputDataFormat(traceFileNameNumber,
                 null,
                 last2, progressSize);
-            if (result.Result == TuningResultInfo.ResultKind.NoError)
+            if (result.Result == TuningResultInfo.ResultKind.OK)
             {
                 // 最終行の解析結果データのフォーマットをチェック
                 result = verifyOutputDataFormat(null,
                     PTuningAdjustResult.StatusCompletionFlag.Completed,
                     last, progressSize);
-                if (result.Result == TuningResultInfo.ResultKind.NoError)
+                if (result.Result == TuningResultInfo.ResultKind.OK)
                 {
                     // 最終行の解析結果データであることを判定
                     if (last.IsFinalData == false)
@@ -960,7 +960,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             {
                 tuningResult.Result = TuningResultInfo.ResultKind.OtherError;
                 tuningResult.OtherErrorMsg = ex.Message;
-                msgType = ex.ErrorType == SetupApplicationException.ErrorLevel.ErrorLevelWarning
+                msgType = ex.ErrorType == SetupApplicationException.ErrorLevel.Warning
                     ? MessageManager.MessageType.Warning
                     : MessageManager.MessageType.Error;
 
@@ -1015,7 +1015,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                     catch (Exception error)
                     {
                         // UIスレッド側で通信エラーが先に送信されていなければ設定する
-                        if (tuningResult.Result == TuningResultInfo.ResultKind.NoError)
+                        if (tuningResult.Result == TuningResultInfo.ResultKind.OK)
                         {
                             tuningResult.Result = TuningResultInfo.ResultKind.OtherError;
                             tuningResult.OtherErrorMsg = error.Message;
@@ -1158,7 +1158,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                     string fileName = string.Format(Resources.Name_File_Input3, traceFileNameNumber);
                     traceFilePath = Path.Combine(temp, fileName);
                     result = ctrlGraph.SaveDataFile_csv(traceFilePath, analogData, digitalData);
-                    if (result.Result != TuningResultInfo.ResultKind.NoError)
+                    if (result.Result != TuningResultInfo.ResultKind.OK)
                     {
                         RequestExit(result);
                     }
@@ -1272,7 +1272,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                         if (outputList.Count == traceFileNameNumber)
                         {
                             result = verifyOutputData(last);
-                            if (result.Result != TuningResultInfo.ResultKind.NoError)
+                            if (result.Result != TuningResultInfo.ResultKind.OK)
                             {
                                 RequestExit(result);
                             }
@@ -1299,7 +1299,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                             //最終行と、その1行前の行の情報を使用してチェックする。
                             PTuningAdjustResult last2 = outputList[outputList.Count() - 2];
                             result = verifyOutputLastData(last2, last);
-                            if (result.Result != TuningResultInfo.ResultKind.NoError)
+                            if (result.Result != TuningResultInfo.ResultKind.OK)
                             {
                                 RequestExit(result);
                             }
