@@ -266,3 +266,34 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+
+-- tune41: 推奨値導出チューニング（041 SS01062）の実行可否判定が読む区分 610 の行（F700-F706、パラメータコード 4100-4104）。
+-- 000 制御指令記憶機能設定・001 モード選択はテーブル型（MasterCode 必須）、020/030/040 は JOG 条件（2 バイト）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '000', 63232);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '001', 63233);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '020', 63234);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '030', 63236);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '040', 63238);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63232, 4100, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63233, 4101, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63234, 4102, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63236, 4103, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63238, 4104, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4100, NULL, 1, '10', 0, '00', '01', '00', NULL, 'CMDMEM', '4100', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4101, NULL, 1, '10', 0, '00', '01', '00', NULL, 'PTMODE', '4101', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4102, NULL, 2, '02', 0, '0', '10000', '100', 'r/min', 'JOGSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4103, NULL, 2, '02', 0, '0', '10000', '100', 'ms', 'JOGACC', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4104, NULL, 2, '02', 0, '0', '10000', '1000', 'pulse', 'JOGDST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4100, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4100, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4101, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4101, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4100, '00', 1, 'Command memory off');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4100, '01', 1, 'Command memory on');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4101, '00', 1, 'Mode 0');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4101, '01', 1, 'Mode 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4100, '00', 1, 'Command memory function');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4101, '00', 1, 'Tuning mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4102, '00', 1, 'JOG speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4103, '00', 1, 'JOG acceleration time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4104, '00', 1, 'JOG distance');
