@@ -844,6 +844,36 @@ INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 1, 2, 2, '02', 0, 
 INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 2, 4, 2, '02', 1, NULL, 'Servo gain', 'Speed loop integral time constant', 'TVI1', 'ms', 1);
 INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 3, 6, 2, '02', 0, NULL, 'Servo gain', 'Torque command filter', 'TCFIL1', 'Hz', 1);
 
+-- tune41: 推奨値導出チューニング（041 SS01062）の実行可否判定が読む区分 610 の行（FA00-FA06、パラメータコード 4100-4104）。
+-- 000 制御指令記憶機能設定・001 モード選択はテーブル型（MasterCode 必須）、020/030/040 は JOG 条件（2 バイト）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '000', 64000);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '001', 64001);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '020', 64002);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '030', 64004);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '610', '040', 64006);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64000, 4100, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64001, 4101, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64002, 4102, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64004, 4103, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64006, 4104, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4100, NULL, 1, '10', 0, '00', '01', '00', NULL, 'CMDMEM', '4100', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4101, NULL, 1, '10', 0, '00', '01', '00', NULL, 'PTMODE', '4101', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4102, NULL, 2, '02', 0, '0', '10000', '100', 'r/min', 'JOGSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4103, NULL, 2, '02', 0, '0', '10000', '100', 'ms', 'JOGACC', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4104, NULL, 2, '02', 0, '0', '10000', '1000', 'pulse', 'JOGDST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4100, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4100, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4101, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 4101, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4100, '00', 1, 'Command memory off');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4100, '01', 1, 'Command memory on');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4101, '00', 1, 'Mode 0');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 4101, '01', 1, 'Mode 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4100, '00', 1, 'Command memory function');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4101, '00', 1, 'Tuning mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4102, '00', 1, 'JOG speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4103, '00', 1, 'JOG acceleration time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4104, '00', 1, 'JOG distance');
 -- ptdata: rows for the point data jobs (061 SS10000: point data settings / transfer). Parameter codes 6100-6152,
 -- addresses F700-F715 (settings, monitors) and 040000-04000D (point 0 fields of the 32-byte points); the status history
 -- (410) is diag's. The stand-in holds 256 at F70A (number of points) and answers 85/86 (write/read one point).
