@@ -38,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS06400
         public static readonly int RecordNoMax = RecordNoMin + RecordMaxCount - 1;
 
 
-        private const SystemConstant.FILE_KBN FileTypeIdentifier = SystemConstant.FILE_KBN.DRIVE_RECORD;
+        private const SystemConstant.FILE_KBN FileTypeIdentifier = SystemConstant.FILE_KBN.DriveRecorder;
         private const int FormatVersion = 1;
 
         // メッセージID

@@ -516,7 +516,7 @@ namespace CalvaVik.SetupSystem.SS06400
             dispSettings.InfoAreaVisible = true;
             dispSettings.InfoAreaWidth = -1;
             dispSettings.ScaleWidth = -1;
-            dispSettings.ScaleCh = Channel.ANALOG_CH1;
+            dispSettings.ScaleCh = Channel.AnalogChannel_1;
             dispSettings.TimeRange = 0;
             dispSettings.GraphLocationX = -1;
             dispSettings.GraphLocationY = -1;

@@ -457,16 +457,16 @@ namespace CalvaVik.SetupSystem.SS06400
 		/// <summary>各チャネルに対する選択するパラメータ、参照アドレス、データタイプ または ビット位置を取得するためのアプリケーションコードの対応付けです。</summary>
 		private static readonly Dictionary<Channel, ChConditionCode> ChConditionCodes = new Dictionary<Channel, ChConditionCode>()
 		{
-			{ Channel.AnalogOne,		new ChConditionCode() { ParamSelect = "020", ParamAddress = "030", TypeOrBitpos = "040" } }, // A_1
-			{ Channel.AnalogTwo,		new ChConditionCode() { ParamSelect = "021", ParamAddress = "031", TypeOrBitpos = "041" } }, // A_2
-			{ Channel.AnalogThree,		new ChConditionCode() { ParamSelect = "022", ParamAddress = "032", TypeOrBitpos = "042" } }, // A_3
-			{ Channel.AnalogFour,		new ChConditionCode() { ParamSelect = "023", ParamAddress = "033", TypeOrBitpos = "043" } }, // A_4
-			{ Channel.AnalogFive,		new ChConditionCode() { ParamSelect = "024", ParamAddress = "034", TypeOrBitpos = "044" } }, // A_5
-			{ Channel.AnalogSix,		new ChConditionCode() { ParamSelect = "025", ParamAddress = "035", TypeOrBitpos = "045" } }, // A_6
-			{ Channel.DigitalOne,		new ChConditionCode() { ParamSelect = "026", ParamAddress = "036", TypeOrBitpos = "046" } }, // D_1
-			{ Channel.DigitalTwo,		new ChConditionCode() { ParamSelect = "027", ParamAddress = "037", TypeOrBitpos = "047" } }, // D_2
-			{ Channel.DigitalThree,		new ChConditionCode() { ParamSelect = "028", ParamAddress = "038", TypeOrBitpos = "048" } }, // D_3
-			{ Channel.DigitalFour,		new ChConditionCode() { ParamSelect = "029", ParamAddress = "039", TypeOrBitpos = "049" } }, // D_4
+			{ Channel.AnalogChannel_1,		new ChConditionCode() { ParamSelect = "020", ParamAddress = "030", TypeOrBitpos = "040" } }, // A_1
+			{ Channel.AnalogChannel_2,		new ChConditionCode() { ParamSelect = "021", ParamAddress = "031", TypeOrBitpos = "041" } }, // A_2
+			{ Channel.AnalogChannel_3,		new ChConditionCode() { ParamSelect = "022", ParamAddress = "032", TypeOrBitpos = "042" } }, // A_3
+			{ Channel.AnalogChannel_4,		new ChConditionCode() { ParamSelect = "023", ParamAddress = "033", TypeOrBitpos = "043" } }, // A_4
+			{ Channel.AnalogChannel_5,		new ChConditionCode() { ParamSelect = "024", ParamAddress = "034", TypeOrBitpos = "044" } }, // A_5
+			{ Channel.AnalogChannel_6,		new ChConditionCode() { ParamSelect = "025", ParamAddress = "035", TypeOrBitpos = "045" } }, // A_6
+			{ Channel.DigitalChannel_1,		new ChConditionCode() { ParamSelect = "026", ParamAddress = "036", TypeOrBitpos = "046" } }, // D_1
+			{ Channel.DigitalChannel_2,		new ChConditionCode() { ParamSelect = "027", ParamAddress = "037", TypeOrBitpos = "047" } }, // D_2
+			{ Channel.DigitalChannel_3,		new ChConditionCode() { ParamSelect = "028", ParamAddress = "038", TypeOrBitpos = "048" } }, // D_3
+			{ Channel.DigitalChannel_4,		new ChConditionCode() { ParamSelect = "029", ParamAddress = "039", TypeOrBitpos = "049" } }, // D_4
 		};
 
 		/// <summary>
@@ -781,7 +781,7 @@ namespace CalvaVik.SetupSystem.SS06400
 			this.dTopMenu_FileDataFile.DropDownItems.Clear();
 			// The submenu is rebuilt on every opening, so it shows files added since the last one.
 			var dataFileInfo = this.ProjectManager.DataFileInfo;
-			DataFileInfo[] files = dataFileInfo.GetFiles(SystemConstant.FILE_KBN.DRIVE_RECORD);
+			DataFileInfo[] files = dataFileInfo.GetFiles(SystemConstant.FILE_KBN.DriveRecorder);
 			foreach (DataFileInfo file in files)
 			{
 				ToolStripMenuItem menuItem = new ToolStripMenuItem(file.FileDisplayAxisName);
@@ -860,7 +860,7 @@ namespace CalvaVik.SetupSystem.SS06400
 			DataFileInfo dataFile = (DataFileInfo)menuItem.Tag;
 			// The path is built under the axis temp folder and normalized before the existence
 			// check.
-			string fileDir = base.GetTempFilePath(SystemConstant.FILE_KBN.DRIVE_RECORD, dataFile.Axis);
+			string fileDir = base.GetTempFilePath(SystemConstant.FILE_KBN.DriveRecorder, dataFile.Axis);
 			string filePath = Path.Combine(fileDir, dataFile.FILE_NAME);
 			filePath = Path.GetFullPath(filePath);
 			if (!File.Exists(filePath))
@@ -889,7 +889,7 @@ namespace CalvaVik.SetupSystem.SS06400
 		private void dMenuToolbar_FileAddProject_Click(object sender, EventArgs e)
 		{
 			// 追加可能なファイル名を取得
-			string fileName = this.GetNextFileName(SystemConstant.FILE_KBN.DRIVE_RECORD);
+			string fileName = this.GetNextFileName(SystemConstant.FILE_KBN.DriveRecorder);
 
 			// 保存
 			this.storeAllWaveformsSettings();
@@ -900,7 +900,7 @@ namespace CalvaVik.SetupSystem.SS06400
 
 			// 成功したらプロジェクトへ追加
 			// 軸名変換なしでも問題ないはず
-			base.AddProjectFile(SystemConstant.FILE_KBN.DRIVE_RECORD, fileName);
+			base.AddProjectFile(SystemConstant.FILE_KBN.DriveRecorder, fileName);
 			this.Text = base.GetFormTitle();
 		}
 		#endregion データファイル メニュー
@@ -1463,12 +1463,12 @@ namespace CalvaVik.SetupSystem.SS06400
 						var paramInfo = from paramRow in axisSettings.SelectParamListTable.Rows.Cast<DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow>()
 										where paramRow.ParamID == chCond.ParamID
 										select paramRow;
-						// A parameter ID missing from the list gets BytesLength.None.
+						// A parameter ID missing from the list gets no data type (0).
 						var val = paramInfo.FirstOrDefault();
 						if (val == null)
 						{
 							// おそらく表示できないと判断していること
-							chCond.DataType = BytesLength.None;
+							chCond.DataType = default(BytesLength);
 						}
 						else
 						{
@@ -1695,7 +1695,7 @@ namespace CalvaVik.SetupSystem.SS06400
 				suspendResult = this.suspendDriveRecorder(progAdapter);
 				switch (suspendResult)
 				{
-					case AxisUtils.DriveRecorderSuspendResult.Busy:
+					case AxisUtils.DriveRecorderSuspendResult.Conflict:
 						// 処理中はParaZIPは実行していない
 						records = null;
 						break;
@@ -2204,7 +2204,7 @@ namespace CalvaVik.SetupSystem.SS06400
 				suspendResult = this.suspendDriveRecorder(progAdapter);
 				switch (suspendResult)
 				{
-					case AxisUtils.DriveRecorderSuspendResult.Busy:
+					case AxisUtils.DriveRecorderSuspendResult.Conflict:
 						// 処理中はParaZIPは実行していない
 						return null;
 					case AxisUtils.DriveRecorderSuspendResult.Failed:
@@ -2310,7 +2310,7 @@ namespace CalvaVik.SetupSystem.SS06400
 			using (SaveFileDialog dialog = new SaveFileDialog())
 			{
 				dialog.DefaultExt = SystemConstant.FILE_EXT[12];
-				dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.DRIVE_RECORD, SystemConstant.FILE_KBN.ALL });
+				dialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.DriveRecorder, SystemConstant.FILE_KBN.All });
 				if (!string.IsNullOrEmpty(curPath))
 				{
 					dialog.InitialDirectory = System.IO.Path.GetDirectoryName(curPath);
@@ -2359,7 +2359,7 @@ namespace CalvaVik.SetupSystem.SS06400
 			{
 				// A SetupApplicationException shows its own text. Any other error is logged and
 				// shown as the generic save error.
-				MessageManager.Show(this, e.Message, this.Text, MessageManager.MessageType.ERROR);
+				MessageManager.Show(this, e.Message, this.Text, MessageManager.MessageType.Error);
 			}
 			catch (Exception e)
 			{
@@ -2526,7 +2526,7 @@ namespace CalvaVik.SetupSystem.SS06400
 			}
 			catch (SetupApplicationException e)
 			{
-				MessageManager.Show(this, e.Message, this.Text, MessageManager.MessageType.ERROR);
+				MessageManager.Show(this, e.Message, this.Text, MessageManager.MessageType.Error);
 			}
 			catch (Exception e)
 			{
@@ -2907,7 +2907,7 @@ namespace CalvaVik.SetupSystem.SS06400
 					if (val == null)
 					{
 						// おそらく表示できないと判断していること
-						chCond.DataType = BytesLength.None;
+						chCond.DataType = default(BytesLength);
 					}
 					else
 					{

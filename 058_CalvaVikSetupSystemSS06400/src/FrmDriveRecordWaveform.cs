@@ -20,7 +20,7 @@ using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Cursor;
-using CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
+using static CalvaVik.SetupSystem.SS06000.Cursor.CursorPanel;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Dialog;
 using CalvaVik.SetupSystem.SS06000.Extensions;
@@ -210,7 +210,7 @@ namespace CalvaVik.SetupSystem.SS06400
             DisplaySettings.TimeRange = Convert.ToDecimal(dGraphTimeRangeSelector.SelectedValue);
             // The graph stores the scale channel as a 1-based analog number, which is mapped back
             // to a Channel here. This is the reverse of onScaleChChanged.
-            DisplaySettings.ScaleCh = ((int)(dGraph.ScaleChannel)).FromAnalogChNo();
+            DisplaySettings.ScaleCh = ChannelExtensions.FromAnalogChNo((int)(dGraph.ScaleChannel));
 
             // Only channels already present in ChDisp are written back; the loop never adds
             // entries.
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS06400
                     var displayCursor = storeCursor.Value;
                     // Indexing assumes every key in CursorsInfo has a matching entry in
                     // cursorForm.Cursors.
-                    var measurement = cursorForm.Cursors[formCursor];
+                    var measurement = cursorForm.Cursors.First(c => c.CursorType == formCursor);
                     var cursorAttributes = measurement.CursorAttributes;
                     displayCursor.TEnabled = cursorAttributes.TEnabled;
                     displayCursor.T1Index = cursorAttributes.T1Index;
@@ -376,7 +376,7 @@ namespace CalvaVik.SetupSystem.SS06400
                 {
                     var formCursor = storeCursor.Key;
                     var displayCursor = storeCursor.Value;
-                    var measurement = cursorForm.Cursors[formCursor];
+                    var measurement = cursorForm.Cursors.First(c => c.CursorType == formCursor);
                     var cursorAttributes = measurement.CursorAttributes;
                     cursorAttributes.TEnabled = displayCursor.TEnabled;
                     cursorAttributes.T1Index = displayCursor.T1Index;
@@ -844,7 +844,7 @@ namespace CalvaVik.SetupSystem.SS06400
                         = AxisSettings.SelectParamListTable;
                     ctrl.CH = ch;
                     ctrl.ChannelColor = DisplaySettings.ChDisp[ch].Color;
-                    ctrl.CtrlType = ControlDispType.Originate;
+                    ctrl.CtrlType = ControlDispType.Screen;
                     ctrl.Dock = DockStyle.Top;
                     ctrl.TabIndex = viewNo;
                     dChInfoAnalogGroup.Controls.Add(ctrl);
@@ -863,7 +863,7 @@ namespace CalvaVik.SetupSystem.SS06400
                 var digitalctrl = new CtrlDigitalDisp(channelSelectTable, channelInfoTable);
                 digitalctrl.CH = ch;
                 digitalctrl.ChannelColor = DisplaySettings.ChDisp[ch].Color;
-                digitalctrl.CtrlType = ControlDispType.Originate;
+                digitalctrl.CtrlType = ControlDispType.Screen;
                 digitalctrl.Dock = DockStyle.Top;
                 digitalctrl.TabIndex = idx;
                 dChInfoDigitalGroup.Controls.Add(digitalctrl);
@@ -1164,7 +1164,8 @@ namespace CalvaVik.SetupSystem.SS06400
                     var digitalData = RecordData.Values
                                                 .Where(entry => entry.Key.IsDigitalChannel())
                                                 .ToDictionary(entry => entry.Key.GetNo(), entry => entry.Value);
-                    dGraph.AddPoints(analogData, digitalData);
+                    dGraph.AddPoints(new System.Collections.Hashtable(analogData.ToDictionary(e => e.Key, e => new System.Collections.ArrayList(e.Value))),
+                                     new System.Collections.Hashtable(digitalData.ToDictionary(e => e.Key, e => new System.Collections.ArrayList(e.Value))));
                 }
                 finally
                 {
@@ -1186,7 +1187,7 @@ namespace CalvaVik.SetupSystem.SS06400
             }
             catch (SetupApplicationException err)
             {
-                MessageManager.Show(this, err.Message, Text, MessageManager.MessageType.Errors);
+                MessageManager.Show(this, err.Message, Text, MessageManager.MessageType.Error);
             }
             catch (Exception err)
             {
@@ -1218,8 +1219,8 @@ namespace CalvaVik.SetupSystem.SS06400
                 // The dialog edits the waveform page settings, but orientation is stored in the
                 // common settings. Only Landscape is copied back, and only when the user presses
                 // OK.
-                var baseSetting = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.WaveForm];
-                var originSetting = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.Commons];
+                var baseSetting = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.DriveRecorder];
+                var originSetting = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.Common];
                 dialog.PageSettings = baseSetting;
                 dialog.PageSettings.Landscape = originSetting.Landscape;
                 dialog.PrinterSettings = dialog.PageSettings.PrinterSettings;
@@ -1646,7 +1647,7 @@ namespace CalvaVik.SetupSystem.SS06400
                 var frmFft = new CalvaVik.SetupSystem.SS05000.FrmFFT();
                 // The FFT form is opened as a child through OnChildFormOpen, not shown modally
                 // here.
-                frmFft.OpenKBN = FrmSS00101.OPEN_KBN.CHILD;
+                frmFft.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
                 frmFft.SourceData = target;
                 frmFft.SamplingPeriod = RecordData.Condition.BaseSampling.Value * RecordData.Condition.SamplingCycle.Value;
                 frmFft.StationaryValue = origin;
@@ -1862,7 +1863,7 @@ namespace CalvaVik.SetupSystem.SS06400
                 // The CSV extension is added when the user types a name without one. A cancelled
                 // dialog writes nothing.
                 dialog.DefaultExt = SystemConstant.FILE_EXT[
-                    (byte)SystemConstant.File_Extension.CSV];
+                    (byte)SystemConstant.FILE_KBN.DriveRecorder];
                 dialog.Filter = Resources.CsvExportFileFilter;
 
                 var result = dialog.ShowDialog(this);
@@ -2745,11 +2746,11 @@ namespace CalvaVik.SetupSystem.SS06400
             PrintDocument printDocument = new PrintDocument();
             printDocument.DocumentName = Resources.PrintDocumentTitle;
             var appSet = ApplicationSettingsManager.Instance;
-            printDocument.DefaultPageSettings = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.WaveForm];
+            printDocument.DefaultPageSettings = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.DriveRecorder];
             // Orientation always comes from the common page settings, matching what the page setup
             // dialog saves.
             printDocument.DefaultPageSettings.Landscape
-                = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.Commons].Landscape;
+                = appSet.PrintPageSettings[ApplicationSettingsManager.FuncType.Common].Landscape;
 
             printDocument.PrintPage += new PrintPageEventHandler((s, a) =>
             {

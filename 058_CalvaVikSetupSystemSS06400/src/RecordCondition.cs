@@ -295,34 +295,34 @@ namespace CalvaVik.SetupSystem.SS06400
             // type. Example: 0xFFFF read as Byte2Signed gives -1.
             switch (chCondition.DataType)
             {
-                case BytesLength.Byte1Signed:
+                case BytesLength.Byte1_OnSign:
                     value = (sbyte)condition;
                     break;
-                case BytesLength.Byte1Unsigned:
+                case BytesLength.Byte1_OffSign:
                     value = (byte)condition;
                     break;
-                case BytesLength.Byte2Signed:
+                case BytesLength.Byte2_OnSign:
                     value = (Int16)condition;
                     break;
-                case BytesLength.Byte2Unsigned:
+                case BytesLength.Byte2_OffSign:
                     value = (UInt16)condition;
                     break;
-                case BytesLength.Byte4Signed:
+                case BytesLength.Byte4_OnSign:
                     value = (Int32)condition;
                     break;
-                case BytesLength.Byte4Unsigned:
+                case BytesLength.Byte4_OffSign:
                     value = (UInt32)condition;
                     break;
-                case BytesLength.Byte8Signed:
+                case BytesLength.Byte8_OnSign:
                     value = (Int64)condition;
                     break;
-                case BytesLength.Byte8Unsigned:
+                case BytesLength.Byte8_OffSign:
                     value = condition;
                     break;
-                case BytesLength.Floating4:
+                case BytesLength.Byte4_Float:
                     value = condition;
                     break;
-                case BytesLength.Floating8:
+                case BytesLength.Byte8_Double:
                     value = (Int64)condition;
                     break;
             }

@@ -210,7 +210,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             resources.ApplyResources(this.dhiRange, "dhiRange");
             this.dhiRange.BackColor = System.Drawing.SystemColors.Window;
             this.dhiRange.BackgroundImage = null;
-            this.dhiRange.DataType = CalvaVik.SetupSystem.SS00020.DataType.U64;
+            this.dhiRange.DataType = CalvaVik.SetupSystem.SS00020.DataType.ULong;
             this.dhiRange.DecimalPlaces = 0;
             this.dhiRange.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiRange.Font = null;
@@ -257,7 +257,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             resources.ApplyResources(this.dhiOffset, "dhiOffset");
             this.dhiOffset.BackColor = System.Drawing.SystemColors.Window;
             this.dhiOffset.BackgroundImage = null;
-            this.dhiOffset.DataType = CalvaVik.SetupSystem.SS00020.DataType.S64;
+            this.dhiOffset.DataType = CalvaVik.SetupSystem.SS00020.DataType.Long;
             this.dhiOffset.DecimalPlaces = 0;
             this.dhiOffset.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
             this.dhiOffset.Font = null;
@@ -303,7 +303,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             resources.ApplyResources(this.dhlValue02, "dhlValue02");
             this.dhlValue02.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dhlValue02.ContextMessage = "{0}進表示";
-            this.dhlValue02.DataType = CalvaVik.SetupSystem.SS00020.DataType.S32;
+            this.dhlValue02.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dhlValue02.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
             this.dhlValue02.Font = null;
             this.dhlValue02.IsError = true;
@@ -328,7 +328,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             resources.ApplyResources(this.dhlValue01, "dhlValue01");
             this.dhlValue01.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dhlValue01.ContextMessage = "{0}進表示";
-            this.dhlValue01.DataType = CalvaVik.SetupSystem.SS00020.DataType.S32;
+            this.dhlValue01.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
             this.dhlValue01.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaLabel.DecimalHexaType.Decimal;
             this.dhlValue01.Font = null;
             this.dhlValue01.IsError = true;

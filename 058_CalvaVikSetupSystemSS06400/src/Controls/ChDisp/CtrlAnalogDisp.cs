@@ -10,6 +10,7 @@ using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06400.Properties;
+using DataType = CalvaVik.SetupSystem.SS00020.DataType;
 
 namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
 {
@@ -87,7 +88,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             {
                 // The width stays 293. The height ends one pixel below the offset input for
                 // Offset, and one pixel below Value1 otherwise.
-                if (value == ControlDispType.Offset)
+                if (value == ControlDispType.Screen)
                 {
                     // オフセットの下に隙間をあける
                     this.Size = new System.Drawing.Size(293, dhiOffset.Bottom + 1);
@@ -316,7 +317,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             // 以降、表示設定を変更する
             ctrl.btnAddress.Visible = false;
             ctrl.chkAutoRange.Visible = false;
-            ctrl.CtrlType = ControlDispType.Value;
+            ctrl.CtrlType = ControlDispType.Print;
             ctrl.OffsetDisplayType = this.dhiOffset.DisplayType;
             ctrl.Value1DisplayType = this.dhlValue01.DisplayType;
             ctrl.Value2DisplayType = this.dhlValue02.DisplayType;
@@ -456,16 +457,16 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
                 switch (labelForCheck.DataLen)           // デフォルト表示設定（データ型）
                 {
                     case 1:
-                        dataType = isSigned ? DataType.S8 : DataType.U8;
+                        dataType = isSigned ? DataType.SByte : DataType.Byte;
                         break;
                     case 2:
-                        dataType = isSigned ? DataType.S16 : DataType.U16;
+                        dataType = isSigned ? DataType.Short : DataType.UShort;
                         break;
                     case 4:
-                        dataType = isSigned ? DataType.S32 : DataType.U32;
+                        dataType = isSigned ? DataType.Int : DataType.UInt;
                         break;
                     default:
-                        dataType = isSigned ? DataType.S64 : DataType.U64;
+                        dataType = isSigned ? DataType.Long : DataType.ULong;
                         break;
                 }
 
@@ -483,8 +484,8 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
                 }
                 else
                 {
-                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
-                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
+                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
                 }
             }
             else
@@ -494,21 +495,21 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
                 // to U64.
                 switch (Convert.ToByte(row.DataType, 16))
                 {
-                    case 0x00: dataType = DataType.S8; break;
-                    case 0x01: dataType = DataType.U8; break;
-                    case 0x02: dataType = DataType.S16; break;
-                    case 0x03: dataType = DataType.U16; break;
-                    case 0x04: dataType = DataType.S32; break;
-                    case 0x05: dataType = DataType.U32; break;
-                    case 0x06: dataType = DataType.S64; break;
-                    case 0x08: dataType = DataType.U32; break;
-                    default: dataType = DataType.U64; break;
+                    case 0x00: dataType = DataType.SByte; break;
+                    case 0x01: dataType = DataType.Byte; break;
+                    case 0x02: dataType = DataType.Short; break;
+                    case 0x03: dataType = DataType.UShort; break;
+                    case 0x04: dataType = DataType.Int; break;
+                    case 0x05: dataType = DataType.UInt; break;
+                    case 0x06: dataType = DataType.Long; break;
+                    case 0x08: dataType = DataType.UInt; break;
+                    default: dataType = DataType.ULong; break;
                 }
                 // Codes 6 and above, which include 0x06 (S64) and 0x08 (U32), display in hex.
                 if (Convert.ToByte(row.DataType, 16) >= 6)
                 {
-                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
-                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexadecimal;
+                    this.dhlValue01.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
+                    this.dhlValue02.DisplayType = ExtDecimalHexaLabel.DecimalHexaType.Hexa;
                 }
                 else
                 {
@@ -955,8 +956,8 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             tblDataRange.Rows.Clear();
             switch (type)
             {
-                case DataType.U8:
-                case DataType.S8:
+                case DataType.Byte:
+                case DataType.SByte:
                     AddCmbRangeItemTable(1, 0, iPointUnderLen);
                     AddCmbRangeItemTable(2, 0, iPointUnderLen);
                     AddCmbRangeItemTable(5, 0, iPointUnderLen);
@@ -967,8 +968,8 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
                     AddCmbRangeItemTable(200, 0, iPointUnderLen);
                     AddCmbRangeItemTable(500, 0, iPointUnderLen);
                     break;
-                case DataType.U16:
-                case DataType.S16:
+                case DataType.UShort:
+                case DataType.Short:
                     AddCmbRangeItemTable(1, 0, iPointUnderLen);
                     AddCmbRangeItemTable(2, 0, iPointUnderLen);
                     AddCmbRangeItemTable(5, 0, iPointUnderLen);
@@ -986,8 +987,8 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
                     AddCmbRangeItemTable(50, 3, iPointUnderLen);
                     AddCmbRangeItemTable(100, 3, iPointUnderLen);
                     break;
-                case DataType.U32:
-                case DataType.S32:
+                case DataType.UInt:
+                case DataType.Int:
                     AddCmbRangeItemTable(1, 0, iPointUnderLen);
                     AddCmbRangeItemTable(2, 0, iPointUnderLen);
                     AddCmbRangeItemTable(5, 0, iPointUnderLen);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CalvaVik.SetupSystem.SS06400.Controls.ChSettings;
-using CalvaVik.SetupSystem.SS06400.Util;
 using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Data;
 using CalvaVik.SetupSystem.SS06000.Extensions;
@@ -83,7 +82,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             set
             {
                 //変数モードならば
-                if (value == ControlDispType.Variable)
+                if (value == ControlDispType.Print)
                 {
                     lblValueTitle.Visible = true;
                     txtValue.Visible = true;
@@ -157,7 +156,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             instance.ChannelColor = this.ChannelColor;
             instance.Changed_Parameter();
             instance.ChannelEffectived = this.ChannelEffectived;
-            instance.CtrlType = ControlDispType.Variable;
+            instance.CtrlType = ControlDispType.Print;
 
             return instance;
         }

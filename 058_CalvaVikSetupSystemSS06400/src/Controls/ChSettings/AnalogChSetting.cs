@@ -363,7 +363,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings
                 var allDataTypeItems = new List<DataTypeItem>();
                 foreach (var row in dataTypeRows)
                 {
-                    allDataTypeItems.Add(new DataTypeItem(row.TableValue.FromHex(), row.TableValueNameString));
+                    allDataTypeItems.Add(new DataTypeItem(BytesLengthExtensions.FromHex(row.TableValue), row.TableValueNameString));
                 }
                 this.allDataTypeItems = allDataTypeItems.ToArray();
                 this.lesserDataTypeItems = this.allDataTypeItems.Where(

@@ -14,7 +14,6 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS01030;
 using CalvaVik.SetupSystem.SS05000;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.Controls;
 using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Util;
 using System.Globalization;

@@ -8,7 +8,6 @@ using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00020;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS06000;
-using CalvaVik.SetupSystem.SS06000.Controls;
 using CalvaVik.SetupSystem.SS06000.Util;
 
 namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings

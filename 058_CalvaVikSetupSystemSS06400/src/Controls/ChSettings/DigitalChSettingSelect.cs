@@ -25,7 +25,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings {
 
             propCh = ch;
             propParameter.InitValues();
-            propParameter.ParamType = ChannelParameter.SettingType.Digital;
+            propParameter.ParamType = ChannelParameter.SettingType.Select;
         }
 
         #region OnParameterChanged
@@ -46,7 +46,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings {
             get { return propParameter; }
             set {
                 // A parameter of any other setting type is ignored without notice.
-                if (value.ParamType != ChannelParameter.SettingType.Digital) return;
+                if (value.ParamType != ChannelParameter.SettingType.Select) return;
                 updateParameter(ref value);
             }
         }

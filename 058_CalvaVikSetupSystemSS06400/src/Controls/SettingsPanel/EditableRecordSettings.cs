@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CalvaVik.SetupSystem.SS00000;
-using CalvaVik.SetupSystem.SS00000.AxisControl;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00001.Extensions;
 using CalvaVik.SetupSystem.SS00002;
@@ -12,12 +11,7 @@ using CalvaVik.SetupSystem.SS00050;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
-using CalvaVik.SetupSystem.SS06000.Controls.Chart;
-using CalvaVik.SetupSystem.SS06000.Controls.ControlPanel;
-using CalvaVik.SetupSystem.SS06000.Controls.DeviceSelection;
-using CalvaVik.SetupSystem.SS06000.DataDefines;
 using CalvaVik.SetupSystem.SS06400.Properties;
-using CalvaVik.SetupSystem.SS06000.Tools;
 
 namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsPanel
 {
@@ -243,7 +237,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsPanel
             {
                 openDlg.CheckPathExists = true;
                 openDlg.CheckFileExists = true;
-                openDlg.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.TRACE_SETTING, default(SystemConstant.FILE_KBN) });
+                openDlg.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] { SystemConstant.FILE_KBN.DriveRecorder, default(SystemConstant.FILE_KBN) });
                 DialogResult dr = openDlg.ShowDialog(this);
 
                 // A cancelled dialog returns false and leaves the settings untouched.

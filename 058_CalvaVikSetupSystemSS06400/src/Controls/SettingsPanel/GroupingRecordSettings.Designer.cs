@@ -1,5 +1,3 @@
-using CalvaVik.SetupSystem.SS05000.Installation;
-using CalvaVik.SetupSystem.SS06000.Controls.SettingsPanel;
 
 namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsPanel
 {

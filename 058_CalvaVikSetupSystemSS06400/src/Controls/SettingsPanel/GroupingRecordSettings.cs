@@ -1,8 +1,4 @@
 using System.Windows.Forms;
-using CalvaVik.SetupSystem.SS00000.Resources;
-using Framework.Controls.Windows;
-using CalvaVik.SetupSystem.SS05000.Installation;
-using CalvaVik.SetupSystem.SS06000.TestData;
 using CalvaVik.SetupSystem.SS06000.Data;
 using System.ComponentModel;
 

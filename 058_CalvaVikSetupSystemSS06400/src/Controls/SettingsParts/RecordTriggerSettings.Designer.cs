@@ -128,9 +128,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts {
       resources.ApplyResources(this.dTriggerLevelValue, "dTriggerLevelValue");
       this.dTriggerLevelValue.BackColor = System.Drawing.SystemColors.Window;
       this.dTriggerLevelValue.BackgroundImage = null;
-      this.dTriggerLevelValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int32;
+      this.dTriggerLevelValue.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
       this.dTriggerLevelValue.DecimalPlaces = 2;
-      this.dTriggerLevelValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.DecimalType;
+      this.dTriggerLevelValue.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
       this.dTriggerLevelValue.Font = null;
       this.dTriggerLevelValue.ForeColor = System.Drawing.SystemColors.ControlText;
       this.dTriggerLevelValue.HexaZeroPadding = true;

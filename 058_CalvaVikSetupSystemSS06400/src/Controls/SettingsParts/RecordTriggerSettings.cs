@@ -464,7 +464,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts {
         this.dTriggerLevelRange.Text = string.Empty;
         return;
       }
-      if (this.dTriggerLevelValue.DisplayType == ExtDecimalHexaInput.DecimalHexaType.DecimalType) {
+      if (this.dTriggerLevelValue.DisplayType == ExtDecimalHexaInput.DecimalHexaType.Decimal) {
         this.dTriggerLevelRange.Text =
           string.Format("({0} - {1})",  this.dTriggerLevelValue.MinValue, this.dTriggerLevelValue.MaxValue);
       } else {
