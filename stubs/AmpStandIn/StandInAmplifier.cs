@@ -50,6 +50,11 @@ namespace AmpStandIn
     public const int AddrFlashData = 0x100000;          // E5 03: データ ID ごとの書き込み先（ID x FlashDataSize）
     public const int FlashDataSize = 0x010000;
 
+    public const int AddrRecorder = 0x00F700;           // ドライブレコーダ: F700 基本サンプリング, F710- 記録条件, F800 エリア1の履歴情報
+    public const int AddrRecorderHistory = 0x00F800;    // 16 bytes: 00, 記録フラグ(01 記録あり), サブコード, アラーム, チェックサム, 時刻
+    public const int AddrRecorderData = 0x00F810;       // エリア1の記録データ（点ごとにアナログ各4 bytes, デジタル4 bytes）
+    public const int RecorderCopy = 0x80;               // エリア1の条件の写し（F790-）は記録条件（F710-）の +80h
+    private static readonly int[] RecModePoints = { 256, 512, 1024, 512, 1024, 2048 }, RecModeBytes = { 32, 16, 8, 32, 16, 8 }, RecModeAnalog = { 6, 3, 1, 6, 3, 1 };
     public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
     public const int SoftLimit = 10000;                 // JOG で 10 s
     public const int JogSpeed = 1000;                   // 単位/s
@@ -88,6 +93,8 @@ namespace AmpStandIn
       public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
+      public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
+      public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
 
     private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
@@ -106,6 +113,7 @@ namespace AmpStandIn
         Axis a = new Axis();
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
+        InitRecorder(a);
         axes[no] = a;
       }
     }
@@ -350,6 +358,7 @@ namespace AmpStandIn
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
           case "E5": return DataUpload(a, data);
+          case "AA": return DriveRecorder(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
           case "A2":
@@ -385,6 +394,31 @@ namespace AmpStandIn
     }
 
     private static string Error(string reason) { return "0F" + reason; }
+
+    /// <summary>ドライブレコーダの出荷時の記録条件: 基本 0.125 ms, 周期 1, 256 点, トリガ CH1 立上り 50%, アナログ 1-6 = 位置/速度/トルク, デジタル 1-4</summary>
+    private static void InitRecorder(Axis a)
+    {
+      WriteValue(a, AddrRecorder, 2, 125);
+      WriteValue(a, AddrRecorder + 0x10, 2, 1);
+      WriteValue(a, AddrRecorder + 0x16, 2, 50);
+      for (int ch = 0; ch < 10; ch++) WriteValue(a, AddrRecorder + 0x20 + ch, 1, ch < 6 ? ch % 3 + 1 : (ch - 6) % 3 + 1);
+    }
+
+    /// <summary>AA ドライブレコーダ: 00 一時停止, 01 再開, 02 消去開始（記録を消して完了）, 03 消去中止, 04 状態。応答 AA+状態(00 停止中/記録なし)</summary>
+    private static string DriveRecorder(Axis a, string data)
+    {
+      switch (data)
+      {
+        case "00": a.RecorderSuspended = true; break;
+        case "01": a.RecorderSuspended = false; break;
+        case "02":
+          for (int i = 0; i < 16; i++) a.Memory[AddrRecorderHistory + i] = 0;
+          break;
+        case "03": case "04": break;
+        default: return Error("05");
+      }
+      return "AA00";
+    }
 
     /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>
     private static string SafetyProtect(Axis a, string data)
@@ -595,7 +629,7 @@ namespace AmpStandIn
       }
     }
 
-    private static void Step(Axis a)
+    private void Step(Axis a)
     {
       double next = a.Position + a.Speed / 1000.0;
       if (a.Target.HasValue && (a.Speed > 0 ? next >= a.Target.Value : next <= a.Target.Value))
@@ -611,10 +645,52 @@ namespace AmpStandIn
         a.ServoOn = false;
         a.DoneResult = "09";
         a.Alarm = AlarmOverTravel;
+        RecordDrive(a);
         a.AlarmHistory.Insert(0, AlarmOverTravel);
         if (a.AlarmHistory.Count > AlarmHistoryCount) a.AlarmHistory.RemoveAt(AlarmHistoryCount);
       }
       a.Position = next;
+      a.RecorderRing.Add(new[] { (int)Math.Round(a.Position), a.Speed, Torque(a), Digital(a) });
+      if (a.RecorderRing.Count > 2048) a.RecorderRing.RemoveAt(0);
+    }
+
+    /// <summary>アラーム発生時に、記録条件どおりの直前の波形をエリア1に記録する（トリガ点 = 最後の点）</summary>
+    private void RecordDrive(Axis a)
+    {
+      byte mode;
+      a.Memory.TryGetValue(AddrRecorder + 0x12, out mode);
+      if (a.RecorderSuspended || a.RecorderRing.Count == 0 || mode >= RecModePoints.Length) return;
+      int points = RecModePoints[mode], bytes = RecModeBytes[mode], analog = RecModeAnalog[mode];
+      for (int i = 0x10; i < 0x70; i++)
+      {
+        byte b;
+        a.Memory.TryGetValue(AddrRecorder + i, out b);
+        a.Memory[AddrRecorder + RecorderCopy + i] = b;
+      }
+      uint sum = 0;
+      for (int p = 0; p < points; p++)
+      {
+        int[] s = a.RecorderRing[Math.Max(0, a.RecorderRing.Count - points + p)];
+        for (int k = 0; k < bytes / 4; k++)
+        {
+          byte sel;
+          a.Memory.TryGetValue(AddrRecorder + 0x20 + k, out sel);
+          int v = k < analog ? (sel >= 1 && sel <= 3 ? s[sel - 1] : 0) : (k == analog ? s[3] : 0);
+          WriteValue(a, AddrRecorderData + p * bytes + k * 4, 4, v);
+          sum += (uint)v;
+        }
+      }
+      int copy = AddrRecorder + RecorderCopy;
+      WriteValue(a, copy + 0x16, 2, points - 1);          // 写しのトリガ位置は点の番号
+      WriteValue(a, copy + 0x70, 2, points - 1);          // 250 トリガ点, 251 前の点数, 252 後の点数
+      WriteValue(a, copy + 0x72, 2, points - 1);
+      WriteValue(a, copy + 0x74, 2, 0);
+      WriteValue(a, copy + 0x76, 1, 0);                   // 148 最新のエリア（0 = エリア1）
+      WriteValue(a, AddrRecorderHistory, 4, (1 << 16) | a.Alarm);
+      WriteValue(a, AddrRecorderHistory + 4, 4, (int)sum);
+      long ms = clock.ElapsedMilliseconds;
+      WriteValue(a, AddrRecorderHistory + 8, 4, (int)(ms >> 32));
+      WriteValue(a, AddrRecorderHistory + 12, 4, (int)ms);
     }
 
     private static void Sample(Axis a)

@@ -23,10 +23,6 @@ namespace CalvaVik.SetupSystem.SS06000.Cursor
         {
             Origin = 0,
             Measure1,
-            Measure2,
-            Measure3,
-            Measure4,
-            Measure5,
         }
 
         /// <summary>チャネルで引けるカーソル値の集まり</summary>

@@ -1,0 +1,174 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS06000;
+using CalvaVik.SetupSystem.SS06400;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>ドライブレコーダ（058 SS06400）を FunctionManager（005）と同じ作り方の画面でスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class DriveRecorderTests
+    {
+        public DriveRecorderTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            // テストホストには入口のアセンブリが無く、版数が読めない（保存ファイルの見出しに書く）
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").GetSetMethod(true)
+                    .Invoke(ApplicationSettingsManager.Instance, new object[] { "001.000" });
+            }
+            SS00004.ExternalResourceManager.Create();
+            project = new ProjectManager();
+        }
+
+        private readonly ProjectManager project;
+
+        /// <summary>FunctionManager.execFuncModeless と同じ手順で開く</summary>
+        private void Open(FrmSS00101 frm)
+        {
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => error = e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                frm.Show();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+            Assert.Null(error);
+        }
+
+        private static bool PumpUntil(Func<bool> done, int timeoutMs = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>確認には「はい」（無ければ OK）で答える。進捗画面は処理が閉じるので触らない</summary>
+        private static Timer AnswerDialogs(params Form[] keep)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (keep.Contains(f) || !f.Modal || f.GetType().Name == "FrmProgress") continue;
+                    Console.WriteLine("dialog: " + f.Text);
+                    bool yesNo = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
+                    f.DialogResult = yesNo ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Service(AxisManager axis, string service)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(service);
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        private static string Read(AxisManager axis, int address, int size)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(address, (byte)size, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return AddressParameterReadService.GetValueString(req.RecvService[0]);
+        }
+
+        [Fact]
+        public void ReadsTheRecordOfAnAlarmFromTheAmplifierAndReopensItsSavedFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "drec_" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var axis = new AxisManager("1");
+                axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+                axis.NetworkConnect = "127.0.0.1";
+                axis.NetworkPort = amp.Port.ToString();
+                axis.Connect();
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var answer = AnswerDialogs();
+                try
+                {
+                    // JOG でソフトリミットを越えさせると、スタンドインはアラーム 21 とその直前の波形を記録する
+                    Service(axis, "A60101");
+                    Service(axis, "A60103");
+                    Service(axis, "A60104");
+                    var watch = Stopwatch.StartNew();
+                    while (Read(axis, AmpStandIn.StandInAmplifier.AddrAlarm, 1) != "21")
+                    {
+                        Assert.True(watch.ElapsedMilliseconds < 15000);
+                        System.Threading.Thread.Sleep(200);
+                    }
+
+                    var frm = new FrmDriveRecordList { OpenKBN = FrmSS00101.OPEN_KBN.AMP, Axis = axis };
+                    Open(frm);
+                    var grid = (DataGridView)frm.Controls.Find("dDriveRecordsList", true).First();
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 1));
+                    Assert.Equal("01:Position", grid.Rows[0].Cells["dDriveRecords_TriggerDataColumn"].FormattedValue);
+                    Assert.Equal("Rising", grid.Rows[0].Cells["dDriveRecords_TriggerEdgeColumn"].FormattedValue);
+                    object time = grid.Rows[0].Cells["dDriveRecords_TimeColumn"].FormattedValue;
+
+                    // 保存（上書き確認に「はい」）
+                    frm.FilePath = path;
+                    frm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Name == "dTopMenu_FileSave").PerformClick();
+                    Assert.True(PumpUntil(() => File.Exists(path)));
+                    frm.Close();
+
+                    // 保存したファイルをオフラインで開く
+                    var offline = new FrmDriveRecordList { OpenKBN = FrmSS00101.OPEN_KBN.FILE, FilePath = path };
+                    Open(offline);
+                    var offGrid = (DataGridView)offline.Controls.Find("dDriveRecordsList", true).First();
+                    Assert.True(PumpUntil(() => offGrid.Rows.Count == 1));
+                    Assert.Equal(time, offGrid.Rows[0].Cells["dDriveRecords_TimeColumn"].FormattedValue);
+                    Assert.Equal("01:Position", offGrid.Rows[0].Cells["dDriveRecords_TriggerDataColumn"].FormattedValue);
+                    offline.Close();
+                }
+                finally
+                {
+                    answer.Dispose();
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
+        }
+    }
+}
