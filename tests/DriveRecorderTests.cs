@@ -147,6 +147,15 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal("Rising", grid.Rows[0].Cells["dDriveRecords_TriggerEdgeColumn"].FormattedValue);
                     object time = grid.Rows[0].Cells["dDriveRecords_TimeColumn"].FormattedValue;
 
+                    // 波形ボタンで記録の波形画面が開く（FunctionManager.frm_ChildFormOpen と同じく機能画面として開く）
+                    FrmSS00101 waveform = null;
+                    frm.ChildFormOpen += (s, e) => { waveform = e.Form; Open(e.Form); e.Launched = true; };
+                    grid.GetType().GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["dDriveRecords_ShowWaveformColumn"].Index, 0) });
+                    Assert.IsType<FrmDriveRecordWaveform>(waveform);
+                    Assert.Contains("Record 1", waveform.Text);
+                    waveform.Close();
+
                     // 保存（上書き確認に「はい」）
                     frm.FilePath = path;
                     frm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Name == "dTopMenu_FileSave").PerformClick();

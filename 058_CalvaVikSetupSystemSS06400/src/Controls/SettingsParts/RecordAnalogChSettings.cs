@@ -411,7 +411,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts
 					}
 				}
 			}
-			else //SettingType.AddressList
+			else if (this.selectParamList != null) //SettingType.AddressList (Mono loads the editors before the tables arrive)
 			{
 				if (this.chAttributes[ch].Parameter.HasUnknown)
 				{

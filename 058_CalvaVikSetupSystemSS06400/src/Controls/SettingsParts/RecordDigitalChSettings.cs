@@ -629,8 +629,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts
                     }
                 }
             }
-            else
+            else if (this.appAddrTable != null && this.conditionTableItems != null)
             {
+                // Mono loads the editors before the window hands over the tables, as in the address branch.
                 if (param.HasUnknown)
                 {
                     paramName = "(Unknown)";
