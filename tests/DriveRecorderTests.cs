@@ -10,8 +10,10 @@ using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06000;
+using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06400;
 using Xunit;
 
@@ -178,6 +180,50 @@ namespace CalvaVik.SetupSystem.Tests
                     File.Delete(path);
                 }
             }
+        }
+
+        /// <summary>スタンドインの型式の記録条件（256 点、トリガ A1 立上り 50%、アナログは位置、デジタルはサーボオン）</summary>
+        private static RecordCondition Condition(TraceMode mode)
+        {
+            var c = new RecordCondition { BaseSampling = 0.125, RecordMode = mode, SamplingCycle = 1, TriggerCh = Channel.AnalogChannel_1, TriggerSlope = TriggerSlope.Up, TriggerLevel = 0 };
+            c.TriggerPercent = 50;
+            foreach (Channel ch in SS06000.Extensions.ChannelExtensions.RecordableAnyChannels)
+            {
+                c[ch].Enabled = true;
+                c[ch].ParamID = 1;
+            }
+            return c;
+        }
+
+        [Fact]
+        public void RecordConditionsAreCheckedAgainstTheModelsTables()
+        {
+            var ds = new DSAmpInfo();
+            ds.LoadTBL_500_SetupApplicationAddress("0096", "0001", 0, null, 0, null);
+            var tbl500 = ds.TBL_500_SetupApplicationAddress;
+            var tbl121 = SS06000MDBMng.Get_ExtAmpTableItemValueTable("00960001", new short[] { 5812, 5813, 5814, 5820, 5826, 5840, 5846 });
+            var list = new DSAmpInfo();
+            list.LoadEXT_TBL_400_AddressList_AnalogChannelSelPrm("190", "020", "191", "00960001", tbl500, 0, null, 0, null);
+            Func<RecordCondition, bool> valid = c => DriveRecordUtils.ValidateCondition(c, tbl500, tbl121, list.EXT_TBL_400_AddressList_ChannelSelPrm);
+
+            string why;
+            Assert.True(DriveRecordUtils.ValidateCondition(Condition(TraceMode.Buffering256P), tbl500, tbl121, list.EXT_TBL_400_AddressList_ChannelSelPrm, out why), why);
+
+            // 512 点では CH3 までしか記録しないので、CH4 が有効なら不正（トリガ CH でなく無効なら良い）
+            var c512 = Condition(TraceMode.Buffering512P);
+            Assert.False(valid(c512));
+            foreach (Channel ch in new[] { Channel.AnalogChannel_4, Channel.AnalogChannel_5, Channel.AnalogChannel_6 }) c512[ch].Enabled = false;
+            Assert.True(valid(c512));
+
+            // 表に無いパラメータ、点数を越えるトリガ位置（その値は消される）は不正
+            var unknownParam = Condition(TraceMode.Buffering256P);
+            unknownParam[Channel.AnalogChannel_2].ParamID = 9;
+            Assert.False(valid(unknownParam));
+            var lateTrigger = Condition(TraceMode.Buffering256P);
+            lateTrigger.IsTriggerPositionPercent = false;
+            lateTrigger.TriggerIndex = 256;
+            Assert.False(valid(lateTrigger));
+            Assert.Null(lateTrigger.TriggerIndex);
         }
     }
 }
