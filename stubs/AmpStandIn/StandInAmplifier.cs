@@ -52,7 +52,7 @@ namespace AmpStandIn
 
     public const int AddrRecorder = 0x00F700;           // ドライブレコーダ: F700 基本サンプリング, F710- 記録条件, F800 エリア1の履歴情報
     public const int AddrRecorderHistory = 0x00F800;    // 16 bytes: 00, 記録フラグ(01 記録あり), サブコード, アラーム, チェックサム, 時刻
-    public const int AddrRecorderData = 0x00F810;       // エリア1の記録データ（点ごとにアナログ各4 bytes, デジタル4 bytes）
+    public const int AddrRecorderData = 0x020000;       // エリア1の記録データ（点ごとにアナログ各4 bytes, デジタル4 bytes, 最大 8 KB）
     public const int RecorderCopy = 0x80;               // エリア1の条件の写し（F790-）は記録条件（F710-）の +80h
     private static readonly int[] RecModePoints = { 256, 512, 1024, 512, 1024, 2048 }, RecModeBytes = { 32, 16, 8, 32, 16, 8 }, RecModeAnalog = { 6, 3, 1, 6, 3, 1 };
     public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
