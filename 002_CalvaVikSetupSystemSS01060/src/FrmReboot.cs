@@ -53,7 +53,7 @@ namespace CalvaVik.SetupSystem.SS01060
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            this.SetWindowTitle(SystemConstant.GetModuleName(SystemConstant.Module_Type.MODULE_SETUP));
+            this.SetWindowTitle(SystemConstant.GetModuleName(SystemConstant.Module_Type.ADVANCED_TUNING));
 
             this.preparationReboot();
 

@@ -314,5 +314,13 @@ namespace CalvaVik.SetupSystem.SS00001
             }
             return true;
         }
+
+        /// <summary>
+        /// 値と表示文字列の組を生成する
+        /// </summary>
+        public static ValueDispPair<TValue, TDisp> Gen<TValue, TDisp>(TValue value, TDisp disp)
+        {
+            return new ValueDispPair<TValue, TDisp>(value, disp);
+        }
     }
 }

@@ -34,7 +34,9 @@ namespace CalvaVik.SetupSystem.SS00090
             /// <summary>現在サスペンド中の処理があります</summary>
             Conflict,
             /// <summary>タイムアウトが発生しました</summary>
-            Timeout
+            Timeout,
+            /// <summary>ドライブレコーダ非対応のためサスペンドしていません</summary>
+            NoSupport
         }
 
         /// <summary>

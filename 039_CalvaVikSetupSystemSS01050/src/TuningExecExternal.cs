@@ -20,6 +20,7 @@ using CalvaVik.SetupSystem.SS00100.Dialog;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS01050.Data;
+using CalvaVik.SetupSystem.SS06100;
 using ResourcesS01050 = CalvaVik.SetupSystem.SS01050.Properties.Resources;
 using ResourcesOPMAN = CalvaVik.SetupSystem.SS00510.Properties.Resources_OperatingManual;
 using DSAddrInfo = CalvaVik.SetupSystem.SS00080.DSAmpInfo.TBL_500_SetupApplicationAddressRow;

@@ -329,7 +329,7 @@ namespace CalvaVik.SetupSystem.SS01050
             {
                 // 重要パラメータ(ｱﾗｰﾑﾘｾｯﾄ)は開く時チェックを行うが
                 // 警告メッセージのOKボタンの押下で開くので警告を無視して開かせる
-                alarmForm.OpenKBN = FrmAlarmHistory.OPEN_KBN.EXT_GAMEN;
+                alarmForm.OpenKBN = FrmAlarmHistory.OPEN_KBN.AMP;
                 alarmForm.Axis = this.Axis;
                 // The alarm form is disposed as soon as CallAlarmClear returns.
                 alarmForm.CallAlarmClear(this);

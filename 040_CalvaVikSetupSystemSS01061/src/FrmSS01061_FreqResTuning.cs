@@ -579,7 +579,7 @@ namespace CalvaVik.SetupSystem.SS01061
                     // validate the current input and move the focus.
                     this.setClickFocusing(pg.Page, null);
                 } catch (SetupApplicationException ex) {
-                    var msgType = (ex.ErrorType == SetupApplicationException.ErrorLevel.Warn) ?
+                    var msgType = (ex.ErrorType == SetupApplicationException.ErrorLevel.Warning) ?
                         MessageManager.MessageType.Warning : MessageManager.MessageType.Error;
                     MessageManager.Show(ex.Message, this.Text, msgType);
                     return false;
@@ -829,9 +829,9 @@ namespace CalvaVik.SetupSystem.SS01061
                 var tFullPath = Path.Combine(tempPath, fileName);
                 // Missing master files are skipped. Existing files in the temporary folder are
                 // overwritten.
-                if (File.Exists(mFullPath)) {
+                if (System.IO.File.Exists(mFullPath)) {
                     try {
-                        File.Copy(mFullPath, tFullPath, true);
+                        System.IO.File.Copy(mFullPath, tFullPath, true);
                     } catch {
                         MessageManager.Show("MSG_W031", this.Text, fileName);
                         // Copying stops at the first failure, and files copied before it remain in

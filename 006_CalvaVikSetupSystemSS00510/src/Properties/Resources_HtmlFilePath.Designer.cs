@@ -43,5 +43,33 @@ namespace CalvaVik.SetupSystem.SS00510.Properties {
                 return ResourceManager.GetString("HelpPage_SystemBasicPanelG1", resourceCulture);
             }
         }
+    
+
+        /// <summary>
+        ///   イナーシャ測定画面の入力支援ページ。
+        /// </summary>
+        public static string HelpPage_MeasureInatia {
+            get {
+                return ResourceManager.GetString("HelpPage_MeasureInatia", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   振動抑制仕様ページの入力支援ページ。
+        /// </summary>
+        public static string HelpPage_SpecVibratePage {
+            get {
+                return ResourceManager.GetString("HelpPage_SpecVibratePage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   周波数応答チューニング条件設定ページの入力支援ページ。
+        /// </summary>
+        public static string HelpPage_FreqResTuneSetting {
+            get {
+                return ResourceManager.GetString("HelpPage_FreqResTuneSetting", resourceCulture);
+            }
+        }
     }
 }

@@ -13,6 +13,7 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00510;
 using CalvaVik.SetupSystem.SS01050.Data;
 using CalvaVik.SetupSystem.SS01050.Properties;
+using CalvaVik.SetupSystem.SS06300;
 using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
 using AppAddrItem = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrItem;
 
@@ -200,7 +201,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
             {
                 dlg.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
                 dlg.Axis = Axis;
-                dlg.Startup = FrmSystemAnalysis.OpenMode.TuningResoFreq;
+                dlg.Startup = FrmSystemAnalysis.OpenMode.MeasureMechResonance;
                 dlg.InitialAnalyzeFreq = sysAnaFreq;
 
                 bool result = WizardHost.LaunchModalFunction(dlg);

@@ -9,6 +9,7 @@ using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Control;
 using CalvaVik.SetupSystem.SS01050.Data;
 using CalvaVik.SetupSystem.SS01050.Properties;
+using CalvaVik.SetupSystem.SS06300;
 using AppAddrInfo = CalvaVik.SetupSystem.SS00080.ApplicationAddressInfoManager.AppAddrInfo;
 
 namespace CalvaVik.SetupSystem.SS01050.WizardPages
@@ -199,7 +200,7 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages
             {
                 dlg.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
                 dlg.Axis = Axis;
-                dlg.Startup = FrmSystemAnalysis.OpenMode.TuningVibrate;
+                dlg.Startup = FrmSystemAnalysis.OpenMode.MeasureModelResonance;
                 dlg.InitialAnalyzeFreq = sysAnaFreq;
 
                 bool result = WizardHost.LaunchModalFunction(dlg);

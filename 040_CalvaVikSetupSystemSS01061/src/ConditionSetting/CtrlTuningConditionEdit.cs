@@ -154,7 +154,7 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
         {
             // int.Parse throws if DataLen is not a whole number.
             this.numEdit.ValueDataType = DataTypeUtil.GetDataType(int.Parse(row.DataLen), CommonUtil.IsDataTypeSigned(row.DataTypeCode));
-            this.numEdit.ValueDisplayType = CommonUtil.IsDataTypeHex(row.DataTypeCode) ? ExtDecimalHexaInput.DecimalHexaType.Hex : ExtDecimalHexaInput.DecimalHexaType.Decimal;
+            this.numEdit.ValueDisplayType = CommonUtil.IsDataTypeHex(row.DataTypeCode) ? ExtDecimalHexaInput.DecimalHexaType.Hexa : ExtDecimalHexaInput.DecimalHexaType.Decimal;
             // A null decimal-places column means the value is shown as an integer.
             this.numEdit.ValueDecimalPlaces = (row.IsPointUnderLenNull()) ? 0 : row.PointUnderLen;
             this.numEdit.ValueMin = AxisUtils.ParseNumericDataTypeValue(row.LimitLower, row);

@@ -153,7 +153,7 @@ namespace CalvaVik.SetupSystem.SS01061.Util
                     catch (SetupApplicationException ex)
                     {
                         LogManager.WriteErrorLog(ex);
-                        MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.E);
+                        MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.Error);
                         return false;
                     }
 
@@ -208,7 +208,7 @@ namespace CalvaVik.SetupSystem.SS01061.Util
                     catch (SetupApplicationException ex)
                     {
                         LogManager.WriteErrorLog(ex);
-                        MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.E);
+                        MessageManager.Show(ex.Message, this.Text, MessageManager.MessageType.Error);
                         return false;
                     }
 

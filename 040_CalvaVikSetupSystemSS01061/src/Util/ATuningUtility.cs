@@ -59,7 +59,7 @@ namespace CalvaVik.SetupSystem.SS01061.Util
 				transferTo.Axis = axis;
 				transferTo.FilePath = path;
 				//送信方向を送信モードに変更
-				transferTo.TransferMode = FrmSS00140.TypeTransferMode.Send;
+				transferTo.TransferMode = FrmSS00140.TypeTransferMode.ToAmp;
 
 				transferTo.Text = Properties.Resources.TitleTransferAp1ToAmp;
 				transferTo.Owner = owner;
@@ -274,7 +274,7 @@ namespace CalvaVik.SetupSystem.SS01061.Util
 			// Returns null when either the folder or the file is missing, so callers can test for
 			// the marker with a null check.
 			if ( Directory.Exists( pathTemporary ) &&
-				 File.Exists( pathFreqInterruptionFile ) )
+				 System.IO.File.Exists( pathFreqInterruptionFile ) )
 			{
 				return pathFreqInterruptionFile;
 			}
@@ -308,7 +308,7 @@ namespace CalvaVik.SetupSystem.SS01061.Util
 			{
 				string path = System.IO.Path.Combine( pathTemporary, name_File_FreqInterruption );
 				// Only the file's presence matters, so it is created empty and closed at once.
-				FileStream fs = File.Create( path );
+				FileStream fs = System.IO.File.Create( path );
 				fs.Close();
 			}
 			catch

@@ -94,11 +94,11 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             switch (next)
             {
                 case FrmSS01061_FreqResTuning.PageIndex.ExtensionsSystemAnalysis1:
-                    sysAnaMode = FrmExtensionsFreqRes.SysAnaMode.MODE1;
+                    sysAnaMode = FrmExtensionsFreqRes.SysAnaMode.Extension1;
                     dTopCaption.Text = Properties.Resources.TopCaption_Extensions1;
                     break;
                 case FrmSS01061_FreqResTuning.PageIndex.ExtensionsSystemAnalysis2:
-                    sysAnaMode = FrmExtensionsFreqRes.SysAnaMode.MODE2;
+                    sysAnaMode = FrmExtensionsFreqRes.SysAnaMode.Extension2;
                     dTopCaption.Text = Properties.Resources.TopCaption_Extensions2;
                     break;
                 default:
@@ -161,9 +161,9 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         {
             //システム分析用コントローラの生成
             this.frmSysAna = new FrmSystemAnalysis();
-            this.frmSysAna.OpenKBN = FrmSystemAnalysis.OPEN_KBN.ModalLess;
+            this.frmSysAna.OpenKBN = FrmSystemAnalysis.OPEN_KBN.AMP;
             this.frmSysAna.Axis = this.Axis;
-            this.frmSysAna.Startup = CalvaVik.SetupSystem.SS06300.FrmSystemAnalysis.OpenMode.FreqResTuning;
+            this.frmSysAna.Startup = CalvaVik.SetupSystem.SS06300.FrmSystemAnalysis.OpenMode.FreqReqTuneResonance;
             this.container = new ContainerSystemAnalysis();
             this.container.IsFreqResTuning = true;
             this.container.Tbl500 = Axis.TBL500SetupApplicationAddress;
@@ -180,7 +180,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             supportDrvRec = Axis.SupportFunctionStatus.DriveRecorder;
             // Reset on every start so that a result left from an earlier pass never leads to a
             // resume on an axis without the recorder.
-            suspendResult = AxisUtils.DriveRecorderSuspendResult.Suspended;
+            suspendResult = AxisUtils.DriveRecorderSuspendResult.NoSupport;
             if (supportDrvRec)
             {
                 // The predicate always answers true, so every request raised while suspending is
@@ -195,9 +195,9 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                         break;
                     // In-use returns false without a message box; Other and unknown results throw
                     // instead, so the caller sees an exception rather than false.
-                    case AxisUtils.DriveRecorderSuspendResult.DriveRecorderInUse:// 使用中のため抑止できない
+                    case AxisUtils.DriveRecorderSuspendResult.Conflict:// 使用中のため抑止できない
                         return false;
-                    case AxisUtils.DriveRecorderSuspendResult.Other:// その他失敗
+                    case AxisUtils.DriveRecorderSuspendResult.Failed:// その他失敗
                     default:
                         throw new SetupApplicationException
                             ( MessageManager.GetMessage("MSG_W060", this.MsgTitle) );
@@ -213,13 +213,13 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             #region ICM観測情報の生成
 
             container.MeasureInfo = new MeasureInfo();
-            container.MeasureInfo.MeasType = SysAna.MeasType.SYSANA_DIFFERENCE;
+            container.MeasureInfo.MeasType = SysAna.MeasType.ExtClose;
             // Measurement settings are copied from TuningInfo; completeAnalyze later overwrites
             // the frequency limits, resolution and misalignment values there.
             container.MeasureInfo.SamplingCycle = (double)TuningInfo.mBaseSampling.value;
             container.MeasureInfo.Torque = TuningInfo.mTorqueLimit.value;
-            container.MeasureInfo.LimitUpperFrequency = (double)TuningInfo.mFrequencyUpper.value;
-            container.MeasureInfo.LimitLowerFrequency = (double)TuningInfo.mFrequencyLower.value;
+            container.MeasureInfo.LimitUpperFrequency = (decimal)TuningInfo.mFrequencyUpper.value;
+            container.MeasureInfo.LimitLowerFrequency = (decimal)TuningInfo.mFrequencyLower.value;
             container.MeasureInfo.DeltaLogIndex = (Byte)TuningInfo.mFrequencyResolution.value;
             container.MeasureInfo.PreventionMisalignment = Convert.ToBoolean(TuningInfo.mMisalignmentPrevention.value);
             container.MeasureInfo.DeviationCounterOverflow = (UInt32)TuningInfo.mDevCounterOverflow.value;
@@ -228,7 +228,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
 
             #region サーボON
 
-            ComSysAnaContoroller = new SysanaContoroller(Axis, SysanaContoroller.Type.KosSet);
+            ComSysAnaContoroller = new SysanaContoroller(Axis, SysanaContoroller.Type.SysAnaClose);
 
             String Response;
             // ｼｽﾃﾑ解析開始要求　([KOS]機能拡張による展開処理参照)
@@ -290,13 +290,13 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             {
                 this.endCommunication();
                 MessageManager.Show(this, e.Message, this.MsgTitle,
-                                MessageManager.MessageType.ERROR);
+                                MessageManager.MessageType.Error);
                 return false;
             }
 
             //システム解析実行区分を(KOS)へ書き込み
             SysanaContoroller.ExecType execType =
-                (this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.MODE1) ? SysanaContoroller.ExecType.ADV_DIFFERENCE_EXT : SysanaContoroller.ExecType.ADV_DIFFERENCE_EXT_NML;
+                (this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.Extension1) ? SysanaContoroller.ExecType.FreqReqTune1 : SysanaContoroller.ExecType.FreqReqTune2;
 
             // MODE1 runs the extended difference analysis and MODE2 the extended normal one; a
             // failed write closes communication and aborts.
@@ -332,7 +332,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             endCommunication();
 
             // ICM駆動記録機能の再開
-            if (supportDrvRec && suspendResult != AxisUtils.DriveRecorderSuspendResult.Suspended)
+            if (supportDrvRec && suspendResult != AxisUtils.DriveRecorderSuspendResult.NoSupport)
             {
                 try
                 {
@@ -435,7 +435,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
 
             // MODE2 stops after showing results; only MODE1 goes on to the gain transfer and
             // extended analysis.
-            if (this.sysAnaMode != FrmExtensionsFreqRes.SysAnaMode.MODE1)
+            if (this.sysAnaMode != FrmExtensionsFreqRes.SysAnaMode.Extension1)
             {
                 this.WizardHost.NavigateNext();
                 return;
@@ -515,14 +515,14 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             dsSysanaInfo.LoadTBL_EXTLoopMonitorInfoDataTable(this.Axis.AmpId);
 
             //拡張ループモニタ情報を拡張ループパラメータ情報へ変換
-            container.ExtLoopParamInfos = new List<LoopMonitor.ExtLoopParamInfo>();
+            container.ExtLoopParamInfos = new List<SS06300.LoopMonitor.ExtLoopParamInfo>();
             int index = 0;
             foreach (DSSysanaInfo.TBL_EXTLoopMonitorInfoRow row in dsSysanaInfo.TBL_EXTLoopMonitorInfo)
             {
                 //50個までしか表示されないことを考慮
                 row.IsEnable = (index < 50) ? true : false; ;
                 index++;
-                LoopMonitor.ExtLoopParamInfo extLoopInfo = new LoopMonitor.ExtLoopParamInfo(row);
+                SS06300.LoopMonitor.ExtLoopParamInfo extLoopInfo = new SS06300.LoopMonitor.ExtLoopParamInfo(row);
                 container.ExtLoopParamInfos.Add(extLoopInfo);
             }
         }
@@ -534,12 +534,12 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         /// <returns>終了区分 = True:正常終了/False:異常終了</returns>
         private Boolean readLoopMonitor()
         {
-            foreach (LoopMonitor.ExtLoopParamInfo extLoopParamInfo in container.ExtLoopParamInfos)
+            foreach (SS06300.LoopMonitor.ExtLoopParamInfo extLoopParamInfo in container.ExtLoopParamInfos)
             {
                 // ﾊﾟﾗﾒｰﾀ情報の相対ｱﾄﾞﾚｽを指定して、KOSﾌﾚｰﾑから値を読取る
                 extLoopParamInfo.ReadValue = this.ReadParameter(extLoopParamInfo.Address, extLoopParamInfo.DataLen);
 
-                InfoCtrlLoopParam.MonKind monKind = InfoCtrlLoopParam.MonKind.EXTLOOP_MON;
+                InfoCtrlLoopParam.MonKind monKind = InfoCtrlLoopParam.MonKind.Param;
                 Byte groupID = extLoopParamInfo.GroupID;
                 Byte ID = extLoopParamInfo.ID;
                 // Only visible parameters go into the measurement's loop parameters, but every row
@@ -561,7 +561,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                         this,
                         MessageManager.GetMessage("MSG_W714"),
                         this.MsgTitle,
-                        MessageManager.MessageType.ERROR);
+                        MessageManager.MessageType.Error);
                     return false;
                 }
                 // ICMﾃﾞｨｽﾌﾟﾚｲ文字列を設定
@@ -582,12 +582,12 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
             // MODE1 shows results only when the DisplayFreqResTuningResult setting is on; MODE2
             // always shows them.
-            bool isSysAnaVisible = ((this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.MODE1 && settings.DisplayFreqResTuningResult)
-                || this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.MODE2);
+            bool isSysAnaVisible = ((this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.Extension1 && settings.DisplayFreqResTuningResult)
+                || this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.Extension2);
             if (isSysAnaVisible)
             {
                 // 結果表示
-                if (this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.MODE1)
+                if (this.sysAnaMode == FrmExtensionsFreqRes.SysAnaMode.Extension1)
                 {
                     // MODE1 shows the analysis form modally, so the flow pauses until the user
                     // closes it.
@@ -684,7 +684,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 LogManager.WriteErrorLog(message);
                 MessageManager.Show(message,
                     this.WizardHost.Text,
-                    MessageManager.MessageType.ERROR);
+                    MessageManager.MessageType.Error);
                 this.WizardHost.NavigateExit_Error();
                 return;
             }
@@ -705,7 +705,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 LogManager.WriteErrorLog(e);
                 MessageManager.Show(MessageManager.GetMessage("MSG_W035"),
                     this.WizardHost.Text,
-                    MessageManager.MessageType.WARN);
+                    MessageManager.MessageType.Warning);
                 this.WizardHost.NavigateExit_Error();
                 return;
             }
@@ -726,7 +726,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         {
             // Only MODE1 writes the measurement file, since the extended analysis reads it as
             // input 03.
-            if (this.sysAnaMode != FrmExtensionsFreqRes.SysAnaMode.MODE1)
+            if (this.sysAnaMode != FrmExtensionsFreqRes.SysAnaMode.Extension1)
             {
                 return true;
             }
@@ -748,7 +748,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 return false;
             }
 
-            SS06300.FileManager sysAnaMeasurement = new SS06300.FileManager(SS06300.FileManager.MeasKind.Freq);
+            SS06300.FileManager sysAnaMeasurement = new SS06300.FileManager(SS06300.FileManager.MeasKind.Extension);
 
             sysAnaMeasurement.AxisNo = Axis.AxisNo;
             sysAnaMeasurement.AxisName = Axis.AxisName;

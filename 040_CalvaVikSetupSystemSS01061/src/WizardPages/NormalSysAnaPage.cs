@@ -285,12 +285,12 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         /// </summary>
         private bool startMeasurement()
         {
-            FrmSystemAnalysis.OpenMode openMode = FrmSystemAnalysis.OpenMode.FrequencyTuning_Normal;
+            FrmSystemAnalysis.OpenMode openMode = FrmSystemAnalysis.OpenMode.FreqReqTuneResonance;
 
             //=======================================
             // システム解析のオブジェクトを設定
             frmSysAna = new FrmSystemAnalysis();
-            frmSysAna.OpenKBN = FrmSS00101.OPEN_KBN.NEW_OPEN;
+            frmSysAna.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
             frmSysAna.Axis = this.Axis;
             frmSysAna.Startup = openMode;
             //システム解析画面に引数を設定
@@ -325,9 +325,9 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 });
                 switch (suspendResult)
                 {
-                    case AxisUtils.DriveRecorderSuspendResult.NoError:
+                    case AxisUtils.DriveRecorderSuspendResult.Success:
                         break;
-                    case AxisUtils.DriveRecorderSuspendResult.TimeOut:
+                    case AxisUtils.DriveRecorderSuspendResult.Timeout:
                         return false;
                     default:
                         throw new SetupApplicationException(MessageManager.GetMessage("MSG_W060", MsgTitle));
@@ -338,14 +338,14 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             container.MeasureInfo = new MeasureInfo();
             // The analysis tool gets the frequency range as two hex digits. For example, a range
             // of 10 becomes "0A".
-            container.MeasureInfo.MeasType = SysAna.MeasType.Type2;
+            container.MeasureInfo.MeasType = SysAna.MeasType.Normal;
             container.MeasureInfo.SamplingCycle = (double)TuningInfo.mBaseSampling.value; //基本サンプリング周期
             container.MeasureInfo.Torque = TuningInfo.mTorqueLimit.value; //トルク制限
             container.MeasureInfo.Frequency = ((byte)TuningInfo.mFrequencyRange.value).ToString("X2");    //周波数レンジ
             //-------------------------------------------//
 
             //通信開始
-            ComSysAnaContoroller = new SysanaContoroller(Axis, SysanaContoroller.Type.FrequenceTuning_TrialOperation);
+            ComSysAnaContoroller = new SysanaContoroller(Axis, SysanaContoroller.Type.Normal);
             ComSysAnaContoroller.ResponseReceivedEvent += this.comSysAnaResponseReceived;
             ComSysAnaContoroller.RequestErrorEvent += this.comSysAnaRequestError;
 
@@ -646,7 +646,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             this.frmNormalRunning.Text = this.MsgTitle;
             this.frmNormalRunning.Owner = WizardHost;
             this.frmNormalRunning.StartPosition = FormStartPosition.CenterParent;
-            this.frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.RUNNING;
+            this.frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.Measure;
             // The running dialog shows the current pass of mMeasureMaxTimes and uses the buffer
             // length as its progress scale.
             this.frmNormalRunning.TIMES = mMeasureCount;     //何回測定中か
@@ -690,13 +690,13 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         {
             switch (rspData.Request)
             {
-                case SysanaContoroller.Request.SysAna_ServoOff:
+                case SysanaContoroller.Request.ServoOff:
                     servoOffResultAction(rspData);
                     break;
-                case SysanaContoroller.Request.SysAna_ServoOn:
+                case SysanaContoroller.Request.ServoOn:
                     servoOnResultAction(rspData);
                     break;
-                case SysanaContoroller.Request.SysAna_Continue_LoopMangement:
+                case SysanaContoroller.Request.Continue:
                     continueResultAction(rspData);
                     break;
                 default:
@@ -855,7 +855,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         private void readData()
         {
             // Switches the dialog to its reading display while the buffer is transferred.
-            frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.READING;
+            frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.Read;
 
             //-------------------------------------------//
             // バッファ一括読みし計算
@@ -887,7 +887,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 Send(req);
                 // On a communication failure the thread returns without closing the running
                 // dialog. The dialog then stays open until it is closed some other way.
-                if (req.Result != CommunicationResult.Success1)
+                if (req.Result != CommunicationResult.Success)
                 {
                     return;
                 }
@@ -908,7 +908,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             RequestProcess requestTP = new RequestProcess(byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber));
             requestTP.SendService.Add(AddressParameterReadService.CreateSendServiceString(TuningInfo.mTriggerPoint.row.Address.ToString("X"), byte.Parse(TuningInfo.mTriggerPoint.row.DataLen)));
             Send(requestTP);
-            if (requestTP.Result != CommunicationResult.Success1) return;
+            if (requestTP.Result != CommunicationResult.Success) return;
             decimal val = convertReceiveData(TuningInfo.mTriggerPoint.row, AddressParameterReadService.GetValueString(requestTP.RecvService[0]));
             int trgPoint = (int)val;
 
@@ -916,7 +916,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             RequestProcess requestBT = new RequestProcess(byte.Parse(Axis.AxisNo, System.Globalization.NumberStyles.HexNumber));
             requestBT.SendService.Add(AddressParameterReadService.CreateSendServiceString(TuningInfo.mBeforeTrigger.row.Address.ToString("X"), byte.Parse(TuningInfo.mBeforeTrigger.row.DataLen)));
             Send(requestBT);
-            if (requestBT.Result != CommunicationResult.Success1) return;
+            if (requestBT.Result != CommunicationResult.Success) return;
             val = convertReceiveData(TuningInfo.mBeforeTrigger.row, AddressParameterReadService.GetValueString(requestBT.RecvService[0]));
             int bt = (int)val;
 
@@ -984,7 +984,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 //次の測定開始
                 this.writeMeasureCount(this.mMeasureCount);
                 //--
-                this.frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.RUNNING;
+                this.frmNormalRunning.MODE = FrmNmlRunMsg.MODE_TYPE.Measure;
                 this.frmNormalRunning.TIMES = this.mMeasureCount;
                 //--
                 return;
@@ -1212,7 +1212,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             catch (Exception ep1)
             {
                 LogManager.WriteErrorLog(ep1);
-                MessageManager.Show(MessageManager.GetMessage("MSG_W035"), WizardHost.Text, MessageManager.MessageType.Critical);
+                MessageManager.Show(MessageManager.GetMessage("MSG_W035"), WizardHost.Text, MessageManager.MessageType.Error);
                 return false;
             }
             return rtn;
@@ -1394,7 +1394,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             }
 
             //ファイルマネージャ
-            FileManager saveManager = new FileManager(FileManager.MeasKind.System_Analysis_FreqTuning);
+            FileManager saveManager = new FileManager(FileManager.MeasKind.Normal);
             //情報の割り当て
             saveManager.AxisNo = Axis.AxisNo;
             saveManager.AxisName = Axis.AxisName;

@@ -18,7 +18,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
     [ToolboxItem(false)]
     public class RebootPage : PageBase
     {
-        private Reboot.RebootInterface waitingPanel = null;
+        private SS01060.Reboot.RebootInterface waitingPanel = null;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -50,7 +50,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             
             if (useSoftwareReset == true)
             {
-                this.waitingPanel = new Reboot.SoftwareResetPanel();
+                this.waitingPanel = new SS01060.Reboot.SoftwareResetPanel();
             }
             else
             {
@@ -83,7 +83,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             // reason leaves a reboot that may still be running.
             if (reason != FrmSS01061_Navigate.Next)
             {
-                foreach (Reboot.RebootInterface a in this.Controls.OfType<Reboot.RebootInterface>())
+                foreach (SS01060.Reboot.RebootInterface a in this.Controls.OfType<SS01060.Reboot.RebootInterface>())
                 {
                     a.AbortReboot();
                 }

@@ -15,7 +15,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages.Reboot
     /// reconnects and asks the drive for its reset status.
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
-    public class HardwareResetPanel : UserControl, RebootInterface
+    public class HardwareResetPanel : UserControl, SS01060.Reboot.RebootInterface
     {
         private EventHandler rebootCompleted = null;
 
