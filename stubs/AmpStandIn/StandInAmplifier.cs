@@ -446,7 +446,7 @@ namespace AmpStandIn
       switch (request)
       {
         case "01":  // Ready
-          if (!(type >= 1 && type <= 6) && type != 0x0D && !(type >= 0x10 && type <= 0x15) && !(type >= 0x20 && type <= 0x22) && !IsTuningMove(type)) return "02";
+          if (!(type >= 1 && type <= 6) && type != 0x0D && !(type >= 0x10 && type <= 0x15) && !(type >= 0x20 && type <= 0x22) && !IsTuningType(type)) return "02";
           if (a.Alarm != 0) return "07";
           a.Ready = true;
           a.OpType = type;
@@ -471,7 +471,7 @@ namespace AmpStandIn
             a.BrakeFree = true;
             return "00";
           }
-          if (a.OpType > 3 && !IsTuningMove(a.OpType))
+          if (a.OpType > 3 && !IsJogTuning(a))
           {
             if (a.Alarm != 0) return "07";
             a.RunEnd = clock.ElapsedMilliseconds + RunMillis;
@@ -481,7 +481,7 @@ namespace AmpStandIn
           if (!a.ServoOn) return "03";
           int dir = request == "04" ? 1 : -1;
           a.DoneResult = null;
-          a.Target = a.OpType == 2 || IsTuningMove(a.OpType) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
+          a.Target = a.OpType == 2 || IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
           if (a.Target.HasValue)
           {
             if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
@@ -491,12 +491,12 @@ namespace AmpStandIn
           a.Moving = true;
           return Executing(a);
         case "06":  // Continue
-          if (a.OpType > 3 && !IsTuningMove(a.OpType)) return RunState(a);
+          if (a.OpType > 3 && !IsJogTuning(a)) return RunState(a);
           if (TakeDone(a, out done)) return done;
           return a.Moving ? Executing(a) : "03";
         case "07":  // Stop（保持ブレーキでは 07 締結）
           if (a.OpType == 6) a.BrakeFree = false;
-          if (a.OpType > 3 && !IsTuningMove(a.OpType))
+          if (a.OpType > 3 && !IsJogTuning(a))
           {
             a.RunEnd = -1;
             return "00";
@@ -556,10 +556,13 @@ namespace AmpStandIn
     }
 
     /// <summary>
-    /// 調整のための往復運転（型23 内部指令オートチューニング、24 慣性モーメント計測、25 JOG による位置調整）。
-    /// 位置決めと同じく正(04)/負(05)で PositionJogDistance だけ動き、動作中は 00、到達で 0C を返す。
+    /// 自動調整の試運転（型23 内部指令オートチューニング・型24 慣性モーメント計測・型25 JOG による位置調整）。
+    /// どれも位置決めと同じく正(04)/負(05)で一定距離を動いて 0C を返す（起動・移動中の継続の応答は JOG と同じ 00）。
+    /// SS01050 の内部指令オートチューニングと慣性モーメント計測も 00 で継続を求め、0C で一往路の完了とする。
     /// </summary>
-    private static bool IsTuningMove(int type) { return type >= 0x23 && type <= 0x25; }
+    private static bool IsTuningType(int type) { return type >= 0x23 && type <= 0x25; }
+
+    private static bool IsJogTuning(Axis a) { return IsTuningType(a.OpType); }
 
     /// <summary>動作中の応答: 位置決め(02)は 04 実行中、JOG(01)・原点サーチ(03)は 00 正常</summary>
     private static string Executing(Axis a) { return a.OpType == 2 ? "04" : "00"; }
