@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
+using CalvaVik.SetupSystem.SS00000;
 using CalvaVik.SetupSystem.SS00001;
 using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00050;
@@ -70,7 +71,7 @@ namespace CalvaVik.SetupSystem.SS01060
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            this.SetWindowTitle(SystemConstant.GetModuleName(SystemConstant.Module_Type.MODULE_SETUP));
+            this.SetWindowTitle(SystemConstant.GetModuleName(SystemConstant.Module_Type.ADVANCED_TUNING));
             base.OnLoad(e);
 
             // 一時ファイルフォルダを削除する。
