@@ -266,3 +266,15 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+-- tuning: サーボチューニング（039 SS01050）の実行可否判定が読む区分 301 の行（F800、パラメータコード 3900）。
+-- 301/000 アンプステータス（テーブル型 "10"）: 01 だけが実行可、ほかは TBL_121 の名称が理由になる
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '000', 63488);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63488, 3900, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3900, NULL, 1, '10', 0, '00', '02', '00', NULL, 'AMPSTS', '3900', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '00', 1, 'Initializing');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '01', 1, 'Ready');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '02', 1, 'Test operation running');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3900, '00', 1, 'Amplifier status');
