@@ -278,3 +278,35 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '00', 1, 'Initializing')
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '01', 1, 'Ready');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '02', 1, 'Test operation running');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3900, '00', 1, 'Amplifier status');
+-- サーボチューニング実行（外部・内部指令）が読む区分 301 のチューニング条件と区分 302 の調整パラメータ（F801-F809、パラメータコード 3901-3906）。
+-- 302/080 は詳細調整パラメータのグループ表（TBL_022 の管理 ID）を Value に持つ。Value は TBL_500 の列（ここで足す。以降の TBL_500 の行は列名付きで）
+ALTER TABLE TBL_500_SetupApplicationAddress ADD COLUMN Value TEXT;
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '052', 63489, NULL);  -- チューニングモード 0 自動
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '053', 63490, NULL);  -- 機械特性（位置制御の方式）0 ランダム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '020', 63491, NULL);  -- 剛性
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '021', 63492, NULL);  -- 速度フィードフォワード
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '100', 63494, NULL);  -- 詳細: 位置ループゲイン（グループ 0）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '040', 63496, NULL);  -- モニタ: 負荷慣性モーメント比（自動調整中に監視）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '080', NULL, '3910');
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63489, 3901, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63490, 3902, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63491, 3903, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63492, 3904, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63494, 3905, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63496, 3906, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3901, NULL, 1, '01', 0, '0', '2', '0', NULL, 'TUNMODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3902, NULL, 1, '01', 0, '0', '8', '0', NULL, 'MECHCTL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3903, NULL, 1, '01', 0, '0', '30', '10', NULL, 'RIGID', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3904, NULL, 2, '01', 0, '0', '100', '0', '%', 'VFF', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3905, NULL, 2, '01', 0, '0', '3000', '30', '1/s', 'KP1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3906, NULL, 2, '01', 0, '0', '30000', '0', '%', 'JRAT', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3901, '00', 1, 'Tuning mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3902, '00', 1, 'Machine characteristics');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3903, '00', 1, 'Rigidity');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3904, '00', 1, 'Velocity feed forward');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3905, '00', 1, 'Position loop gain');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3906, '00', 1, 'Load inertia ratio');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 3910, '00', 'TUNEGRP');
+INSERT INTO TBL_901_DataName VALUES (4, '01', '', 3910, '00', 1, 'Position loop');
+-- 内部指令オートチューニング・慣性モーメント計測は 150/010（終了時アラーム、試運転の行）の名称も読む
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of operation');

@@ -262,15 +262,13 @@ namespace CalvaVik.SetupSystem.SS00001
         }
         public static string GetPropertyName(Expression<Func<object>> accessor)
         {
-            UnaryExpression expression = accessor.Body as UnaryExpression;
-            if (expression != null)
+            // 値型のボックス化や呼び出し側のキャスト（() => (T)x.Value）で変換ノードが重なるので、すべて外してからメンバを取る
+            Expression body = accessor.Body;
+            while (body is UnaryExpression)
             {
-                return ((MemberExpression)expression.Operand).Member.Name;
+                body = ((UnaryExpression)body).Operand;
             }
-            else
-            {
-                return ((MemberExpression)(accessor.Body)).Member.Name;
-            }
+            return ((MemberExpression)body).Member.Name;
         }
         public static Func<Expression<Func<T, object>>, string> CreatePropertyNameGetter<T>()
         {

@@ -120,7 +120,7 @@ namespace CalvaVik.SetupSystem.SS00080
             byte varDecimalPlace1, string varUnit1, byte varDecimalPlace2, string varUnit2)
         {
             TypedDataSetQuery.Fill(this, "TBL_500_SetupApplicationAddress",
-                "SELECT S.AmpMainID, S.AmpSubID, S.AppDivision, S.AppCode, S.Address, " + ParameterColumns +
+                "SELECT S.AmpMainID, S.AmpSubID, S.AppDivision, S.AppCode, S.Address, S.Value, " + ParameterColumns +
                 " FROM TBL_500_SetupApplicationAddress S" + ParameterJoin +
                 " WHERE S.AmpMainID = @main AND S.AmpSubID = @sub ORDER BY S.AppDivision, S.AppCode",
                 ParameterJoinValues(patternCode, ampMainId, ampSubId, null));

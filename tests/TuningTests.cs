@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS01050;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>サーボチューニング（039 SS01050）を FunctionManager（005）と同じ作り方でスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class TuningTests
+    {
+        private readonly ProjectManager project;
+        private readonly List<string> dialogs = new List<string>();
+
+        public TuningTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            project = new ProjectManager();
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>()
+                .ToDictionary(t => t, t => t.ToString());
+        }
+
+        private AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            project.AxisInfo.Add(axis.AxisNo, axis);
+            return axis;
+        }
+
+        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>出てきたモーダル画面を閉じ、その題名を残す（UI スレッドのタイマ）</summary>
+        private Timer AnswerDialogs(DialogResult answer = DialogResult.OK)
+        {
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal) continue;
+                    // Mono の MessageBox は本文を子コントロールでなく自前の欄に持つ
+                    string body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
+                    dialogs.Add(f.Text + ": " + body);
+                    f.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Write(AxisManager axis, int address, byte len, string value)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), len, value));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        private static int ReadInt(AxisManager axis, int address, int size)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(address, (byte)size, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
+        }
+
+        /// <summary>ウィザードの実行可否: アンプステータス 01 だけが実行可。ほかはそのステータスの名称が理由になる</summary>
+        [Fact]
+        public void WizardRunsOnlyWhenTheAmplifierStatusIsReady()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    string reason;
+                    Write(axis, 0xF800, 1, "01");
+                    Assert.True(TuningWizard.IsAmpStatusExecutable(axis, out reason));
+                    Assert.Null(reason);
+
+                    Write(axis, 0xF800, 1, "02");
+                    Assert.False(TuningWizard.IsAmpStatusExecutable(axis, out reason));
+                    Assert.Equal("Test operation running", reason);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>内部指令オートチューニング: サーボオンし、正方向の往復 1 回を測定してアンプの位置が動いたのを見る</summary>
+        [Fact]
+        public void InternalAutoTuningMovesTheAxis()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = new TuningExecInternal();
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.StartupConfirm = false;
+                        frm.ProjectManager = project;
+                        frm.Init();
+                        Assert.True(frm.PrepareLoad(), string.Join(" | ", dialogs));
+                        if (frm.IsDefaultLoad) frm.Show();
+                        else frm.BeginLoad();
+                        try
+                        {
+                            Assert.True(PumpUntil(() => frm.Visible), "visible " + string.Join(" | ", dialogs));
+                            var servoOn = (RadioButton)frm.Controls.Find("dMeasureServoOn", true).Single();
+                            servoOn.Checked = true;
+                            Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1) == 1), "servo " + string.Join(" | ", dialogs));
+
+                            var count = (NumericUpDown)frm.Controls.Find("dConditionCountValue", true).Single();
+                            count.Value = 1;
+                            int before = ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4);
+                            var start = (CheckBox)frm.Controls.Find("dMeasureStart", true).Single();
+                            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(start, new object[] { EventArgs.Empty });
+                            Assert.True(PumpUntil(() => !start.Checked, 15000), "run " + string.Join(" | ", dialogs));
+                            Assert.NotEqual(before, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                            Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
+                        }
+                        finally
+                        {
+                            frm.Close();
+                            frm.Dispose();
+                        }
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+    }
+}
