@@ -102,6 +102,21 @@ namespace CalvaVik.SetupSystem.Tests
             return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
         }
 
+        /// <summary>FunctionManager.Exec_ServoTuneExec* と execFuncModeless の手順でチューニング画面を開く</summary>
+        private T OpenTuning<T>(T frm, AxisManager axis) where T : TuningExecExternal
+        {
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+            frm.Axis = axis;
+            frm.StartupConfirm = false;
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad(), string.Join(" | ", dialogs));
+            if (frm.IsDefaultLoad) frm.Show();
+            else frm.BeginLoad();
+            Assert.True(PumpUntil(() => frm.Visible), "visible " + string.Join(" | ", dialogs));
+            return frm;
+        }
+
         /// <summary>ウィザードの実行可否: アンプステータス 01 だけが実行可。ほかはそのステータスの名称が理由になる</summary>
         [Fact]
         public void WizardRunsOnlyWhenTheAmplifierStatusIsReady()
@@ -138,18 +153,9 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     using (AnswerDialogs())
                     {
-                        var frm = new TuningExecInternal();
-                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
-                        frm.Axis = axis;
-                        frm.StartupConfirm = false;
-                        frm.ProjectManager = project;
-                        frm.Init();
-                        Assert.True(frm.PrepareLoad(), string.Join(" | ", dialogs));
-                        if (frm.IsDefaultLoad) frm.Show();
-                        else frm.BeginLoad();
+                        var frm = OpenTuning(new TuningExecInternal(), axis);
                         try
                         {
-                            Assert.True(PumpUntil(() => frm.Visible), "visible " + string.Join(" | ", dialogs));
                             var servoOn = (RadioButton)frm.Controls.Find("dMeasureServoOn", true).Single();
                             servoOn.Checked = true;
                             Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1) == 1), "servo " + string.Join(" | ", dialogs));
@@ -161,6 +167,44 @@ namespace CalvaVik.SetupSystem.Tests
                             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(start, new object[] { EventArgs.Empty });
                             Assert.True(PumpUntil(() => !start.Checked, 15000), "run " + string.Join(" | ", dialogs));
                             Assert.NotEqual(before, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                            Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
+                        }
+                        finally
+                        {
+                            frm.Close();
+                            frm.Dispose();
+                        }
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>外部指令オートチューニング: アンプの剛性を読んで表示し、編集→決定でアンプに書き込む</summary>
+        [Fact]
+        public void ExternalAutoTuningShowsAndWritesTheRigidity()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Write(axis, 0xF803, 1, "0C");
+                    using (AnswerDialogs())
+                    {
+                        var frm = OpenTuning(new TuningExecExternal(), axis);
+                        try
+                        {
+                            var rigidity = (NumericUpDown)frm.Controls.Find("dBasTuneParam_RigidityValue", true).Single();
+                            Assert.Equal(12m, rigidity.Value);
+                            var edit = (Button)frm.Controls.Find("dBasTuneParam_Edit", true).Single();
+                            edit.PerformClick();
+                            rigidity.Value = 20m;
+                            edit.PerformClick();
+                            Assert.Equal(20, ReadInt(axis, 0xF803, 1));
                             Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
                         }
                         finally
