@@ -310,3 +310,5 @@ INSERT INTO TBL_022_TableItem VALUES ('01', '', 3910, '00', 'TUNEGRP');
 INSERT INTO TBL_901_DataName VALUES (4, '01', '', 3910, '00', 1, 'Position loop');
 -- 内部指令オートチューニング・慣性モーメント計測は 150/010（終了時アラーム、試運転の行）の名称も読む
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of operation');
+-- 周波数応答チューニング結果の転送（040 ATuningTransferToAmp、SS00140 の転送）は転送できないパラメータを名前で一覧にする: 105/000 の名称
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');

@@ -220,5 +220,43 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>周波数応答チューニングの結果の転送: パラメータファイル（AP1）の値をアンプへ書き戻す</summary>
+        [Fact]
+        public void FreqResTuningResultIsTransferredToTheAmplifier()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "tuning-" + Guid.NewGuid().ToString("N") + ".ap1");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Write(axis, 0x0002, 2, "0123");
+                    // パラメータ転送（SS00140）のファイル保存で AP1 を作る
+                    using (var save = new SS01061.Util.ATuningTransferToAmp())
+                    {
+                        save.Axis = axis;
+                        save.TransferMode = SS00140.FrmSS00140.TypeTransferMode.ToFile;
+                        save.Show();
+                        Application.DoEvents();
+                        typeof(SS00140.FrmSS00140).GetMethod("TransferToFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(save, new object[] { path });
+                        save.Close();
+                    }
+
+                    Write(axis, 0x0002, 2, "0456");
+                    using (AnswerDialogs())
+                    {
+                        Assert.True(SS01061.Util.ATuningUtility.TransferAP1ToAmp(path, axis, null, false), string.Join(" | ", dialogs));
+                    }
+                    Assert.Equal(0x0123, ReadInt(axis, 0x0002, 2));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
+        }
     }
 }
