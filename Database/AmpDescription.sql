@@ -312,3 +312,43 @@ INSERT INTO TBL_901_DataName VALUES (4, '01', '', 3910, '00', 1, 'Position loop'
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of operation');
 -- 周波数応答チューニング結果の転送（040 ATuningTransferToAmp、SS00140 の転送）は転送できないパラメータを名前で一覧にする: 105/000 の名称
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
+-- 区分 180 システム解析の共振抑制: 080 機械共振フィルタ 1 の周波数・100 その補正（条件一覧とウィザードの共振ページが対で数える、F80A/F80C）、
+-- 001 周波数応答チューニングの実行可否判定が読む仕様（F80D）。区分 601/000 周波数応答チューニングの状態（テーブル型、F80E、管理 ID 3909）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '080', 63498);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '100', 63500);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '001', 63501);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '601', '000', 63502);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63498, 3907, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63500, 3908, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63501, 3911, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63502, 3909, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3907, NULL, 2, '01', 0, '100', '5000', '5000', 'Hz', 'NFFRQ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3908, NULL, 1, '01', 0, '0', '100', '0', '%', 'NFADJ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3911, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SASPEC', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3909, NULL, 1, '10', 0, '00', '01', '00', NULL, 'FRTSTS', '3909', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '00', 1, 'Not tuned');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '01', 1, 'Tuned');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3907, '00', 1, 'Notch filter 1 frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3908, '00', 1, 'Notch filter 1 adjustment');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3911, '00', 1, 'System analysis specification');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3909, '00', 1, 'Frequency response tuning status');
+-- チューニング条件の表示（ウィザードの仕様ページ・条件一覧）が読む: 301/011 インポジション幅、301/021 負荷慣性モーメント比、
+-- 180/070 モデル反共振周波数・180/071 共振周波数（F80F-F816、パラメータコード 3912-3915）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '011', 63503);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '021', 63505);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '070', 63507);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '071', 63509);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63503, 3912, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63505, 3913, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63507, 3914, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63509, 3915, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3912, NULL, 2, '01', 0, '0', '65535', '100', 'pulse', 'INPOS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3913, NULL, 2, '01', 0, '0', '30000', '100', '%', 'JL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3914, NULL, 2, '01', 0, '10', '1000', '1000', 'Hz', 'ARFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3915, NULL, 2, '01', 0, '10', '1000', '1000', 'Hz', 'RFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3912, '00', 1, 'In-position width');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3913, '00', 1, 'Load inertia ratio');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3914, '00', 1, 'Model antiresonance frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3915, '00', 1, 'Model resonance frequency');

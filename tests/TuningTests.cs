@@ -258,5 +258,47 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>チューニング条件の一覧: ウィザードが保存する条件ファイルを読んで、チューニングモードと応答性を表示する</summary>
+        [Fact]
+        public void ConditionViewShowsASavedTuningConditionFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "tuning-" + Guid.NewGuid().ToString("N") + "."
+                + SystemConstant.GetDataFileExtension(SystemConstant.FILE_KBN.TuningCondition));
+            var file = new SS01050.Data.TuningConditionFileManager();
+            file.FileInfo.Date = DateTime.Now;
+            file.FileInfo.AppVersion = "1.0.0.0";
+            file.FileInfo.DatabaseVersion = "1.0";
+            file.AxisInfo.AxisNo = 1;
+            file.AxisInfo.AxisName = "Axis1";
+            file.AxisInfo.AmpID = "00960001";
+            file.AxisInfo.AmpModel = "AMP-0096";
+            file.AxisInfo.MotorModel = "MOTOR-1";
+            file.TuningCondition = new SS01050.Data.TuningCommonInfo { TuneParamMode = 1, TuneParamResp = 12 };
+            // データベースの共振抑制フィルタ（180/080 と 180/100 の一組）と同じ数
+            file.TuningCondition.SpecMechResonance.Add(new SS01050.Data.TuningCommonInfo.ResonanceParam { FilterValue = 500, AdjustValue = 5 });
+            file.Save(path, ApplicationSettingsManager.Instance.ApplicationEncoding);
+            try
+            {
+                using (AnswerDialogs(DialogResult.Cancel))
+                using (var view = new TuningConditionView())
+                {
+                    view.Show();
+                    // 開くとファイル選択が出る（取り消す）。ファイルはドロップで渡す
+                    Assert.True(PumpUntil(() => dialogs.Count > 0));
+                    var drop = new DataObject(DataFormats.FileDrop, new[] { path });
+                    typeof(TuningConditionView).GetMethod("OnDragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    Assert.Equal(SS01050.Data.TuningCommonInfo.GetTuneParamModeName(1), view.Controls.Find("dTuneParamModeValue", true).Single().Text);
+                    Assert.Equal(SS01050.Data.TuningCommonInfo.GetTuneParamRespName(12), view.Controls.Find("dTuneParamRespValue", true).Single().Text);
+                    Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));
+                    view.Close();
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
