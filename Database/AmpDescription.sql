@@ -352,3 +352,23 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3912, '00', 1, 'In-position wi
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3913, '00', 1, 'Load inertia ratio');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3914, '00', 1, 'Model antiresonance frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3915, '00', 1, 'Model resonance frequency');
+-- ウィザードの最初のページが標準値に戻すパラメータ（区分 300 制御IF-応用）: 剛性と速度フィードフォワード（302/020・021 と同じアドレス）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '000', 63491);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '001', 63492);
+-- ウィザードの各ページが読む区分 301: 025/026 共振・振動測定の解析周波数、051 位置制御、054 応答性（F817-F81A、パラメータコード 3916-3919）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '025', 63511);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '026', 63512);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '051', 63513);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '054', 63514);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63511, 3916, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63512, 3917, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63513, 3918, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63514, 3919, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3916, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SAFRQ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3917, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SAFRQ2', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3918, NULL, 1, '01', 0, '0', '2', '0', NULL, 'POSCTL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3919, NULL, 1, '01', 0, '0', '30', '10', NULL, 'TUNRSP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3916, '00', 1, 'Resonance analysis frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3917, '00', 1, 'Vibration analysis frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3918, '00', 1, 'Position control');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3919, '00', 1, 'Tuning response');
