@@ -149,6 +149,189 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 50, '11');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '01', 1, 'Control program');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
+-- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- 生きた値、それ以外（F10F 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
+CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
+CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
+  CauseText TEXT, CorrectText TEXT);
+-- 状況（SituationNo）またはサブコード（AlarmSubCode）で除外する処置
+CREATE TABLE TBL_132_AlarmCopeDisable (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, SituationNo TINYINT, AlarmSubCode TEXT, CopeNo TINYINT);
+-- モニタ項目（区分 20）: スタンドインの位置・速度・トルク・サーボオン・アラーム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '010', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '020', 61700);  -- 00F104
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '030', 61704);  -- 00F108
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '040', 61708);  -- 00F10C
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '20', '050', 61709);  -- 00F10D
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 201, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 202, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 203, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61708, 204, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61709, 205, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 201, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'POS', NULL, 201, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 202, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, 202, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 203, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, 203, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 204, NULL, 1, '04', 0, '00', 'FF', '00', '', 'SON', NULL, 204, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 205, NULL, 1, '10', 0, '00', 'FF', '00', '', 'ALM', '140', 205, '1', '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 201, '00', 1, 'Position of the motor, in encoder pulses.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 201, '00', 1, 'Feedback position');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 202, '00', 1, 'Speed of the motor, in encoder pulses per second.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 202, '00', 1, 'Motor speed');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 203, '00', 1, 'Torque output, in percent of the rated torque.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 203, '00', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the servo is on.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61711);  -- 00F10F
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '030', 61720);  -- 00F118
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '060', 62976);  -- 00F600
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '100', 61716);  -- 00F114
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '000', 61696);  -- 00F100
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '141', '001', 61700);  -- 00F104
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61711, 211, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61712, 212, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61720, 213, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62976, 214, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61716, 215, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 211, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '141', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 212, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 'h', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 213, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 214, NULL, 8, '04', 0, '0000000000000000', 'FFFFFFFFFFFFFFFF', '0000000000000000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 215, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', 's', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 211, '00', 1, 'Alarm state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 212, '00', 1, 'Alarm occurrence time');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 213, '00', 1, 'Alarm history pointer');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 214, '00', 1, 'Alarm history');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 215, '00', 1, 'Alarm elapsed time');
+-- 警告（区分 145）: 警告バイト1（素のメモリ）と名称テーブル 145
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '000', 61728);  -- 00F120
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '145', '100', 61728);  -- 00F120
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61728, 221, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 221, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1', '145', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 221, '00', 1, 'Warning 1');
+-- 寿命予測（区分 146）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '000', 61732);  -- 00F124
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '146', '001', 61736);  -- 00F128
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61732, 231, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61736, 232, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 231, NULL, 4, '02', 0, '0', '4294967295', '0', 'h', 'OPT', NULL, 231, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 232, NULL, 4, '02', 0, '0', '4294967295', '0', 'times', 'RLY', NULL, 232, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 231, '00', 1, 'Total time the amplifier has been powered, in hours.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 231, '00', 1, 'Accumulated operating time');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 232, '00', 1, 'Number of times the inrush current relay has switched.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 232, '00', 1, 'Inrush relay operations');
+-- ステータス履歴（区分 410）: 素のメモリ。1 件 = 表示1(1) + 表示2(1) + 表示3(2) バイト
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '000', 62464);  -- 00F400
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '001', 62448);  -- 00F3F0
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '002', 62449);  -- 00F3F1
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '003', 62450);  -- 00F3F2
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '004', 62451);  -- 00F3F3
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '410', '005', 62452);  -- 00F3F4
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62464, 241, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62448, 242, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62449, 243, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62450, 244, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62451, 245, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 242, '00', 1, 'Latest status history number');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '011', 62737);  -- 00F511
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '020', 62752);  -- 00F520
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '021', 62753);  -- 00F521
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '030', 62768);  -- 00F530
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '031', 62769);  -- 00F531
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '040', 62784);  -- 00F540
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '041', 62785);  -- 00F541
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '000', 62800);  -- 00F550
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '501', '001', 62801);  -- 00F551
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '000', 62816);  -- 00F560
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '502', '001', 62817);  -- 00F561
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62720, 251, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62721, 252, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62736, 253, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62737, 254, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62752, 255, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62753, 256, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62768, 257, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62769, 258, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62784, 259, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62785, 260, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62800, 261, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62801, 262, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62816, 263, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62817, 264, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 251, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 252, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 253, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 254, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 255, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 256, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 257, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 258, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 259, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 260, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 261, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 262, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', 1, 1, 1);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 263, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 264, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 251, '00', 1, 'Input 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 252, '00', 1, 'Input 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 253, '00', 1, 'Output 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 254, '00', 1, 'Output 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 255, '00', 1, 'Output condition 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 256, '00', 1, 'Output condition 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 257, '00', 1, 'Forced output state 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 258, '00', 1, 'Forced output state 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 259, '00', 1, 'Forced output select 1');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 260, '00', 1, 'Forced output select 2');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 261, '00', 1, 'Function 1 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 262, '00', 1, 'Function 2 setting');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 263, '00', 1, 'Function 1 state');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 264, '00', 1, 'Function 2 state');
+-- モニタ項目のグループ（03 モニタ）: モニタ画面はグループ内 ID のある項目を読む
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61696, 3, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61700, 3, 1);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61704, 3, 2);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61708, 3, 3);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 61709, 3, 4);
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 3, 1, 'Monitor');
+-- アラームコード（テーブル 140）・アラーム状態（141）・警告ビット（145）の値と名称（区分 1）、表示記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '00', 1, 'No alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 140, '21');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 140, '21', 1, 'Software limit over travel');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 141, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 141, '00', 1, 'Occurred');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '01', 1, 'Overload warning');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 145, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 145, '02', 1, 'Regeneration overload warning');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 140, '0021', '--' || char(9) || 'AL.21');
+-- アラーム 21 の診断（発生状況・原因と処置）
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 1, 1, 'Occurred while the motor was moving');
+INSERT INTO TBL_130_AlarmSituation VALUES ('01', '', '21', 2, 1, 'Occurred at servo on');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 1, 1, 'The position went past the software limit.', 'Move the axis back inside the limits and clear the alarm.');
+INSERT INTO TBL_131_AlarmCope VALUES ('01', '', '21', 2, 1, 'The software limit parameters are wrong.', 'Check the software limit settings.');
+INSERT INTO TBL_132_AlarmCopeDisable VALUES ('01', '', '21', 2, NULL, 1);
 -- paramedit: 機能別パラメータ編集（RS3 形式。区分 215 位置決め状態のインポジション範囲・ニア範囲）
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 12, 7, 1, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 14, 8, 1, NULL, NULL, NULL);
@@ -158,6 +341,266 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 7, '00', 1, 'In-position range
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 8, '00', 1, 'Near range');
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '000', 12);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '215', '001', 14);
+
+-- trace: 動作トレース（区分 160 = トレース条件・チャンネル選択・読出しアドレス、一覧 161 = アナログCH 選択パラメータ）。
+-- 条件レジスタはスタンドインの素のメモリ E000 台（020 サンプリング基準は小数 3 桁の ms）、CH 選択パラメータはスタンドインのモニタ F100/F104/F108（メモリマップと定義は 150/110-130 モニタの行）、読出しアドレス 120-123 はスタンドインの F000/F004/F008/10000。
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '010', 57344);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57344, 1601, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1601, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1601', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1601, '00', 1, 'Trace mode');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '025', 57346);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57346, 1602, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1602, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1602, '00', 1, 'Sampling cycle');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '070', 57348);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57348, 1603, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1603, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1602', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1603, '00', 1, 'Trigger mode');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '080', 57349);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57349, 1604, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1604, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1603', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1604, '00', 1, 'Trigger channel');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '090', 57352);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57352, 1605, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1605, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1605, '00', 1, 'Trigger level');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '100', 57350);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57350, 1606, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1606, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1604', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1606, '00', 1, 'Trigger slope');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '110', 57356);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57356, 1607, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1607, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1607, '00', 1, 'Trigger position');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '030', 57360);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57360, 1608, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1608, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1608, '00', 1, 'CH1 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '040', 57376);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57376, 1609, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1609, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1609, '00', 1, 'CH1 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '050', 57408);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57408, 1610, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1610, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1610, '00', 1, 'CH1 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '031', 57361);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57361, 1611, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1611, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1611, '00', 1, 'CH2 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '041', 57380);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57380, 1612, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1612, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1612, '00', 1, 'CH2 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '051', 57409);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57409, 1613, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1613, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1613, '00', 1, 'CH2 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '032', 57362);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57362, 1614, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1614, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1614, '00', 1, 'CH3 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '042', 57384);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57384, 1615, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1615, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1615, '00', 1, 'CH3 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '052', 57410);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57410, 1616, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1616, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1616, '00', 1, 'CH3 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '033', 57363);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57363, 1617, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1617, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1617, '00', 1, 'CH4 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '043', 57388);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57388, 1618, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1618, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1618, '00', 1, 'CH4 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '053', 57411);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57411, 1619, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1619, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1619, '00', 1, 'CH4 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '034', 57364);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57364, 1620, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1620, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1620, '00', 1, 'CH5 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '044', 57392);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57392, 1621, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1621, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1621, '00', 1, 'CH5 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '054', 57412);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57412, 1622, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1622, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1622, '00', 1, 'CH5 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '035', 57365);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57365, 1623, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1623, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1608', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1623, '00', 1, 'CH6 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '045', 57396);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57396, 1624, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1624, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1624, '00', 1, 'CH6 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '055', 57413);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57413, 1625, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1625, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1605', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1625, '00', 1, 'CH6 data type');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '036', 57366);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57366, 1626, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1626, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1626, '00', 1, 'DCH1 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '046', 57440);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57440, 1627, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1627, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1627, '00', 1, 'DCH1 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '060', 57416);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57416, 1628, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1628, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1628, '00', 1, 'DCH1 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '037', 57367);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57367, 1629, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1629, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1629, '00', 1, 'DCH2 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '047', 57444);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57444, 1630, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1630, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1630, '00', 1, 'DCH2 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '061', 57417);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57417, 1631, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1631, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1631, '00', 1, 'DCH2 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '038', 57368);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57368, 1632, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1632, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1632, '00', 1, 'DCH3 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '048', 57448);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57448, 1633, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1633, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1633, '00', 1, 'DCH3 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '062', 57418);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57418, 1634, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1634, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1634, '00', 1, 'DCH3 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '039', 57369);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57369, 1635, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1635, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1606', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1635, '00', 1, 'DCH4 select');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '049', 57452);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57452, 1636, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1636, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1636, '00', 1, 'DCH4 address');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '063', 57419);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57419, 1637, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1637, NULL, 1, '04', 0, '00', 'FF', '00', NULL, NULL, '1607', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1637, '00', 1, 'DCH4 bit');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '120', 61440);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61440, 1638, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1638, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1638, '00', 1, 'Trace now index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '121', 61444);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61444, 1639, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1639, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1639, '00', 1, 'Trace trigger index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '122', 61448);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61448, 1640, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1640, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1640, '00', 1, 'Trace last index');
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '123', 65536);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 65536, 1641, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1641, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1641, '00', 1, 'Trace buffer');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '00', 1, '256 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '01', 1, '512 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '02', 1, '1024 points');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '03', 1, '256 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '04', 1, '512 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1601, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1601, '05', 1, '1024 points x2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '00', 1, 'Auto');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '01', 1, 'Normal');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1602, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1602, '02', 1, 'Single');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '00', 1, 'CH1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '01', 1, 'CH2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '02', 1, 'CH3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '03', 1, 'CH4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '04', 1, 'CH5');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '05', 1, 'CH6');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '80');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '80', 1, 'DCH1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '81');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '81', 1, 'DCH2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '82');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '82', 1, 'DCH3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1603, '83');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1603, '83', 1, 'DCH4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '00', 1, 'Rising');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '01', 1, 'Falling');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1604, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1604, '02', 1, 'Both');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '01', 1, '8-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '02', 1, '8-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '03', 1, '16-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '04', 1, '16-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '05', 1, '32-bit unsigned');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1605, '06');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1605, '06', 1, '32-bit signed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '00', 1, 'Servo ON');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '01', 1, 'In position');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1606, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1606, '02', 1, 'Alarm');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '00', 1, 'Bit 0');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '01', 1, 'Bit 1');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '02', 1, 'Bit 2');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '03', 1, 'Bit 3');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '04');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '04', 1, 'Bit 4');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '05');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '05', 1, 'Bit 5');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '06');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '06', 1, 'Bit 6');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1607, '07');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1607, '07', 1, 'Bit 7');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '00');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '00', 1, 'Position');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '01', 1, 'Speed');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1608, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1608, '02', 1, 'Torque');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1606, '000102', 'SON	INP	ALM');
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 0, 61696);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 1, 61700);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 2, 61704);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '020', 57424);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57424, 1648, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1648, NULL, 2, '02', 3, '0', '65.535', '1.000', 'ms', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1648, '00', 1, 'Sampling base');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1608, '000102', 'POS	SPD	TRQ');
 -- trial: rows for the test operation (application addresses at F300-F33F, outside the EEPROM/RAM parameter ranges) (AppDivision 150), auto tuning (151/152/154) and offset adjustment (153) jobs
 -- 150/010 終了時アラーム（テーブル型 "10", 管理ID 1501）: F300
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '010', 62208);
@@ -167,19 +610,11 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1501, '01');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '00', 1, 'No alarm at end');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1501, '01', 1, 'Alarm at end');
--- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き）
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of test operation');
+-- 150/110-130 モニタ: スタンドインの位置・速度・トルク（F100/F104/F108, 4 バイト符号付き。メモリマップはモニタ項目の 201-203）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '110', 61696);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '120', 61700);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '130', 61704);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61696, 1511, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61700, 1512, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61704, 1513, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse', 'APOS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', 'pulse/s', 'SPD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 4, '01', 0, '-2147483648', '2147483647', '0', '%', 'TRQ', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Position');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Speed');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque');
 -- 153 制御調整用定数: 100/200 速度・トルク指令オフセット（F310/F312）、101/201 そのモニタ（F314/F316）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '100', 62224);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '153', '200', 62226);
@@ -266,6 +701,148 @@ INSERT INTO TBL_053_ConversionConditionType3 VALUES (7, 2, '0', 0, NULL, 0, NULL
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 1, 'A', 1, '0000', 0, NULL, 2, 5);
 INSERT INTO TBL_054_ConversionConditionType4 VALUES (4, 2, 'A', 0, NULL, 0, NULL, 1, NULL);
 INSERT INTO TBL_055_ConversionConditionType5 VALUES (6, '01:A,00960001:A', 3);
+
+-- scroll: 動作スクロール（AppDivision 170）のチャネル条件。F340-F36F（テスト運転の F300-F33F の後）
+-- 030-032 アナログCH1-3 の選択パラメータ（表 1700: 171 リストの ParamID、FF = アドレス指定）: F340-F342
+-- 033-035 デジタルCH1-3 の選択信号（表 1701）: F343-F345
+-- 040-045 CH のアドレス指定（4 バイト）: F348-F35C
+-- 050-052 アナログCH のデータ型（表 1702 = BytesLength）、060-062 デジタルCH のビット位置（表 1703）: F360-F365
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '030', 62272);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '031', 62273);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '032', 62274);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '033', 62275);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '034', 62276);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '035', 62277);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '040', 62280);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '041', 62284);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '042', 62288);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '043', 62292);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '044', 62296);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '045', 62300);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '050', 62304);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '051', 62305);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '052', 62306);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '060', 62307);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '061', 62308);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '170', '062', 62309);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62272, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62273, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62274, 1700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62275, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62276, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62277, 1701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62280, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62284, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62288, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62292, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62296, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62300, 1704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62304, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62305, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62306, 1702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62307, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62308, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62309, 1703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1700, NULL, 1, '10', 0, '00', 'FF', '00', NULL, 'SCRSEL', '1700', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1701, NULL, 1, '10', 0, '00', '02', '00', NULL, 'SCRDSEL', '1701', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1702, NULL, 1, '10', 0, '01', '0A', '06', NULL, 'SCRTYPE', '1702', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1703, NULL, 1, '10', 0, '00', '07', '00', NULL, 'SCRBIT', '1703', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1704, NULL, 4, '03', 0, '00000000', 'FFFFFFFF', '00000000', NULL, 'SCRADDR', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1700, 'FF');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1701, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '04');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '06');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1702, '08');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '02');
+-- デジタル信号の記号（TBL_022: Code は値の並び、Symbol はタブ区切り）
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1701, '000102', 'SON' || char(9) || 'MOVE' || char(9) || 'ALM');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1700, '00', 1, 'Scroll analog channel select');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1701, '00', 1, 'Scroll digital channel select');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1702, '00', 1, 'Scroll analog data type');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1703, '00', 1, 'Scroll digital bit position');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1704, '00', 1, 'Scroll channel address');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '00', 1, 'Position');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '01', 1, 'Speed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, '02', 1, 'Torque');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1700, 'FF', 1, 'Address');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '00', 1, 'Servo ON');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '01', 1, 'Moving');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1701, '02', 1, 'Alarm');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '02', 1, '1 byte signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '04', 1, '2 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '06', 1, '4 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1702, '08', 1, '8 bytes signed');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '00', 1, 'Bit 0');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '01', 1, 'Bit 1');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1703, '02', 1, 'Bit 2');
+-- 171 スクロールで選べるアナログ量: ParamID 0-2 = スタンドインの位置・速度・トルク（trial の F100/F104/F108 の行）
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 0, 61696);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 1, 61700);
+INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 2, 61704);
+-- sysana: システム解析（057 SS06300）の標準測定（A6 型32 システム同定）。区分 180 のアドレスはスタンドインの F7A0-F7AB と波形バッファ 40000
+-- 000 測定モード, 001 実行種別, 010 サンプリング周期（0.0001 ms 単位）, 020 加振トルク, 025 周波数レンジ（テーブル型, 管理ID 5705）,
+-- 030 測定回数, 050 波形バッファ先頭, 060 トリガポイント, 065 トリガ前表示範囲, 040-043 モニタする制御ループパラメータ（EEPROM 0-6）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '000', 63397);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '001', 63399);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '010', 63392);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '020', 63394);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '025', 63396);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '030', 63398);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '050', 262144);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '060', 63400);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '065', 63402);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '040', 0);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '041', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '042', 4);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '043', 6);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63392, 5701, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63394, 5702, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63396, 5705, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63397, 5700, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63398, 5703, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63399, 5704, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63400, 5706, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63402, 5707, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5700, NULL, 1, '02', 0, '0', '3', '0', '-', 'SAMODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5701, NULL, 2, '02', 4, '0.0001', '6.5535', '0.0625', 'ms', 'SACYC', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5702, NULL, 2, '01', 0, '1', '100', '10', '%', 'SATRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5703, NULL, 1, '02', 0, '0', '10', '0', '-', 'SACNT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5704, NULL, 1, '02', 0, '0', '3', '0', '-', 'SAEXEC', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5705, NULL, 1, '10', 0, '00', '03', '00', '-', 'SAFRQ', '5705', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5706, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SATRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5707, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SABTRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '03');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '00', 1, 'Up to 8000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '01', 1, 'Up to 4000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '02', 1, 'Up to 2000 Hz');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5705, '03', 1, 'Up to 1000 Hz');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5700, '00', 1, 'Measurement mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5701, '00', 1, 'Sampling cycle');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5702, '00', 1, 'Excitation torque');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5703, '00', 1, 'Measurement count');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5704, '00', 1, 'Execution type');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5705, '00', 1, 'Frequency range');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5706, '00', 1, 'Trigger point');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5707, '00', 1, 'Points before trigger');
+-- 拡張ループモニタで選べる制御ループパラメータ（DSSysanaInfo.LoadTBL_EXTLoopMonitorInfoDataTable）
+CREATE TABLE TBL_EXTLoopMonitorInfo (AmpMainID TEXT, AmpSubID TEXT, GroupID TINYINT, ParamID TINYINT, Address INT,
+  DataLen TINYINT, DataTypeCode TEXT, PointUnderLen TINYINT, MasterCode TEXT, DisplayGroupName TEXT, DisplayParamName TEXT,
+  Symbol TEXT, Unit TEXT, IsEnable TINYINT);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 0, 0, 2, '02', 0, NULL, 'Servo gain', 'Position loop gain', 'KP1', '1/s', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 1, 2, 2, '02', 0, NULL, 'Servo gain', 'Speed loop proportional gain', 'KVP1', 'Hz', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 2, 4, 2, '02', 1, NULL, 'Servo gain', 'Speed loop integral time constant', 'TVI1', 'ms', 1);
+INSERT INTO TBL_EXTLoopMonitorInfo VALUES ('0096', '0001', 1, 3, 6, 2, '02', 0, NULL, 'Servo gain', 'Torque command filter', 'TCFIL1', 'Hz', 1);
 -- tuning: サーボチューニング（039 SS01050）の実行可否判定が読む区分 301 の行（F800、パラメータコード 3900）。
 -- 301/000 アンプステータス（テーブル型 "10"）: 01 だけが実行可、ほかは TBL_121 の名称が理由になる
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '000', 63488);
@@ -313,18 +890,15 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end o
 -- 周波数応答チューニング結果の転送（040 ATuningTransferToAmp、SS00140 の転送）は転送できないパラメータを名前で一覧にする: 105/000 の名称
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
 -- 区分 180 システム解析の共振抑制: 080 機械共振フィルタ 1 の周波数・100 その補正（条件一覧とウィザードの共振ページが対で数える、F80A/F80C）、
--- 001 周波数応答チューニングの実行可否判定が読む仕様（F80D）。区分 601/000 周波数応答チューニングの状態（テーブル型、F80E、管理 ID 3909）
+-- （周波数応答チューニングの実行可否判定が読む 180/001 は sysana の行）。区分 601/000 周波数応答チューニングの状態（テーブル型、F80E、管理 ID 3909）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '080', 63498);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '100', 63500);
-INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '001', 63501);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '601', '000', 63502);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63498, 3907, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63500, 3908, 2, NULL, NULL, NULL);
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63501, 3911, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63502, 3909, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 3907, NULL, 2, '01', 0, '100', '5000', '5000', 'Hz', 'NFFRQ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 3908, NULL, 1, '01', 0, '0', '100', '0', '%', 'NFADJ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 3911, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SASPEC', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 3909, NULL, 1, '10', 0, '00', '01', '00', NULL, 'FRTSTS', '3909', NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '01');
@@ -332,7 +906,6 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '00', 1, 'Not tuned');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '01', 1, 'Tuned');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3907, '00', 1, 'Notch filter 1 frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3908, '00', 1, 'Notch filter 1 adjustment');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3911, '00', 1, 'System analysis specification');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3909, '00', 1, 'Frequency response tuning status');
 -- チューニング条件の表示（ウィザードの仕様ページ・条件一覧）が読む: 301/011 インポジション幅、301/021 負荷慣性モーメント比、
 -- 180/070 モデル反共振周波数・180/071 共振周波数（F80F-F816、パラメータコード 3912-3915）

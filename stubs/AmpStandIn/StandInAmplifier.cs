@@ -32,9 +32,19 @@ namespace AmpStandIn
     public const int AddrTraceNowIndex = 0x00F000;      // 160/120 (4 bytes)
     public const int AddrTraceTriggerIndex = 0x00F004;  // 160/121 (4 bytes)
     public const int AddrTraceLastIndex = 0x00F008;     // 160/122 (4 bytes)
-    public const int AddrTraceBuffer = 0x010000;        // 160/123: 点ごとに 位置,速度,トルク,デジタル (各4 bytes)
-    public const int TracePoints = 1000;                // 1 ms 周期
-    public const int TracePointBytes = 16;
+    public const int AddrTraceBuffer = 0x010000;        // 160/123: 点ごとに CH1..最大CH の値, デジタル (各4 bytes、値は右詰め)
+    // トレース条件（160 の条件レジスタ。アプリが書き、開始時にここから読む）
+    public const int AddrTraceMode = 0x00E000;          // 160/010: 00-05 バッファリング点数のモード
+    public const int AddrTraceCycle = 0x00E002;         // 160/025: サンプリング周期（基準の倍数, 2 bytes）
+    public const int AddrTraceSamplingBase = 0x00E050;  // 160/020: サンプリング基準 (2 bytes, 小数 3 桁 ms)。1 ms ごとに動くので 1.000
+    public const int AddrTracePreTrigger = 0x00E00C;    // 160/110: トリガ前の点数 (2 bytes)
+    public const int AddrTraceChSelect = 0x00E010;      // 160/030-035: アナログCH の選択 (00 位置, 01 速度, 02 トルク, FF アドレス指定)
+    public const int AddrTraceDChSelect = 0x00E016;     // 160/036-039: デジタルCH の選択 (00 SON, 01 INP, 02 ALM, FF アドレス指定)
+    public const int AddrTraceChAddress = 0x00E020;     // 160/040-045: アドレス指定時のアドレス (4 bytes ずつ)
+    public const int AddrTraceChType = 0x00E040;        // 160/050-055: アドレス指定時のデータ型 (01-06: 1,1,2,2,4,4 bytes)
+    public const int AddrTraceDChBit = 0x00E048;        // 160/060-063: アドレス指定時のビット位置
+    public const int AddrTraceDChAddress = 0x00E060;    // 160/046-049: アドレス指定時のアドレス (4 bytes ずつ)
+    public const int TraceDigitalChannels = 4;
     public const int AddrPosition = 0x00F100;           // 4 bytes
     public const int AddrSpeed = 0x00F104;              // 4 bytes
     public const int AddrTorque = 0x00F108;             // 4 bytes
@@ -56,7 +66,17 @@ namespace AmpStandIn
     public const int PositionJogDistance = 1000;
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31 };  // A0
+    // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
+    public const int AddrSysIdSamplingCycle = 0x00F7A0; // 180/010 (2 bytes, 0.0001 ms 単位): 625 = 0.0625 ms
+    public const int AddrSysIdTorque = 0x00F7A2;        // 180/020 (2 bytes, %): 加振トルク振幅
+    public const int AddrSysIdFreqRange = 0x00F7A4;     // 180/025 (1 byte): 周波数レンジ n、サンプリングはサンプリング周期 x 2^n
+    public const int AddrSysIdTriggerPoint = 0x00F7A8;  // 180/060 (2 bytes)
+    public const int AddrSysIdBeforeTrigger = 0x00F7AA; // 180/065 (2 bytes)
+    public const int AddrSysIdBuffer = 0x040000;        // 180/050: 点ごとに 指令トルク<<16|速度, トルク制限中 (各4 bytes)
+    public const int SysIdPoints = 1024;
+    public const int SysIdSamplingCycle = 625;
+
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32 };  // A0
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -79,6 +99,7 @@ namespace AmpStandIn
       public readonly List<byte> AlarmHistory = new List<byte>();
       public bool Tracing, TraceDone;
       public int TraceCount;
+      public int TracePoints, TracePointBytes, TraceAnalogChannels, TracePreTrigger, TraceCycle, TraceTick;   // 開始時の条件
       public bool Scrolling;
       public byte UploadMode;     // E5: 0 通常 1 準備済み 2 アップロードモード
       public int ScrollCount;
@@ -88,6 +109,7 @@ namespace AmpStandIn
       public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
+      public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
     }
 
     private readonly Dictionary<int, Axis> axes = new Dictionary<int, Axis>();
@@ -106,6 +128,9 @@ namespace AmpStandIn
         Axis a = new Axis();
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
+        WriteValue(a, AddrTraceSamplingBase, 2, 1000);
+        WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
+        WriteValue(a, AddrSysIdSamplingCycle, 2, SysIdSamplingCycle);
         axes[no] = a;
       }
     }
@@ -355,15 +380,14 @@ namespace AmpStandIn
           case "A2":
             if (data == "01")
             {
-              a.Tracing = true;
-              a.TraceDone = false;
-              a.TraceCount = 0;
+              if (!StartTrace(a)) return Error("05");
             }
             else if (data == "00") a.Tracing = false;
             else return Error("05");
             return "A2";
           case "A3":
-            if (a.Tracing) return "A302" + (TracePoints - a.TraceCount).ToString("X4");
+            if (a.Tracing && a.TraceCount < a.TracePreTrigger) return "A301";
+            if (a.Tracing) return "A302" + (a.TracePoints - a.TraceCount).ToString("X4");
             if (a.TraceDone) return "A300";
             return Error("07");
           case "A8":
@@ -435,7 +459,7 @@ namespace AmpStandIn
       string result = TestOperationResult(a, type, data.Substring(2, 2));
       if (result == null) return Error("05");
       int status = (a.Ready ? 1 : 0) | (a.ServoOn ? 2 : 0) | (a.Moving ? 4 : 0);
-      string extra = type == 0x32 ? "0000" : (type == 0x50 || type == 0x51) ? Math.Min(a.Processed, 0xFFFF).ToString("X4") : "";
+      string extra = type == 0x32 ? SysIdRemaining(a).ToString("X4") : (type == 0x50 || type == 0x51) ? Math.Min(a.Processed, 0xFFFF).ToString("X4") : "";
       return "A6" + type.ToString("X2") + result + status.ToString("X2") + extra;
     }
 
@@ -443,6 +467,7 @@ namespace AmpStandIn
     {
       string done;
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
+      if (type == 0x32) return SystemIdentification(a, request);
       switch (request)
       {
         case "01":  // Ready
@@ -544,6 +569,86 @@ namespace AmpStandIn
     }
 
     /// <summary>
+    /// 型32 システム同定: 準備(01)・サーボオン(03)の後の起動(04)で、加振トルク（M 系列 ±振幅）を一次遅れの機械
+    /// （速度 = K/(1+sT) x トルク）に入れた応答を計算して波形バッファに書く。継続(06)は 00 と残りポイント数を返し、
+    /// RunMillis で 0 になる。
+    /// </summary>
+    private string SystemIdentification(Axis a, string request)
+    {
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = 0x32;
+          a.SysIdStart = -1;
+          return "00";
+        case "00":
+          EndOperation(a);
+          a.SysIdStart = -1;
+          return "00";
+        case "02":
+          a.ServoOn = false;
+          return "00";
+        case "03":
+          if (!a.Ready) return "01";
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+        case "04":
+          if (!a.Ready) return "01";
+          if (!a.ServoOn) return "03";
+          WriteSysIdResponse(a);
+          a.SysIdStart = clock.ElapsedMilliseconds;
+          return "00";
+        case "06":
+        case "07":
+          return "00";
+        default: return null;
+      }
+    }
+
+    private int SysIdRemaining(Axis a)
+    {
+      if (a.SysIdStart < 0) return SysIdPoints;
+      long done = (clock.ElapsedMilliseconds - a.SysIdStart) * SysIdPoints / RunMillis;
+      return (int)Math.Max(0, SysIdPoints - done);
+    }
+
+    /// <summary>
+    /// 加振: 10 ビット M 系列（x^10+x^7+1、初期値 1）の先頭 SysIdPoints 点を周期として繰り返す ±振幅のトルク。
+    /// 機械: 遮断 100 Hz・ゲイン 100 (r/min)/% の一次遅れを 1 サンプル遅れで離散化（ZOH）。定常になった 2 周期目を記録する。
+    /// </summary>
+    private static void WriteSysIdResponse(Axis a)
+    {
+      int torque = (short)ReadValue(a, AddrSysIdTorque, 2);
+      double ts = ReadValue(a, AddrSysIdSamplingCycle, 2) * 1e-7 * (1 << Math.Min(ReadValue(a, AddrSysIdFreqRange, 1), 8));
+      double pole = Math.Exp(-2 * Math.PI * 100.0 * ts), gain = 100.0;
+      int[] u = new int[SysIdPoints];
+      int lfsr = 1;
+      for (int i = 0; i < SysIdPoints; i++)
+      {
+        u[i] = (lfsr & 1) != 0 ? torque : -torque;
+        int bit = ((lfsr >> 0) ^ (lfsr >> 3)) & 1;
+        lfsr = (lfsr >> 1) | (bit << 9);
+      }
+      double y = 0;
+      for (int n = 0; n < 2 * SysIdPoints; n++)
+      {
+        int i = n % SysIdPoints;
+        if (n >= SysIdPoints)
+        {
+          int at = AddrSysIdBuffer + i * 8;
+          WriteValue(a, at, 4, (u[i] << 16) | ((int)Math.Round(y) & 0xFFFF));
+          WriteValue(a, at + 4, 4, 0);
+        }
+        y = pole * y + gain * (1 - pole) * u[i];
+      }
+      WriteValue(a, AddrSysIdTriggerPoint, 2, 0);
+      WriteValue(a, AddrSysIdBeforeTrigger, 2, 0);
+    }
+
+    /// <summary>
     /// 処理の進み具合。実行中は 00。終わると自動ノッチ・自動周波数(20/21)は 01（待機: 結果を見せてユーザ操作待ち）、ほかは 05（正常完了）を一度返す。
     /// エンコーダクリアは終わると位置を 0 にする。
     /// </summary>
@@ -600,7 +705,7 @@ namespace AmpStandIn
       for (; a.LastTick < now; a.LastTick++)
       {
         if (a.Moving) Step(a);
-        if (a.Tracing) Sample(a);
+        if (a.Tracing && ++a.TraceTick % a.TraceCycle == 0) Sample(a);
       }
     }
 
@@ -626,19 +731,71 @@ namespace AmpStandIn
       a.Position = next;
     }
 
+    /// <summary>
+    /// トレース開始(A2 01)。モード（点数・1 点のバイト数・アナログCH 数）とトリガ前の点数を条件レジスタから読む。
+    /// 点数とバイト数はモード 00-05 ごとに 256/512/1024 点 x 32/16/8 bytes（x2 は点数 2 倍）、アナログ 6/3/1 CH。
+    /// サンプリング周期 n なら n ms ごとに 1 点。トリガ条件は判定せず、トリガ前の点数を取り込んだ時点をトリガとする。
+    /// </summary>
+    private static bool StartTrace(Axis a)
+    {
+      int mode = ReadValue(a, AddrTraceMode, 1);
+      if (mode > 5) return false;
+      int kind = mode % 3;
+      a.TracePoints = (256 << kind) * (mode < 3 ? 1 : 2);
+      a.TracePointBytes = 32 >> kind;
+      a.TraceAnalogChannels = new[] { 6, 3, 1 }[kind];
+      a.TracePreTrigger = Math.Min(ReadValue(a, AddrTracePreTrigger, 2), a.TracePoints - 1);
+      a.TraceCycle = Math.Max(1, ReadValue(a, AddrTraceCycle, 2));
+      a.TraceTick = 0;
+      a.Tracing = true;
+      a.TraceDone = false;
+      a.TraceCount = 0;
+      return true;
+    }
+
     private static void Sample(Axis a)
     {
-      int at = AddrTraceBuffer + a.TraceCount * TracePointBytes;
-      WriteValue(a, at, 4, (int)Math.Round(a.Position));
-      WriteValue(a, at + 4, 4, a.Speed);
-      WriteValue(a, at + 8, 4, Torque(a));
-      WriteValue(a, at + 12, 4, Digital(a));
-      if (++a.TraceCount < TracePoints) return;
+      int at = AddrTraceBuffer + a.TraceCount * a.TracePointBytes;
+      for (int ch = 0; ch < a.TraceAnalogChannels; ch++) WriteValue(a, at + ch * 4, 4, AnalogValue(a, ch));
+      int bits = 0;
+      for (int ch = 0; ch < TraceDigitalChannels; ch++) bits |= DigitalValue(a, ch) << ch;
+      WriteValue(a, at + a.TraceAnalogChannels * 4, 4, bits);
+      if (++a.TraceCount < a.TracePoints) return;
       a.Tracing = false;
       a.TraceDone = true;
-      WriteValue(a, AddrTraceNowIndex, 4, 0);             // 次の書込み位置（一周して先頭）
-      WriteValue(a, AddrTraceTriggerIndex, 4, 0);         // 開始時に即トリガ
-      WriteValue(a, AddrTraceLastIndex, 4, TracePoints - 1);
+      // 点 0 から順に取り込んだので、トリガ点はトリガ前の点数の位置、その後に残りの点が続く
+      WriteValue(a, AddrTraceNowIndex, 4, a.TracePreTrigger);
+      WriteValue(a, AddrTraceTriggerIndex, 4, a.TracePreTrigger);
+      WriteValue(a, AddrTraceLastIndex, 4, a.TracePoints - 1 - a.TracePreTrigger);
+    }
+
+    /// <summary>アナログCH の値：選択 00-02 はモニタ値、FF は指定アドレスのデータ型の長さの値</summary>
+    private static int AnalogValue(Axis a, int ch)
+    {
+      switch (ReadValue(a, AddrTraceChSelect + ch, 1))
+      {
+        case 0x00: return (int)Math.Round(a.Position);
+        case 0x01: return a.Speed;
+        case 0x02: return Torque(a);
+        case 0xFF:
+          int type = ReadValue(a, AddrTraceChType + ch, 1);
+          int size = type >= 1 && type <= 6 ? 1 << ((type - 1) / 2) : 4;
+          return ReadValue(a, ReadValue(a, AddrTraceChAddress + ch * 4, 4), size);
+        default: return 0;
+      }
+    }
+
+    /// <summary>デジタルCH の値：選択 00 SON, 01 INP（停止中）, 02 ALM、FF は指定アドレスのバイトのビット</summary>
+    private static int DigitalValue(Axis a, int ch)
+    {
+      switch (ReadValue(a, AddrTraceDChSelect + ch, 1))
+      {
+        case 0x00: return a.ServoOn ? 1 : 0;
+        case 0x01: return a.Moving ? 0 : 1;
+        case 0x02: return a.Alarm != 0 ? 1 : 0;
+        case 0xFF: return (ReadValue(a, ReadValue(a, AddrTraceDChAddress + ch * 4, 4), 1) >> (ReadValue(a, AddrTraceDChBit + ch, 1) & 7)) & 1;
+        default: return 0;
+      }
     }
 
     private static int Torque(Axis a) { return a.Moving ? Math.Sign(a.Speed) * 100 : 0; }   // 摩擦分のみ
@@ -658,6 +815,18 @@ namespace AmpStandIn
       {
         a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
       }
+    }
+
+    private static int ReadValue(Axis a, int addr, int size)
+    {
+      int value = 0;
+      for (int i = 0; i < size; i++)
+      {
+        byte b;
+        a.Memory.TryGetValue(addr + i, out b);
+        value = (value << 8) | b;
+      }
+      return value;
     }
 
     private static void WriteValue(Axis a, int addr, int size, int value)

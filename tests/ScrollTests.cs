@@ -1,0 +1,272 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00002;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS06000.Graph;
+using CalvaVik.SetupSystem.SS06200;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    [Collection("Communication")]
+    public class ScrollTests
+    {
+        public ScrollTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+            ApplicationSettingsManager.Create();
+            // 版数はエントリアセンブリ（本体の exe）から取る。テストホストにはそれが無いので、ファイルに書く版数をここで与える
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
+            // 機能名の表は FrmMain が起動時に設定する（画面タイトルに使う）
+            SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string>
+            {
+                { SystemConstant.Module_Type.OPERATION_SCROLL, "Operation scroll" },
+            };
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Component
+        {
+            return parent.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        private static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        private static ProjectManager ProjectWithAxis(AmpStandIn.StandInAmplifier amp)
+        {
+            var project = new ProjectManager();
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            project.AxisInfo.Add(axis.AxisNo, axis);
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return project;
+        }
+
+        /// <summary>
+        /// モーダルな画面（保存ダイアログ・確認）をタイマーで答える。保存ダイアログにはファイル名を入れて「保存」を押す。
+        /// </summary>
+        private static System.Windows.Forms.Timer AnswerDialogs(string saveAs, params Form[] keep)
+        {
+            return AnswerDialogs(saveAs, DialogResult.OK, null, keep);
+        }
+
+        private static System.Windows.Forms.Timer AnswerDialogs(string saveAs, DialogResult answer, System.Collections.Generic.List<string> texts, params Form[] keep)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (keep.Contains(f) || !f.Modal) continue;
+                    Console.WriteLine("dialog: " + f.GetType().FullName + " " + f.Text);
+                    // Mono のメッセージボックスは本文を自分で描くので、その欄から読む
+                    var body = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    if (texts != null && body != null) texts.Add((string)body.GetValue(f));
+                    // ファイル保存ダイアログ（Mono の画面）: ファイル名の欄に入れて「Save」を押す
+                    ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button save = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                    if (saveAs != null && name != null && save != null)
+                    {
+                        name.Text = saveAs;
+                        save.PerformClick();
+                    }
+                    else
+                    {
+                        f.DialogResult = answer;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        /// <summary>
+        /// スクロール：スタンドインから採取（開始・停止）、記録をファイルに保存し、オフラインで開き直す。
+        /// </summary>
+        [Fact]
+        public void ScrollRecordsSavesAndReopensOffline()
+        {
+            object[] recorded;
+            string file = Path.Combine(Path.GetTempPath(), "scroll-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = new FrmOperationScroll())
+                    {
+                        // FunctionManager.Exec_OperationScroll / execFuncModeless と同じ順
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.ProjectManager = project;
+                        frm.Init();
+                        Assert.True(frm.PrepareLoad());
+                        frm.Show();
+                        Pump(200);
+                        var graph = Find<GraphTrace>(frm, "dGraph");
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(1500);
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(200);
+                        Assert.True(graph.DataCount > 0);
+
+                        using (AnswerDialogs(file, frm))
+                        {
+                            FileMenu(frm, "dTopMenuItemFile_SaveAs").PerformClick();
+                        }
+                        Assert.Equal(file, frm.FilePath);
+                        Assert.StartsWith("FILE_KBN:OperationScroll", File.ReadAllText(file));
+                        recorded = graph.GetDatas(true, 1, 0);
+                        Assert.NotEmpty(recorded);
+                        // 保存済みなので閉じるときに保存の確認は出ない（出れば OK = 閉じない）
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        Assert.True(frm.IsDisposed);
+                    }
+
+                    // 保存したファイルをオフラインで開く（FunctionManager.Exec_DataWindow と同じ順）
+                    using (var frm = new FrmOperationScroll())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+                        frm.FilePath = file;
+                        frm.ProjectFileInfo = null;
+                        frm.ProjectManager = project;
+                        frm.Init();
+                        Assert.True(frm.PrepareLoad());
+                        frm.Show();
+                        Pump(300);
+                        // CH1 の波形が同じ値で戻る
+                        Assert.Equal(recorded.Select(Convert.ToDecimal), Find<GraphTrace>(frm, "dGraph").GetDatas(true, 1, 0).Select(Convert.ToDecimal));
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        Assert.True(frm.IsDisposed);
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+    
+        private static ToolStripMenuItem FileMenu(Form frm, string name)
+        {
+            return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
+        }
+
+        private static FrmOperationScroll OpenFile(string path)
+        {
+            // FunctionManager.Exec_DataWindow と同じ順（プロジェクト・軸なし）
+            var frm = new FrmOperationScroll();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = path;
+            frm.ProjectFileInfo = null;
+            frm.ProjectManager = new ProjectManager();
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            return frm;
+        }
+
+        /// <summary>
+        /// 別の機能のファイル（トレース）や無いファイルはスクロールとして開かず、理由を示して空の画面のまま。
+        /// </summary>
+        [Fact]
+        public void FilesThatAreNoScrollRecordingAreRejected()
+        {
+            string trace = Path.Combine(Path.GetTempPath(), "trace-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(trace, "FILE_KBN:OperationTrace\r\n[FileInfo]\r\n");
+            string missing = Path.Combine(Path.GetTempPath(), "none-" + Guid.NewGuid().ToString("N") + ".csv");
+            var cases = new[] { Tuple.Create(trace, MessageManager.GetMessage("MSG_W701")), Tuple.Create(missing, "MSG_W039") };
+            foreach (var c in cases)
+            {
+                var texts = new System.Collections.Generic.List<string>();
+                using (var frm = OpenFile(c.Item1))
+                {
+                    using (AnswerDialogs(null, DialogResult.OK, texts, frm))
+                    {
+                        frm.Show();
+                        Pump(500);
+                    }
+                    Assert.Single(texts);
+                    if (c.Item2.StartsWith("MSG_"))
+                        Assert.Contains(c.Item1, texts[0]);
+                    else
+                        Assert.Equal(c.Item2, texts[0]);
+                    Assert.Equal(0, Find<GraphTrace>(frm, "dGraph").DataCount);
+                    Assert.False(FileMenu(frm, "dTopMenuItemFile_SaveAs").Enabled);
+                    frm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 採取中に軸の接続が切れると採取を止め、採れた波形はデータファイルとして残る。閉じるときは保存を尋ね、「いいえ」で閉じる。
+        /// </summary>
+        [Fact]
+        public void AxisLostWhileScrollingStopsAndKeepsTheRecording()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                using (var frm = new FrmOperationScroll())
+                {
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.ProjectManager = project;
+                    frm.Init();
+                    Assert.True(frm.PrepareLoad());
+                    frm.Show();
+                    Pump(200);
+                    var graph = Find<GraphTrace>(frm, "dGraph");
+                    Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                    Pump(1000);
+
+                    project.AxisInfo["1"].DisConnect();
+                    Pump(300);
+                    int kept = graph.DataCount;
+                    Assert.True(kept > 0);
+                    Assert.Equal(FrmSS00101.OPEN_KBN.FILE, frm.OpenKBN);
+                    Pump(500);
+                    Assert.Equal(kept, graph.DataCount);
+
+                    var texts = new System.Collections.Generic.List<string>();
+                    using (AnswerDialogs(null, DialogResult.No, texts, frm)) { frm.Close(); }
+                    Assert.Single(texts);
+                    Assert.True(frm.IsDisposed);
+                }
+            }
+        }
+    }
+}
