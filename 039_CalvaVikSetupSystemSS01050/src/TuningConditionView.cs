@@ -224,8 +224,9 @@ namespace CalvaVik.SetupSystem.SS01050
 			};
 
 			Predicate<string> existAddrCode = code => {
-				var filter1 = appAddrTable.AppDivisionColumn + "=" + DBSysAnaDivision
-							+ " and " + appAddrTable.AppCodeColumn + "=" + code;
+				// 区分・コードは文字列の列なので引用符で比べる（数値として比べると "080" が 80 になり、数値にならないコードの行で比較が崩れる）
+				var filter1 = appAddrTable.AppDivisionColumn + "='" + DBSysAnaDivision
+							+ "' and " + appAddrTable.AppCodeColumn + "='" + code + "'";
 				var rows = appAddrTable.Select(filter1);
 				return (0 < rows.Length);
 			};
