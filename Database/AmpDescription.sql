@@ -885,10 +885,6 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3905, '00', 1, 'Position loop 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3906, '00', 1, 'Load inertia ratio');
 INSERT INTO TBL_022_TableItem VALUES ('01', '', 3910, '00', 'TUNEGRP');
 INSERT INTO TBL_901_DataName VALUES (4, '01', '', 3910, '00', 1, 'Position loop');
--- 内部指令オートチューニング・慣性モーメント計測は 150/010（終了時アラーム、試運転の行）の名称も読む
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1501, '00', 1, 'Alarm at end of operation');
--- 周波数応答チューニング結果の転送（040 ATuningTransferToAmp、SS00140 の転送）は転送できないパラメータを名前で一覧にする: 105/000 の名称
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
 -- 区分 180 システム解析の共振抑制: 080 機械共振フィルタ 1 の周波数・100 その補正（条件一覧とウィザードの共振ページが対で数える、F80A/F80C）、
 -- （周波数応答チューニングの実行可否判定が読む 180/001 は sysana の行）。区分 601/000 周波数応答チューニングの状態（テーブル型、F80E、管理 ID 3909）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '080', 63498);
@@ -925,9 +921,15 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3912, '00', 1, 'In-position wi
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3913, '00', 1, 'Load inertia ratio');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3914, '00', 1, 'Model antiresonance frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3915, '00', 1, 'Model resonance frequency');
--- ウィザードの最初のページが標準値に戻すパラメータ（区分 300 制御IF-応用）: 剛性と速度フィードフォワード（302/020・021 と同じアドレス）
-INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '000', 63491);
-INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '001', 63492);
+-- ウィザードの最初のページが標準値に戻すパラメータ（区分 300 制御IF-応用）: 位置・速度ループの調整比（F81B/F81C、パラメータコード 3920-3921）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '000', 63515);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '001', 63516);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63515, 3920, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63516, 3921, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3920, NULL, 1, '01', 0, '0', '100', '50', '%', 'PLRAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3921, NULL, 1, '01', 0, '0', '100', '50', '%', 'VLRAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3920, '00', 1, 'Position loop ratio');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3921, '00', 1, 'Velocity loop ratio');
 -- ウィザードの各ページが読む区分 301: 025/026 共振・振動測定の解析周波数、051 位置制御、054 応答性（F817-F81A、パラメータコード 3916-3919）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '025', 63511);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '026', 63512);
