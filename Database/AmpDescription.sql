@@ -1274,3 +1274,106 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '126', NULL, '6126');
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '127', NULL, '6127');
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '401', '128', NULL, '6128');
+-- tuning: サーボチューニング（039 SS01050）の実行可否判定が読む区分 301 の行（F800、パラメータコード 3900）。
+-- 301/000 アンプステータス（テーブル型 "10"）: 01 だけが実行可、ほかは TBL_121 の名称が理由になる
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '000', 63488, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63488, 3900, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3900, NULL, 1, '10', 0, '00', '02', '00', NULL, 'AMPSTS', '3900', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3900, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '00', 1, 'Initializing');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '01', 1, 'Ready');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '02', 1, 'Test operation running');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3900, '00', 1, 'Amplifier status');
+-- サーボチューニング実行（外部・内部指令）が読む区分 301 のチューニング条件と区分 302 の調整パラメータ（F801-F809、パラメータコード 3901-3906）。
+-- 302/080 は詳細調整パラメータのグループ表（TBL_022 の管理 ID）を Value に持つ。Value は TBL_500 の列（ここで足す。以降の TBL_500 の行は列名付きで）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '052', 63489, NULL);  -- チューニングモード 0 自動
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '053', 63490, NULL);  -- 機械特性（位置制御の方式）0 ランダム
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '020', 63491, NULL);  -- 剛性
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '021', 63492, NULL);  -- 速度フィードフォワード
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '100', 63494, NULL);  -- 詳細: 位置ループゲイン（グループ 0）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '040', 63496, NULL);  -- モニタ: 負荷慣性モーメント比（自動調整中に監視）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '080', NULL, '3910');
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63489, 3901, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63490, 3902, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63491, 3903, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63492, 3904, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63494, 3905, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63496, 3906, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3901, NULL, 1, '01', 0, '0', '2', '0', NULL, 'TUNMODE', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3902, NULL, 1, '01', 0, '0', '8', '0', NULL, 'MECHCTL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3903, NULL, 1, '01', 0, '0', '30', '10', NULL, 'RIGID', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3904, NULL, 2, '01', 0, '0', '100', '0', '%', 'VFF', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3905, NULL, 2, '01', 0, '0', '3000', '30', '1/s', 'KP1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3906, NULL, 2, '01', 0, '0', '30000', '0', '%', 'JRAT', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3901, '00', 1, 'Tuning mode');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3902, '00', 1, 'Machine characteristics');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3903, '00', 1, 'Rigidity');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3904, '00', 1, 'Velocity feed forward');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3905, '00', 1, 'Position loop gain');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3906, '00', 1, 'Load inertia ratio');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 3910, '00', 'TUNEGRP');
+INSERT INTO TBL_901_DataName VALUES (4, '01', '', 3910, '00', 1, 'Position loop');
+-- 区分 180 システム解析の共振抑制: 080 機械共振フィルタ 1 の周波数・100 その補正（条件一覧とウィザードの共振ページが対で数える、F80A/F80C）、
+-- （周波数応答チューニングの実行可否判定が読む 180/001 は sysana の行）。区分 601/000 周波数応答チューニングの状態（テーブル型、F80E、管理 ID 3909）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '080', 63498);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '100', 63500);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '601', '000', 63502);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63498, 3907, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63500, 3908, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63502, 3909, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3907, NULL, 2, '01', 0, '100', '5000', '5000', 'Hz', 'NFFRQ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3908, NULL, 1, '01', 0, '0', '100', '0', '%', 'NFADJ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3909, NULL, 1, '10', 0, '00', '01', '00', NULL, 'FRTSTS', '3909', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 3909, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '00', 1, 'Not tuned');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3909, '01', 1, 'Tuned');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3907, '00', 1, 'Notch filter 1 frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3908, '00', 1, 'Notch filter 1 adjustment');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3909, '00', 1, 'Frequency response tuning status');
+-- チューニング条件の表示（ウィザードの仕様ページ・条件一覧）が読む: 301/011 インポジション幅、301/021 負荷慣性モーメント比、
+-- 180/070 モデル反共振周波数・180/071 共振周波数（F80F-F816、パラメータコード 3912-3915）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '011', 63503);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '021', 63505);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '070', 63507);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '071', 63509);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63503, 3912, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63505, 3913, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63507, 3914, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63509, 3915, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3912, NULL, 2, '01', 0, '0', '65535', '100', 'pulse', 'INPOS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3913, NULL, 2, '01', 0, '0', '30000', '100', '%', 'JL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3914, NULL, 2, '01', 0, '10', '1000', '1000', 'Hz', 'ARFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3915, NULL, 2, '01', 0, '10', '1000', '1000', 'Hz', 'RFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3912, '00', 1, 'In-position width');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3913, '00', 1, 'Load inertia ratio');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3914, '00', 1, 'Model antiresonance frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3915, '00', 1, 'Model resonance frequency');
+-- ウィザードの最初のページが標準値に戻すパラメータ（区分 300 制御IF-応用）: 位置・速度ループの調整比（F81B/F81C、パラメータコード 3920-3921）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '000', 63515);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '300', '001', 63516);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63515, 3920, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63516, 3921, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3920, NULL, 1, '01', 0, '0', '100', '50', '%', 'PLRAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3921, NULL, 1, '01', 0, '0', '100', '50', '%', 'VLRAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3920, '00', 1, 'Position loop ratio');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3921, '00', 1, 'Velocity loop ratio');
+-- ウィザードの各ページが読む区分 301: 025/026 共振・振動測定の解析周波数、051 位置制御、054 応答性（F817-F81A、パラメータコード 3916-3919）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '025', 63511);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '026', 63512);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '051', 63513);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '054', 63514);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63511, 3916, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63512, 3917, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63513, 3918, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63514, 3919, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3916, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SAFRQ1', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3917, NULL, 1, '01', 0, '0', '255', '0', NULL, 'SAFRQ2', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3918, NULL, 1, '01', 0, '0', '2', '0', NULL, 'POSCTL', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3919, NULL, 1, '01', 0, '0', '30', '10', NULL, 'TUNRSP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3916, '00', 1, 'Resonance analysis frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3917, '00', 1, 'Vibration analysis frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3918, '00', 1, 'Position control');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3919, '00', 1, 'Tuning response');

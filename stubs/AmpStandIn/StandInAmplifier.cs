@@ -733,11 +733,12 @@ namespace AmpStandIn
 
     /// <summary>
     /// 自動調整の試運転（型23 内部指令オートチューニング・型24 慣性モーメント計測・型25 JOG による位置調整）。
-    /// 23/24 は起動(04)から一定時間で 05 を返す自動運転、25 は位置決めと同じく一定距離を動いて 0C を返す（起動・移動中の継続の応答は JOG と同じ 00）。
+    /// どれも位置決めと同じく正(04)/負(05)で一定距離を動いて 0C を返す（起動・移動中の継続の応答は JOG と同じ 00）。
+    /// SS01050 の内部指令オートチューニングと慣性モーメント計測も 00 で継続を求め、0C で一往路の完了とする。
     /// </summary>
     private static bool IsTuningType(int type) { return type >= 0x23 && type <= 0x25; }
 
-    private static bool IsJogTuning(Axis a) { return a.OpType == 0x25; }
+    private static bool IsJogTuning(Axis a) { return IsTuningType(a.OpType); }
 
     /// <summary>動作中の応答: 位置決め(02)は 04 実行中、JOG(01)・原点サーチ(03)は 00 正常</summary>
     private static string Executing(Axis a) { return a.OpType == 2 ? "04" : "00"; }
