@@ -685,7 +685,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			frm.Axis = this.mProjectSetting.AxisInfo[axisno];
 			int gid;
 			// A group is preselected only when groupid parses as an integer.
-			if(groupid!=null && groupid.Length>0 && int.TryParse(groupid,out gid)) frm.SelectEditor(CalvaVik.SetupSystem.SS02000.FrmParamListEdit.ParameterEditCategory.EDIT_GROUP,gid);
+			if(groupid!=null && groupid.Length>0 && int.TryParse(groupid,out gid)) frm.SelectEditor(CalvaVik.SetupSystem.SS02000.FrmParamListEdit.ParameterEditCategory.Group,gid);
 
 			// 必要に応じて開いているフォームとの連携を行う
 			foreach (Form childForm in this.ChildForms)
@@ -1396,14 +1396,14 @@ namespace CalvaVik.SetupSystem.SS00500
 			string reason = null;
 
 			// 前提チェック
-			bool canExec = TuningWizard.IsAmpStatusExecutable(axis, ref reason);
+			bool canExec = TuningWizard.IsAmpStatusExecutable(axis, out reason);
 			if (!canExec)
 			{
 				MessageManager.Show(this.mMainForm, reason, this.mApplicationTitle, MessageManager.MessageType.Error);
 				return;
 			}
 
-			TuningWizard.Result result = TuningWizard.Result.Closed;
+			TuningWizard.Result result = TuningWizard.Result.None;
 			using (var frm = new TuningWizard())
 			{
 				frm.Axis = axis;
@@ -1425,14 +1425,14 @@ namespace CalvaVik.SetupSystem.SS00500
 			// the single-form check and exclusivity would see the wizard still open.
 			switch (result)
 			{
-			case TuningWizard.Result.Closed: // 無し (None)
+			case TuningWizard.Result.None: // 無し (None)
 				break;
 
-			case TuningWizard.Result.LaunchInternal:	// サーボチューニング起動 (内蔵波形トレース推奨)
+			case TuningWizard.Result.LinkTuningInternal:	// サーボチューニング起動 (内蔵波形トレース推奨)
 				this.Exec_ServoTuneExecInternal(axisNo, false);
 				break;
 
-			case TuningWizard.Result.LaunchExternal:	// サーボチューニング起動 (外部波形トレース推奨)
+			case TuningWizard.Result.LinkTuningExternal:	// サーボチューニング起動 (外部波形トレース推奨)
 				this.Exec_ServoTuneExecExternal(axisNo, false);
 				break;
 			}
@@ -1461,7 +1461,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			string reason = null;
 
 			// 前提チェック
-			bool canExec = TuningExecExternal.IsAmpStatusExecutable(axis, ref reason);
+			bool canExec = TuningExecExternal.IsAmpStatusExecutable(axis, out reason);
 			if (!canExec)
 			{
 				MessageManager.Show(this.mMainForm, reason, this.mApplicationTitle, MessageManager.MessageType.Error);
@@ -1490,7 +1490,7 @@ namespace CalvaVik.SetupSystem.SS00500
 			string reason = null;
 
 			// 前提チェック
-			bool canExec = TuningExecExternal.IsAmpStatusExecutable(axis, ref reason);
+			bool canExec = TuningExecExternal.IsAmpStatusExecutable(axis, out reason);
 			if (!canExec)
 			{
 				MessageManager.Show(this.mMainForm, reason, this.mApplicationTitle, MessageManager.MessageType.Error);
@@ -1579,12 +1579,12 @@ namespace CalvaVik.SetupSystem.SS00500
 			string reason = null;
 
 			// 前提チェック
-			if (!FrmSS01061_FreqResTuning.IsAmpStatusExecutable(axis, ref reason))
+			if (!FrmSS01061_FreqResTuning.IsAmpStatusExecutable(axis, out reason))
 			{
 				MessageManager.Show(this.mMainForm, reason, this.mApplicationTitle, MessageManager.MessageType.Error);
 				return;
 			}
-			if (!FrmSS01062.IsAmpStatusExecutable(axis, ref reason))
+			if (!FrmSS01062.IsAmpStatusExecutable(axis, out reason))
 			{
 				MessageManager.Show(this.mMainForm, reason, this.mApplicationTitle, MessageManager.MessageType.Error);
 				return;
