@@ -291,6 +291,9 @@ namespace CalvaVik.SetupSystem.SS01000 {
 
 			base.OnClosed( e );
 
+			// 操作レベル変更のイベントハンドラの登録を解除（コンストラクタで常に登録している）
+			ApplicationSettingsManager.Instance.OperationLevelChanged -= ApplicationSettingsManager_OperationLevelChanged;
+
 			// When no project was loaded, this returns before settings, window layout and the
 			// database anchor are saved or released.
 			if ( mFunctionManager.ProjectManager == null )
