@@ -49,7 +49,7 @@ namespace CalvaVik.SetupSystem.Tests
         /// <summary>
         /// Program.Main がメイン画面を開き、前回のプロジェクト（スタンドインのネットワーク軸）を開いて起動時に接続する。
         /// </summary>
-        [Fact(Skip = "FrmMain, Program and FunctionManager (021/005) are not in the build yet")]
+        [Fact]
         public void ProgramOpensMainWindowConnectedToStandIn()
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
@@ -104,6 +104,22 @@ namespace CalvaVik.SetupSystem.Tests
                 if (frmMain != null && ui.IsAlive)
                 {
                     frmMain.BeginInvoke(new Action(frmMain.Close));
+                    // 接続で変わったプロジェクトの保存確認（MSG_Q101）には「いいえ」で答える
+                    until = DateTime.Now.AddSeconds(30);
+                    while (ui.IsAlive && DateTime.Now < until && !ui.Join(500))
+                    {
+                        try
+                        {
+                            frmMain.BeginInvoke(new Action(() =>
+                            {
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frmMain && f.Modal).ToArray())
+                                {
+                                    f.DialogResult = DialogResult.No;
+                                }
+                            }));
+                        }
+                        catch (InvalidOperationException) { }
+                    }
                 }
                 ui.Join(30000);
                 File.Delete(prj);
