@@ -683,6 +683,9 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter f
 -- （DSConversion.DecomposeString）。ConversionType: 1 アンプの値, 2 ファイルの値, 3 演算, 4 ファイル値の条件, 5 条件で変換方法,
 -- 6 デフォルト値, 7 アンプ値の条件, 8 ビット位置。CharacteristicType: 1 通常, 2 機種間の差異。
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '400', 256);  -- 0100 モータパラメータ先頭（この型式には無い）
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 256, 1101, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1101, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'MOTPRM', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1101, '00', 1, 'Motor parameter head');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '0', 2, 1, 1, 6, NULL, '');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '2', 3, 2, 1, 6, NULL, '');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '4', 4, 3, 1, 6, NULL, '');
@@ -819,6 +822,10 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 5704, NULL, 1, '02', 0, '0', '3'
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 5705, NULL, 1, '10', 0, '00', '03', '00', '-', 'SAFRQ', '5705', NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 5706, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SATRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 5707, NULL, 2, '02', 0, '0', '2047', '0', 'pt', 'SABTRG', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+-- 180/050 波形バッファ先頭（点ごとに 4 バイト x 2）
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 327680, 5708, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 5708, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, 'SABUF', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5708, '00', 1, 'Waveform buffer');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '02');

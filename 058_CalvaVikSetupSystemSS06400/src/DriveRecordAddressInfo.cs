@@ -263,7 +263,7 @@ namespace CalvaVik.SetupSystem.SS06400
         /// </summary>
         public void Attach(DSAmpInfo.TBL_500_SetupApplicationAddressDataTable appAddrTable)
         {
-            var apps = (DSAmpInfo.TBL_500_SetupApplicationAddressRow[])appAddrTable.Select(appAddrTable.AppDivisionColumn.ColumnName + "=" + "190");
+            var apps = (DSAmpInfo.TBL_500_SetupApplicationAddressRow[])appAddrTable.Select(appAddrTable.AppDivisionColumn.ColumnName + "=" + "'190'");
 
             // ToDictionary throws on a duplicate AppCode, so the table must hold each code at most
             // once within this division.
