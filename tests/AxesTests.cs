@@ -20,15 +20,7 @@ namespace CalvaVik.SetupSystem.Tests
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
             // ApplicationSettingsManager は実行ファイルの隣の setup.config と MotorFiles/MotorVersion を読む。
             // dotnet test の実行ファイルは SDK の testhost なので、無ければテストの出力フォルダからそこへ置く。
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(System.Windows.Forms.Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             ApplicationSettingsManager.Create();
         }
 

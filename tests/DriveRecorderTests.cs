@@ -26,22 +26,9 @@ namespace CalvaVik.SetupSystem.Tests
         public DriveRecorderTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             ApplicationSettingsManager.Create();
-            // テストホストには入口のアセンブリが無く、版数が読めない（保存ファイルの見出しに書く）
-            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
-            {
-                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").GetSetMethod(true)
-                    .Invoke(ApplicationSettingsManager.Instance, new object[] { "001.000" });
-            }
+            TestHost.SetApplicationVersion();
             SS00004.ExternalResourceManager.Create();
             project = new ProjectManager();
         }
@@ -115,7 +102,7 @@ namespace CalvaVik.SetupSystem.Tests
             return AddressParameterReadService.GetValueString(req.RecvService[0]);
         }
 
-        [Fact(Skip = "190/250-252 share parameter code 5853; the address lookup keeps one (issue #30)")]
+        [Fact]
         public void ReadsTheRecordOfAnAlarmFromTheAmplifierAndReopensItsSavedFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "drec_" + Guid.NewGuid().ToString("N") + ".csv");

@@ -24,15 +24,7 @@ namespace CalvaVik.SetupSystem.Tests
         public MiscTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             ApplicationSettingsManager.Create();
         }
 

@@ -23,21 +23,9 @@ namespace CalvaVik.SetupSystem.Tests
         public ScrollTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             ApplicationSettingsManager.Create();
-            // 版数はエントリアセンブリ（本体の exe）から取る。テストホストにはそれが無いので、ファイルに書く版数をここで与える
-            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
-            {
-                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
-            }
+            TestHost.SetApplicationVersion();
             // 機能名の表は FrmMain が起動時に設定する（画面タイトルに使う）
             SystemConstant.ModuleNames = new System.Collections.Generic.Dictionary<SystemConstant.Module_Type, string>
             {

@@ -53,17 +53,11 @@ namespace CalvaVik.SetupSystem.Tests
         public void ProgramOpensMainWindowConnectedToStandIn()
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            string currentDirectory = Environment.CurrentDirectory;
             DataManager.DatabasePath = Path.Combine(baseDir, "Database", "AmpDescription.db3");
             // Program は実行ファイル（テストでは SDK の testhost）のフォルダを読むので、そこへ置く
-            foreach (string file in new[] { "setup.config", "ExternalString.xml", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(baseDir, file), target);
-                }
-            }
+            string[] manual = Directory.GetFiles(Path.Combine(baseDir, "Manual")).Select(f => Path.Combine("Manual", Path.GetFileName(f))).ToArray();
+            TestHost.PlaceShippedFiles(new[] { "setup.config", "ExternalString.xml", Path.Combine("MotorFiles", "MotorVersion") }.Concat(manual).ToArray());
 
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -123,6 +117,7 @@ namespace CalvaVik.SetupSystem.Tests
                 }
                 ui.Join(30000);
                 File.Delete(prj);
+                Environment.CurrentDirectory = currentDirectory;   // Program.Main は実行ファイルのフォルダへ移る
 
                 Assert.Null(error);
                 Assert.True(connected);

@@ -26,25 +26,13 @@ namespace CalvaVik.SetupSystem.Tests
         public SystemAnalysisTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             // 057 が起動する変換ツール（stubs/freqA）は実行ファイルの隣に置かれる
             string tool = Path.Combine(Application.StartupPath, SysAna.EXE_CONVERSION_TOOL_NAME);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SysAna.EXE_CONVERSION_TOOL_NAME), tool, true);
             ApplicationSettingsManager.Create();
             SS00004.ExternalResourceManager.Create();
-            // 記録ファイルに書くアプリのバージョンは実行ファイル（エントリアセンブリ）から取る。テストホストには無いので与える
-            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
-            {
-                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
-            }
+            TestHost.SetApplicationVersion();
         }
 
         private static T Field<T>(object owner, string name)

@@ -27,15 +27,7 @@ namespace CalvaVik.SetupSystem.Tests
         public TuningTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            foreach (string file in new[] { "setup.config", Path.Combine("MotorFiles", "MotorVersion") })
-            {
-                string target = Path.Combine(Application.StartupPath, file);
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
-                }
-            }
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
             ApplicationSettingsManager.Create();
             project = new ProjectManager();
             SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>()
@@ -260,7 +252,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>チューニング条件の一覧: ウィザードが保存する条件ファイルを読んで、チューニングモードと応答性を表示する</summary>
-        [Fact(Skip = "the address lookup of the condition view needs memory-map rows for 180/050 and 110/400 (issue #23)")]
+        [Fact]
         public void ConditionViewShowsASavedTuningConditionFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "tuning-" + Guid.NewGuid().ToString("N") + "."

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00070;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>
+    /// テストホストで本体を動かす準備。本体は実行ファイルのフォルダ（テストでは SDK の testhost のフォルダ）から設定を読み、
+    /// 版数を入口のアセンブリ（本体の exe）から取るので、その二つをテストが与える。
+    /// </summary>
+    internal static class TestHost
+    {
+        /// <summary>出荷するファイル（出力フォルダからの相対パス）を実行ファイルのフォルダへ置く</summary>
+        internal static void PlaceShippedFiles(params string[] files)
+        {
+            foreach (string file in files)
+            {
+                string target = Path.Combine(Application.StartupPath, file);
+                if (!File.Exists(target))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
+                }
+            }
+        }
+
+        /// <summary>保存ファイルの見出しに書く版数。テストホストには入口のアセンブリが無く、読めない</summary>
+        internal static void SetApplicationVersion()
+        {
+            if (ApplicationSettingsManager.Instance.ApplicationVersion == null)
+            {
+                typeof(ApplicationSettingsManager).GetProperty("ApplicationVersion").SetValue(ApplicationSettingsManager.Instance, "001.000");
+            }
+        }
+    }
+}
