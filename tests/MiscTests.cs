@@ -172,17 +172,6 @@ namespace CalvaVik.SetupSystem.Tests
                 Assert.Single(Find<ComboBox>(frm, "cmbOperationLevel").Items);
             }
         }
-            private static AxisManager ConnectedAxis(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            Assert.True(axis.IsConnected);
-            return axis;
-        }
-
         /// <summary>
         /// ダイレクトメモリ：EEPROM の先頭から読み、入力した値を書き、前のページへ戻るとアンプから読み返した値が出る。
         /// モニタのページでは入力列を出さない。
@@ -192,7 +181,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = ConnectedAxis(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var frm = new FrmSS09000())
@@ -237,7 +226,7 @@ namespace CalvaVik.SetupSystem.Tests
             string folder = Path.Combine(Path.GetTempPath(), "flash-" + Guid.NewGuid().ToString("N"));
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = ConnectedAxis(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     string path;
@@ -295,7 +284,7 @@ namespace CalvaVik.SetupSystem.Tests
             File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = ConnectedAxis(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var wizard = new FrmUploadWizard())

@@ -30,16 +30,6 @@ namespace CalvaVik.SetupSystem.Tests
             };
         }
 
-        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            return axis;
-        }
-
         private static object Call(object target, string method, params object[] args)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
@@ -55,7 +45,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var frm = new FrmParamListEdit())
@@ -108,7 +98,7 @@ namespace CalvaVik.SetupSystem.Tests
             string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     var row = axis.ParameterTable.DSParameter.SelectRow(4);
@@ -170,7 +160,7 @@ namespace CalvaVik.SetupSystem.Tests
             {
                 using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
                 {
-                    AxisManager axis = Connect(amp);
+                    AxisManager axis = TestHost.Connect(amp);
                     try
                     {
                         Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(4), 33.3m));
@@ -204,7 +194,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(4), 33.3m));
@@ -243,7 +233,7 @@ namespace CalvaVik.SetupSystem.Tests
             string path = TempFile(SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.Parameter]);
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     var general = axis.ParameterTable.DSParameter.SelectRow(4);   // TVI1: 一般パラメータ（クラス 1）
@@ -286,7 +276,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var frm = new FrmParamFuncEdit())
@@ -325,7 +315,7 @@ namespace CalvaVik.SetupSystem.Tests
             {
                 using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
                 {
-                    AxisManager axis = Connect(amp);
+                    AxisManager axis = TestHost.Connect(amp);
                     try { TransferToFile(axis, path); } finally { axis.DisConnect(); }
                 }
 

@@ -32,17 +32,6 @@ namespace CalvaVik.SetupSystem.Tests
             };
         }
 
-        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            Assert.True(axis.IsConnected);
-            return axis;
-        }
-
         /// <summary>
         /// FunctionManager の execFuncModeless / execFuncModal と同じ順（Init, PrepareLoad, BeginLoad か ShowDialog）で画面を起動し、
         /// 閉じるまでメッセージを回す。メッセージボックスは先頭のボタン（OK / はい）か、cancel なら最後のボタンで答え、
@@ -104,7 +93,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     DSParameter.TBL_ParameterInfoRow tvi = axis.ParameterTable.DSParameter.SelectRow(4);
@@ -133,7 +122,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     // 確認で取り消すと要求は出ず、RunEnd も来ない
@@ -163,7 +152,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
@@ -194,7 +183,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
@@ -222,7 +211,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     // 保護中のアンプは実行要求を 0F で返す: 開始点 E1 の通信エラーになる
@@ -270,7 +259,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 string file = null, log = Path.Combine(Path.GetTempPath(), "paramtools-" + Guid.NewGuid().ToString("N") + ".csv");
                 try
                 {

@@ -29,17 +29,6 @@ namespace CalvaVik.SetupSystem.Tests
             TestHost.SetApplicationVersion();
         }
 
-        private static AxisManager ConnectedAxis(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            Assert.True(axis.IsConnected);
-            return axis;
-        }
-
         /// <summary>開いたモーダル画面（確認・完了メッセージ、編集モードの選択）を OK で閉じる</summary>
         private static Timer AnswerDialogs(System.Collections.Generic.List<string> shown)
         {
@@ -127,7 +116,7 @@ namespace CalvaVik.SetupSystem.Tests
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             using (AnswerDialogs(shown))
             {
-                AxisManager axis = ConnectedAxis(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var frm = OpenSettings(axis, null))
@@ -225,7 +214,7 @@ namespace CalvaVik.SetupSystem.Tests
             using (AnswerDialogs(shown))
             using (AnswerFileDialog(path))
             {
-                AxisManager axis1 = ConnectedAxis(amp1);
+                AxisManager axis1 = TestHost.Connect(amp1);
                 try
                 {
                     var source = ReadAmplifier(axis1);
@@ -240,7 +229,7 @@ namespace CalvaVik.SetupSystem.Tests
                 }
                 Assert.True(File.Exists(path), string.Join(" | ", shown));
 
-                AxisManager axis2 = ConnectedAxis(amp2);
+                AxisManager axis2 = TestHost.Connect(amp2);
                 try
                 {
                     Assert.Equal("00000000", ReadAmplifier(axis2).PointDataValue[7].Position);
@@ -285,7 +274,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = ConnectedAxis(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     var pointData = new PointDataManager();

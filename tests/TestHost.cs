@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using Xunit;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -23,6 +25,18 @@ namespace CalvaVik.SetupSystem.Tests
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), target);
                 }
             }
+        }
+
+        /// <summary>スタンドインにネットワーク軸 1 としてつなぐ</summary>
+        internal static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        {
+            var axis = new AxisManager("1");
+            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
+            axis.NetworkConnect = "127.0.0.1";
+            axis.NetworkPort = amp.Port.ToString();
+            axis.Connect();
+            Assert.True(axis.IsConnected);
+            return axis;
         }
 
         /// <summary>保存ファイルの見出しに書く版数。テストホストには入口のアセンブリが無く、読めない</summary>

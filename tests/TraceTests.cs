@@ -29,16 +29,6 @@ namespace CalvaVik.SetupSystem.Tests
             };
         }
 
-        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            return axis;
-        }
-
         private static object Field(object target, string name)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
@@ -65,7 +55,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     using (var frm = new FrmOperationTrace())
@@ -141,7 +131,7 @@ namespace CalvaVik.SetupSystem.Tests
             string file = Path.Combine(Path.GetTempPath(), "trace-" + Guid.NewGuid().ToString("N") + ".csv");
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     // CH 選択（取込条件設定ダイアログが書くレジスタ）：CH2 はアドレス指定でアンプ型式の先頭 2 バイト "ST"、

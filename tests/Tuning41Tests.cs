@@ -28,16 +28,6 @@ namespace CalvaVik.SetupSystem.Tests
             ApplicationSettingsManager.Create();
         }
 
-        private static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
-        {
-            var axis = new AxisManager("1");
-            axis.ConnectType = AxisManager.ConnectDeviceType.Network;
-            axis.NetworkConnect = "127.0.0.1";
-            axis.NetworkPort = amp.Port.ToString();
-            axis.Connect();
-            return axis;
-        }
-
         /// <summary>アドバンストチューニングが開く前の判定（FunctionManager.Exec_AdvancedTuning）: 区分 610 の行がそろう型式は実行でき、
         /// 000/001 のマスタコードが欠けると MSG_E020 で断る</summary>
         [Fact]
@@ -45,7 +35,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 try
                 {
                     string msg;
@@ -69,7 +59,7 @@ namespace CalvaVik.SetupSystem.Tests
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
-                AxisManager axis = Connect(amp);
+                AxisManager axis = TestHost.Connect(amp);
                 var comm = new DuringTuningComm(new DuringTuningSeq());
                 DuringTuningComm.CommEventArgs error = null;
                 comm.CommEvent += (s, e) => { if (e.CodeResult == DuringTuningComm.CommEventArgs.Result.ErrorOccured) error = e; };
