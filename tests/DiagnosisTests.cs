@@ -97,6 +97,16 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal(CommunicationResult.Success, req.Result);
         }
 
+        /// <summary>サービスを1つ送り、応答のサービスを返す</summary>
+        private static string Ask(AxisManager axis, string service)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(service);
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return req.RecvService[0];
+        }
+
         /// <summary>JOG（試運転 型01）で正方向へ動かし始める</summary>
         private static void StartJog(AxisManager axis)
         {
@@ -517,6 +527,133 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     Assert.Equal(0, All(frm).OfType<DataGridView>().Sum(g => g.Rows.Count));
                     frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void MonitorItemsShowOnlyAtTheOperationLevelsOfTheirParameterClass()
+        {
+            // 内容レベル 1（一般）・2（システム）・空の 3 項目（ヘルプコード無し）のスナップショット。表示は操作レベルの ParameterBit が許すクラスの項目だけ
+            string file = Path.Combine(Path.GetTempPath(), "levels_" + Guid.NewGuid().ToString("N") + ".snp");
+            using (var snap = new SS03000.SnapShotFileManager())
+            {
+                snap.Open(file, SS03000.SnapShotFileManager.AccessMode.Write);
+                snap.FileInfo.AxisNo = 1;
+                snap.FileInfo.Date = DateTime.Now;
+                snap.FileInfo.AmpID = AmpStandIn.StandInAmplifier.AmpId;
+                snap.FileInfo.AmpModel = AmpStandIn.StandInAmplifier.AmpModel;
+                snap.FileInfo.MotorModel = AmpStandIn.StandInAmplifier.MotorModel;
+                foreach (var level in new[] { "1", "2", "" })
+                {
+                    snap.Monitor.Values.Add(new SS03000.SnapShotFileManager.MonitorData {
+                        ParamID = (byte)snap.Monitor.Values.Count, Symbol = "L" + level, Address = 0xF100 + snap.Monitor.Values.Count,
+                        DataTypeCode = "04", Value = "01", ValueDisplay = "01", DataType = "HEX", ParameterLevel = level });
+                }
+                snap.Save();
+                snap.Close();
+            }
+            var settings = ApplicationSettingsManager.Instance;
+            var level0 = settings.OperationLevel;
+            var view = new SS03000.FrmSS03005 { FilePath = file, ProjectManager = project };
+            try
+            {
+                settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("User");
+                view.Show();
+                var rows = Find<DataGridView>(view, "dgvParamList");
+                Func<string> shown = () => string.Join(",", rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSymbol"].FormattedValue));
+                Assert.True(PumpUntil(() => shown() == "L1"), shown());
+                // 技術者はクラス 1 と 2、内容レベルの無い項目はどのレベルでも出ない
+                settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("Engineer");
+                Assert.True(PumpUntil(() => shown() == "L1,L2"), shown());
+                settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("Maintenance");
+                Assert.True(PumpUntil(() => shown() == "L1,L2"), shown());
+            }
+            finally
+            {
+                view.Close();
+                settings.OperationLevel = level0;
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void StatusHistoryClearEmptiesTheAmplifiersRecords()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    Write(axis, 0xF3F0, 1, "01");
+                    Write(axis, 0xF3F1, 1, "03");
+                    Write(axis, 0xF400, 12, "01021000" + "03042000" + "05063000");
+                    var frm = new SS03040.FrmStatusHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    var grid = All(frm).OfType<DataGridView>().First();
+                    Func<string> cells = () => string.Join(",", grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue));
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 3 && cells().Contains("32")), cells());
+                    // アンプ ▸ 履歴クリア: 確認に OK、進捗画面は完了後に閉じる
+                    using (AnswerDialogs(frm))
+                    {
+                        All(frm).OfType<MenuStrip>().SelectMany(m => m.Items.Cast<ToolStripItem>()).OfType<ToolStripMenuItem>()
+                            .SelectMany(i => i.DropDownItems.Cast<ToolStripItem>()).First(i => i.Name == "mnuItem_Amp_HistoryClear").PerformClick();
+                    }
+                    Assert.Equal(new string('0', 24), Read(axis, 0xF400, 12));
+                    Assert.Equal("00", Read(axis, 0xF3F0, 1));
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 3 && !cells().Contains("32") && !cells().Contains("16")), cells());
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void ForcedOutputModeIsRefusedDuringTestOperationAndLeftWhenTheWindowCloses()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var frm = new SS03050.FrmMonitorIO();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    var button = Find<Button>(frm, "btnForcedMode");
+                    string toForced = button.Text;
+
+                    // 試運転の準備中はアンプが FF（失敗）で断る: 確認と失敗の 2 つのメッセージが出て、通常出力のまま
+                    Service(axis, "A60101");
+                    var dialogs = new System.Collections.Generic.List<string>();
+                    using (AnswerDialogs(dialogs, frm))
+                    {
+                        button.PerformClick();
+                    }
+                    Assert.Equal(2, dialogs.Count);
+                    Assert.Equal(toForced, button.Text);
+                    Assert.Equal("2400", Ask(axis, "2402"));
+
+                    // 試運転を終えると強制出力モードに入り、画面を閉じると（確認に OK）通常に戻す
+                    Service(axis, "A60100");
+                    using (AnswerDialogs(frm))
+                    {
+                        button.PerformClick();
+                        Assert.NotEqual(toForced, button.Text);
+                        Assert.Equal("2410", Ask(axis, "2402"));
+                        frm.Close();
+                    }
+                    Assert.True(frm.IsDisposed);
+                    Assert.Equal("2400", Ask(axis, "2402"));
                 }
                 finally
                 {

@@ -95,6 +95,26 @@ namespace CalvaVik.SetupSystem.Tests
                         return pm != null && pm.AxisInfo.ContainsKey("1") && pm.AxisInfo["1"].IsConnected;
                     }));
                 }
+                bool ioMonitorOffered = false;
+                Form ioMonitor = null;
+                if (connected)
+                {
+                    // 機能 ▸ モニタ ▸ I/O モニタ（アンプが A0 09 に「対応」と答えると有効）: 軸選択に OK で答えると画面が開く
+                    var item = (ToolStripMenuItem)frmMain.GetType().GetField("dTopMenu_FuncMonitorIO", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frmMain);
+                    ioMonitorOffered = (bool)frmMain.Invoke(new Func<bool>(() => item.Enabled));
+                    frmMain.BeginInvoke(new Action(item.PerformClick));
+                    until = DateTime.Now.AddSeconds(20);
+                    while (ioMonitor == null && DateTime.Now < until)
+                    {
+                        Thread.Sleep(200);
+                        frmMain.Invoke(new Action(() =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is FrmSS01023 && f.Modal).ToArray()) { f.DialogResult = DialogResult.OK; }
+                            ioMonitor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FrmMonitorIO");
+                        }));
+                    }
+                    if (ioMonitor != null) { frmMain.Invoke(new Action(ioMonitor.Close)); }
+                }
                 if (frmMain != null && ui.IsAlive)
                 {
                     frmMain.BeginInvoke(new Action(frmMain.Close));
@@ -121,6 +141,8 @@ namespace CalvaVik.SetupSystem.Tests
 
                 Assert.Null(error);
                 Assert.True(connected);
+                Assert.True(ioMonitorOffered);
+                Assert.NotNull(ioMonitor);
                 Assert.False(ui.IsAlive);
             }
         }

@@ -378,7 +378,7 @@ namespace CalvaVik.SetupSystem.SS03000{
         newRow[this.dsSnapShot.TBL_SnapShot.LimitUpperColumn] = item.LimitUpper;
         newRow[this.dsSnapShot.TBL_SnapShot.StandardValueColumn] = item.StandardValue;
         newRow[this.dsSnapShot.TBL_SnapShot.PointUnderLenColumn] = item.PointUnderLen;
-        newRow[this.dsSnapShot.TBL_SnapShot.HelpCodeColumn] = item.HelpCode;
+        newRow[this.dsSnapShot.TBL_SnapShot.HelpCodeColumn] = (object)item.HelpCode ?? DBNull.Value;
         // This is a placeholder. setParameterClassEnabled overwrites it from OnShown and again on
         // each operation level change.
         newRow[this.dsSnapShot.TBL_SnapShot.ParamLevelEnabledColumn] = true;

@@ -83,7 +83,15 @@ namespace AmpStandIn
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32 };  // A0
+    public const int AddrStatusHistoryLast = 0x00F3F0;  // 410/001 (1 byte): 最新の記録の番号
+    public const int AddrStatusHistoryCount = 0x00F3F1; // 410/002 (1 byte): 記録の件数（リングの大きさ）
+    public const int AddrStatusHistory = 0x00F400;      // 410/000: 記録（1 件 4 bytes）
+    public const int StatusHistoryRecords = 4;          // 電源投入時の件数（F400-F40F）
+
+    // A0 で「対応」と答える機能: 試運転 01-06/0D、ポイントデータ 07、ステータス履歴 08、I/O モニタ 09、オフセット調整 10-13、
+    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51、ドライブレコーダ 80
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0D,
+      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51, 0x80 };
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -118,6 +126,7 @@ namespace AmpStandIn
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
+      public bool ForcedOutput;              // 強制出力モード(24)中
       public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
 
@@ -141,6 +150,7 @@ namespace AmpStandIn
         WriteValue(a, AddrTraceSamplingBase, 2, 1000);
         WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
         WriteValue(a, AddrSysIdSamplingCycle, 2, SysIdSamplingCycle);
+        WriteValue(a, AddrStatusHistoryCount, 1, StatusHistoryRecords);
         InitRecorder(a);
         axes[no] = a;
       }
@@ -330,7 +340,7 @@ namespace AmpStandIn
           case "02": return "02" + AmpId;
           case "03":
             EndOperation(a);
-            a.Tracing = a.Scrolling = false;
+            a.Tracing = a.Scrolling = a.ForcedOutput = false;
             a.Unlocked = a.Password.Length == 0;
             return "03" + SerialNo;
           case "06":
@@ -389,6 +399,8 @@ namespace AmpStandIn
           case "86": return PointData(a, code, data);
           case "E5": return DataUpload(a, data);
           case "AA": return DriveRecorder(a, data);
+          case "B0": return StatusHistoryClear(a, data);
+          case "24": return ForceOutput(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
           case "A2":
@@ -447,6 +459,36 @@ namespace AmpStandIn
         default: return Error("05");
       }
       return "AA00";
+    }
+
+    /// <summary>B0 ステータス履歴クリア: 01 実行（記録と最新番号を 0 にする。件数はリングの大きさなので残す）、10 状態。応答 B0+要求+状態(01 受付, 00 完了)</summary>
+    private static string StatusHistoryClear(Axis a, string data)
+    {
+      if (data == "01")
+      {
+        byte count;
+        a.Memory.TryGetValue(AddrStatusHistoryCount, out count);
+        a.Memory[AddrStatusHistoryLast] = 0;
+        for (int i = 0; i < count * 4; i++) a.Memory[AddrStatusHistory + i] = 0;
+        return "B00101";
+      }
+      return data == "10" ? "B01000" : Error("05");
+    }
+
+    /// <summary>24 強制出力: 01 強制出力モードへ（試運転中は拒否 FF）、00 通常へ、02 状態。応答 24+状態(00 通常, 10 強制出力, FF 失敗)</summary>
+    private static string ForceOutput(Axis a, string data)
+    {
+      switch (data)
+      {
+        case "01":
+          if (a.Ready) return "24FF";
+          a.ForcedOutput = true;
+          break;
+        case "00": a.ForcedOutput = false; break;
+        case "02": break;
+        default: return Error("05");
+      }
+      return a.ForcedOutput ? "2410" : "2400";
     }
 
     /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>
