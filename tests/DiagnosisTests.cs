@@ -618,7 +618,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
-        public void ForcedOutputModeIsRefusedDuringTestOperationAndLeftWhenTheWindowCloses()
+        public void ForcedOutputIsRefusedDuringTestOperationWritesTheSelectionAndEndsWhenTheWindowCloses()
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -650,6 +650,10 @@ namespace CalvaVik.SetupSystem.Tests
                         button.PerformClick();
                         Assert.NotEqual(toForced, button.Text);
                         Assert.Equal("2410", Ask(axis, "2402"));
+                        // 強制出力で出力 1 を ON に選ぶと、その選択アドレスに 01 を書く
+                        var output = All(frm).OfType<SS03050.UIParts.ForcedOutputStatus>().First(o => o.OutputSelector != null);
+                        Find<RadioButton>(output.OutputSelector, "rbON").Checked = true;
+                        Assert.Equal("01", Read(axis, output.InfoForcedOutput.Address, 1));
                         frm.Close();
                     }
                     Assert.True(frm.IsDisposed);
