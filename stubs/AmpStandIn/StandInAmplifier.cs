@@ -89,9 +89,9 @@ namespace AmpStandIn
     public const int StatusHistoryRecords = 4;          // 電源投入時の件数（F400-F40F）
 
     // A0 で「対応」と答える機能: 試運転 01-06/0D、ポイントデータ 07、ステータス履歴 08、I/O モニタ 09、オフセット調整 10-13、
-    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51、ドライブレコーダ 80
+    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51
     private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0D,
-      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51, 0x80 };
+      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51 };
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
