@@ -682,8 +682,8 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter f
 -- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる
 -- （DSConversion.DecomposeString）。ConversionType: 1 アンプの値, 2 ファイルの値, 3 演算, 4 ファイル値の条件, 5 条件で変換方法,
 -- 6 デフォルト値, 7 アンプ値の条件, 8 ビット位置。CharacteristicType: 1 通常, 2 機種間の差異。
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '400', 256);  -- 0100 モータパラメータ先頭（この型式には無い）
-INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 256, 1101, 2, NULL, NULL, NULL);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '400', 256);  -- 0100 モータパラメータ先頭（EEPROM のパラメータ、変換ではモータファイルの値が入る）
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 256, 1101, 1, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1101, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'MOTPRM', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1101, '00', 1, 'Motor parameter head');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '0', 2, 1, 1, 6, NULL, '');
@@ -694,6 +694,7 @@ INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '8', 6
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'A', 8, 6, 1, 6, NULL, '');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'C', 7, NULL, 1, 6, 7, '');
 INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', 'E', 1, NULL, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '100', 1, NULL, 1, 6, NULL, '');
 INSERT INTO TBL_051_ConversionConditionType1 VALUES (1, '0');
 INSERT INTO TBL_051_ConversionConditionType1 VALUES (5, '6');
 INSERT INTO TBL_052_ConversionConditionType2 VALUES (2, '00960002:8,2', 'FFFF', 3, '2');

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00100.Utils;
 using CalvaVik.SetupSystem.SS00200;
@@ -63,7 +64,7 @@ namespace CalvaVik.SetupSystem.Tests
             conv.LoadTBL_050_ConversionMap("0096", "0001", "0096", "0001");
             conv.LoadTBL_ConversionConditions();
             conv.DecomposeString("01", "0096", "0001");
-            Assert.Equal(8, conv.TBL_050_ConversionMap.Count);
+            Assert.Equal(9, conv.TBL_050_ConversionMap.Count);
             var values = new Dictionary<int, string>();
             var t = new ParameterTable("01", "00960001", 0, 0x3FF, 1, 0, "", 0, "");
             t.Load();
@@ -78,10 +79,100 @@ namespace CalvaVik.SetupSystem.Tests
             }
             Assert.Equal("0008", values[0]);    // 2 ファイルの値（条件1: アドレス "0"）
             Assert.Equal("0010", values[2]);    // 3 演算 8 x 2（条件2: "00960002:8,2" のうち変換先に当てはまるキーなしの 2）
+            Assert.Equal("0008", values[4]);    // 4 ファイル値の条件 3: 0.8 >= 100.0 でないので優先 2 のファイルの値（使わない比較値 Operand2 は NULL）
+            Assert.Equal("0008", values[6]);    // 5 条件で変換方法 4: FUNC 0008 は 0000 でないので優先 2 の変換方法 1 アンプの値
             Assert.Equal("FFFB", values[8]);    // 6 デフォルト値 -5（符号付き 2 バイト）
             Assert.Equal("0001", values[10]);   // 8 ビット位置 3（条件5: アンプIDの項目 "00960001:A"）
+            Assert.Equal("0064", values[12]);   // 7 アンプ値の条件 7（デフォルト条件ID）: KP1 8 > 50 でないので優先 2 の 100
             Assert.Equal("0008", values[14]);   // 1 アンプの値（オフラインでは変換先の値のまま）
         }
 
+        /// <summary>モータファイル（MOT-TYP / COMMENT / MOT-CNT と 2 バイトずつの値）を書く</summary>
+        private static string MotorFile(params string[] values)
+        {
+            string path = TempFile("mot");
+            var lines = new List<string> { "MOT-TYP,M1(12345-6789)", "COMMENT,a,b,c", "MOT-CNT," + values.Length };
+            for (int i = 0; i < values.Length; i++) lines.Add(i + ",0x" + values[i] + ",P" + i);
+            File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        /// <summary>
+        /// FunctionManager.Exec_ParameterConversion / execFuncModal と同じ順（Axis, ProjectManager, Init, PrepareLoad, ShowDialog）で
+        /// 変換画面を開き、変換元ファイルとモータファイルを選んで「変換」を押す。出た結果画面の結果表とメッセージを返す。
+        /// </summary>
+        private static DSConversion.TBL_ConversionResultDataTable ConvertInWindow(ProjectManager project, AxisManager axis, string src, string motor, List<string> messages)
+        {
+            DSConversion.TBL_ConversionResultDataTable result = null;
+            var frm = new SS02100.FrmSS02100();
+            frm.Axis = axis;
+            frm.ProjectManager = project;
+            bool clicked = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList())
+                    {
+                        var res = f as SS02100.FrmConversionResult;
+                        if (res != null) result = Field<DSConversion.TBL_ConversionResultDataTable>(res, "result");
+                        var body = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (body != null) messages.Add((string)body.GetValue(f));
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    if (clicked || !frm.Visible) return;
+                    clicked = true;
+                    // 押すのはタイマーの外（変換中に出る画面にもタイマーが答えられるように）
+                    frm.BeginInvoke((Action)(() =>
+                    {
+                        Field<SS02100.ParameterConversionSrc>(frm, "ConversionSrcGroup").FilePath = src;
+                        Control dest = Field<Control>(frm, "ConversionDestGroup");
+                        ((SS02100.UIParts.MotorSelector)dest.Controls.Find("dOnMotSelector", true)[0]).MotorFile = new SS00095.MotorFileManager(motor);
+                        Field<Button>(frm, "dConvertBtn").PerformClick();
+                        frm.Close();
+                    }));
+                };
+                timer.Start();
+                frm.Init();
+                Assert.True(frm.PrepareLoad());
+                frm.ShowDialog();
+                frm.Dispose();
+            }
+            Assert.True(clicked);
+            return result;
+        }
+
+        [Fact]
+        public void ConvertInTheWindowConvertsTheSavedParametersForTheConnectedAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                var project = new ProjectManager();
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    // 変換元: KP1 40、KVP1 1500 のアンプのパラメータを保存したファイル
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(0), 40m));
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(2), 1500m));
+                    string src = SaveAxisParameters(axis);
+                    var messages = new List<string>();
+                    var result = ConvertInWindow(project, axis, src, MotorFile("1234"), messages);
+                    Assert.True(result != null, string.Join(" / ", messages));
+                    Func<string, DSConversion.TBL_ConversionResultRow> row = a => result.Single(r => r.Address == a);
+                    Assert.Equal("0x0028", row("000000").Value);        // ファイルの値 40
+                    Assert.Equal("0x05DC", row("000002").SrcValue);     // 演算 1500 x 2 = 3000 は KVP1 の上限 2000 を超える
+                    Assert.Equal("0x07D0", row("000002").Value);
+                    Assert.True(row("000002").IsOutOfRange);
+                    Assert.Equal("0xFFFB", row("000008").Value);        // デフォルト値 -5
+                    Assert.Equal("0x1234", row("000100").Value);        // モータファイルの値
+                    Assert.Equal((byte)DSConversion.CharacteristicTypes.DiffBetweenSeries, row("000008").CharacteristicType);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

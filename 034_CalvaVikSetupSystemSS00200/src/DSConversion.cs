@@ -254,10 +254,10 @@ namespace CalvaVik.SetupSystem.SS00200
             public byte Priority { get { return Get<byte>("Priority"); } }
             public int Address { get { return Get<int>("Address"); } }
             public byte Operator1 { get { return Get<byte>("Operator1"); } }
-            public string Operand1 { get { return Get<string>("Operand1"); } }
+            public string Operand1 { get { return IsOperand1Null() ? null : Get<string>("Operand1"); } }
             public bool IsOperand1Null() { return IsNull("Operand1"); }
             public byte Operator2 { get { return Get<byte>("Operator2"); } }
-            public string Operand2 { get { return Get<string>("Operand2"); } }
+            public string Operand2 { get { return IsOperand2Null() ? null : Get<string>("Operand2"); } }
             public bool IsOperand2Null() { return IsNull("Operand2"); }
             public byte EndPointID { get { return Get<byte>("EndPointID"); } }
             public string Value { get { return Get<string>("Value"); } }
@@ -293,10 +293,10 @@ namespace CalvaVik.SetupSystem.SS00200
             public byte Priority { get { return Get<byte>("Priority"); } }
             public int Address { get { return Get<int>("Address"); } }
             public byte Operator1 { get { return Get<byte>("Operator1"); } }
-            public string Operand1 { get { return Get<string>("Operand1"); } }
+            public string Operand1 { get { return IsOperand1Null() ? null : Get<string>("Operand1"); } }
             public bool IsOperand1Null() { return IsNull("Operand1"); }
             public byte Operator2 { get { return Get<byte>("Operator2"); } }
-            public string Operand2 { get { return Get<string>("Operand2"); } }
+            public string Operand2 { get { return IsOperand2Null() ? null : Get<string>("Operand2"); } }
             public bool IsOperand2Null() { return IsNull("Operand2"); }
             public byte ConversionType { get { return Get<byte>("ConversionType"); } }
             public int ChainingConditionID { get { return Get<int>("ChainingConditionID"); } }
