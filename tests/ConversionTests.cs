@@ -57,26 +57,43 @@ namespace CalvaVik.SetupSystem.Tests
             return path;
         }
 
-        [Fact]
-        public void OfflineRulesFromFileCalcDefaultBitPositionAndAmpValueConvertTheLoadedMap()
+        /// <summary>スタンドインの型式 0096/0001 同士の変換マップと条件を読み、変換先のアドレスに分解する（FrmSS02100.GetConversionMap と同じ順）</summary>
+        private static DSConversion LoadedMap()
         {
             var conv = new DSConversion();
             conv.LoadTBL_050_ConversionMap("0096", "0001", "0096", "0001");
             conv.LoadTBL_ConversionConditions();
             conv.DecomposeString("01", "0096", "0001");
-            Assert.Equal(9, conv.TBL_050_ConversionMap.Count);
+            return conv;
+        }
+
+        /// <summary>マップのアドレスごとに ConversionManager の変換を 1 回ずつ実行する（オフライン、変換元・変換先とも全パラメータ 0008）</summary>
+        private Dictionary<int, string> ConvertOffline(DSConversion conv, Action<ParameterTable> prepare = null, int? only = null)
+        {
             var values = new Dictionary<int, string>();
             var t = new ParameterTable("01", "00960001", 0, 0x3FF, 1, 0, "", 0, "");
             t.Load();
             foreach (DSParameter.TBL_ParameterInfoRow r in t.DSParameter.TBL_ParameterInfo) { if (!r.IsParameterCodeNull() && r.AreaKbn == 1) r.NowValue = "0008"; }
+            if (prepare != null) prepare(t);
             foreach (DSConversion.TBL_050_ConversionMapRow m in conv.TBL_050_ConversionMap)
             {
+                if (only != null && only != m.Address) continue;
                 var row = t.DSParameter.SelectRow(m.Address);
                 items[m.Address] = new ConversionResultItem();
                 var dict = new ConversionManager(this, m, row, t.DSParameter, t.DSParameter, conv, null).CreateConversionDictionary();
                 var st = ConversionBase.ConversionState.NomalConversion;
                 values[m.Address] = dict[m.ConversionType].ParamConvert(ref st);
+                if (st == ConversionBase.ConversionState.Unconverted) values[m.Address] = "HOLD";
             }
+            return values;
+        }
+
+        [Fact]
+        public void OfflineRulesFromFileCalcDefaultBitPositionAndAmpValueConvertTheLoadedMap()
+        {
+            var conv = LoadedMap();
+            Assert.Equal(9, conv.TBL_050_ConversionMap.Count);
+            var values = ConvertOffline(conv);
             Assert.Equal("0008", values[0]);    // 2 ファイルの値（条件1: アドレス "0"）
             Assert.Equal("0010", values[2]);    // 3 演算 8 x 2（条件2: "00960002:8,2" のうち変換先に当てはまるキーなしの 2）
             Assert.Equal("0008", values[4]);    // 4 ファイル値の条件 3: 0.8 >= 100.0 でないので優先 2 のファイルの値（使わない比較値 Operand2 は NULL）
@@ -85,6 +102,28 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal("0001", values[10]);   // 8 ビット位置 3（条件5: アンプIDの項目 "00960001:A"）
             Assert.Equal("0064", values[12]);   // 7 アンプ値の条件 7（デフォルト条件ID）: KP1 8 > 50 でないので優先 2 の 100
             Assert.Equal("0008", values[14]);   // 1 アンプの値（オフラインでは変換先の値のまま）
+        }
+
+        [Fact]
+        public void AMissingConditionSourceAddressOrMatchingRuleGivesNoValueAndItsFailedCause()
+        {
+            var conv = LoadedMap();
+            conv.TBL_051_ConversionConditionType1.Select("ConditionID = 1")[0].Delete();                 // 2 ファイルの値: 条件の行が無い
+            conv.TBL_052_ConversionConditionType2[0]["Address"] = 0x3FE;                                  // 3 演算: 取得元アドレスが変換元に無い
+            conv.TBL_053_ConversionConditionType3.Select("ConditionID = 7 AND Priority = 2")[0].Delete(); // 7 アンプ値の条件: 当てはまる行が無い
+            var values = ConvertOffline(conv);
+            Assert.Equal("", values[0]);
+            Assert.Equal(ConversionFailedCause.ConversionConditionError, items[0].FailedCause.ConversionFailedCause);
+            Assert.Equal("", values[2]);
+            Assert.Equal(ConversionFailedCause.AddressNotFound, items[2].FailedCause.ConversionFailedCause);
+            Assert.Equal("", values[12]);
+            Assert.Equal(ConversionFailedCause.OutOfConditions, items[12].FailedCause.ConversionFailedCause);
+            Assert.False(items[8].FailedCause.Initialized);
+
+            // 比較する変換先の値がまだ無いアンプ値の条件は保留（2 回目の変換で再び行う）
+            values = ConvertOffline(LoadedMap(), t => t.DSParameter.SelectRow(0).SetNowValueNull(), 12);
+            Assert.Equal("HOLD", values[12]);
+            Assert.False(items[12].FailedCause.Initialized);
         }
 
         /// <summary>モータファイル（MOT-TYP / COMMENT / MOT-CNT と 2 バイトずつの値）を書く</summary>
@@ -167,6 +206,29 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal("0xFFFB", row("000008").Value);        // デフォルト値 -5
                     Assert.Equal("0x1234", row("000100").Value);        // モータファイルの値
                     Assert.Equal((byte)DSConversion.CharacteristicTypes.DiffBetweenSeries, row("000008").CharacteristicType);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void MotorParametersLongerThanTheContinuousAddressesStopTheConversionWithItsMessage()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                var project = new ProjectManager();
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    // モータパラメータ先頭 0100 の後（0102）にパラメータが無いので、4 バイトのモータファイルは写せない
+                    var messages = new List<string>();
+                    var result = ConvertInWindow(project, axis, SaveAxisParameters(axis), MotorFile("1234", "5678"), messages);
+                    Assert.Null(result);
+                    Assert.Equal(new[] { SS00002.MessageManager.GetMessage("MSG_02000_W001") }, messages);
                 }
                 finally
                 {

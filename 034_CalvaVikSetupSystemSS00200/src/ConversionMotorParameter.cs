@@ -98,10 +98,10 @@ namespace CalvaVik.SetupSystem.SS00200
 
                 int startAddres = motorParamStart + paramIndex;
                 // Rows must tile the byte image with no gaps; a hole in the addresses aborts the
-                // whole conversion.
+                // whole conversion. The message ID is thrown, as FrmSS02100 shows e.Message as an ID.
                 if (ampParam.Address != startAddres)
                 {
-                    throw new SetupApplicationException(MessageManager.GetMessage("MSG_02000_W001"));
+                    throw new SetupApplicationException("MSG_02000_W001");
                 }
 
                 int length = int.Parse(ampParam.DataLen);
