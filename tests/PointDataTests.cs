@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
@@ -71,7 +73,7 @@ namespace CalvaVik.SetupSystem.Tests
             return frm;
         }
 
-        private static void PumpUntil(Func<bool> done)
+        private static bool PumpUntil(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 8000)
@@ -79,6 +81,7 @@ namespace CalvaVik.SetupSystem.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            return done();
         }
 
         /// <summary>点 3 の目標位置を編集画面で変える（CtrlPointDataSetting が行のダブルクリックで開くのと同じ画面）</summary>
@@ -286,6 +289,96 @@ namespace CalvaVik.SetupSystem.Tests
                     var reader = new PointDataRWManager { Axis = axis, PointData = pointData };
                     var ex = Assert.Throws<CalvaVik.SetupSystem.SS00001.SetupApplicationException>(() => reader.ReadAllPointData());
                     Assert.Equal("The number of point data is not valid.", ex.Message);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>スタンドインの現在位置（F100、4 バイト）</summary>
+        private static int Position(AxisManager axis)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(AmpStandIn.StandInAmplifier.AddrPosition, 4, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
+        }
+
+        private static void Write(AxisManager axis, int address, int size, string hex)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), (byte)size, hex));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        /// <summary>運転タブへ切り替え（タブの Selecting が運転を準備する）、サーボ ON を押して ON になるまで待つ</summary>
+        private static T OpenOperationTab<T>(FrmPointDataSettings frm, string page, string control) where T : BaseCtrlOperation
+        {
+            var host = Find<TabControl>(frm, "dpointDataTabHost");
+            host.SelectedTab = Find<TabPage>(frm, page);
+            Assert.Same(Find<TabPage>(frm, page), host.SelectedTab);
+            var ctrl = Find<T>(frm, control);
+            // ボタンの離しを見る 100 ms ごとのキー状態の読み取りは User32 の GetAsyncKeyState（Windows のみ）。
+            // テストはボタンを押したままにするので、その読み取りを止める
+            ((Timer)typeof(BaseCtrlOperation).GetField("pollingTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(ctrl)).Stop();
+            var on = Find<RadioButton>(ctrl, "rbServoOnCase");
+            Assert.True(PumpUntil(() => on.Enabled));
+            on.Checked = true;
+            Assert.True(PumpUntil(() => on.Checked && on.Enabled));
+            return ctrl;
+        }
+
+        private static T Button<T>(Control parent, string text) where T : ButtonBase
+        {
+            foreach (Control c in parent.Controls)
+            {
+                var found = c is T && c.Text == text ? (T)c : Button<T>(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 試験運転タブ: 1 ステップ送り（高速 +）で 1000 だけ進んで止まる。JOG（低速 -）は押している間動き、
+        /// 動いている間はポイントデータタブへ移れず、停止で止まる。
+        /// </summary>
+        [Fact]
+        public void TestOperationTabStepsAndJogsTheMotor()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlTestOperation>(frm, "tabPage_testOperation", "ctrlTestOperation");
+                        var step = Button<Button>(ctrl, "Step High +");
+                        Assert.True(step.Enabled, string.Join(" | ", shown));
+                        step.PerformClick();
+                        Assert.True(PumpUntil(() => step.Enabled && Position(axis) == 1000), string.Join(" | ", shown));
+                        Assert.False(ctrl.IsOperation());
+
+                        var jog = Button<CheckBox>(ctrl, "JOG Low -");
+                        jog.Checked = true;
+                        Assert.True(PumpUntil(() => Position(axis) < 950));
+                        Find<TabControl>(frm, "dpointDataTabHost").SelectedTab = Find<TabPage>(frm, "tabPage_pointData");
+                        Assert.Same(Find<TabPage>(frm, "tabPage_testOperation"), Find<TabControl>(frm, "dpointDataTabHost").SelectedTab);
+
+                        Button<Button>(ctrl, "Stop").PerformClick();
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !jog.Checked));
+                        int stopped = Position(axis);
+                        System.Threading.Thread.Sleep(200);
+                        Assert.Equal(stopped, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
                 }
                 finally
                 {

@@ -58,6 +58,7 @@ namespace AmpStandIn
     public const int ModelBytes = 16;
     public const int AddrPointDataCount = 0x00F70A;     // 2 bytes: ポイントデータ総点数（256 固定）
     public const int PointDataCount = 256, PointDataSize = 32;
+    public const int AddrPointData = 0x040000;          // 点 0 から 32 bytes ずつ: +0 速度, +4 目標位置 (各4 bytes)
     public const int AddrFlashManagement = 0x080000;    // E5 02: フラッシュの管理領域
     public const int AddrFlashData = 0x100000;          // E5 03: データ ID ごとの書き込み先（ID x FlashDataSize）
     public const int FlashDataSize = 0x010000;
@@ -98,6 +99,7 @@ namespace AmpStandIn
       public int OpType;
       public bool BrakeFree;
       public long RunEnd = -1;   // 実行中の処理（04 で開始）が終わる時刻。-1 なら実行していない
+      public int PausedSpeed;    // ポイントデータの運転(A6 型0A-0C)を一時停止(08)したときの速度。0 なら一時停止していない
       public double Position;
       public int Speed;
       public double? Target;
@@ -539,6 +541,7 @@ namespace AmpStandIn
       string done;
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
       if (type == 0x32) return SystemIdentification(a, request);
+      if (type >= 0x0A && type <= 0x0C) return PointOperation(a, type, request);
       switch (request)
       {
         case "01":  // Ready
@@ -603,6 +606,74 @@ namespace AmpStandIn
           return "00";
         default: return null;
       }
+    }
+
+    /// <summary>
+    /// ポイントデータの運転（061 SS10000）: 型0A 試験運転（JOG 14/15 高速・24/25 低速は停止(07)まで動き続け、
+    /// 1ステップ送り 34/35 高速・44/45 低速は一定距離で完了）、型0B 原点復帰（11 で位置 0 へ）、型0C ポイント動作
+    /// （09 で点 0 の目標位置へ。点番号の入力はすべてオフなので点 0）。起動・移動中の要求と継続(06)は 00、
+    /// 着いたら次の要求に 05 を一度返す。08 一時停止・10 再開、50/51 オーバーライドの押下・解除は運転を続ける。
+    /// </summary>
+    private string PointOperation(Axis a, int type, string request)
+    {
+      string done;
+      int code;
+      if (!Hex(request, 0, 2, out code)) return null;
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = type;
+          return "00";
+        case "00":
+          EndOperation(a);
+          a.PausedSpeed = 0;
+          return "00";
+      }
+      if (!a.Ready) return "01";
+      switch (request)
+      {
+        case "02":
+        case "07":
+          StopMotion(a);
+          a.PausedSpeed = 0;
+          if (request == "02") a.ServoOn = false;
+          return "00";
+        case "03":
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+      }
+      if (TakeDone(a, out done)) return done == "0C" ? "05" : done;
+      if (a.Alarm != 0) return "07";
+      if (!a.ServoOn) return "03";
+      if (a.Moving || a.PausedSpeed != 0)
+      {
+        if (request == "08" && a.Moving) { a.PausedSpeed = a.Speed; a.Speed = 0; a.Moving = false; }
+        if (request == "10" && !a.Moving) { a.Speed = a.PausedSpeed; a.PausedSpeed = 0; a.Moving = true; }
+        return "00";
+      }
+      int kind = code >> 4, dir = (code & 0x0F) == 4 ? 1 : -1, speed = JogSpeed;
+      if (type == 0x0A && kind >= 1 && kind <= 4 && (code & 0x0E) == 4)
+      {
+        bool slow = kind == 2 || kind == 4;
+        speed = slow ? JogSpeed / 10 : JogSpeed;
+        a.Target = kind >= 3 ? a.Position + dir * (slow ? PositionJogDistance / 10 : PositionJogDistance) : (double?)null;
+      }
+      else if ((type == 0x0B && request == "11") || (type == 0x0C && request == "09"))
+      {
+        double target = type == 0x0B ? 0 : ReadValue(a, AddrPointData + 4, 4);
+        a.DoneResult = target == a.Position ? "05" : null;
+        if (a.DoneResult != null) return "00";
+        a.Target = target;
+        dir = Math.Sign(target - a.Position);
+      }
+      else return request == "06" || request == "08" || request == "10" || request == "50" || request == "51" ? "03" : "02";
+      a.DoneResult = null;
+      a.Speed = dir * speed;
+      a.Moving = true;
+      return "00";
     }
 
     /// <summary>型50 一括バックアップ / 型51 一括リカバリ: 起動(04)でメモリ全体を写し、次の継続(06)で完了 05 を返す。

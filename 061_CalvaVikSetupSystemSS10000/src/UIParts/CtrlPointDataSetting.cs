@@ -121,6 +121,8 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                 dgvPointData.Columns.Add(col.Value, info.ParameterName);
             }
             dgvPointData.RowCount = Math.Min(PointDataManager.MaxPointDataDisplayCount, PointData.PointDataValue.Count);
+            // 読み込んだ値を変更の有無の基準にする（保存・書込みの確認は、これより後の変更だけを見る）
+            PointData.PointDataValue.AcceptChanges();
             UpdateDisplayData();
         }
 

@@ -301,7 +301,9 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                 : sender == btnStepHighMinus ? PointDataOperationManager.Operation.OneStep_HighSpeedMinus
                 : sender == btnStepSlowPlus ? PointDataOperationManager.Operation.OneStep_SlowSpeedPlus
                 : PointDataOperationManager.Operation.OneStep_SlowSpeedMinus;
-            startOperation(op, (RunningState)Enum.Parse(typeof(RunningState), op.ToString()), OperationContinuePeriod);
+            // 1 ステップ送りは完了(05)の応答で繰り返しを止める
+            startOperation(op, (RunningState)Enum.Parse(typeof(RunningState), op.ToString()), OperationContinuePeriod,
+                rsp => rsp != PointDataOperationManager.ResultCode.SuccessedComplete);
         }
 
         private void btnStop_Click(object sender, EventArgs e)
@@ -312,9 +314,10 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             }
         }
 
-        private void startOperation(PointDataOperationManager.Operation op, RunningState state, int cycleTime)
+        private void startOperation(PointDataOperationManager.Operation op, RunningState state, int cycleTime,
+            PointDataOperationManager.TestOperationResponder responder = null)
         {
-            OperatorMng.RequestOperation(op, cycleTime);
+            OperatorMng.RequestOperation(op, cycleTime, responder);
             CurrentState = state;
             UpdateEnabledOperationControls();
             RaiseExecStateChanged(true);
