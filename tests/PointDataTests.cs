@@ -40,7 +40,10 @@ namespace CalvaVik.SetupSystem.Tests
                 // ファイル選択画面（Mono の DialogForm）は AnswerFileDialog が答える
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "DialogForm").ToArray())
                 {
-                    shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // Mono の MessageBox は本文をコントロールでなく msgbox_text に持つ
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    shown.Add(f.GetType().Name + ": " + f.Text + " " + (text != null ? text.GetValue(f) + " " : "")
+                        + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     f.DialogResult = DialogResult.OK;
                 }
             };
@@ -377,6 +380,160 @@ namespace CalvaVik.SetupSystem.Tests
                         System.Threading.Thread.Sleep(200);
                         Assert.Equal(stopped, Position(axis));
                         Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>試験運転（A6 型0A）の 1 ステップ送り（高速 +）で現在位置を 1000 動かしておく</summary>
+        private static void StepAway(AxisManager axis)
+        {
+            foreach (string request in new[] { "01", "03", "34" })
+            {
+                var req = new RequestProcess(axis.AxisNumber);
+                req.SendService.Add("A60A" + request);
+                ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                Assert.Equal(CommunicationResult.Success, req.Result);
+            }
+            Assert.True(PumpUntil(() => Position(axis) == 1000));
+            var end = new RequestProcess(axis.AxisNumber);
+            end.SendService.Add("A60A00");
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(end);
+        }
+
+        /// <summary>原点復帰タブ: 開始で位置 0 へ戻り、着くと開始ボタンが戻る</summary>
+        [Fact]
+        public void ReturnToOriginTabBringsTheMotorBackToZero()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    StepAway(axis);
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlReturnToOrigin>(frm, "tabPage_returnOrigin", "ctrlReturnToOrigin");
+                        var start = Find<CheckBox>(ctrl, "chkReturnOriginStart");
+                        Assert.True(start.Enabled, string.Join(" | ", shown));
+                        start.Checked = true;
+                        Assert.True(ctrl.IsOperation());
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked), string.Join(" | ", shown));
+                        Assert.Equal(0, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// ポイント動作タブ: 点 0 の目標位置を編集してアンプへ書き、開始すると点 0 の目標位置まで動いて止まる。
+        /// ステータス履歴（最新番号・件数）も読み続ける。
+        /// </summary>
+        [Fact]
+        public void PointMoveTabMovesTheMotorToThePointsTargetPosition()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    Write(axis, 0xF3F1, 1, "08");   // ステータス履歴の件数
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        EditPosition(PointDataOf(frm), 0, -700);
+                        Menu(frm, "dMenuItem_AmpWrite").PerformClick();
+                        var ctrl = OpenOperationTab<CtrlPointMove>(frm, "tabPage_pointMove", "ctrlPointMove");
+                        var start = Find<CheckBox>(ctrl, "chkPointMoveStart");
+                        Assert.True(start.Enabled, string.Join(" | ", shown));
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked), string.Join(" | ", shown));
+                        Assert.Equal(-700, Position(axis));
+                        Assert.Same(Find<TabPage>(frm, "tabPage_pointMove"), Find<TabControl>(frm, "dpointDataTabHost").SelectedTab);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>原点復帰の動作中にサーボ OFF を選ぶと、停止を求めて運転を終え（開始ボタンが戻る）、サーボを切る</summary>
+        [Fact]
+        public void ServoOffDuringReturnToOriginEndsTheRunAndTheServo()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    StepAway(axis);
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlReturnToOrigin>(frm, "tabPage_returnOrigin", "ctrlReturnToOrigin");
+                        var start = Find<CheckBox>(ctrl, "chkReturnOriginStart");
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => Position(axis) < 900));
+                        var off = Find<RadioButton>(ctrl, "rbServoOffCase");
+                        Assert.True(off.Enabled);
+                        off.Checked = true;
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked && off.Enabled), string.Join(" | ", shown));
+                        var servo = new RequestProcess(axis.AxisNumber);
+                        servo.SendService.Add(AddressParameterReadService.CreateSendServiceString(AmpStandIn.StandInAmplifier.AddrServoOn, 1, 1));
+                        ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(servo);
+                        Assert.Equal("00", AddressParameterReadService.GetValueString(servo.RecvService[0]));
+                        int stopped = Position(axis);
+                        Assert.True(stopped > 0, stopped.ToString());
+                        System.Threading.Thread.Sleep(200);
+                        Assert.Equal(stopped, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>
+        /// ポイント動作タブは、ステータス履歴の最新番号が件数の範囲外（件数 0）なら想定外のエラーを出し、
+        /// 運転を終えてポイントデータタブへ戻る
+        /// </summary>
+        [Fact]
+        public void PointMoveTabClosesWhenTheStatusHistoryIndexIsOutOfRange()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var host = Find<TabControl>(frm, "dpointDataTabHost");
+                        host.SelectedTab = Find<TabPage>(frm, "tabPage_pointMove");
+                        Assert.True(PumpUntil(() => host.SelectedTab == Find<TabPage>(frm, "tabPage_pointData") && shown.Count >= 2), string.Join(" | ", shown));
+                        Assert.Contains(shown, m => m.Contains(CalvaVik.SetupSystem.SS00002.MessageManager.GetMessage("MSG_E000")));
+                        Assert.False(Find<CtrlPointMove>(frm, "ctrlPointMove").IsOperation());
                         frm.Close();
                     }
                 }
