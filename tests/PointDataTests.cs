@@ -543,5 +543,104 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+        /// <summary>
+        /// オフラインの新規作成: 編集モード設定ウィザードでアンプ ID を選び（アンプ ID 選択画面）、ユーザ分周を 3 にして
+        /// OK すると、そのアンプの 256 点の空のポイントデータと設定値で編集画面が開く
+        /// </summary>
+        [Fact]
+        public void EditModeWizardCreatesNewPointDataForTheChosenAmplifier()
+        {
+            var steps = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var wizard = f as FrmEditModeSettingWizard;
+                        var selector = f as FrmAmpIdSelector;
+                        if (selector != null)
+                        {
+                            steps.Add("selector");
+                            selector.SelectedAmpID = "00960001";
+                            selector.DialogResult = DialogResult.OK;
+                        }
+                        else if (wizard != null && !steps.Contains("wizard"))
+                        {
+                            steps.Add("wizard");
+                            Assert.False(Find<Button>(wizard, "btnOK").Enabled);
+                            // 選択画面は Tick の外（メッセージループ）で開く
+                            wizard.BeginInvoke((Action)(() => Find<Button>(wizard, "dSelectButton").PerformClick()));
+                        }
+                        else if (wizard != null && steps.Contains("selector") && Find<Button>(wizard, "btnOK").Enabled)
+                        {
+                            steps.Add("ok");
+                            var group = Find<CalvaVik.SetupSystem.SS00100.Control.ParameterEditGroup>(wizard, "grpParameterSettings");
+                            PointDataUtil.SetEditControlValue(group[wizard.PointData.ParameterSettingInfo["004"]], 3);
+                            Find<Button>(wizard, "btnOK").PerformClick();
+                        }
+                        else if (wizard == null)
+                        {
+                            steps.Add(f.GetType().Name + ": " + f.Text);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                using (var frm = OpenSettings(null, null))
+                {
+                    Assert.False(frm.IsDisposed, string.Join(" | ", steps));
+                    Assert.Equal(new[] { "wizard", "selector", "ok" }, steps);
+                    var pointData = PointDataOf(frm);
+                    Assert.Equal("00960001", pointData.AmpID);
+                    Assert.Equal(3, CalvaVik.SetupSystem.SS00090.AxisUtils.ParseParameterHexValue(
+                        pointData.ParameterSettingValue["004"], pointData.ParameterSettingInfo["004"]));
+                    Assert.Equal(PointDataManager.MaxPointDataDisplayCount, Find<DataGridView>(frm, "dgvPointData").RowCount);
+                    Assert.Equal("0", Cell(frm, 0, "Position"));
+                    frm.Close();
+                }
+            }
+        }
+        /// <summary>
+        /// オフラインで開くファイルがポイントデータでなければ、ウィザードはエラーを出して新規作成に戻り（OK は押せない）、
+        /// キャンセルすると編集画面は開かない
+        /// </summary>
+        [Fact]
+        public void OpeningAFileThatIsNotPointDataFallsBackToNewInTheWizard()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            File.WriteAllText(path, "not point data\r\n");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var wizard = f as FrmEditModeSettingWizard;
+                        if (wizard == null)
+                        {
+                            shown.Add(f.GetType().Name);
+                            f.DialogResult = DialogResult.OK;
+                            continue;
+                        }
+                        // 読み込み（ウィザードの Load）のエラーを待つ
+                        if (!shown.Contains("MessageBoxForm")) continue;
+                        shown.Add("wizard " + wizard.PointDataEditMode + " " + Find<Button>(wizard, "btnOK").Enabled + " " + Find<RadioButton>(wizard, "rbEditModeNew").Checked);
+                        Find<Button>(wizard, "btnCancel").PerformClick();
+                    }
+                };
+                timer.Start();
+                using (var frm = new FrmPointDataSettings { OpenKBN = FrmSS00101.OPEN_KBN.FILE, FilePath = path })
+                {
+                    frm.Init();
+                    Assert.True(frm.PrepareLoad());
+                    frm.Show();
+                    Assert.True(PumpUntil(() => frm.IsDisposed || !frm.Visible), string.Join(" | ", shown));
+                }
+            }
+            File.Delete(path);
+            Assert.Equal(new[] { "MessageBoxForm", "wizard New False True" }, shown);
+        }
     }
 }
