@@ -299,6 +299,7 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
         /// <summary>スタンドインの現在位置（F100、4 バイト）</summary>
         private static int Position(AxisManager axis)
         {
