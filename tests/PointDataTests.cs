@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
@@ -38,7 +40,10 @@ namespace CalvaVik.SetupSystem.Tests
                 // ファイル選択画面（Mono の DialogForm）は AnswerFileDialog が答える
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "DialogForm").ToArray())
                 {
-                    shown.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // Mono の MessageBox は本文をコントロールでなく msgbox_text に持つ
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    shown.Add(f.GetType().Name + ": " + f.Text + " " + (text != null ? text.GetValue(f) + " " : "")
+                        + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     f.DialogResult = DialogResult.OK;
                 }
             };
@@ -71,7 +76,7 @@ namespace CalvaVik.SetupSystem.Tests
             return frm;
         }
 
-        private static void PumpUntil(Func<bool> done)
+        private static bool PumpUntil(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 8000)
@@ -79,6 +84,7 @@ namespace CalvaVik.SetupSystem.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            return done();
         }
 
         /// <summary>点 3 の目標位置を編集画面で変える（CtrlPointDataSetting が行のダブルクリックで開くのと同じ画面）</summary>
@@ -292,6 +298,350 @@ namespace CalvaVik.SetupSystem.Tests
                     axis.DisConnect();
                 }
             }
+        }
+
+        /// <summary>スタンドインの現在位置（F100、4 バイト）</summary>
+        private static int Position(AxisManager axis)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(AmpStandIn.StandInAmplifier.AddrPosition, 4, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
+        }
+
+        private static void Write(AxisManager axis, int address, int size, string hex)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), (byte)size, hex));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        /// <summary>運転タブへ切り替え（タブの Selecting が運転を準備する）、サーボ ON を押して ON になるまで待つ</summary>
+        private static T OpenOperationTab<T>(FrmPointDataSettings frm, string page, string control) where T : BaseCtrlOperation
+        {
+            var host = Find<TabControl>(frm, "dpointDataTabHost");
+            host.SelectedTab = Find<TabPage>(frm, page);
+            Assert.Same(Find<TabPage>(frm, page), host.SelectedTab);
+            var ctrl = Find<T>(frm, control);
+            // ボタンの離しを見る 100 ms ごとのキー状態の読み取りは User32 の GetAsyncKeyState（Windows のみ）。
+            // テストはボタンを押したままにするので、その読み取りを止める
+            ((Timer)typeof(BaseCtrlOperation).GetField("pollingTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(ctrl)).Stop();
+            var on = Find<RadioButton>(ctrl, "rbServoOnCase");
+            Assert.True(PumpUntil(() => on.Enabled));
+            on.Checked = true;
+            Assert.True(PumpUntil(() => on.Checked && on.Enabled));
+            return ctrl;
+        }
+
+        private static T Button<T>(Control parent, string text) where T : ButtonBase
+        {
+            foreach (Control c in parent.Controls)
+            {
+                var found = c is T && c.Text == text ? (T)c : Button<T>(c, text);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 試験運転タブ: 1 ステップ送り（高速 +）で 1000 だけ進んで止まる。JOG（低速 -）は押している間動き、
+        /// 動いている間はポイントデータタブへ移れず、停止で止まる。
+        /// </summary>
+        [Fact]
+        public void TestOperationTabStepsAndJogsTheMotor()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlTestOperation>(frm, "tabPage_testOperation", "ctrlTestOperation");
+                        var step = Button<Button>(ctrl, "Step High +");
+                        Assert.True(step.Enabled, string.Join(" | ", shown));
+                        step.PerformClick();
+                        Assert.True(PumpUntil(() => step.Enabled && Position(axis) == 1000), string.Join(" | ", shown));
+                        Assert.False(ctrl.IsOperation());
+
+                        var jog = Button<CheckBox>(ctrl, "JOG Low -");
+                        jog.Checked = true;
+                        Assert.True(PumpUntil(() => Position(axis) < 950));
+                        Find<TabControl>(frm, "dpointDataTabHost").SelectedTab = Find<TabPage>(frm, "tabPage_pointData");
+                        Assert.Same(Find<TabPage>(frm, "tabPage_testOperation"), Find<TabControl>(frm, "dpointDataTabHost").SelectedTab);
+
+                        Button<Button>(ctrl, "Stop").PerformClick();
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !jog.Checked));
+                        int stopped = Position(axis);
+                        System.Threading.Thread.Sleep(200);
+                        Assert.Equal(stopped, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>試験運転（A6 型0A）の 1 ステップ送り（高速 +）で現在位置を 1000 動かしておく</summary>
+        private static void StepAway(AxisManager axis)
+        {
+            foreach (string request in new[] { "01", "03", "34" })
+            {
+                var req = new RequestProcess(axis.AxisNumber);
+                req.SendService.Add("A60A" + request);
+                ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                Assert.Equal(CommunicationResult.Success, req.Result);
+            }
+            Assert.True(PumpUntil(() => Position(axis) == 1000));
+            var end = new RequestProcess(axis.AxisNumber);
+            end.SendService.Add("A60A00");
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(end);
+        }
+
+        /// <summary>原点復帰タブ: 開始で位置 0 へ戻り、着くと開始ボタンが戻る</summary>
+        [Fact]
+        public void ReturnToOriginTabBringsTheMotorBackToZero()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    StepAway(axis);
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlReturnToOrigin>(frm, "tabPage_returnOrigin", "ctrlReturnToOrigin");
+                        var start = Find<CheckBox>(ctrl, "chkReturnOriginStart");
+                        Assert.True(start.Enabled, string.Join(" | ", shown));
+                        start.Checked = true;
+                        Assert.True(ctrl.IsOperation());
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked), string.Join(" | ", shown));
+                        Assert.Equal(0, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// ポイント動作タブ: 点 0 の目標位置を編集してアンプへ書き、開始すると点 0 の目標位置まで動いて止まる。
+        /// ステータス履歴（最新番号・件数）も読み続ける。
+        /// </summary>
+        [Fact]
+        public void PointMoveTabMovesTheMotorToThePointsTargetPosition()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    Write(axis, 0xF3F1, 1, "08");   // ステータス履歴の件数
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        EditPosition(PointDataOf(frm), 0, -700);
+                        Menu(frm, "dMenuItem_AmpWrite").PerformClick();
+                        var ctrl = OpenOperationTab<CtrlPointMove>(frm, "tabPage_pointMove", "ctrlPointMove");
+                        var start = Find<CheckBox>(ctrl, "chkPointMoveStart");
+                        Assert.True(start.Enabled, string.Join(" | ", shown));
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked), string.Join(" | ", shown));
+                        Assert.Equal(-700, Position(axis));
+                        Assert.Same(Find<TabPage>(frm, "tabPage_pointMove"), Find<TabControl>(frm, "dpointDataTabHost").SelectedTab);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>原点復帰の動作中にサーボ OFF を選ぶと、停止を求めて運転を終え（開始ボタンが戻る）、サーボを切る</summary>
+        [Fact]
+        public void ServoOffDuringReturnToOriginEndsTheRunAndTheServo()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    StepAway(axis);
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlReturnToOrigin>(frm, "tabPage_returnOrigin", "ctrlReturnToOrigin");
+                        var start = Find<CheckBox>(ctrl, "chkReturnOriginStart");
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => Position(axis) < 900));
+                        var off = Find<RadioButton>(ctrl, "rbServoOffCase");
+                        Assert.True(off.Enabled);
+                        off.Checked = true;
+                        Assert.True(PumpUntil(() => !ctrl.IsOperation() && !start.Checked && off.Enabled), string.Join(" | ", shown));
+                        var servo = new RequestProcess(axis.AxisNumber);
+                        servo.SendService.Add(AddressParameterReadService.CreateSendServiceString(AmpStandIn.StandInAmplifier.AddrServoOn, 1, 1));
+                        ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(servo);
+                        Assert.Equal("00", AddressParameterReadService.GetValueString(servo.RecvService[0]));
+                        int stopped = Position(axis);
+                        Assert.True(stopped > 0, stopped.ToString());
+                        System.Threading.Thread.Sleep(200);
+                        Assert.Equal(stopped, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>
+        /// ポイント動作タブは、ステータス履歴の最新番号が件数の範囲外（件数 0）なら想定外のエラーを出し、
+        /// 運転を終えてポイントデータタブへ戻る
+        /// </summary>
+        [Fact]
+        public void PointMoveTabClosesWhenTheStatusHistoryIndexIsOutOfRange()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var host = Find<TabControl>(frm, "dpointDataTabHost");
+                        host.SelectedTab = Find<TabPage>(frm, "tabPage_pointMove");
+                        Assert.True(PumpUntil(() => host.SelectedTab == Find<TabPage>(frm, "tabPage_pointData") && shown.Count >= 2), string.Join(" | ", shown));
+                        Assert.Contains(shown, m => m.Contains(CalvaVik.SetupSystem.SS00002.MessageManager.GetMessage("MSG_E000")));
+                        Assert.False(Find<CtrlPointMove>(frm, "ctrlPointMove").IsOperation());
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>
+        /// オフラインの新規作成: 編集モード設定ウィザードでアンプ ID を選び（アンプ ID 選択画面）、ユーザ分周を 3 にして
+        /// OK すると、そのアンプの 256 点の空のポイントデータと設定値で編集画面が開く
+        /// </summary>
+        [Fact]
+        public void EditModeWizardCreatesNewPointDataForTheChosenAmplifier()
+        {
+            var steps = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var wizard = f as FrmEditModeSettingWizard;
+                        var selector = f as FrmAmpIdSelector;
+                        if (selector != null)
+                        {
+                            steps.Add("selector");
+                            selector.SelectedAmpID = "00960001";
+                            selector.DialogResult = DialogResult.OK;
+                        }
+                        else if (wizard != null && !steps.Contains("wizard"))
+                        {
+                            steps.Add("wizard");
+                            Assert.False(Find<Button>(wizard, "btnOK").Enabled);
+                            // 選択画面は Tick の外（メッセージループ）で開く
+                            wizard.BeginInvoke((Action)(() => Find<Button>(wizard, "dSelectButton").PerformClick()));
+                        }
+                        else if (wizard != null && steps.Contains("selector") && Find<Button>(wizard, "btnOK").Enabled)
+                        {
+                            steps.Add("ok");
+                            var group = Find<CalvaVik.SetupSystem.SS00100.Control.ParameterEditGroup>(wizard, "grpParameterSettings");
+                            PointDataUtil.SetEditControlValue(group[wizard.PointData.ParameterSettingInfo["004"]], 3);
+                            Find<Button>(wizard, "btnOK").PerformClick();
+                        }
+                        else if (wizard == null)
+                        {
+                            steps.Add(f.GetType().Name + ": " + f.Text);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                using (var frm = OpenSettings(null, null))
+                {
+                    Assert.False(frm.IsDisposed, string.Join(" | ", steps));
+                    Assert.Equal(new[] { "wizard", "selector", "ok" }, steps);
+                    var pointData = PointDataOf(frm);
+                    Assert.Equal("00960001", pointData.AmpID);
+                    Assert.Equal(3, CalvaVik.SetupSystem.SS00090.AxisUtils.ParseParameterHexValue(
+                        pointData.ParameterSettingValue["004"], pointData.ParameterSettingInfo["004"]));
+                    Assert.Equal(PointDataManager.MaxPointDataDisplayCount, Find<DataGridView>(frm, "dgvPointData").RowCount);
+                    Assert.Equal("0", Cell(frm, 0, "Position"));
+                    frm.Close();
+                }
+            }
+        }
+        /// <summary>
+        /// オフラインで開くファイルがポイントデータでなければ、ウィザードはエラーを出して新規作成に戻り（OK は押せない）、
+        /// キャンセルすると編集画面は開かない
+        /// </summary>
+        [Fact]
+        public void OpeningAFileThatIsNotPointDataFallsBackToNewInTheWizard()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "pnt-" + Guid.NewGuid().ToString("N") + ".pnt");
+            File.WriteAllText(path, "not point data\r\n");
+            var shown = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var wizard = f as FrmEditModeSettingWizard;
+                        if (wizard == null)
+                        {
+                            shown.Add(f.GetType().Name);
+                            f.DialogResult = DialogResult.OK;
+                            continue;
+                        }
+                        // 読み込み（ウィザードの Load）のエラーを待つ
+                        if (!shown.Contains("MessageBoxForm")) continue;
+                        shown.Add("wizard " + wizard.PointDataEditMode + " " + Find<Button>(wizard, "btnOK").Enabled + " " + Find<RadioButton>(wizard, "rbEditModeNew").Checked);
+                        Find<Button>(wizard, "btnCancel").PerformClick();
+                    }
+                };
+                timer.Start();
+                using (var frm = new FrmPointDataSettings { OpenKBN = FrmSS00101.OPEN_KBN.FILE, FilePath = path })
+                {
+                    frm.Init();
+                    Assert.True(frm.PrepareLoad());
+                    frm.Show();
+                    Assert.True(PumpUntil(() => frm.IsDisposed || !frm.Visible), string.Join(" | ", shown));
+                }
+            }
+            File.Delete(path);
+            Assert.Equal(new[] { "MessageBoxForm", "wizard New False True" }, shown);
         }
     }
 }
