@@ -528,6 +528,7 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = TestHost.Connect(amp);
                 try
                 {
+                    Write(axis, 0xF3F1, 1, "00");   // ステータス履歴の件数 0: 最新番号 0 は範囲外
                     using (var frm = OpenSettings(axis, null))
                     {
                         var host = Find<TabControl>(frm, "dpointDataTabHost");
