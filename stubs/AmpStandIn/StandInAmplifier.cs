@@ -118,6 +118,7 @@ namespace AmpStandIn
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
+      public bool ResetReady;                // ソフトウェアリセットの準備(E000)済み
       public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
 
@@ -389,6 +390,7 @@ namespace AmpStandIn
           case "86": return PointData(a, code, data);
           case "E5": return DataUpload(a, data);
           case "AA": return DriveRecorder(a, data);
+          case "E0": return SoftReset(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
           case "A2":
@@ -447,6 +449,31 @@ namespace AmpStandIn
         default: return Error("05");
       }
       return "AA00";
+    }
+
+    /// <summary>
+    /// E0 ソフトウェアリセット: 00 準備（サーボオン中は 80 で断り、ほかは 01 準備完了）、01 実行（準備の後なら 02 リセット中を返して
+    /// 再起動する: 運転・トレース・現在のアラームを消し、パスワードのロックを戻す。メモリ（EEPROM）と履歴は残る）、10 状態（00 通常, 01 準備完了）。
+    /// </summary>
+    private static string SoftReset(Axis a, string data)
+    {
+      switch (data)
+      {
+        case "00":
+          if (a.ServoOn) return "E080";
+          a.ResetReady = true;
+          return "E001";
+        case "01":
+          if (!a.ResetReady) return "E000";
+          EndOperation(a);
+          a.Tracing = a.Scrolling = false;
+          a.Alarm = 0;
+          a.Unlocked = a.Password.Length == 0;
+          a.ResetReady = false;
+          return "E002";
+        case "10": return "E0" + (a.ResetReady ? "01" : "00");
+        default: return Error("05");
+      }
     }
 
     /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00091;
+using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS01050;
+using CalvaVik.SetupSystem.SS01050.WizardPages;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>チューニング条件設定ウィザード（039 SS01050）を FunctionManager.Exec_ServoTuningAssistWizard と同じ手順でスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class TuningWizardTests
+    {
+        private readonly ProjectManager project;
+        private readonly List<string> dialogs = new List<string>();
+
+        public TuningWizardTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            TestHost.PlaceShippedFiles("setup.config", Path.Combine("MotorFiles", "MotorVersion"));
+            ApplicationSettingsManager.Create();
+            project = new ProjectManager();
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>()
+                .ToDictionary(t => t, t => t.ToString());
+        }
+
+        private static void Write(AxisManager axis, int address, byte len, string value)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), len, value));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+
+        private static int ReadInt(AxisManager axis, int address, int size)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterReadService.CreateSendServiceString(address, (byte)size, 1));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+            return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// モーダルで開いている画面を UI スレッドのタイマで操作する。ウィザード（と子画面 keep）以外のモーダル画面は
+        /// メッセージボックスとして題名と本文を残し、answer で閉じる。step は各 tick で呼ばれる。
+        /// </summary>
+        private Timer Drive(Func<Form, bool> keep, Action step, DialogResult answer = DialogResult.OK)
+        {
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || f is TuningWizard || keep(f)) continue;
+                    // Mono の MessageBox は本文を子コントロールでなく自前の欄に持つ
+                    string body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
+                    dialogs.Add(f.Text + ": " + body);
+                    f.DialogResult = answer;
+                    return;
+                }
+                step();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>FunctionManager.Exec_ServoTuningAssistWizard と同じ: 実行可否を見て、子画面の起動を execFuncModal の手順で受け、モーダルで開く</summary>
+        private TuningWizard.Result RunWizard(AxisManager axis, Action<TuningWizard, PageBase> onPage, Func<Form, bool> keepChild = null)
+        {
+            string reason;
+            Assert.True(TuningWizard.IsAmpStatusExecutable(axis, out reason), reason);
+            using (var frm = new TuningWizard())
+            {
+                frm.Axis = axis;
+                frm.RequireModalLaunch += (s, a) =>
+                {
+                    a.Form.ProjectManager = project;
+                    a.Form.Init();
+                    a.Launched = a.Form.PrepareLoad();
+                    if (a.Launched) a.Form.ShowDialog(frm);
+                };
+                Assert.True(frm.PrepareLoad());
+                var watch = Stopwatch.StartNew();
+                Action step = () =>
+                {
+                    if (!frm.Visible) return;
+                    var page = (PageBase)Find<Panel>(frm, "dPagePanel").Controls.Cast<Control>().Single();
+                    if (watch.ElapsedMilliseconds > 60000)
+                    {
+                        dialogs.Add("timeout on " + page.GetType().Name);
+                        frm.NavigateExit(TuningWizard.Result.None);
+                        return;
+                    }
+                    onPage(frm, page);
+                };
+                using (Drive(keepChild ?? (f => false), step, DialogResult.Yes))
+                {
+                    frm.ShowDialog();
+                }
+                return frm.WizardResult;
+            }
+        }
+
+        /// <summary>
+        /// ウィザードの一巡: 初期化パラメータを標準値に戻し、ソフトウェアリセットで再起動、機械条件（位置決め・偏荷重なし・剛性中）と
+        /// 負荷仕様を次へ進めると、準備ページが条件表の行（特徴 4, 位置制御 1, モード 1, 応答性 15, FF ゲイン 50）をアンプへ書き、
+        /// もう一度再起動してチューニング方法の選択で内部指令を選ぶと、その結果で閉じる。
+        /// </summary>
+        [Fact]
+        public void WizardRunsThroughAndWritesTheChosenTuningParameters()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    Write(axis, 0xF800, 1, "01");      // アンプステータス: 実行可
+                    Write(axis, 0xF81B, 1, "0A");      // 300/000 位置ループの調整比（標準 50）
+                    Write(axis, 0xF80A, 2, "1388");    // 180/080 共振フィルタ 5000 Hz
+                    Write(axis, 0xF80F, 2, "0064");    // 301/011 インポジション幅 100
+                    Write(axis, 0xF813, 2, "03E8");    // 180/070, 071 モデル共振は上限（モデル制御を使わない）
+                    Write(axis, 0xF815, 2, "03E8");
+                    var pages = new List<string>();
+                    TuningWizard.Result result = RunWizard(axis, (frm, page) =>
+                    {
+                        // 再起動ページはスタンドインがソフトウェアリセットに応じるので、その待ちパネルを出す
+                        string name = page.GetType().Name + (page is RebootPage ? ":" + page.Controls[0].GetType().Name : "");
+                        if (pages.LastOrDefault() != name) pages.Add(name);
+                        if (page is RebootPage) return;  // 再起動が済むと自分で次へ進む
+                        if (page is MachineConditionPage)
+                        {
+                            Find<RadioButton>(page, "dMachinCtrlValue_P2P").Checked = true;
+                            Find<RadioButton>(page, "dOfsLoadValue_Nothing").Checked = true;
+                            Find<RadioButton>(page, "dMachineRegidityValue_Middle").Checked = true;
+                        }
+                        if (page is TuningSelectPage)
+                        {
+                            Find<Button>(page, "dOpCmdInternal").PerformClick();
+                            return;
+                        }
+                        Find<Button>(frm, "dNavi_Next").PerformClick();
+                    });
+                    Assert.True(result == TuningWizard.Result.LinkTuningInternal, string.Join(" | ", dialogs) + " / " + string.Join(" > ", pages));
+                    Assert.Equal(new[] { "InitParameterPage", "RebootPage:SoftwareResetPanel", "MachineConditionPage", "SpecInatiaPage",
+                        "SpecResonancePage", "SpecVibratePage", "TuningReadyPage", "RebootPage:SoftwareResetPanel", "TuningSelectPage" }, pages);
+                    Assert.Equal(50, ReadInt(axis, 0xF81B, 1));
+                    Assert.Equal(4, ReadInt(axis, 0xF802, 1));     // 301/053 特徴
+                    Assert.Equal(1, ReadInt(axis, 0xF819, 1));     // 301/051 位置制御
+                    Assert.Equal(1, ReadInt(axis, 0xF801, 1));     // 301/052 モード
+                    Assert.Equal(15, ReadInt(axis, 0xF81A, 1));    // 301/054 応答性
+                    Assert.Equal(50, ReadInt(axis, 0xF804, 2));    // 302/021 FF ゲイン
+                    Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+    }
+}
