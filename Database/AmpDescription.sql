@@ -1384,3 +1384,9 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3916, '00', 1, 'Resonance anal
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3917, '00', 1, 'Vibration analysis frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3918, '00', 1, 'Position control');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3919, '00', 1, 'Tuning response');
+-- tuning2: 慣性モーメント計測（039 MeasureInatia、ウィザードの負荷仕様ページから開く）が監視する 301/022 負荷慣性モーメント比の推定値
+-- （F880、パラメータコード 3950。スタンドインの素のメモリ）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '022', 63616);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63616, 3950, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3950, NULL, 2, '01', 0, '0', '30000', '100', '%', 'JLEST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3950, '00', 1, 'Estimated load inertia ratio');

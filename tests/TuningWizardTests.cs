@@ -59,11 +59,13 @@ namespace CalvaVik.SetupSystem.Tests
 
         /// <summary>
         /// モーダルで開いている画面を UI スレッドのタイマで操作する。ウィザード（と子画面 keep）以外のモーダル画面は
-        /// メッセージボックスとして題名と本文を残し、answer で閉じる。step は各 tick で呼ばれる。
+        /// メッセージボックスとして題名と本文を残して閉じる。step は owner のメッセージループから（前の step が終わっていれば）呼ばれる。
+        /// tick の中で開いた画面には Mono のタイマが次の tick を出さないので、step は tick の外で動かす。
         /// </summary>
-        private Timer Drive(Func<Form, bool> keep, Action step, DialogResult answer = DialogResult.OK)
+        private Timer Drive(Control owner, Func<Form, bool> keep, Action step)
         {
             var timer = new Timer { Interval = 150 };
+            bool busy = false;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
@@ -73,17 +75,26 @@ namespace CalvaVik.SetupSystem.Tests
                     string body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
                     dialogs.Add(f.Text + ": " + body);
-                    f.DialogResult = answer;
+                    // 確認は OK、はい/いいえ なら はい で答える（Mono の MessageBox はボタンの種類を自前の欄に持つ）
+                    var buttons = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(MessageBoxButtons)).Select(x => (MessageBoxButtons)x.GetValue(f)).FirstOrDefault();
+                    f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     return;
                 }
-                step();
+                if (busy || !owner.IsHandleCreated) return;
+                busy = true;
+                owner.BeginInvoke((Action)(() =>
+                {
+                    try { step(); }
+                    finally { busy = false; }
+                }));
             };
             timer.Start();
             return timer;
         }
 
         /// <summary>FunctionManager.Exec_ServoTuningAssistWizard と同じ: 実行可否を見て、子画面の起動を execFuncModal の手順で受け、モーダルで開く</summary>
-        private TuningWizard.Result RunWizard(AxisManager axis, Action<TuningWizard, PageBase> onPage, Func<Form, bool> keepChild = null)
+        private TuningWizard.Result RunWizard(AxisManager axis, Action<TuningWizard, PageBase> onPage)
         {
             string reason;
             Assert.True(TuningWizard.IsAmpStatusExecutable(axis, out reason), reason);
@@ -111,7 +122,7 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     onPage(frm, page);
                 };
-                using (Drive(keepChild ?? (f => false), step, DialogResult.Yes))
+                using (Drive(frm, f => f is MeasureInatia, step))
                 {
                     frm.ShowDialog();
                 }
@@ -169,6 +180,90 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal(15, ReadInt(axis, 0xF81A, 1));    // 301/054 応答性
                     Assert.Equal(50, ReadInt(axis, 0xF804, 2));    // 302/021 FF ゲイン
                     Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 慣性モーメント計測: ウィザードの負荷仕様ページから開き（確認に OK）、サーボオンで正方向の位置決め 1 回を測定し、
+        /// サーボオフの後にアンプの推定値（301/022）を記憶して受理すると、ページの負荷慣性モーメント比になり、次へで 301/021 に書かれる。
+        /// </summary>
+        [Fact]
+        public void InertiaMeasurementGivesTheLoadInertiaOfTheWizard()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    Write(axis, 0xF800, 1, "01");
+                    Write(axis, 0xF880, 2, "00FA");    // 301/022 推定値 250 %
+                    int before = ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4);
+                    int stage = 0;
+                    var watch = Stopwatch.StartNew();
+                    string measured = null;
+                    RunWizard(axis, (frm, page) =>
+                    {
+                        if (page is RebootPage) return;
+                        if (page is SpecResonancePage)
+                        {
+                            frm.NavigateExit(TuningWizard.Result.None);   // 終了の確認に はい
+                            return;
+                        }
+                        if (!(page is SpecInatiaPage) || measured != null)
+                        {
+                            Find<Button>(frm, "dNavi_Next").PerformClick();
+                            return;
+                        }
+                        MeasureInatia child = null;
+                        var steps = new Func<bool>[]
+                        {
+                            () => { Find<RadioButton>(child, "dMeasureServoOn").Checked = true; return true; },
+                            () => Find<CheckBox>(child, "dMeasureStart").Enabled,
+                            () =>
+                            {
+                                Find<NumericUpDown>(child, "dConditionCountValue").Value = 1;
+                                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                    .Invoke(Find<CheckBox>(child, "dMeasureStart"), new object[] { EventArgs.Empty });
+                                return true;
+                            },
+                            () => Find<Control>(child, "dMeasureCountValue").Text == "1" && !Find<CheckBox>(child, "dMeasureStart").Checked,
+                            () => { Find<RadioButton>(child, "dMeasureServoOff").Checked = true; return true; },
+                            () =>
+                            {
+                                if (Find<CheckBox>(child, "dMeasureStart").Enabled) return false;   // サーボオフの応答待ち
+                                Find<Button>(child, "dMeasureInatiaLatch").PerformClick();
+                                measured = Find<Control>(child, "dMeasureInatiaCandidateValue").Text;
+                                Find<Button>(child, "dAcceptInatia").PerformClick();
+                                return true;
+                            },
+                        };
+                        Action childStep = () =>
+                        {
+                            child = Application.OpenForms.OfType<MeasureInatia>().FirstOrDefault(f => f.Visible);
+                            if (child != null && watch.ElapsedMilliseconds > 30000)
+                            {
+                                dialogs.Add("measurement stopped at step " + stage);
+                                Find<RadioButton>(child, "dMeasureServoOff").Checked = true;
+                                child.DialogResult = DialogResult.Cancel;
+                                return;
+                            }
+                            if (child != null && stage < steps.Length && steps[stage]()) stage++;
+                        };
+                        using (Drive(frm, f => f is MeasureInatia, childStep))
+                        {
+                            Find<Button>(page, "dMeasureInatia").PerformClick();
+                        }
+                    });
+                    Assert.Equal("250", measured);
+                    Assert.Equal(250, ReadInt(axis, 0xF811, 2));   // 301/021 負荷慣性モーメント比
+                    Assert.NotEqual(before, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                    Assert.True(dialogs.Count == 2, string.Join(" | ", dialogs));   // 計測の開始と、ウィザードの終了の確認
                 }
                 finally
                 {

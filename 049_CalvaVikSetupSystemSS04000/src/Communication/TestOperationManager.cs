@@ -600,6 +600,12 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
             // After Success or PositioningComplete, a Stop is sent every 500 ms until the drive
             // answers Success. The responder returns true, meaning keep repeating, while the
             // result is anything else. Completion and error codes drop the operation.
+            // A Continue its responder still repeats (until positioning completes) is kept.
+            if (requestCode == RequestCode.Continue && this.currentTestOpInfo != null)
+            {
+                return;
+            }
+
             switch (resultCode)
             {
                 case ResultCode.Success:
