@@ -1390,3 +1390,17 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63616, 3950, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 3950, NULL, 2, '01', 0, '0', '30000', '100', '%', 'JLEST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3950, '00', 1, 'Estimated load inertia ratio');
+-- 機械条件が軌跡制御のとき: ウィザードの準備ページが FF ゲインを 302/022 に書き、選択ページが推奨 Kp（302/010）を Kp（302/023）へ写す
+-- （F882-F887、パラメータコード 3951-3953）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '010', 63618);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '022', 63620);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '023', 63622);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63618, 3951, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63620, 3952, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63622, 3953, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3951, NULL, 2, '01', 0, '0', '3000', '30', '1/s', 'KPREC', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3952, NULL, 2, '01', 0, '0', '100', '0', '%', 'VFFTRK', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 3953, NULL, 2, '01', 0, '0', '3000', '30', '1/s', 'KPTRK', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3951, '00', 1, 'Recommended position loop gain');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3952, '00', 1, 'Velocity feed forward (tracking)');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3953, '00', 1, 'Position loop gain (tracking)');

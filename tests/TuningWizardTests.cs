@@ -189,6 +189,89 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 軌跡制御の条件: 振動ページはモデル共振周波数が反共振周波数より低いと警告して留まり、直すと進む。準備ページは軌跡制御の行
+        /// （偏荷重・モデル制御を問わず、剛性高: 特徴 6, 位置制御 0, モード 1, 応答性 25, FF ゲイン 60）を選び、FF ゲインは 302/022 に書く。
+        /// 選択ページは推奨 Kp を Kp へ写し、外部指令を選ぶとその結果で閉じる。
+        /// </summary>
+        [Fact]
+        public void TrackingConditionsPickTheTrackingRowAndCopyTheRecommendedGain()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    Write(axis, 0xF800, 1, "01");
+                    Write(axis, 0xF80A, 2, "1388");
+                    Write(axis, 0xF813, 2, "01F4");    // 180/070 反共振 500 Hz
+                    Write(axis, 0xF815, 2, "0320");    // 180/071 共振 800 Hz
+                    Write(axis, 0xF882, 2, "002D");    // 302/010 推奨 Kp 45
+                    var pages = new List<string>();
+                    TuningWizard.Result result = RunWizard(axis, (frm, page) =>
+                    {
+                        pages.Add(page.GetType().Name);
+                        if (page is RebootPage) return;
+                        if (page is MachineConditionPage)
+                        {
+                            Find<RadioButton>(page, "dMachinCtrlValue_Tracking").Checked = true;
+                            Find<RadioButton>(page, "dOfsLoadValue_Exist").Checked = true;
+                            Find<RadioButton>(page, "dMachineRegidityValue_High").Checked = true;
+                        }
+                        if (page is SpecVibratePage)
+                        {
+                            // 上限（推奨値）でないので設定を使う（画面の処理の中なので失敗は記録する）
+                            if (!Find<CheckBox>(page, "dUseSetting").Checked) dialogs.Add("model resonance settings not in use");
+                            Find<SS00100.Control.NumberParameterEdit>(page, "dBaseVibrateResonance").Value = dialogs.Count == 0 ? 400 : 800;
+                        }
+                        if (page is TuningSelectPage)
+                        {
+                            Find<Button>(page, "dOpCmdExternal").PerformClick();
+                            return;
+                        }
+                        Find<Button>(frm, "dNavi_Next").PerformClick();
+                    });
+                    Assert.True(result == TuningWizard.Result.LinkTuningExternal, string.Join(" | ", dialogs) + " / " + string.Join(" > ", pages.Distinct()));
+                    Assert.Equal(2, pages.Count(p => p == "SpecVibratePage"));
+                    Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));   // 共振 < 反共振 の警告
+                    Assert.Equal(800, ReadInt(axis, 0xF815, 2));
+                    Assert.Equal(6, ReadInt(axis, 0xF802, 1));     // 301/053 特徴
+                    Assert.Equal(0, ReadInt(axis, 0xF819, 1));     // 301/051 位置制御
+                    Assert.Equal(25, ReadInt(axis, 0xF81A, 1));    // 301/054 応答性
+                    Assert.Equal(60, ReadInt(axis, 0xF884, 2));    // 302/022 FF ゲイン（軌跡制御）
+                    Assert.Equal(0, ReadInt(axis, 0xF804, 2));     // 302/021 は書かない
+                    Assert.Equal(45, ReadInt(axis, 0xF886, 2));    // 302/023 Kp = 推奨 Kp
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>アンプステータスの表（TBL_121）に無い値は、名称でなく「実行できない」の汎用の理由になる</summary>
+        [Fact]
+        public void AmpStatusWithoutATableEntryGivesTheGenericReason()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    string reason;
+                    Write(axis, 0xF800, 1, "05");
+                    Assert.False(TuningWizard.IsAmpStatusExecutable(axis, out reason));
+                    Assert.Equal(new System.Resources.ResourceManager("CalvaVik.SetupSystem.SS01050.Properties.Resources", typeof(TuningWizard).Assembly)
+                        .GetString("Msg_ErrCantExecAmpStatus"), reason);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// 慣性モーメント計測: ウィザードの負荷仕様ページから開き（確認に OK）、サーボオンで正方向の位置決め 1 回を測定し、
         /// サーボオフの後にアンプの推定値（301/022）を記憶して受理すると、ページの負荷慣性モーメント比になり、次へで 301/021 に書かれる。
         /// </summary>
