@@ -52,6 +52,12 @@ namespace CalvaVik.SetupSystem.Tests
             return Convert.ToInt32(AddressParameterReadService.GetValueString(req.RecvService[0]), 16);
         }
 
+        /// <summary>039 の文字列リソース（Properties.Resources は内部クラス）</summary>
+        private static string Res(string name)
+        {
+            return new System.Resources.ResourceManager("CalvaVik.SetupSystem.SS01050.Properties.Resources", typeof(TuningWizard).Assembly).GetString(name);
+        }
+
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -233,7 +239,8 @@ namespace CalvaVik.SetupSystem.Tests
                     });
                     Assert.True(result == TuningWizard.Result.LinkTuningExternal, string.Join(" | ", dialogs) + " / " + string.Join(" > ", pages.Distinct()));
                     Assert.Equal(2, pages.Count(p => p == "SpecVibratePage"));
-                    Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));   // 共振 < 反共振 の警告
+                    Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));
+                    Assert.EndsWith(": " + Res("Msg_WrnInvalidModelResoFreq"), dialogs[0]);   // 共振 < 反共振 の警告
                     Assert.Equal(800, ReadInt(axis, 0xF815, 2));
                     Assert.Equal(6, ReadInt(axis, 0xF802, 1));     // 301/053 特徴
                     Assert.Equal(0, ReadInt(axis, 0xF819, 1));     // 301/051 位置制御
@@ -261,8 +268,7 @@ namespace CalvaVik.SetupSystem.Tests
                     string reason;
                     Write(axis, 0xF800, 1, "05");
                     Assert.False(TuningWizard.IsAmpStatusExecutable(axis, out reason));
-                    Assert.Equal(new System.Resources.ResourceManager("CalvaVik.SetupSystem.SS01050.Properties.Resources", typeof(TuningWizard).Assembly)
-                        .GetString("Msg_ErrCantExecAmpStatus"), reason);
+                    Assert.Equal(Res("Msg_ErrCantExecAmpStatus"), reason);
                 }
                 finally
                 {
@@ -273,7 +279,8 @@ namespace CalvaVik.SetupSystem.Tests
 
         /// <summary>
         /// 慣性モーメント計測: ウィザードの負荷仕様ページから開き（確認に OK）、サーボオンで正方向の位置決め 1 回を測定し、
-        /// サーボオフの後にアンプの推定値（301/022）を記憶して受理すると、ページの負荷慣性モーメント比になり、次へで 301/021 に書かれる。
+        /// アンプの推定値（301/022）を記憶して受理する。サーボオンの間は閉じず、サーボオフの後の受理でページの負荷慣性モーメント比になり、
+        /// 次へで 301/021 に書かれる。
         /// </summary>
         [Fact]
         public void InertiaMeasurementGivesTheLoadInertiaOfTheWizard()
@@ -316,11 +323,22 @@ namespace CalvaVik.SetupSystem.Tests
                                 return true;
                             },
                             () => Find<Control>(child, "dMeasureCountValue").Text == "1" && !Find<CheckBox>(child, "dMeasureStart").Checked,
-                            () => { Find<RadioButton>(child, "dMeasureServoOff").Checked = true; return true; },
+                            () =>
+                            {
+                                // 記憶して受理しても、サーボオンの間は閉じない（警告）
+                                Find<Button>(child, "dMeasureInatiaLatch").PerformClick();
+                                Find<Button>(child, "dAcceptInatia").PerformClick();
+                                return true;
+                            },
+                            () =>
+                            {
+                                if (dialogs.Count < 2) return false;
+                                Find<RadioButton>(child, "dMeasureServoOff").Checked = true;
+                                return true;
+                            },
                             () =>
                             {
                                 if (Find<CheckBox>(child, "dMeasureStart").Enabled) return false;   // サーボオフの応答待ち
-                                Find<Button>(child, "dMeasureInatiaLatch").PerformClick();
                                 measured = Find<Control>(child, "dMeasureInatiaCandidateValue").Text;
                                 Find<Button>(child, "dAcceptInatia").PerformClick();
                                 return true;
@@ -346,7 +364,9 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal("250", measured);
                     Assert.Equal(250, ReadInt(axis, 0xF811, 2));   // 301/021 負荷慣性モーメント比
                     Assert.NotEqual(before, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
-                    Assert.True(dialogs.Count == 2, string.Join(" | ", dialogs));   // 計測の開始と、ウィザードの終了の確認
+                    // 計測の開始の確認、サーボオン中の終了の警告、ウィザードの終了の確認
+                    Assert.True(dialogs.Count == 3, string.Join(" | ", dialogs));
+                    Assert.EndsWith(": " + Res("Msg_WrnDisallowExitServoOn"), dialogs[1]);
                 }
                 finally
                 {
