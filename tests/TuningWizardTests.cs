@@ -256,6 +256,44 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>再起動ページ: サーボオンのアンプはソフトウェアリセットの準備を断り（80）、ページはその理由を出して留まる（終了の確認に はい）</summary>
+        [Fact]
+        public void RebootPageShowsWhyAServoOnAmplifierRefusesTheReset()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    Write(axis, 0xF800, 1, "01");
+                    // 慣性モーメント計測の準備とサーボオン
+                    foreach (var code in new[] { TestOperationTuningService.RequestCode.Code_01, TestOperationTuningService.RequestCode.Code_03 })
+                    {
+                        var req = new RequestProcess(axis.AxisNumber);
+                        req.SendService.Add(TestOperationTuningService.CreateSendServiceString(TestOperationTuningService.TestOperationTuningType.Inertia, code));
+                        ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                        Assert.Equal(CommunicationResult.Success, req.Result);
+                    }
+                    string shown = null;
+                    TuningWizard.Result result = RunWizard(axis, (frm, page) =>
+                    {
+                        if (page is InitParameterPage) Find<Button>(frm, "dNavi_Next").PerformClick();
+                        if (!(page is RebootPage) || !Find<Label>(page, "dTimeoutMessage").Visible) return;
+                        shown = Find<Label>(page, "dTimeoutMessage").Text;
+                        frm.NavigateExit(TuningWizard.Result.None);
+                    });
+                    Assert.Equal(TuningWizard.Result.None, result);
+                    Assert.Equal(string.Format(Res("Msg_ErrRebootServoStat"), "80"), shown);
+                    Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>アンプステータスの表（TBL_121）に無い値は、名称でなく「実行できない」の汎用の理由になる</summary>
         [Fact]
         public void AmpStatusWithoutATableEntryGivesTheGenericReason()
