@@ -64,11 +64,11 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
-        /// モーダルで開いている画面を UI スレッドのタイマで操作する。ウィザード（と子画面 keep）以外のモーダル画面は
+        /// モーダルで開いている画面を UI スレッドのタイマで操作する。ウィザードと慣性モーメント計測以外のモーダル画面は
         /// メッセージボックスとして題名と本文を残して閉じる。step は owner のメッセージループから（前の step が終わっていれば）呼ばれる。
         /// tick の中で開いた画面には Mono のタイマが次の tick を出さないので、step は tick の外で動かす。
         /// </summary>
-        private Timer Drive(Control owner, Func<Form, bool> keep, Action step)
+        private Timer Drive(Control owner, Action step)
         {
             var timer = new Timer { Interval = 150 };
             bool busy = false;
@@ -76,7 +76,7 @@ namespace CalvaVik.SetupSystem.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!f.Modal || f is TuningWizard || keep(f)) continue;
+                    if (!f.Modal || f is TuningWizard || f is MeasureInatia) continue;
                     // Mono の MessageBox は本文を子コントロールでなく自前の欄に持つ
                     string body = f.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
@@ -128,7 +128,7 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     onPage(frm, page);
                 };
-                using (Drive(frm, f => f is MeasureInatia, step))
+                using (Drive(frm, step))
                 {
                     frm.ShowDialog();
                 }
@@ -394,7 +394,7 @@ namespace CalvaVik.SetupSystem.Tests
                             }
                             if (child != null && stage < steps.Length && steps[stage]()) stage++;
                         };
-                        using (Drive(frm, f => f is MeasureInatia, childStep))
+                        using (Drive(frm, childStep))
                         {
                             Find<Button>(page, "dMeasureInatia").PerformClick();
                         }
