@@ -90,9 +90,9 @@ namespace AmpStandIn
     public const int StatusHistoryRecords = 4;          // 電源投入時の件数（F400-F40F）
 
     // A0 で「対応」と答える機能: 試運転 01-06/0D、ポイントデータ 07、ステータス履歴 08、I/O モニタ 09、オフセット調整 10-13、
-    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51
+    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51、ソフトウェアリセット 81
     private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0D,
-      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51 };
+      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51, 0x81 };
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -129,6 +129,7 @@ namespace AmpStandIn
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
       public bool ForcedOutput;              // 強制出力モード(24)中
+      public bool ResetReady;                // ソフトウェアリセットの準備(E000)済み
       public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
 
@@ -403,6 +404,7 @@ namespace AmpStandIn
           case "AA": return DriveRecorder(a, data);
           case "B0": return StatusHistoryClear(a, data);
           case "24": return ForceOutput(a, data);
+          case "E0": return SoftReset(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
           case "A2":
@@ -491,6 +493,31 @@ namespace AmpStandIn
         default: return Error("05");
       }
       return a.ForcedOutput ? "2410" : "2400";
+    }
+
+    /// <summary>
+    /// E0 ソフトウェアリセット: 00 準備（サーボオン中は 80 で断り、ほかは 01 準備完了）、01 実行（準備の後なら 02 リセット中を返して
+    /// 再起動する: 運転・トレース・現在のアラームを消し、パスワードのロックを戻す。メモリ（EEPROM）と履歴は残る）、10 状態（00 通常, 01 準備完了）。
+    /// </summary>
+    private static string SoftReset(Axis a, string data)
+    {
+      switch (data)
+      {
+        case "00":
+          if (a.ServoOn) return "E080";
+          a.ResetReady = true;
+          return "E001";
+        case "01":
+          if (!a.ResetReady) return "E000";
+          EndOperation(a);
+          a.Tracing = a.Scrolling = false;
+          a.Alarm = 0;
+          a.Unlocked = a.Password.Length == 0;
+          a.ResetReady = false;
+          return "E002";
+        case "10": return "E0" + (a.ResetReady ? "01" : "00");
+        default: return Error("05");
+      }
     }
 
     /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>
