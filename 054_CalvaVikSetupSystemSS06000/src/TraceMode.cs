@@ -3,7 +3,7 @@ namespace CalvaVik.SetupSystem.SS06000
     /// <summary>
     /// トレースのバッファリングモード（アンプのトレース設定値。点数と ch 数は TraceModeExtensions）
     /// </summary>
-    public enum TraceMode : byte
+    public enum TraceMode
     {
         /// <summary>256点（アナログ6ch）</summary>
         Buffering256P = 0x00,

@@ -3,7 +3,7 @@ namespace CalvaVik.SetupSystem.SS06000
     /// <summary>
     /// トリガスロープ（アンプのトレース設定値）
     /// </summary>
-    public enum TriggerSlope : byte
+    public enum TriggerSlope
     {
         /// <summary>立ち上がり</summary>
         Up = 0x00,

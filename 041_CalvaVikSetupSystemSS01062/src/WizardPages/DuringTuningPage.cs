@@ -51,6 +51,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages
 
 			sequence = new DuringTuningSeq();
 			sequence.PrepareExecuteSequence(Axis, AxisNo, TuningInfo, AppAddrInfo, ctrlGraphTrace);
+			// 読み込んだトレース条件から、グラフと通信が使う CH 情報を作る
+			TuningInfo.DicAnalogCh.Clear();
+			TuningInfo.TraceCondition.CreateTraceAnalogChInfo(ApplicationSettingsManager.Instance, TuningInfo.DicAnalogCh);
+			TuningInfo.DicDigitalCh.Clear();
+			TuningInfo.TraceCondition.CreateTraceDigitalChInfo(TuningInfo.DicDigitalCh);
 			ctrlMonitor.InitParamterInfo(Axis, sequence.InfoAlarmLamp, sequence.InfoMonitorData);
 			ctrlTraceAnalogChs.CreateAnalogChs(TuningInfo.DicAnalogCh);
 		}

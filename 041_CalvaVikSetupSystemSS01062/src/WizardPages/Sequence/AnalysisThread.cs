@@ -31,7 +31,8 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
 
 	/// <summary>
 	/// 解析DLLを別スレッドで呼び出し、終了を CompleteEvent で通知します。
-	/// 解析DLLは Resources.Name_File_Analysis_DllClass のクラスを持ち、その Execute(作業フォルダ, 入力1, 入力2, 入力3, 出力1)
+	/// 解析DLL（Resources.Name_Directory_PTuning_Analysis フォルダの Resources.Name_File_Analysis_Dll）は
+	/// Resources.Name_File_Analysis_DllClass のクラスを持ち、その Execute(作業フォルダ, 入力1, 入力2, 入力3, 出力1)
 	/// が作業フォルダの出力ファイル1に解析結果を追記します（戻り値 0:正常）。
 	/// </summary>
 	public class AnalysisThread
