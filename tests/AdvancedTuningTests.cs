@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalvaVik.SetupSystem.SS00010;
+using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Services;
+using CalvaVik.SetupSystem.SS00070;
+using CalvaVik.SetupSystem.SS00090;
+using CalvaVik.SetupSystem.SS00000;
+using CalvaVik.SetupSystem.SS01060;
+using CalvaVik.SetupSystem.SS01061;
+using CalvaVik.SetupSystem.SS01061.Util;
+using CalvaVik.SetupSystem.SS01062;
+using Xunit;
+
+namespace CalvaVik.SetupSystem.Tests
+{
+    /// <summary>アドバンストチューニング（002 SS01060）、周波数特性チューニング（040 SS01061）、推奨値導出チューニング（041 SS01062）をスタンドインに対して動かす。</summary>
+    [Collection("Communication")]
+    public class AdvancedTuningTests
+    {
+        private readonly List<string> dialogs = new List<string>();
+
+        public AdvancedTuningTests()
+        {
+            DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
+            TestHost.PlaceShippedFiles(Path.Combine("MotorFiles", "MotorVersion"), Path.Combine("PTuning_Analysis", "Analysis.dll"));
+            // 段数設定（PositionTuningModeList）の入った setup.config と今の解析 DLL を実行ファイルのフォルダへ
+            foreach (string file in new[] { "setup.config", Path.Combine("PTuning_Analysis", "Analysis.dll") })
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+            }
+            ApplicationSettingsManager.Create();
+            SS00004.ExternalResourceManager.Create();
+            TestHost.SetApplicationVersion();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static bool PumpUntil(Func<bool> done, int timeoutMs)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>開いたモーダル画面（keep の型を除く）とメッセージボックスに answer で答え、その題名を残す</summary>
+        private Timer AnswerDialogs(DialogResult answer, params Type[] keep)
+        {
+            return AnswerDialogs(f => keep.Contains(f.GetType()) ? (DialogResult?)null : answer);
+        }
+
+        /// <summary>開いたモーダル画面に answer の答え（null は答えない）を返し、その型・題名・本文を残す</summary>
+        private Timer AnswerDialogs(Func<Form, DialogResult?> answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    DialogResult? a = f.Modal ? answer(f) : null;
+                    if (a == null) continue;
+                    string body = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string).FirstOrDefault(t => !string.IsNullOrEmpty(t) && t != f.Text);
+                    dialogs.Add(f.GetType().Name + " " + f.Text + ": " + body);
+                    f.DialogResult = a.Value;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// 推奨値導出チューニング（アドバンストチューニングと同じ作り方）: 解析 DLL（PTuning_Analysis/Analysis.dll）があれば
+        /// 準備が済む。無ければ準備で断り（MSG: 解析モジュールが無い）、周波数特性チューニングの中断ファイルを残す
+        /// </summary>
+        [Fact]
+        public void CheckWizardNeedsTheAnalysisDll()
+        {
+            string dll = Path.Combine(Application.StartupPath, "PTuning_Analysis", "Analysis.dll");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    string interruption = ATuningUtility.PathFreqInterruptionFile();
+                    if (interruption != null) File.Delete(interruption);
+                    using (AnswerDialogs(DialogResult.OK))
+                    {
+                        using (var frm = new FrmSS01062())
+                        {
+                            frm.Axis = axis;
+                            Assert.True(frm.PrepareLoad(), string.Join(" | ", dialogs));
+                        }
+                        Assert.Null(ATuningUtility.PathFreqInterruptionFile());
+
+                        File.Move(dll, dll + ".away");
+                        using (var frm = new FrmSS01062())
+                        {
+                            frm.Axis = axis;
+                            Assert.False(frm.PrepareLoad());
+                        }
+                    }
+                    Assert.Contains(dialogs, d => d.EndsWith("The analysis module for position tuning was not found."));
+                    Assert.NotNull(ATuningUtility.PathFreqInterruptionFile());
+                }
+                finally
+                {
+                    if (File.Exists(dll + ".away")) File.Move(dll + ".away", dll);
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// アドバンストチューニング（FunctionManager.Exec_AdvancedTuning と同じ判定と作り方）: 中断ファイルが無ければ開くとすぐ
+        /// 周波数特性チューニングのウィザードを出す。ウィザードをキャンセルで閉じると、アドバンストチューニングも閉じる
+        /// </summary>
+        [Fact]
+        public void AdvancedTuningStartsWithTheFrequencyResponseWizard()
+        {
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>().ToDictionary(t => t, t => t.ToString());
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    string reason;
+                    Assert.True(FrmSS01061_FreqResTuning.IsAmpStatusExecutable(axis, out reason), reason);
+                    Assert.True(FrmSS01062.IsAmpStatusExecutable(axis, out reason), reason);
+                    string interruption = ATuningUtility.PathFreqInterruptionFile();
+                    if (interruption != null) File.Delete(interruption);
+
+                    string page = null;
+                    using (AnswerDialogs(f =>
+                    {
+                        if (f is FrmSS01060_AdvancedTuning) return null;
+                        if (!(f is FrmSS01061_FreqResTuning)) return DialogResult.Yes;
+                        // ユーザと同じく、最初のページが出たら終了ボタンで閉じる
+                        object current = Field<object>(f, "currentPage");
+                        if (current != null && page == null)
+                        {
+                            page = ((FrmSS01061_FreqResTuning)f).DestinationPage.ToString();
+                            Field<Button>(f, "dNavigate_Exit").PerformClick();
+                        }
+                        return null;
+                    }))
+                    using (var frm = new FrmSS01060_AdvancedTuning())
+                    {
+                        frm.Axis = axis;
+                        frm.StartPosition = FormStartPosition.CenterParent;
+                        Assert.True(frm.PrepareLoad());
+                        frm.ShowDialog();
+                        Assert.False(frm.Visible);
+                    }
+                    Assert.True(page == "ConditionSetting", page + " | " + string.Join(" | ", dialogs));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 周波数特性チューニングのウィザード（アドバンストチューニングと同じ作り方）: 条件設定ページが加振トルクの制限と
+        /// 偏差の警告レベルをアンプから読んで出す。終了ボタンで閉じるとキャンセルで返る
+        /// </summary>
+        [Fact]
+        public void FrequencyResponseWizardShowsTheAmplifierConditions()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    Write(axis, 0xFD00, 2, "0096");   // 601/020 加振トルクの制限 150 %
+                    Write(axis, 0xFD10, 2, "4E20");   // 601/132 偏差の警告レベル 20000
+                    decimal? torque = null, warning = null;
+                    DialogResult result;
+                    using (AnswerDialogs(f =>
+                    {
+                        var w = f as FrmSS01061_FreqResTuning;
+                        if (w == null) return DialogResult.Yes;
+                        if (torque == null && Field<object>(w, "currentPage") != null)
+                        {
+                            torque = w.TuningInfo.mTorqueLimit.value;
+                            warning = w.TuningInfo.mDevWarningLevel.value;
+                            Field<Button>(w, "dNavigate_Exit").PerformClick();
+                        }
+                        return null;
+                    }))
+                    using (var wizard = new FrmSS01061_FreqResTuning())
+                    {
+                        wizard.Axis = axis;
+                        wizard.StartPosition = FormStartPosition.CenterParent;
+                        Assert.True(wizard.PrepareLoad());
+                        result = wizard.ShowDialog();
+                    }
+                    Assert.True(torque == 150m, torque + " | " + string.Join(" | ", dialogs));
+                    Assert.Equal(20000m, warning);
+                    Assert.Equal(DialogResult.Cancel, result);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        private static void Write(AxisManager axis, int address, byte len, string value)
+        {
+            var req = new RequestProcess(axis.AxisNumber);
+            req.SendService.Add(AddressParameterWriteService.CreateSendServiceString(address.ToString("X6"), len, value));
+            ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+            Assert.Equal(CommunicationResult.Success, req.Result);
+        }
+    }
+}
