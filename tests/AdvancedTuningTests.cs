@@ -225,6 +225,54 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// アドバンストチューニングの再開: 中断ファイルと周波数特性の設定ファイルがあれば（PTP だけの型でなければ）ウィザードを
+        /// 出さずに開始・再開を選ばせる。閉じる確認に「はい」で閉じる
+        /// </summary>
+        [Fact]
+        public void AdvancedTuningOffersResumeAfterAnInterruption()
+        {
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>().ToDictionary(t => t, t => t.ToString());
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                string work = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, SS01061.Properties.Resources.Name_Directory_Temporary);
+                string setting = Path.Combine(work, SS01061.Properties.Resources.NameFreqNmlInputFile02);
+                try
+                {
+                    Assert.True(ATuningUtility.CreateFreqInterruptionFile("test"));
+                    File.WriteAllText(setting, "1,0\r\n");
+                    bool resumeOffered = false;
+                    using (AnswerDialogs(f =>
+                    {
+                        var frm = f as FrmSS01060_AdvancedTuning;
+                        if (frm == null) return f is FrmSS01061_FreqResTuning ? DialogResult.Cancel : DialogResult.Yes;
+                        if (frm.Visible && !resumeOffered)
+                        {
+                            resumeOffered = Field<Button>(frm, "btnResume").Visible;
+                            frm.BeginInvoke(new Action(frm.Close));
+                        }
+                        return null;
+                    }))
+                    using (var frm = new FrmSS01060_AdvancedTuning())
+                    {
+                        frm.Axis = axis;
+                        Assert.True(frm.PrepareLoad());
+                        frm.ShowDialog();
+                    }
+                    Assert.True(resumeOffered, string.Join(" | ", dialogs));
+                    Assert.DoesNotContain(dialogs, d => d.StartsWith(nameof(FrmSS01061_FreqResTuning)));
+                }
+                finally
+                {
+                    File.Delete(setting);
+                    string interruption = ATuningUtility.PathFreqInterruptionFile();
+                    if (interruption != null) File.Delete(interruption);
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static void Write(AxisManager axis, int address, byte len, string value)
         {
             var req = new RequestProcess(axis.AxisNumber);
