@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -28,10 +27,11 @@ namespace CalvaVik.SetupSystem.Tests
         public AdvancedTuningTests()
         {
             DataManager.DatabasePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "AmpDescription.db3");
-            TestHost.PlaceShippedFiles(Path.Combine("MotorFiles", "MotorVersion"), Path.Combine("PTuning_Analysis", "Analysis.dll"));
-            // 段数設定（PositionTuningModeList）の入った setup.config と今の解析 DLL を実行ファイルのフォルダへ
+            TestHost.PlaceShippedFiles(Path.Combine("MotorFiles", "MotorVersion"));
+            // 段数設定（PositionTuningModeList）とトレース CH の入った setup.config と今の解析 DLL を実行ファイルのフォルダへ
             foreach (string file in new[] { "setup.config", Path.Combine("PTuning_Analysis", "Analysis.dll") })
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Application.StartupPath, file)));
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
             }
             ApplicationSettingsManager.Create();
@@ -47,18 +47,6 @@ namespace CalvaVik.SetupSystem.Tests
                 if (f != null) return (T)f.GetValue(owner);
             }
             throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        private static bool PumpUntil(Func<bool> done, int timeoutMs)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > timeoutMs) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
         }
 
         /// <summary>開いたモーダル画面（keep の型を除く）とメッセージボックスに answer で答え、その題名を残す</summary>

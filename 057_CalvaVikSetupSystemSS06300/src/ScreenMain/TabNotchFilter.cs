@@ -256,12 +256,14 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 				DSAmpInfo.TBL_500_SetupApplicationAddressRow[] array = (DSAmpInfo.TBL_500_SetupApplicationAddressRow[])this.container.Tbl500.Select(string.Concat(new object[]
 				{
 					this.container.Tbl500.AppDivisionColumn,
-					"=",
+					"='",
 					180,
+					"'",
 					" and ",
 					this.container.Tbl500.AppCodeColumn,
-					" = ",
+					" = '",
 					current.CodeFreq,
+					"'",
 					" and ",
 					this.container.Tbl500.AddressColumn,
 					" IS NOT NULL"
@@ -277,12 +279,14 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 				array = (DSAmpInfo.TBL_500_SetupApplicationAddressRow[])this.container.Tbl500.Select(string.Concat(new object[]
 				{
 					this.container.Tbl500.AppDivisionColumn,
-					"=",
+					"='",
 					180,
+					"'",
 					" and ",
 					this.container.Tbl500.AppCodeColumn,
-					" = ",
+					" = '",
 					current.CodeDepth,
+					"'",
 					" and ",
 					this.container.Tbl500.AddressColumn,
 					" IS NOT NULL"
@@ -298,12 +302,14 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 				array = (DSAmpInfo.TBL_500_SetupApplicationAddressRow[])this.container.Tbl500.Select(string.Concat(new object[]
 				{
 					this.container.Tbl500.AppDivisionColumn,
-					"=",
+					"='",
 					180,
+					"'",
 					" and ",
 					this.container.Tbl500.AppCodeColumn,
-					" = ",
+					" = '",
 					current.CodeCharSelect,
+					"'",
 					" and ",
 					this.container.Tbl500.AddressColumn,
 					" IS NOT NULL"
