@@ -1384,3 +1384,16 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3916, '00', 1, 'Resonance anal
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3917, '00', 1, 'Vibration analysis frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3918, '00', 1, 'Position control');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3919, '00', 1, 'Tuning response');
+-- testop: 位置決め動作（049 FrmSS04026_PositioningSequence, 試運転の型02）。150/310 目標値（移動量）・150/320 速度は
+-- スタンドインの F304/F308（4 バイト符号付き、パラメータコード 1551-1552）。加速度・減速度（330/340）は持たない（列を出さない）。
+-- 150/050 ステータスランプの表番号 → TBL_025 の 1: 試運転応答の状態 ST（bit0 準備、bit1 サーボオン、bit2 動作中）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '150', '050', NULL, '1');
+INSERT INTO TBL_025_StatusRamp VALUES ('01', '', 1, 1, 'RDY', 1, 'SON', 2, 'BUSY', 0, NULL, 0, NULL, 0, NULL, 0, NULL, 0, NULL);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '150', '310', 62212, NULL);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '150', '320', 62216, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62212, 1551, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62216, 1552, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000', '5000', '1000', 'pulse', 'PTGT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Positioning distance');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Positioning speed');

@@ -462,5 +462,39 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>位置決め動作: 一覧の行（負方向・移動量 250）を単独運転すると、条件をアンプへ書いてその量だけ動き、ボタンが戻る</summary>
+        [Fact]
+        public void PositioningRunsOneStep()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        var step = (SS04000.Positioning.PositioningInfo)Find<DataGridView>(frm, "dSequenceList").Rows[0].DataBoundItem;
+                        step.Direction = SS04000.Positioning.PositioningInfo.DirectionType.Negative;
+                        step.Condition1 = 250;
+                        Find<RadioButton>(frm, "dServoOnCase").Checked = true;
+                        var single = Find<CheckBox>(frm, "dSequenceExecSingle");
+                        Assert.True(PumpUntil(() => single.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        single.Checked = true;
+                        Assert.True(PumpUntil(() => !single.Checked), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(-250, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                        Assert.False(frm.IsDisposed, string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

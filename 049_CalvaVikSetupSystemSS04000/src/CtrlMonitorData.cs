@@ -104,7 +104,7 @@ namespace CalvaVik.SetupSystem.SS04000
         }
 
         /// <summary>
-        /// 表示値（アンプから読んだ16進文字列）。符号はデータ型から、小数点位置は DecimalPlace から決まる。
+        /// 表示値（アンプから読んだ16進文字列）。符号と桁数はデータ型から、小数点位置は DecimalPlace から決まる。
         /// </summary>
         public string Value
         {
@@ -119,7 +119,9 @@ namespace CalvaVik.SetupSystem.SS04000
                 }
                 NumericClassBase n = NumericClassBase.CreateNumericClass(this.ParameterDataType);
                 byte point = (byte)Math.Max(0, _decimalPlace);
-                decimal dec = ConvertUtil.ToNumber(_value, point, n != null && n.IsSigh);
+                // 上位の 0 を省いた16進（"0"、回数の "1A" など）はデータ型の桁数まで 0 で埋める
+                string hex = n != null ? _value.PadLeft(n.ByteSize * 2, '0') : _value;
+                decimal dec = ConvertUtil.ToNumber(hex, point, n != null && n.IsSigh);
                 this.txtValue.Text = dec.ToString("F" + point);
             }
         }

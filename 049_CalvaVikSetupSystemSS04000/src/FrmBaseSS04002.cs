@@ -322,7 +322,8 @@ namespace CalvaVik.SetupSystem.SS04000
                         // 非同期でクローズを要求する
                         if (doClose == null)
                         {
-                            doClose = () => this.Close();
+                            // Mono では操作不可のフォームへの Close が無視されるので、閉じる直前に戻す
+                            doClose = () => { this.Enabled = true; this.Close(); };
                         }
 
                         // Close is posted to the UI thread while the lock is held, and the finish

@@ -71,6 +71,8 @@ namespace AmpStandIn
     public const int SoftLimit = 10000;                 // JOG で 10 s
     public const int JogSpeed = 1000;                   // 単位/s
     public const int PositionJogDistance = 1000;
+    public const int AddrPositioningDistance = 0x00F304; // 150/310 位置決めの移動量 (4 bytes 符号付き)
+    public const int AddrPositioningSpeed = 0x00F308;    // 150/320 位置決めの速度 (4 bytes, 単位/s)
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
@@ -539,6 +541,7 @@ namespace AmpStandIn
       string done;
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
       if (type == 0x32) return SystemIdentification(a, request);
+      if (type == 2 && (request == "04" || request == "05" || request == "06")) return Positioning(a, request);
       switch (request)
       {
         case "01":  // Ready
@@ -603,6 +606,25 @@ namespace AmpStandIn
           return "00";
         default: return null;
       }
+    }
+
+    /// <summary>
+    /// 型02 位置決め（049 FrmSS04026）: 正(04)/負(05)で、アプリが書いた移動量（F304）だけ速度（F308）で動く。起動と移動中の
+    /// 継続(06)には 00、着いた後の継続に 0C（位置決め完了）を返す。準備・サーボ・停止・終了は JOG と同じ。
+    /// </summary>
+    private static string Positioning(Axis a, string request)
+    {
+      string done;
+      if (request == "06") return TakeDone(a, out done) ? done : a.Moving ? "00" : "03";
+      if (!a.Ready) return "01";
+      if (a.Alarm != 0) return "07";
+      if (!a.ServoOn) return "03";
+      int distance = ReadValue(a, AddrPositioningDistance, 4) * (request == "04" ? 1 : -1);
+      a.DoneResult = distance == 0 ? "0C" : null;
+      a.Target = a.Position + distance;
+      a.Speed = Math.Sign(distance) * Math.Max(1, ReadValue(a, AddrPositioningSpeed, 4));
+      a.Moving = distance != 0;
+      return "00";
     }
 
     /// <summary>型50 一括バックアップ / 型51 一括リカバリ: 起動(04)でメモリ全体を写し、次の継続(06)で完了 05 を返す。

@@ -597,13 +597,15 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
 
         private void postOperationResponse(string requestCode, string resultCode)
         {
-            // After Success or PositioningComplete, a Stop is sent every 500 ms until the drive
-            // answers Success. The responder returns true, meaning keep repeating, while the
-            // result is anything else. Completion and error codes drop the operation.
+            // After Success or PositioningComplete of an operation that has ended (a single shot, or
+            // a repeating one whose responder stopped it), a Stop is sent every 500 ms until the
+            // drive answers Success. A repeating operation still going on (Continue while the
+            // drive answers 00) keeps running. Completion and error codes drop the operation.
             switch (resultCode)
             {
                 case ResultCode.Success:
                 case ResultCode.PositioningComplete:
+                    if (this.currentTestOpInfo == null)
                     {
                         this.currentTestOpInfo = new TestOperationRequest(Operation.Stop, DefaultTestOperationKeepAlive,
                             delegate(string stopResult)
