@@ -85,7 +85,7 @@ namespace AmpStandIn
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32 };  // A0
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x0D, 0x30, 0x31, 0x32 };  // A0
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
