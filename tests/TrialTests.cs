@@ -496,5 +496,61 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// 位置決め一覧のファイル: 保存したファイルは読み戻せる。読み込みは条件をアンプの範囲（150/310 の -5000..5000、両端を含む）で
+        /// 確かめ、範囲外の行（W715）や別機種のアンプのファイル（W502）を断って一覧を変えない
+        /// </summary>
+        [Fact]
+        public void PositioningFileIsCheckedAgainstTheConditionLimits()
+        {
+            TestHost.SetApplicationVersion();
+            string file = Path.Combine(Path.GetTempPath(), "testop_" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        Func<string, bool> call = (name) => (bool)typeof(SS04000.FrmSS04026_PositioningSequence)
+                            .GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { file });
+                        var grid = Find<DataGridView>(frm, "dSequenceList");
+                        Func<decimal> target = () => ((SS04000.Positioning.PositioningInfo)grid.Rows[0].DataBoundItem).Condition1;
+                        Assert.True(call("savePositioningFile"), string.Join(" | ", dialogs));
+                        string saved = File.ReadAllText(file);
+                        string[] lines = saved.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        string row = lines.Last();
+                        Assert.StartsWith("0,1000,", row);
+                        int rowNo = lines.Length;
+
+                        File.WriteAllText(file, saved.Replace(row, "0,5000," + row.Substring(7)));
+                        Assert.True(call("openPositioningFile"), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+
+                        File.WriteAllText(file, saved.Replace(row, "0,5001," + row.Substring(7)));
+                        dialogs.Clear();
+                        Assert.False(call("openPositioningFile"));
+                        Assert.Contains(MessageManager.GetMessage("MSG_W715", rowNo.ToString()), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+
+                        File.WriteAllText(file, saved.Replace(AmpStandIn.StandInAmplifier.AmpId, "00970001"));
+                        dialogs.Clear();
+                        Assert.False(call("openPositioningFile"));
+                        Assert.Contains(MessageManager.GetMessage("MSG_W502"), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(file);
+                }
+            }
+        }
     }
 }
