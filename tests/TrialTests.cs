@@ -552,5 +552,50 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// 連続運転: 先頭から各行（+300, -100、休止 0）を順に運転し、繰り返し 2 回で止まる。回数欄に周回数が出る
+        /// </summary>
+        [Fact]
+        public void PositioningSequenceRepeatsTheLoopCount()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        // 追加ボタンは押した位置で動作が変わる（矢印部分はメニュー）ので、メニューの「末尾に追加」で足す
+                        ((SS00020.SplitButton)Find<Button>(frm, "dSequenceAdd")).DropDownMenu.Items["dSequenceAddMenu_Add"].PerformClick();
+                        var grid = Find<DataGridView>(frm, "dSequenceList");
+                        Assert.Equal(2, grid.Rows.Count);
+                        var steps = grid.Rows.Cast<DataGridViewRow>().Select(r => (SS04000.Positioning.PositioningInfo)r.DataBoundItem).ToArray();
+                        steps[0].Condition1 = 300;
+                        steps[1].Condition1 = 100;
+                        steps[1].Direction = SS04000.Positioning.PositioningInfo.DirectionType.Negative;
+                        foreach (var step in steps) step.RestTime = 0;
+                        Find<CheckBox>(frm, "dSequenceLoopOption").Checked = true;
+                        Find<NumericUpDown>(frm, "dSequenceLoopCount").Value = 2;
+                        Find<CheckBox>(frm, "dAlwaysStartFromTop").Checked = true;
+                        Find<RadioButton>(frm, "dServoOnCase").Checked = true;
+                        var start = Find<CheckBox>(frm, "dSequenceExecStart");
+                        Assert.True(PumpUntil(() => start.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => !start.Checked), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(400, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                        Assert.Equal("2", Find<SS04000.CtrlMonitorData>(frm, "dOperationCount").Value);
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
