@@ -58,6 +58,7 @@ namespace AmpStandIn
     public const int ModelBytes = 16;
     public const int AddrPointDataCount = 0x00F70A;     // 2 bytes: ポイントデータ総点数（256 固定）
     public const int PointDataCount = 256, PointDataSize = 32;
+    public const int AddrPointData = 0x040000;          // 点 0 から 32 bytes ずつ: +0 速度, +4 目標位置 (各4 bytes)
     public const int AddrFlashManagement = 0x080000;    // E5 02: フラッシュの管理領域
     public const int AddrFlashData = 0x100000;          // E5 03: データ ID ごとの書き込み先（ID x FlashDataSize）
     public const int FlashDataSize = 0x010000;
@@ -85,7 +86,15 @@ namespace AmpStandIn
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x0D, 0x30, 0x31, 0x32 };  // A0
+    public const int AddrStatusHistoryLast = 0x00F3F0;  // 410/001 (1 byte): 最新の記録の番号
+    public const int AddrStatusHistoryCount = 0x00F3F1; // 410/002 (1 byte): 記録の件数（リングの大きさ）
+    public const int AddrStatusHistory = 0x00F400;      // 410/000: 記録（1 件 4 bytes）
+    public const int StatusHistoryRecords = 4;          // 電源投入時の件数（F400-F40F）
+
+    // A0 で「対応」と答える機能: 試運転 01-06/0D、ポイントデータ 07、ステータス履歴 08、I/O モニタ 09、オフセット調整 10-13、
+    // 自動調整 20-22、トレース/スクロール/システム同定 30-32、バックアップ/リカバリ 50/51
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0D,
+      0x10, 0x11, 0x12, 0x13, 0x20, 0x21, 0x22, 0x30, 0x31, 0x32, 0x50, 0x51 };
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -100,6 +109,7 @@ namespace AmpStandIn
       public int OpType;
       public bool BrakeFree;
       public long RunEnd = -1;   // 実行中の処理（04 で開始）が終わる時刻。-1 なら実行していない
+      public int PausedSpeed;    // ポイントデータの運転(A6 型0A-0C)を一時停止(08)したときの速度。0 なら一時停止していない
       public double Position;
       public int Speed;
       public double? Target;
@@ -120,6 +130,7 @@ namespace AmpStandIn
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
+      public bool ForcedOutput;              // 強制出力モード(24)中
       public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
 
@@ -143,6 +154,7 @@ namespace AmpStandIn
         WriteValue(a, AddrTraceSamplingBase, 2, 1000);
         WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
         WriteValue(a, AddrSysIdSamplingCycle, 2, SysIdSamplingCycle);
+        WriteValue(a, AddrStatusHistoryCount, 1, StatusHistoryRecords);
         InitRecorder(a);
         axes[no] = a;
       }
@@ -332,7 +344,7 @@ namespace AmpStandIn
           case "02": return "02" + AmpId;
           case "03":
             EndOperation(a);
-            a.Tracing = a.Scrolling = false;
+            a.Tracing = a.Scrolling = a.ForcedOutput = false;
             a.Unlocked = a.Password.Length == 0;
             return "03" + SerialNo;
           case "06":
@@ -391,6 +403,8 @@ namespace AmpStandIn
           case "86": return PointData(a, code, data);
           case "E5": return DataUpload(a, data);
           case "AA": return DriveRecorder(a, data);
+          case "B0": return StatusHistoryClear(a, data);
+          case "24": return ForceOutput(a, data);
           case "1B": return SafetyProtect(a, data);
           case "1D": return SafetyInit(a, data);
           case "A2":
@@ -449,6 +463,36 @@ namespace AmpStandIn
         default: return Error("05");
       }
       return "AA00";
+    }
+
+    /// <summary>B0 ステータス履歴クリア: 01 実行（記録と最新番号を 0 にする。件数はリングの大きさなので残す）、10 状態。応答 B0+要求+状態(01 受付, 00 完了)</summary>
+    private static string StatusHistoryClear(Axis a, string data)
+    {
+      if (data == "01")
+      {
+        byte count;
+        a.Memory.TryGetValue(AddrStatusHistoryCount, out count);
+        a.Memory[AddrStatusHistoryLast] = 0;
+        for (int i = 0; i < count * 4; i++) a.Memory[AddrStatusHistory + i] = 0;
+        return "B00101";
+      }
+      return data == "10" ? "B01000" : Error("05");
+    }
+
+    /// <summary>24 強制出力: 01 強制出力モードへ（試運転中は拒否 FF）、00 通常へ、02 状態。応答 24+状態(00 通常, 10 強制出力, FF 失敗)</summary>
+    private static string ForceOutput(Axis a, string data)
+    {
+      switch (data)
+      {
+        case "01":
+          if (a.Ready) return "24FF";
+          a.ForcedOutput = true;
+          break;
+        case "00": a.ForcedOutput = false; break;
+        case "02": break;
+        default: return Error("05");
+      }
+      return a.ForcedOutput ? "2410" : "2400";
     }
 
     /// <summary>1B 安全パラメータ保護: 00 確認(01 編集許可)、01 照合、02 パスワード設定、03 保護</summary>
@@ -542,6 +586,7 @@ namespace AmpStandIn
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
       if (type == 0x32) return SystemIdentification(a, request);
       if (type == 2 && (request == "04" || request == "05" || request == "06")) return Positioning(a, request);
+      if (type >= 0x0A && type <= 0x0C) return PointOperation(a, type, request);
       switch (request)
       {
         case "01":  // Ready
@@ -624,6 +669,74 @@ namespace AmpStandIn
       a.Target = a.Position + distance;
       a.Speed = Math.Sign(distance) * Math.Max(1, ReadValue(a, AddrPositioningSpeed, 4));
       a.Moving = distance != 0;
+      return "00";
+    }
+
+    /// <summary>
+    /// ポイントデータの運転（061 SS10000）: 型0A 試験運転（JOG 14/15 高速・24/25 低速は停止(07)まで動き続け、
+    /// 1ステップ送り 34/35 高速・44/45 低速は一定距離で完了）、型0B 原点復帰（11 で位置 0 へ）、型0C ポイント動作
+    /// （09 で点 0 の目標位置へ。点番号の入力はすべてオフなので点 0）。起動・移動中の要求と継続(06)は 00、
+    /// 着いたら次の要求に 05 を一度返す。08 一時停止・10 再開、50/51 オーバーライドの押下・解除は運転を続ける。
+    /// </summary>
+    private string PointOperation(Axis a, int type, string request)
+    {
+      string done;
+      int code;
+      if (!Hex(request, 0, 2, out code)) return null;
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = type;
+          return "00";
+        case "00":
+          EndOperation(a);
+          a.PausedSpeed = 0;
+          return "00";
+      }
+      if (!a.Ready) return "01";
+      switch (request)
+      {
+        case "02":
+        case "07":
+          StopMotion(a);
+          a.PausedSpeed = 0;
+          if (request == "02") a.ServoOn = false;
+          return "00";
+        case "03":
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+      }
+      if (TakeDone(a, out done)) return done == "0C" ? "05" : done;
+      if (a.Alarm != 0) return "07";
+      if (!a.ServoOn) return "03";
+      if (a.Moving || a.PausedSpeed != 0)
+      {
+        if (request == "08" && a.Moving) { a.PausedSpeed = a.Speed; a.Speed = 0; a.Moving = false; }
+        if (request == "10" && !a.Moving) { a.Speed = a.PausedSpeed; a.PausedSpeed = 0; a.Moving = true; }
+        return "00";
+      }
+      int kind = code >> 4, dir = (code & 0x0F) == 4 ? 1 : -1, speed = JogSpeed;
+      if (type == 0x0A && kind >= 1 && kind <= 4 && (code & 0x0E) == 4)
+      {
+        bool slow = kind == 2 || kind == 4;
+        speed = slow ? JogSpeed / 10 : JogSpeed;
+        a.Target = kind >= 3 ? a.Position + dir * (slow ? PositionJogDistance / 10 : PositionJogDistance) : (double?)null;
+      }
+      else if ((type == 0x0B && request == "11") || (type == 0x0C && request == "09"))
+      {
+        double target = type == 0x0B ? 0 : ReadValue(a, AddrPointData + 4, 4);
+        a.DoneResult = target == a.Position ? "05" : null;
+        if (a.DoneResult != null) return "00";
+        a.Target = target;
+        dir = Math.Sign(target - a.Position);
+      }
+      else return request == "06" || request == "08" || request == "10" || request == "50" || request == "51" ? "03" : "02";
+      a.DoneResult = null;
+      a.Speed = dir * speed;
+      a.Moving = true;
       return "00";
     }
 
