@@ -462,5 +462,140 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>位置決め動作: 一覧の行（負方向・移動量 250）を単独運転すると、条件をアンプへ書いてその量だけ動き、ボタンが戻る</summary>
+        [Fact]
+        public void PositioningRunsOneStep()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        var step = (SS04000.Positioning.PositioningInfo)Find<DataGridView>(frm, "dSequenceList").Rows[0].DataBoundItem;
+                        step.Direction = SS04000.Positioning.PositioningInfo.DirectionType.Negative;
+                        step.Condition1 = 250;
+                        Find<RadioButton>(frm, "dServoOnCase").Checked = true;
+                        var single = Find<CheckBox>(frm, "dSequenceExecSingle");
+                        Assert.True(PumpUntil(() => single.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        single.Checked = true;
+                        Assert.True(PumpUntil(() => !single.Checked), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(-250, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                        Assert.False(frm.IsDisposed, string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 位置決め一覧のファイル: 保存したファイルは読み戻せる。読み込みは条件をアンプの範囲（150/310 の -5000..5000、両端を含む）で
+        /// 確かめ、範囲外の行（W715）や別機種のアンプのファイル（W502）を断って一覧を変えない
+        /// </summary>
+        [Fact]
+        public void PositioningFileIsCheckedAgainstTheConditionLimits()
+        {
+            TestHost.SetApplicationVersion();
+            string file = Path.Combine(Path.GetTempPath(), "testop_" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        Func<string, bool> call = (name) => (bool)typeof(SS04000.FrmSS04026_PositioningSequence)
+                            .GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new object[] { file });
+                        var grid = Find<DataGridView>(frm, "dSequenceList");
+                        Func<decimal> target = () => ((SS04000.Positioning.PositioningInfo)grid.Rows[0].DataBoundItem).Condition1;
+                        Assert.True(call("savePositioningFile"), string.Join(" | ", dialogs));
+                        string saved = File.ReadAllText(file);
+                        string[] lines = saved.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                        string row = lines.Last();
+                        Assert.StartsWith("0,1000,", row);
+                        int rowNo = lines.Length;
+
+                        File.WriteAllText(file, saved.Replace(row, "0,5000," + row.Substring(7)));
+                        Assert.True(call("openPositioningFile"), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+
+                        File.WriteAllText(file, saved.Replace(row, "0,5001," + row.Substring(7)));
+                        dialogs.Clear();
+                        Assert.False(call("openPositioningFile"));
+                        Assert.Contains(MessageManager.GetMessage("MSG_W715", rowNo.ToString()), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+
+                        File.WriteAllText(file, saved.Replace(AmpStandIn.StandInAmplifier.AmpId, "00970001"));
+                        dialogs.Clear();
+                        Assert.False(call("openPositioningFile"));
+                        Assert.Contains(MessageManager.GetMessage("MSG_W502"), string.Join(" | ", dialogs));
+                        Assert.Equal(5000m, target());
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 連続運転: 先頭から各行（+300, -100、休止 0）を順に運転し、繰り返し 2 回で止まる。回数欄に周回数が出る
+        /// </summary>
+        [Fact]
+        public void PositioningSequenceRepeatsTheLoopCount()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs.Take(4)));
+                        // 追加ボタンは押した位置で動作が変わる（矢印部分はメニュー）ので、メニューの「末尾に追加」で足す
+                        ((SS00020.SplitButton)Find<Button>(frm, "dSequenceAdd")).DropDownMenu.Items["dSequenceAddMenu_Add"].PerformClick();
+                        var grid = Find<DataGridView>(frm, "dSequenceList");
+                        Assert.Equal(2, grid.Rows.Count);
+                        var steps = grid.Rows.Cast<DataGridViewRow>().Select(r => (SS04000.Positioning.PositioningInfo)r.DataBoundItem).ToArray();
+                        steps[0].Condition1 = 300;
+                        steps[1].Condition1 = 100;
+                        steps[1].Direction = SS04000.Positioning.PositioningInfo.DirectionType.Negative;
+                        foreach (var step in steps) step.RestTime = 0;
+                        Find<CheckBox>(frm, "dSequenceLoopOption").Checked = true;
+                        Find<NumericUpDown>(frm, "dSequenceLoopCount").Value = 2;
+                        Find<CheckBox>(frm, "dAlwaysStartFromTop").Checked = true;
+                        Find<RadioButton>(frm, "dServoOnCase").Checked = true;
+                        var start = Find<CheckBox>(frm, "dSequenceExecStart");
+                        Assert.True(PumpUntil(() => start.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        start.Checked = true;
+                        Assert.True(PumpUntil(() => !start.Checked), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(400, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                        Assert.Equal("2", Find<SS04000.CtrlMonitorData>(frm, "dOperationCount").Value);
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
