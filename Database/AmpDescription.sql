@@ -1458,3 +1458,5 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000',
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Positioning distance');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Positioning speed');
+-- sweep: サーボチューニング実行（外部・内部指令、039 TuningExecExternal）の実行可否が読む 302/000 アンプステータス（301/000 と同じ F800）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '000', 63488);

@@ -82,7 +82,7 @@ namespace CalvaVik.SetupSystem.SS10000
         {
             // タイトル文作成
             string modeStr = null;
-            if (this.tranMode == TypeTransferMode.ToAmp)
+            if (this.tranMode == TypeTransferMode.ToFile)
                 modeStr = ApplicationResourceManager.GetString("SS02300_002");
             else
                 modeStr = ApplicationResourceManager.GetString("SS02300_001");
