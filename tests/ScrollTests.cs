@@ -11,6 +11,8 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS06000;
+using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
 using CalvaVik.SetupSystem.SS06200;
 using Xunit;
@@ -170,6 +172,128 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
     
+        private static FrmOperationScroll OpenOnAmp(ProjectManager project)
+        {
+            // FunctionManager.Exec_OperationScroll / execFuncModeless と同じ順
+            var frm = new FrmOperationScroll();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+            Pump(300);
+            return frm;
+        }
+
+        /// <summary>
+        /// 画面のスクロール条件の枠に各 CH の設定が窓の中に見えている（画面の生成中に枠のハンドルが親なしで作られると、枠は窓の外に残り空に見えた）。
+        /// </summary>
+        private static void AssertShownInPane(Form frm, System.Collections.Generic.IEnumerable<Control> controls, int count)
+        {
+            Control host = Find<TabControl>(frm, "dInformationTabHost");
+            System.Drawing.Rectangle pane = host.RectangleToScreen(host.ClientRectangle);
+            Assert.Equal(count, controls.Count());
+            foreach (Control c in controls)
+            {
+                Assert.True(c.Visible && c.Width > 0 && c.Height > 0, c.GetType().Name);
+                Assert.True(pane.Contains(c.RectangleToScreen(c.ClientRectangle)), c.GetType().Name + " lies outside the pane");
+            }
+        }
+
+        /// <summary>
+        /// チャネル：スクロール条件の枠で CH の設定を見て、編集で CH1 を別のアナログ量に変えて適用すると、アンプから読み直した条件に残る。
+        /// </summary>
+        [Fact]
+        public void ScrollConditionsPaneShowsAndAppliesTheChannels()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    string chosen;
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        Control pane = Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions");
+                        int analog = ChannelExtensions.ScrollableAnalogChannels.Count(), digital = ChannelExtensions.ScrollableDigitalChannels.Count();
+                        AssertShownInPane(frm, All(pane).Where(c => c is SS06200.ChCtrl.AnalogChSettingView || c is SS06200.ChCtrl.DigitalChSettingView), analog + digital);
+
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(200);
+                        // CH 設定の部品は内部の型なので型名で探す
+                        Control[] analogSettings = All(pane).Where(c => c.GetType().Name == "AnalogChSetting").ToArray();
+                        AssertShownInPane(frm, analogSettings.Concat(All(pane).Where(c => c.GetType().Name == "DigitalChSetting")), analog + digital);
+                        Func<Control, string> chLabel = c => All(c).OfType<Label>().Single(l => l.Name == "dChLabel").Text;
+                        Assert.Equal(Enumerable.Range(1, analog).Select(n => "CH" + n), analogSettings.Select(chLabel).OrderBy(t => t));
+
+                        // CH1 のアナログ量を選び直して適用（編集ボタンが適用になる）
+                        ComboBox selector = All(analogSettings.Single(c => chLabel(c) == "CH1")).OfType<SS06200.ChCtrl.AnalogChSettingSelect>().SelectMany(All).OfType<ComboBox>().Single();
+                        selector.SelectedIndex = (selector.SelectedIndex + 1) % selector.Items.Count;
+                        chosen = ((SS06200.ChCtrl.AnalogParameterItem)selector.SelectedItem).Display;
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(300);
+                        Assert.False(pane.Controls.Find("dSettingsCancel", true).Single().Enabled);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+
+                    // 開き直した画面はアンプから条件を読む
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var view = All(Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions")).OfType<SS06200.ChCtrl.AnalogChSettingView>().Single(v => v.Channel == Channel.AnalogChannel_1);
+                        Assert.EndsWith(chosen, view.ParameterName);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 波形が無いうちは保存・クリアできず、閉じるときも保存を尋ねない。採取すると保存でき、クリアで元に戻る。
+        /// </summary>
+        [Fact]
+        public void NothingToSaveUntilSomethingIsRecorded()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var graph = Find<GraphTrace>(frm, "dGraph");
+                        Func<string, bool> enabled = name => FileMenu(frm, name).Enabled;
+                        Assert.False(enabled("dTopMenuItemFile_Save") || enabled("dTopMenuItemFile_SaveAs"));
+                        Assert.Equal(0, graph.DataCount);
+
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(800);
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(200);
+                        Assert.True(graph.DataCount > 0);
+                        Assert.True(enabled("dTopMenuItemFile_Save") && enabled("dTopMenuItemFile_SaveAs"));
+
+                        Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Clear").PerformClick();
+                        Pump(200);
+                        Assert.Equal(0, graph.DataCount);
+                        Assert.False(enabled("dTopMenuItemFile_Save") || enabled("dTopMenuItemFile_SaveAs"));
+
+                        var texts = new System.Collections.Generic.List<string>();
+                        using (AnswerDialogs(null, DialogResult.Cancel, texts, frm)) { frm.Close(); }
+                        Assert.Empty(texts);
+                        Assert.True(frm.IsDisposed);
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
         private static ToolStripMenuItem FileMenu(Form frm, string name)
         {
             return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
