@@ -252,6 +252,56 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 「スクロール-条件設定」画面でサンプリング周期を変えて OK すると、アンプに書かれ、開き直した画面の採取時間（1000 点分）に出る。
+        /// </summary>
+        [Fact]
+        public void ConditionDialogWritesTheSamplingCycle()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var seen = new System.Collections.Generic.List<string>();
+                        var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            {
+                                seen.Add(f.GetType().Name);
+                                if (f is SS06200.Dialog.FrmChannelSetting)
+                                {
+                                    Find<CalvaVik.SetupSystem.SS00020.ExtUnknownNumberBox>(f, "numSamplingCycle").Value = 50;
+                                    Find<Button>(f, "btnOK").PerformClick();
+                                }
+                                else
+                                {
+                                    f.DialogResult = DialogResult.Cancel;
+                                }
+                            }
+                        };
+                        timer.Start();
+                        Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Setting").PerformClick();
+                        timer.Dispose();
+                        Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        Assert.Equal("50000", Find<Label>(frm, "dScrollingTime").Text);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// 波形が無いうちは保存・クリアできず、閉じるときも保存を尋ねない。採取すると保存でき、クリアで元に戻る。
         /// </summary>
         [Fact]

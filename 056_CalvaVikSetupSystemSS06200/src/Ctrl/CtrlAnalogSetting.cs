@@ -36,11 +36,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             // Cleared while still unbound, since a combo box with a DataSource no longer allows
             // direct item changes.
             cmbAxisNo.Items.Clear();
-            cmbAxisNo.DataSource = tblAxisList;
             // Column 0 holds the axis number, used as both value and text; column 1 holds the name
-            // shown in txtAxisNM.
+            // shown in txtAxisNM. 値の列は DataSource より先に指定する（先に結び付けると選択変更のハンドラが行そのものを受け取る）
             cmbAxisNo.ValueMember = tblAxisList.Columns[0].ColumnName;
             cmbAxisNo.DisplayMember = cmbAxisNo.ValueMember;
+            cmbAxisNo.DataSource = tblAxisList;
             // Starting with no selection resets strOldAxisNo in the handler, so the first axis
             // picked is reported with an empty old value.
             cmbAxisNo.SelectedIndex = -1;
