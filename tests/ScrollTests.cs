@@ -262,41 +262,116 @@ namespace CalvaVik.SetupSystem.Tests
                 ProjectManager project = ProjectWithAxis(amp);
                 try
                 {
-                    using (var frm = OpenOnAmp(project))
+                    // 250 ms を書いて確かめ、元の 200 ms に戻す（後のテストはこの周期で採取する）
+                    foreach (int cycle in new[] { 250, 200 })
                     {
-                        var seen = new System.Collections.Generic.List<string>();
-                        var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                        timer.Tick += (s, e) =>
+                        using (var frm = OpenOnAmp(project))
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            var seen = new System.Collections.Generic.List<string>();
+                            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                            timer.Tick += (s, e) =>
                             {
-                                seen.Add(f.GetType().Name);
-                                if (f is SS06200.Dialog.FrmChannelSetting)
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                                 {
-                                    Find<CalvaVik.SetupSystem.SS00020.ExtUnknownNumberBox>(f, "numSamplingCycle").Value = 50;
-                                    Find<Button>(f, "btnOK").PerformClick();
+                                    seen.Add(f.GetType().Name);
+                                    if (f is SS06200.Dialog.FrmChannelSetting)
+                                    {
+                                        Find<CalvaVik.SetupSystem.SS00020.ExtUnknownNumberBox>(f, "numSamplingCycle").Value = cycle;
+                                        Find<Button>(f, "btnOK").PerformClick();
+                                    }
+                                    else
+                                    {
+                                        f.DialogResult = DialogResult.Cancel;
+                                    }
                                 }
-                                else
-                                {
-                                    f.DialogResult = DialogResult.Cancel;
-                                }
-                            }
-                        };
-                        timer.Start();
-                        Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Setting").PerformClick();
-                        timer.Dispose();
-                        Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
-                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                            };
+                            timer.Start();
+                            Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Setting").PerformClick();
+                            timer.Dispose();
+                            Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
+                            using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        }
+                        using (var frm = OpenOnAmp(project))
+                        {
+                            Assert.Equal((cycle * 1000).ToString(), Find<Label>(frm, "dScrollingTime").Text);
+                            using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        }
                     }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// スクロール条件の「設定の読込」: 別の軸で採ったファイルは理由を示して読まず、同じ軸のファイルはその条件を編集中の表示に取り込む。
+        /// </summary>
+        [Fact]
+        public void LoadSettingsTakesOnlyFilesOfTheProjectAxes()
+        {
+            Func<string, string, string> scrollFile = (axis, cycle) =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "cond-" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(path, "FILE_KBN:OperationScroll\r\n[FileInfo]\r\nDate,'1/1/2026 0:00:00 AM'\r\nSetupVer,'001.000'\r\nDBVer,'001.000'\r\n[AxisInfo]\r\n"
+                    + "'" + axis + "','','00960001','STANDIN-AMP','STANDIN-MOTOR','??.?.??','00-00-00-00-00-00','0','','0',''\r\n[TraceConditionInfo]\r\nSamplingCycleTime,'" + cycle + "'\r\n"
+                    + string.Concat(Enumerable.Range(1, 3).Select(n => "Analog-CH" + n + ",'" + axis + "','0x00','Position','','',''\r\n"))
+                    + string.Concat(Enumerable.Range(1, 3).Select(n => "Digital-CH" + n + ",'" + axis + "','0x00','Servo ON','',''\r\n")));
+                return path;
+            };
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                string other = scrollFile("0x2", "100"), same = scrollFile("0x1", "100");
+                try
+                {
                     using (var frm = OpenOnAmp(project))
                     {
-                        Assert.Equal("50000", Find<Label>(frm, "dScrollingTime").Text);
+                        var pane = Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions");
+                        string before = Find<Label>(frm, "dScrollingTime").Text;
+                        Assert.NotEqual("100000", before);
+                        foreach (string file in new[] { other, same })
+                        {
+                            var texts = new System.Collections.Generic.List<string>();
+                            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                            timer.Tick += (s, e) =>
+                            {
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                                {
+                                    var body = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                                    if (body != null) { texts.Add((string)body.GetValue(f)); f.DialogResult = DialogResult.OK; continue; }
+                                    // ファイルを開くダイアログ（Mono の画面）: ファイル名の欄に入れて「Open」を押す
+                                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                                    All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                                }
+                            };
+                            timer.Start();
+                            Find<Button>(frm, "dLoadSettings").PerformClick();
+                            timer.Dispose();
+                            Pump(200);
+                            if (file == other)
+                            {
+                                Assert.Equal(new[] { MessageManager.GetMessage("MSG_W502") }, texts);
+                                Assert.False(pane.EditMode);
+                                Assert.Equal(before, Find<Label>(frm, "dScrollingTime").Text);
+                            }
+                            else
+                            {
+                                Assert.Empty(texts);
+                                Assert.True(pane.EditMode && pane.IsChanged);
+                                Assert.Equal("100000", Find<Label>(frm, "dScrollingTime").Text);
+                            }
+                        }
+                        Find<Button>(frm, "dSettingsCancel").PerformClick();
                         using (AnswerDialogs(null, frm)) { frm.Close(); }
                     }
                 }
                 finally
                 {
                     project.AxisInfo["1"].DisConnect();
+                    File.Delete(other);
+                    File.Delete(same);
                 }
             }
         }
