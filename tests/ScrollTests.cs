@@ -11,6 +11,8 @@ using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
+using CalvaVik.SetupSystem.SS06000;
+using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Graph;
 using CalvaVik.SetupSystem.SS06200;
 using Xunit;
@@ -170,6 +172,253 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
     
+        private static FrmOperationScroll OpenOnAmp(ProjectManager project)
+        {
+            // FunctionManager.Exec_OperationScroll / execFuncModeless と同じ順
+            var frm = new FrmOperationScroll();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+            frm.ProjectManager = project;
+            frm.Init();
+            Assert.True(frm.PrepareLoad());
+            frm.Show();
+            Pump(300);
+            return frm;
+        }
+
+        /// <summary>
+        /// 画面のスクロール条件の枠に各 CH の設定が窓の中に見えている（画面の生成中に枠のハンドルが親なしで作られると、枠は窓の外に残り空に見えた）。
+        /// </summary>
+        private static void AssertShownInPane(Form frm, System.Collections.Generic.IEnumerable<Control> controls, int count)
+        {
+            Control host = Find<TabControl>(frm, "dInformationTabHost");
+            System.Drawing.Rectangle pane = host.RectangleToScreen(host.ClientRectangle);
+            Assert.Equal(count, controls.Count());
+            foreach (Control c in controls)
+            {
+                Assert.True(c.Visible && c.Width > 0 && c.Height > 0, c.GetType().Name);
+                Assert.True(pane.Contains(c.RectangleToScreen(c.ClientRectangle)), c.GetType().Name + " lies outside the pane");
+            }
+        }
+
+        /// <summary>
+        /// チャネル：スクロール条件の枠で CH の設定を見て、編集で CH1 を別のアナログ量に変えて適用すると、アンプから読み直した条件に残る。
+        /// </summary>
+        [Fact]
+        public void ScrollConditionsPaneShowsAndAppliesTheChannels()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    string chosen;
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        Control pane = Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions");
+                        int analog = ChannelExtensions.ScrollableAnalogChannels.Count(), digital = ChannelExtensions.ScrollableDigitalChannels.Count();
+                        AssertShownInPane(frm, All(pane).Where(c => c is SS06200.ChCtrl.AnalogChSettingView || c is SS06200.ChCtrl.DigitalChSettingView), analog + digital);
+
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(200);
+                        // CH 設定の部品は内部の型なので型名で探す
+                        Control[] analogSettings = All(pane).Where(c => c.GetType().Name == "AnalogChSetting").ToArray();
+                        AssertShownInPane(frm, analogSettings.Concat(All(pane).Where(c => c.GetType().Name == "DigitalChSetting")), analog + digital);
+                        Func<Control, string> chLabel = c => All(c).OfType<Label>().Single(l => l.Name == "dChLabel").Text;
+                        Assert.Equal(Enumerable.Range(1, analog).Select(n => "CH" + n), analogSettings.Select(chLabel).OrderBy(t => t));
+
+                        // CH1 のアナログ量を選び直して適用（編集ボタンが適用になる）
+                        ComboBox selector = All(analogSettings.Single(c => chLabel(c) == "CH1")).OfType<SS06200.ChCtrl.AnalogChSettingSelect>().SelectMany(All).OfType<ComboBox>().Single();
+                        selector.SelectedIndex = (selector.SelectedIndex + 1) % selector.Items.Count;
+                        chosen = ((SS06200.ChCtrl.AnalogParameterItem)selector.SelectedItem).Display;
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(300);
+                        Assert.False(pane.Controls.Find("dSettingsCancel", true).Single().Enabled);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+
+                    // 開き直した画面はアンプから条件を読む
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var view = All(Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions")).OfType<SS06200.ChCtrl.AnalogChSettingView>().Single(v => v.Channel == Channel.AnalogChannel_1);
+                        Assert.EndsWith(chosen, view.ParameterName);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 「スクロール-条件設定」画面でサンプリング周期を変えて OK すると、アンプに書かれ、開き直した画面の採取時間（1000 点分）に出る。
+        /// </summary>
+        [Fact]
+        public void ConditionDialogWritesTheSamplingCycle()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    // 250 ms を書いて確かめ、元の 200 ms に戻す（後のテストはこの周期で採取する）
+                    foreach (int cycle in new[] { 250, 200 })
+                    {
+                        using (var frm = OpenOnAmp(project))
+                        {
+                            var seen = new System.Collections.Generic.List<string>();
+                            var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                            timer.Tick += (s, e) =>
+                            {
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                                {
+                                    seen.Add(f.GetType().Name);
+                                    if (f is SS06200.Dialog.FrmChannelSetting)
+                                    {
+                                        Find<CalvaVik.SetupSystem.SS00020.ExtUnknownNumberBox>(f, "numSamplingCycle").Value = cycle;
+                                        Find<Button>(f, "btnOK").PerformClick();
+                                    }
+                                    else
+                                    {
+                                        f.DialogResult = DialogResult.Cancel;
+                                    }
+                                }
+                            };
+                            timer.Start();
+                            Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Setting").PerformClick();
+                            timer.Dispose();
+                            Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
+                            using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        }
+                        using (var frm = OpenOnAmp(project))
+                        {
+                            Assert.Equal((cycle * 1000).ToString(), Find<Label>(frm, "dScrollingTime").Text);
+                            using (AnswerDialogs(null, frm)) { frm.Close(); }
+                        }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
+        /// スクロール条件の「設定の読込」: 別の軸で採ったファイルは理由を示して読まず、同じ軸のファイルはその条件を編集中の表示に取り込む。
+        /// </summary>
+        [Fact]
+        public void LoadSettingsTakesOnlyFilesOfTheProjectAxes()
+        {
+            Func<string, string, string> scrollFile = (axis, cycle) =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "cond-" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(path, "FILE_KBN:OperationScroll\r\n[FileInfo]\r\nDate,'1/1/2026 0:00:00 AM'\r\nSetupVer,'001.000'\r\nDBVer,'001.000'\r\n[AxisInfo]\r\n"
+                    + "'" + axis + "','','00960001','STANDIN-AMP','STANDIN-MOTOR','??.?.??','00-00-00-00-00-00','0','','0',''\r\n[TraceConditionInfo]\r\nSamplingCycleTime,'" + cycle + "'\r\n"
+                    + string.Concat(Enumerable.Range(1, 3).Select(n => "Analog-CH" + n + ",'" + axis + "','0x00','Position','','',''\r\n"))
+                    + string.Concat(Enumerable.Range(1, 3).Select(n => "Digital-CH" + n + ",'" + axis + "','0x00','Servo ON','',''\r\n")));
+                return path;
+            };
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                string other = scrollFile("0x2", "100"), same = scrollFile("0x1", "100");
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var pane = Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions");
+                        string before = Find<Label>(frm, "dScrollingTime").Text;
+                        Assert.NotEqual("100000", before);
+                        foreach (string file in new[] { other, same })
+                        {
+                            var texts = new System.Collections.Generic.List<string>();
+                            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                            timer.Tick += (s, e) =>
+                            {
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                                {
+                                    var body = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                                    if (body != null) { texts.Add((string)body.GetValue(f)); f.DialogResult = DialogResult.OK; continue; }
+                                    // ファイルを開くダイアログ（Mono の画面）: ファイル名の欄に入れて「Open」を押す
+                                    All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                                    All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                                }
+                            };
+                            timer.Start();
+                            Find<Button>(frm, "dLoadSettings").PerformClick();
+                            timer.Dispose();
+                            Pump(200);
+                            if (file == other)
+                            {
+                                Assert.Equal(new[] { MessageManager.GetMessage("MSG_W502") }, texts);
+                                Assert.False(pane.EditMode);
+                                Assert.Equal(before, Find<Label>(frm, "dScrollingTime").Text);
+                            }
+                            else
+                            {
+                                Assert.Empty(texts);
+                                Assert.True(pane.EditMode && pane.IsChanged);
+                                Assert.Equal("100000", Find<Label>(frm, "dScrollingTime").Text);
+                            }
+                        }
+                        Find<Button>(frm, "dSettingsCancel").PerformClick();
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                    File.Delete(other);
+                    File.Delete(same);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 波形が無いうちは保存・クリアできず、閉じるときも保存を尋ねない。採取すると保存でき、クリアで元に戻る。
+        /// </summary>
+        [Fact]
+        public void NothingToSaveUntilSomethingIsRecorded()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        var graph = Find<GraphTrace>(frm, "dGraph");
+                        Func<string, bool> enabled = name => FileMenu(frm, name).Enabled;
+                        Assert.False(enabled("dTopMenuItemFile_Save") || enabled("dTopMenuItemFile_SaveAs"));
+                        Assert.Equal(0, graph.DataCount);
+
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(800);
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(200);
+                        Assert.True(graph.DataCount > 0);
+                        Assert.True(enabled("dTopMenuItemFile_Save") && enabled("dTopMenuItemFile_SaveAs"));
+
+                        Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == "dTopMenuItemScroll_Clear").PerformClick();
+                        Pump(200);
+                        Assert.Equal(0, graph.DataCount);
+                        Assert.False(enabled("dTopMenuItemFile_Save") || enabled("dTopMenuItemFile_SaveAs"));
+
+                        var texts = new System.Collections.Generic.List<string>();
+                        using (AnswerDialogs(null, DialogResult.Cancel, texts, frm)) { frm.Close(); }
+                        Assert.Empty(texts);
+                        Assert.True(frm.IsDisposed);
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
         private static ToolStripMenuItem FileMenu(Form frm, string name)
         {
             return Find<MenuStrip>(frm, "dTopMenu").Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
