@@ -169,6 +169,142 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 拡張測定の画面をユーザの代わりに操作する: モード選択で type、条件設定で周波数範囲 lower-upper Hz・10 点/decade と
+        /// 種別ごとの条件（トルク制限 20 %、速度指令振幅 100 mrev/s、電流指令 10 %）を入れてサーボオン・実行、測定画面は
+        /// 終われば「完了」で閉じる。ほかのメッセージは OK。
+        /// </summary>
+        private static Timer OperateExtension(Form main, SysAna.MeasType type, decimal lower, decimal upper, List<string> messages)
+        {
+            bool servoOn = false, started = false;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f == main || !f.Visible) continue;
+                    if (f is FrmSelectMeasureMode select)
+                    {
+                        var modes = Field<List<SS06300.UIParts.CtrlInfoMeasureMode>>(select, "modeInfos");
+                        modes.First(m => m.MeasType == type).btnMeasureMode.PerformClick();
+                        select.BeginInvoke(new MethodInvoker(() => Field<Button>(select, "btnNext").PerformClick()));
+                    }
+                    else if (f is SS06300.ConditionSetting.FrmExtensions condition)
+                    {
+                        var servo = Field<RadioButton>(condition, "rdoServoOn");
+                        var action = Field<Button>(condition, "btnAction");
+                        if (!servoOn && servo.Enabled)
+                        {
+                            var range = Field<CtrlFreqRangeEdit>(condition, "ctrlEditFreqRange");
+                            range.ValueU = upper;
+                            range.ValueL = lower;
+                            Field<CtrlParameterEdit>(condition, "ctrlEditDeltaLog").Value = 0;
+                            if (type == SysAna.MeasType.ExtOpen)
+                            {
+                                Field<CtrlParameterEdit>(condition, "ctrlEditTorqueLimit").Value = 20;
+                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam1").Value = 1;
+                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam2").Value = 100000;
+                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam3").Value = 50000;
+                            }
+                            else
+                            {
+                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam1").Value = type == SysAna.MeasType.ExtClose ? 100 : 10;
+                            }
+                            servo.Checked = true;
+                            servoOn = true;
+                        }
+                        else if (servoOn && !started && action.Enabled)
+                        {
+                            started = true;
+                            condition.BeginInvoke(new MethodInvoker(action.PerformClick));
+                        }
+                    }
+                    else if (f is SS06300.Running.FrmExtensions running)
+                    {
+                        if (!running.IsRunning && running.Measureinfo.ResultData.Count > 0)
+                        {
+                            running.BeginInvoke(new MethodInvoker(Field<Button>(running, "btnAction").PerformClick));
+                        }
+                    }
+                    else if (f.Modal)
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        messages.Add(f.Text + ": " + (text != null ? text.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// 拡張測定（A6 型33-35）: 周波数範囲の各点をスタンドインで測り、変換ツールで開ループ G と閉ループ T = G/(1+G) にする。
+        /// スタンドインの機械は P = 100/(1+jf/100)、閉ループ測定はその速度ループ P/(1+P)、電流ループは 1/(1+jf/1000)。
+        /// </summary>
+        [Theory]
+        [InlineData(SysAna.MeasType.ExtOpen, 50, 200, 100.0, 0.0)]
+        public void ExtendedMeasurementOnTheStandInGivesTheLoopsResponse(SysAna.MeasType type, int lower, int upper, double plantGain, double currentLoopFc)
+        {
+            var settings = ApplicationSettingsManager.Instance;
+            var level = settings.OperationLevel;
+            if (type == SysAna.MeasType.CurrentLoop)
+            {
+                // 電流ループ特性はメンテナンスのレベルでだけ選べる
+                settings.OperationLevel = settings.OperationLevelList.GetAllOperationLevel().First(l => l.Maintenance);
+            }
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var messages = new List<string>();
+                var frm = new FrmSystemAnalysis();
+                try
+                {
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    using (OperateExtension(frm, type, lower, upper, messages))
+                    {
+                        Open(frm, project);
+                        Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
+                        var container = Field<ContainerSystemAnalysis>(frm, "container");
+                        Assert.True(type == container.MeasureInfo.MeasType, string.Join(" | ", messages));
+                        List<MeasureResultData> result = container.MeasureInfo.ResultData;
+                        // 10 点/decade: 50-200 Hz は 10^(27/10)/10 = 50.1 Hz から 10^(33/10)/10 = 199.5 Hz の 7 点
+                        Assert.True(result.Count == 7, result.Count + " | " + string.Join(" | ", messages));
+                        Assert.InRange(result.First().Frequency, lower, lower * 1.26);
+                        Assert.Equal(result.Count, container.dGraph.DataCount);
+                        foreach (MeasureResultData r in result)
+                        {
+                            double f = r.Frequency;
+                            if (currentLoopFc == 0)
+                            {
+                                // 開ループ測定も閉ループ測定も、開ループは機械そのもの
+                                Assert.Equal(20 * Math.Log10(plantGain / Math.Sqrt(1 + Math.Pow(f / 100, 2))), r.OpenGain, 1);
+                                Assert.Equal(-Math.Atan(f / 100) * 180 / Math.PI, r.OpenPhase, 1);
+                            }
+                            else
+                            {
+                                Assert.Equal(-10 * Math.Log10(1 + Math.Pow(f / currentLoopFc, 2)), r.CloseGain, 1);
+                                Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 1);
+                            }
+                        }
+                        frm.FilePath = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+                        File.WriteAllText(frm.FilePath, "");
+                        Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
+                        File.Delete(frm.FilePath);
+                    }
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    axis.DisConnect();
+                    settings.OperationLevel = level;
+                }
+            }
+        }
+
         /// <summary>一次遅れ 1/(1+s/wc) の周波数応答を結果に持つ標準測定（測定点は 4 点）</summary>
         private static MeasureInfo FirstOrderMeasurement(double fc)
         {

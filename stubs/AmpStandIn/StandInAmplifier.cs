@@ -82,8 +82,16 @@ namespace AmpStandIn
     public const int AddrSysIdBuffer = 0x050000;        // 180/050: 点ごとに 指令トルク<<16|速度, トルク制限中 (各4 bytes)
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
+    // 拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ、057 の外部力印加）。区分 180 の 120/140/150/184-187 の行
+    public const int AddrExtFrequency = 0x00F7B0;       // 180/120 (4 bytes, 0.01 Hz): 1 点の測定周波数 Fx
+    public const int AddrExtFrequencyUpper = 0x00F7B4;  // 180/122 (2 bytes, Hz): 電源投入時 1000 Hz
+    public const int AddrExtFrequencyLower = 0x00F7B6;  // 180/123 (2 bytes, Hz): 電源投入時 10 Hz
+    public const int AddrExtVelocityAmplitude = 0x00F7C8; // 180/140 (2 bytes, mrev/s): 閉ループの速度指令振幅
+    public const int AddrExtCurrentCommand = 0x00F7CC;  // 180/150 (2 bytes, %): 電流ループの電流指令
+    public const int AddrExtPhasor = 0x00F7D0;          // 180/184-187 (各 4 bytes, 0.001): 入力の実部・虚部、出力の実部・虚部
+    public const double CurrentLoopBandwidth = 1000.0;  // 電流ループの遮断周波数 Hz
 
-    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32 };  // A0
+    private static readonly int[] SupportedFunctions = { 0x01, 0x02, 0x03, 0x30, 0x31, 0x32, 0x33, 0x34, 0x35 };  // A0
     private static readonly string[] SafetyCodes = { "1A", "1B", "1C", "1D", "88", "89" };
     private const byte STX = 0x02, ETX = 0x03;
     #endregion
@@ -117,6 +125,7 @@ namespace AmpStandIn
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
+      public long ExtPointEnd = -1;          // 拡張測定の 1 点が終わる時刻 ms、-1 は測定していない
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
       public readonly List<int[]> RecorderRing = new List<int[]>();   // 動作中 1 ms ごとの 位置,速度,トルク,デジタル（最新 2048 点）
     }
@@ -141,6 +150,8 @@ namespace AmpStandIn
         WriteValue(a, AddrTraceSamplingBase, 2, 1000);
         WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
         WriteValue(a, AddrSysIdSamplingCycle, 2, SysIdSamplingCycle);
+        WriteValue(a, AddrExtFrequencyUpper, 2, 1000);
+        WriteValue(a, AddrExtFrequencyLower, 2, 10);
         InitRecorder(a);
         axes[no] = a;
       }
@@ -539,6 +550,7 @@ namespace AmpStandIn
       string done;
       if (type == 0x50 || type == 0x51) return BackupRecover(a, type, request);
       if (type == 0x32) return SystemIdentification(a, request);
+      if (type >= 0x33 && type <= 0x35) return ExtensionAnalysis(a, type, request);
       switch (request)
       {
         case "01":  // Ready
@@ -677,6 +689,91 @@ namespace AmpStandIn
           return "00";
         default: return null;
       }
+    }
+
+    /// <summary>
+    /// 型33-35 拡張測定: 準備(01)・サーボオン(03)の後、起動(04)ごとに 180/120 の周波数 Fx の 1 点を測る。継続(06)は
+    /// RunMillis の間 00、終われば入力と出力の複素振幅を 180/184-187 に書いて 1 度だけ 05（解析完了）を返し、次の起動まで 00。
+    /// </summary>
+    private string ExtensionAnalysis(Axis a, int type, string request)
+    {
+      switch (request)
+      {
+        case "01":
+          if (a.Alarm != 0) return "07";
+          a.Ready = true;
+          a.OpType = type;
+          a.ExtPointEnd = -1;
+          return "00";
+        case "00":
+          EndOperation(a);
+          a.ExtPointEnd = -1;
+          return "00";
+        case "02":
+          a.ServoOn = false;
+          a.ExtPointEnd = -1;
+          return "00";
+        case "03":
+          if (!a.Ready) return "01";
+          if (a.Alarm != 0) return "08";
+          a.ServoOn = true;
+          return "00";
+        case "04":
+          if (!a.Ready || a.OpType != type) return "01";
+          if (!a.ServoOn) return "03";
+          a.ExtPointEnd = clock.ElapsedMilliseconds + RunMillis;
+          return "00";
+        case "06":
+          if (a.ExtPointEnd < 0 || clock.ElapsedMilliseconds < a.ExtPointEnd) return "00";
+          a.ExtPointEnd = -1;
+          WriteExtPhasors(a, type);
+          return "05";
+        case "07":
+          a.ExtPointEnd = -1;
+          return "00";
+        default: return null;
+      }
+    }
+
+    /// <summary>
+    /// 周波数 f の正弦波入力 X（実数の振幅）に対する出力 Y = H(jf) X。機械は型32 と同じ P = 100/(1+jf/100)。
+    /// 型33 開ループ: 入力はトルク（180/020）、H = P。型34 閉ループ: 入力は速度指令振幅（180/140）、H = P/(1+P)。
+    /// 型35 電流ループ: 入力は電流指令（180/150）、H = 1/(1+jf/CurrentLoopBandwidth)。
+    /// </summary>
+    private static void WriteExtPhasors(Axis a, int type)
+    {
+      double f = ReadValue(a, AddrExtFrequency, 4) / 100.0;
+      double x, hr, hi;
+      if (type == 0x35)
+      {
+        x = (short)ReadValue(a, AddrExtCurrentCommand, 2);
+        Ratio(1, 0, 1, f / CurrentLoopBandwidth, out hr, out hi);
+      }
+      else
+      {
+        double pr, pi;
+        Ratio(100.0, 0, 1, f / 100.0, out pr, out pi);
+        if (type == 0x33)
+        {
+          x = (short)ReadValue(a, AddrSysIdTorque, 2);
+          hr = pr; hi = pi;
+        }
+        else
+        {
+          x = (short)ReadValue(a, AddrExtVelocityAmplitude, 2);
+          Ratio(pr, pi, 1 + pr, pi, out hr, out hi);
+        }
+      }
+      double[] values = { x, 0, hr * x, hi * x };
+      for (int i = 0; i < values.Length; i++) WriteValue(a, AddrExtPhasor + 4 * i, 4, (int)Math.Round(values[i] * 1000));
+    }
+
+    /// <summary>複素数の商 (ar + j ai) / (br + j bi)</summary>
+    private static void Ratio(double ar, double ai, double br, double bi, out double r, out double i)
+    {
+      double d = br * br + bi * bi;
+      r = (ar * br + ai * bi) / d;
+      i = (ai * br - ar * bi) / d;
     }
 
     private int SysIdRemaining(Axis a)
