@@ -117,7 +117,7 @@ namespace AmpStandIn
       public byte Alarm;
       public readonly List<byte> AlarmHistory = new List<byte>();
       public bool Tracing, TraceDone;
-      public int TraceCount;
+      public int TraceCount, TraceTrigger;   // 取り込んだ点数、トリガの点（TraceCount で数える。-1 はトリガ待ち）
       public int TracePoints, TracePointBytes, TraceAnalogChannels, TracePreTrigger, TraceCycle, TraceTick;   // 開始時の条件
       public bool Scrolling;
       public byte UploadMode;     // E5: 0 通常 1 準備済み 2 アップロードモード
@@ -418,8 +418,8 @@ namespace AmpStandIn
             else return Error("05");
             return "A2";
           case "A3":
-            if (a.Tracing && a.TraceCount < a.TracePreTrigger) return "A301";
-            if (a.Tracing) return "A302" + (a.TracePoints - a.TraceCount).ToString("X4");
+            if (a.Tracing && a.TraceTrigger < 0) return "A301";
+            if (a.Tracing) return "A302" + (a.TraceTrigger + a.TracePoints - a.TracePreTrigger - a.TraceCount).ToString("X4");
             if (a.TraceDone) return "A300";
             return Error("07");
           case "A8":
@@ -1025,23 +1025,41 @@ namespace AmpStandIn
       a.Tracing = true;
       a.TraceDone = false;
       a.TraceCount = 0;
+      a.TraceTrigger = -1;
       return true;
     }
 
     private static void Sample(Axis a)
     {
-      int at = AddrTraceBuffer + a.TraceCount * a.TracePointBytes;
+      int at = AddrTraceBuffer + a.TraceCount % a.TracePoints * a.TracePointBytes;
       for (int ch = 0; ch < a.TraceAnalogChannels; ch++) WriteValue(a, at + ch * 4, 4, AnalogValue(a, ch));
       int bits = 0;
       for (int ch = 0; ch < TraceDigitalChannels; ch++) bits |= DigitalValue(a, ch) << ch;
       WriteValue(a, at + a.TraceAnalogChannels * 4, 4, bits);
-      if (++a.TraceCount < a.TracePoints) return;
+      a.TraceCount++;
+      if (a.TraceTrigger < 0 && Triggered(a, a.TraceCount)) a.TraceTrigger = a.TraceCount - 1;
+      if (a.TraceTrigger < 0 || a.TraceCount - 1 - a.TraceTrigger < a.TracePoints - 1 - a.TracePreTrigger) return;
       a.Tracing = false;
       a.TraceDone = true;
-      // 点 0 から順に取り込んだので、トリガ点はトリガ前の点数の位置、その後に残りの点が続く
-      WriteValue(a, AddrTraceNowIndex, 4, a.TracePreTrigger);
-      WriteValue(a, AddrTraceTriggerIndex, 4, a.TracePreTrigger);
+      // バッファは TracePoints 点の輪。トリガ点の位置、その前に取り込めた点数（最大でトリガ前の点数）、その後の点数
+      WriteValue(a, AddrTraceNowIndex, 4, a.TraceTrigger % a.TracePoints);
+      WriteValue(a, AddrTraceTriggerIndex, 4, Math.Min(a.TraceTrigger, a.TracePreTrigger));
       WriteValue(a, AddrTraceLastIndex, 4, a.TracePoints - 1 - a.TracePreTrigger);
+    }
+
+    /// <summary>
+    /// トリガ判定（count 点目を取り込んだ後）。160/070 のモード 00 オートはトリガ前の点数を取り込んだ点、ほか（ノーマル・シングル）は
+    /// 160/080 の CH の値が 160/090 のレベルを 160/100 のスロープ（00 立上り、01 立下り）で越えた点。トリガ前の点数がそろう前でもよい
+    /// </summary>
+    private static bool Triggered(Axis a, int count)
+    {
+      if (ReadValue(a, 0xE004, 1) == 0) return count > a.TracePreTrigger;
+      int ch = ReadValue(a, 0xE005, 1);
+      if (count < 2 || ch >= a.TraceAnalogChannels) return false;
+      int level = ReadValue(a, 0xE008, 4);
+      int now = ReadValue(a, AddrTraceBuffer + (count - 1) % a.TracePoints * a.TracePointBytes + ch * 4, 4);
+      int before = ReadValue(a, AddrTraceBuffer + (count - 2) % a.TracePoints * a.TracePointBytes + ch * 4, 4);
+      return ReadValue(a, 0xE006, 1) == 0 ? before <= level && now > level : before >= level && now < level;
     }
 
     /// <summary>アナログCH の値：選択 00-02 はモニタ値、FF は指定アドレスのデータ型の長さの値</summary>

@@ -51,6 +51,9 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages
 
 			sequence = new DuringTuningSeq();
 			sequence.PrepareExecuteSequence(Axis, AxisNo, TuningInfo, AppAddrInfo, ctrlGraphTrace);
+			// 往路の向きのトリガ条件（設定の 1: 正方向の立上り、2: 負方向の立下り）でトレースを取る。オートのままでは動く前に取り終える
+			TuningInfo.TraceCondition.SetTraceTriggerCondition(Convert.ToBoolean(TuningInfo.TraceCondition.CommandDirectionValue)
+				? SS06000.Util.ClsTraceInfo.TriggerKind.TrigerCondition2 : SS06000.Util.ClsTraceInfo.TriggerKind.TrigerCondition1);
 			// 読み込んだトレース条件から、グラフと通信が使う CH 情報を作る
 			TuningInfo.DicAnalogCh.Clear();
 			TuningInfo.TraceCondition.CreateTraceAnalogChInfo(ApplicationSettingsManager.Instance, TuningInfo.DicAnalogCh);

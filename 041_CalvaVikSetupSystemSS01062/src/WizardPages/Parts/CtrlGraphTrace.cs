@@ -1134,7 +1134,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 
 			var chNo = chInfo.Value.Ch.GetNo();
 			dGraph.GetGraphData(chNo,
-				decimal.MinValue, decimal.MaxValue,
+				decimal.MaxValue, decimal.MinValue,
 				out offset, out range);
 
 			range = normalizeTraceRange(range);

@@ -23,7 +23,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 		/// </summary>
 		public void SetHistoryVisible(int histIdx, bool visible)
 		{
-			SetHistoryVisible((byte)histIdx, visible);
+			base.SetHistoryVisible((byte)histIdx, visible);
 		}
 
 		/// <summary>
