@@ -261,6 +261,73 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// アドバンストチューニングの再開から推奨値導出チューニング（041）を最後まで: 周波数特性の結果（AP1）をアンプへ戻して
+        /// 041 を開き、実行で再起動の後、試行ごとにスタンドインの往復 JOG をトリガ付きでトレースして解析 DLL に渡す。
+        /// 全ステップが済むと結果画面は完了ページ（測定値・調整後パラメータ）を出し、OK で比較画面、終了で閉じる。エラーは出ない
+        /// </summary>
+        [Fact]
+        public void CheckWizardRunsItsTrialsToTheFinishPage()
+        {
+            SystemConstant.ModuleNames = Enum.GetValues(typeof(SystemConstant.Module_Type)).Cast<SystemConstant.Module_Type>().ToDictionary(t => t, t => t.ToString());
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                string work = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, SS01061.Properties.Resources.Name_Directory_Temporary);
+                try
+                {
+                    Directory.CreateDirectory(work);
+                    File.WriteAllText(Path.Combine(work, SS01061.Properties.Resources.NameFreqNmlInputFile02), "1,0\r\n");
+                    Assert.True(ATuningUtility.TransferAmpToAp1(Path.Combine(work, SS01061.Properties.Resources.Name_File_BeforeTuning), axis, null));
+                    Assert.True(ATuningUtility.TransferAmpToAp1(Path.Combine(work, SS01061.Properties.Resources.NameFreqExtOutputFile01), axis, null));
+                    Assert.True(ATuningUtility.CreateFreqInterruptionFile("test"));
+                    var clicked = new HashSet<object>();
+                    Action<Form, Button> click = (f, b) => { if (b.Visible && b.Enabled && clicked.Add(b)) f.BeginInvoke(new Action(b.PerformClick)); };
+                    string page = null, adjusted = null;
+                    using (AnswerDialogs(f =>
+                    {
+                        if (f is FrmSS01060_AdvancedTuning) click(f, Field<Button>(f, "btnResume"));
+                        else if (f is FrmSS01062) { if (f.Visible) click(f, Field<Button>(f, "btnRun")); }
+                        else if (f is FrmSS01062_Result)
+                        {
+                            var finish = f.Controls.OfType<SS01062.WizardPages.BaseResultPage>().FirstOrDefault();
+                            page = finish == null ? null : finish.GetType().Name;
+                            Button ok = finish == null ? null : Field<Button>(finish, "btnOperation2");
+                            if (ok != null && ok.Enabled && adjusted == null)
+                            {
+                                var table = (System.Data.DataTable)Field<DataGridView>(finish, "dgvAdjustRes").DataSource;
+                                adjusted = string.Join(",", table.Rows.Cast<System.Data.DataRow>().Select(r => r[1]));
+                            }
+                            if (ok != null) click(f, ok);
+                        }
+                        else if (f is FrmSS01062_FinishAdvanced) click(f, Field<Button>(f, "dBtnExit"));
+                        else if (!(f is FrmSS01062_DuringTuning)) return DialogResult.Yes;
+                        return null;
+                    }))
+                    using (var frm = new FrmSS01060_AdvancedTuning())
+                    {
+                        frm.Axis = axis;
+                        Assert.True(frm.PrepareLoad());
+                        frm.ShowDialog();
+                    }
+                    Assert.True(page == "ResultPageFinish", page + " | " + string.Join(" | ", dialogs));
+                    // 完了の最終行（ステップの中で整定の最も短い試行）の KP1, KVP1
+                    var final = SS01062.File.FileManagerPTuning.LoadOutputFile1(2).Last();
+                    Assert.True(final.IsFinalData);
+                    Assert.Equal(SS01062.Data.PTuningAdjustResult.StatusCompletionFlag.Completed, final.CompletionFlag);
+                    Assert.Equal(string.Join(",", final.AdjustParameter), adjusted);
+                    Assert.Empty(dialogs);
+                }
+                finally
+                {
+                    string interruption = ATuningUtility.PathFreqInterruptionFile();
+                    if (interruption != null) File.Delete(interruption);
+                    Directory.Delete(work, true);
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static void Write(AxisManager axis, int address, byte len, string value)
         {
             var req = new RequestProcess(axis.AxisNumber);
