@@ -82,6 +82,38 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>調整中のトレース条件: 設定のトリガ条件（既定: シングル、CH1 のレベル 0、トリガ前 52 点）を取ると、トリガ CH が要り、
+        /// トリガ位置はバッファ（256 点 x2 = 512 点）の 10 %。条件 1 は立上り、2 は立下り</summary>
+        [Fact]
+        public void TuningTraceTakesTheConfiguredTriggerCondition()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    var info = new TraceConditionInfo();
+                    var settings = ApplicationSettingsManager.Instance;
+                    info.ReadCondition(axis, new SS00080.ApplicationAddressInfoManager(axis.TBL500SetupApplicationAddress, "160"), settings, settings.SettingsPositionTuning);
+                    Assert.False(info.RequiredTriggerCH);
+
+                    info.SetTraceTriggerCondition(SS06000.Util.ClsTraceInfo.TriggerKind.TrigerCondition1);
+                    Assert.True(info.RequiredTriggerCH);
+                    Assert.Equal(SS06000.TriggerMode.Single, info.TriggerMode);
+                    Assert.Equal(SS06000.TriggerSlope.Up, info.TriggerSlope);
+                    Assert.Equal(52, (int)info.TriggerBufferPoint);
+                    Assert.Equal(10, info.TriggerIndex);
+
+                    info.SetTraceTriggerCondition(SS06000.Util.ClsTraceInfo.TriggerKind.TrigerCondition2);
+                    Assert.Equal(SS06000.TriggerSlope.Down, info.TriggerSlope);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static int Position(AxisManager axis)
         {
             var req = new RequestProcess(axis.AxisNumber);
