@@ -1049,11 +1049,13 @@ namespace AmpStandIn
 
     /// <summary>
     /// トリガ判定（count 点目を取り込んだ後）。160/070 のモード 00 オートはトリガ前の点数を取り込んだ点、ほか（ノーマル・シングル）は
-    /// 160/080 の CH の値が 160/090 のレベルを 160/100 のスロープ（00 立上り、01 立下り）で越えた点。トリガ前の点数がそろう前でもよい
+    /// 160/080 の CH の値が 160/090 のレベルを 160/100 のスロープ（00 立上り、01 立下り）で越えた点（トリガ前の点数がそろう前でもよい）、
+    /// 越えないまま 5 s たてばその点
     /// </summary>
     private static bool Triggered(Axis a, int count)
     {
       if (ReadValue(a, 0xE004, 1) == 0) return count > a.TracePreTrigger;
+      if (count * a.TraceCycle >= 5000) return true;   // 5 s 待ってもトリガが来なければ打ち切ってその点をトリガとする
       int ch = ReadValue(a, 0xE005, 1);
       if (count < 2 || ch >= a.TraceAnalogChannels) return false;
       int level = ReadValue(a, 0xE008, 4);
