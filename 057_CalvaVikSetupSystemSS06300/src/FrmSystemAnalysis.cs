@@ -1955,8 +1955,8 @@ namespace CalvaVik.SetupSystem.SS06300
 
                         switch (susentresult)
                         {
-                            // Only Timeout lets the measurement go ahead.
-                            case AxisUtils.DriveRecorderSuspendResult.Timeout:
+                            // Only a successful pause lets the measurement go ahead.
+                            case AxisUtils.DriveRecorderSuspendResult.Success:
                                 break;
                             // HandOver ends without measuring. The finally still sends a resume,
                             // because the result is not ImplementationDenied.
