@@ -1540,3 +1540,10 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5713, '01', 1, '20 points/deca
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5713, '02', 1, '40 points/decade');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 5713, '03', 1, '100 points/decade');
 INSERT INTO TBL_022_TableItem VALUES ('01', '', 5713, '00010203', '10' || char(9) || '20' || char(9) || '40' || char(9) || '100');
+-- freqres: 周波数特性チューニング（040）の標準測定ページがモニタする制御ループパラメータの残り 180/044 速度補助ゲイン（FD20、
+-- パラメータコード 4130）・180/045 トルクフィルタ時定数（EEPROM 6 の TCFIL1）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '044', 64800);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '045', 6);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64800, 4130, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4130, NULL, 2, '02', 0, '0', '1000', '0', '%', 'FRASST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4130, '00', 1, 'Speed assist gain');

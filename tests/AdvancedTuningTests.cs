@@ -214,6 +214,54 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 周波数特性チューニングのウィザードを次へで進める: 条件設定、設定変更、再起動の後、標準測定ページがスタンドインで
+        /// システム同定（A6 型32）を測り、057 の変換（freqA）を通して、周波数特性の変換ツールへ渡す 3 つの入力ファイルを
+        /// DataFolder/freqA に書く。その変換ツール（実行ファイルの freqA フォルダ）が無ければ「システム解析を実行できません」で中断する
+        /// </summary>
+        [Fact]
+        public void FrequencyResponseWizardMeasuresAndStopsWithoutItsConversionTool()
+        {
+            string work = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, "freqA");
+            if (Directory.Exists(work)) Directory.Delete(work, true);
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    var pages = new List<string>();
+                    DateTime until = DateTime.Now.AddSeconds(120);
+                    DialogResult result;
+                    using (AnswerDialogs(f =>
+                    {
+                        var w = f as FrmSS01061_FreqResTuning;
+                        if (w == null) return f.GetType().Name.StartsWith("FrmNml") ? (DialogResult?)null : DialogResult.Yes;   // 測定中・解析中の画面は自分で閉じる
+                        if (Field<object>(w, "currentPage") == null) return null;
+                        if (pages.LastOrDefault() != w.DestinationPage.ToString()) pages.Add(w.DestinationPage.ToString());
+                        Button next = Field<Button>(w, "dNavigate_Next");
+                        if (DateTime.Now > until) Field<Button>(w, "dNavigate_Exit").PerformClick();
+                        else if (next.Enabled) w.BeginInvoke(new Action(next.PerformClick));
+                        return null;
+                    }))
+                    using (var wizard = new FrmSS01061_FreqResTuning())
+                    {
+                        wizard.Axis = axis;
+                        Assert.True(wizard.PrepareLoad());
+                        result = wizard.ShowDialog();
+                    }
+                    Assert.True(pages.LastOrDefault() == "NormalSystemAnalysis", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
+                    Assert.Equal(DialogResult.Abort, result);
+                    Assert.EndsWith(": The system analysis could not be carried out.", Assert.Single(dialogs));
+                    foreach (string input in new[] { SS01061.Properties.Resources.NameFreqNmlInputFile01, SS01061.Properties.Resources.NameFreqNmlInputFile02, SS01061.Properties.Resources.NameFreqNmlInputFile03, "_sysan02.csv" })
+                        Assert.True(new FileInfo(Path.Combine(work, input)).Length > 0, input);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// アドバンストチューニングの再開: 中断ファイルと周波数特性の設定ファイルがあれば（PTP だけの型でなければ）ウィザードを
         /// 出さずに開始・再開を選ばせる。閉じる確認に「はい」で閉じる
         /// </summary>
