@@ -244,6 +244,8 @@ namespace CalvaVik.SetupSystem.Tests
         /// </summary>
         [Theory]
         [InlineData(SysAna.MeasType.ExtOpen, 50, 200, 100.0, 0.0)]
+        [InlineData(SysAna.MeasType.ExtClose, 50, 200, 100.0, 0.0)]
+        [InlineData(SysAna.MeasType.CurrentLoop, 50, 200, 0.0, 1000.0)]
         public void ExtendedMeasurementOnTheStandInGivesTheLoopsResponse(SysAna.MeasType type, int lower, int upper, double plantGain, double currentLoopFc)
         {
             var settings = ApplicationSettingsManager.Instance;
@@ -260,11 +262,11 @@ namespace CalvaVik.SetupSystem.Tests
                 project.AxisInfo.Add(axis.AxisNo, axis);
                 var messages = new List<string>();
                 var frm = new FrmSystemAnalysis();
-                try
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                using (OperateExtension(frm, type, lower, upper, messages))
                 {
-                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
-                    frm.Axis = axis;
-                    using (OperateExtension(frm, type, lower, upper, messages))
+                    try
                     {
                         Open(frm, project);
                         Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
@@ -278,16 +280,17 @@ namespace CalvaVik.SetupSystem.Tests
                         foreach (MeasureResultData r in result)
                         {
                             double f = r.Frequency;
+                            // スタンドインの出力は 0.001 刻み。閉ループ測定の G = T/(1-T) は T ≒ 1 でその誤差を広げる
                             if (currentLoopFc == 0)
                             {
                                 // 開ループ測定も閉ループ測定も、開ループは機械そのもの
-                                Assert.Equal(20 * Math.Log10(plantGain / Math.Sqrt(1 + Math.Pow(f / 100, 2))), r.OpenGain, 1);
-                                Assert.Equal(-Math.Atan(f / 100) * 180 / Math.PI, r.OpenPhase, 1);
+                                Assert.Equal(20 * Math.Log10(plantGain / Math.Sqrt(1 + Math.Pow(f / 100, 2))), r.OpenGain, 0.05);
+                                Assert.Equal(-Math.Atan(f / 100) * 180 / Math.PI, r.OpenPhase, 0.05);
                             }
                             else
                             {
-                                Assert.Equal(-10 * Math.Log10(1 + Math.Pow(f / currentLoopFc, 2)), r.CloseGain, 1);
-                                Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 1);
+                                Assert.Equal(-10 * Math.Log10(1 + Math.Pow(f / currentLoopFc, 2)), r.CloseGain, 0.05);
+                                Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 0.05);
                             }
                         }
                         frm.FilePath = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
@@ -295,12 +298,13 @@ namespace CalvaVik.SetupSystem.Tests
                         Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
                         File.Delete(frm.FilePath);
                     }
-                }
-                finally
-                {
-                    if (!frm.IsDisposed) frm.Close();
-                    axis.DisConnect();
-                    settings.OperationLevel = level;
+                    finally
+                    {
+                        // 閉じるときの保存確認もタイマーが答える
+                        if (!frm.IsDisposed) frm.Close();
+                        axis.DisConnect();
+                        settings.OperationLevel = level;
+                    }
                 }
             }
         }
