@@ -340,33 +340,41 @@ namespace CalvaVik.SetupSystem.Tests
             return minfo;
         }
 
+        /// <summary>遮断 fc の一次遅れを測った解析ファイルを、FrmSystemAnalysis の保存（SaveDataFile）と同じ FileManager で書く</summary>
+        private static string SaveFirstOrder(double fc, string ampId)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+            // 画面が軸から FileManager に入れる項目（FrmSystemAnalysis の AMP 起動時と同じ）
+            var fm = new FileManager();
+            fm.AxisNo = "01";
+            fm.AxisName = "Axis1";
+            fm.AmpID = ampId;
+            fm.AmpType = "STANDIN-AMP";
+            fm.MotorType = "STANDIN-MOTOR";
+            fm.SetupVersion = "1.0.0";
+            fm.DatabaseVersion = "001.000";
+            fm.SoftVersion = "0100";
+            fm.ModuleVersion = "0100";
+            fm.VariableDecimal1Unit = "";
+            fm.VariableDecimal2Unit = "";
+            fm.WindowWidth = 1024;     // 開いた画面はこの大きさになる
+            fm.WindowHeight = 768;
+            fm.MeasInfo = FirstOrderMeasurement(fc);
+            fm.Date = DateTime.Now.ToString();
+            fm.MeasureDate = DateTime.Now;
+            fm.MeasureComment = "first order";
+            fm.MeasureCtrlNo = "1";
+            fm.Save(path, 0);
+            return path;
+        }
+
         [Fact]
         public void SavedAnalysisReadsBackWithItsGainPhaseAndMeasureData()
         {
             // FrmSystemAnalysis の保存（SaveDataFile）と読み込み（LoadFileWindowShown）が使う FileManager で往復する
-            string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+            string path = SaveFirstOrder(100, "00960001");
             try
             {
-                // 画面が軸から FileManager に入れる項目（FrmSystemAnalysis の AMP 起動時と同じ）
-                var fm = new FileManager();
-                fm.AxisNo = "01";
-                fm.AxisName = "Axis1";
-                fm.AmpID = "00960001";
-                fm.AmpType = "STANDIN-AMP";
-                fm.MotorType = "STANDIN-MOTOR";
-                fm.SetupVersion = "1.0.0";
-                fm.DatabaseVersion = "001.000";
-                fm.SoftVersion = "0100";
-                fm.ModuleVersion = "0100";
-                fm.VariableDecimal1Unit = "";
-                fm.VariableDecimal2Unit = "";
-                fm.MeasInfo = FirstOrderMeasurement(100);
-                fm.Date = DateTime.Now.ToString();
-                fm.MeasureDate = DateTime.Now;
-                fm.MeasureComment = "first order";
-                fm.MeasureCtrlNo = "1";
-                fm.Save(path, 0);
-
                 var reread = new FileManager();
                 reread.ReadFileInfo(path);
                 Assert.Equal("00960001", reread.AmpID);
@@ -381,6 +389,69 @@ namespace CalvaVik.SetupSystem.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// 比較: 開いた解析ファイルに、比較タブの追加ボタンとファイル選択画面で別のファイルを重ねる。新しいファイルが 1 番、
+        /// 元のファイルが 2 番になり、グラフに両方が載る。別のアンプのファイルは警告（W300）で断られ、何も増えない。
+        /// </summary>
+        [Fact]
+        public void ComparedFileIsAddedToTheGraphAndAnotherAmpsFileIsRefused()
+        {
+            string first = SaveFirstOrder(100, "00960001"), second = SaveFirstOrder(1000, "00960001"), other = SaveFirstOrder(10, "00970001");
+            string path = null;
+            var messages = new List<string>();
+            var frm = new FrmSystemAnalysis();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = first;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // ファイル選択画面（Mono の FileDialog の画面）にはファイル名を入れて開くを押し、メッセージは OK で閉じる
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                        var name = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        var open = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                        if (name != null && open != null)
+                        {
+                            name.Text = path;
+                            open.PerformClick();
+                        }
+                        else
+                        {
+                            var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Open(frm, new ProjectManager());
+                    var tab = Field<TabCompareFile>(frm, "dInfoTabCompareFile");
+                    Field<TabControl>(frm, "dInfoPaneTabHost").SelectedTab = Field<TabPage>(frm, "dInfoPaneCompareFileTab");
+                    foreach (string p in new[] { second, other })
+                    {
+                        path = p;
+                        Field<Button>(tab, "dAddButton").PerformClick();
+                    }
+                    var curves = Field<ContainerSystemAnalysis>(frm, "container").dGraph.GetGraphDatas();
+                    Assert.True(Field<DSSysanaInfo.TBL_CompareInfoDataTable>(tab, "compareInfoTable").Rows.Count == 2, string.Join(" | ", messages));
+                    Assert.Equal(new[] { 1, 2 }, curves.Keys.Where(k => k >= 1).OrderBy(k => k).ToArray());
+                    // 遮断 1000 Hz の新しいファイルは 100 Hz で -0.04 dB、元のファイル（遮断 100 Hz）は -3 dB
+                    Assert.Equal(-0.0432, curves[1].Datas[1].OpenGain, 3);
+                    Assert.Equal(-3.0103, curves[2].Datas[1].OpenGain, 3);
+                    Assert.Contains("different servo amplifier", Assert.Single(messages));
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    foreach (string p in new[] { first, second, other }) File.Delete(p);
+                }
             }
         }
 
