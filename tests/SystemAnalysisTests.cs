@@ -244,6 +244,8 @@ namespace CalvaVik.SetupSystem.Tests
         /// </summary>
         [Theory]
         [InlineData(SysAna.MeasType.ExtOpen, 50, 200, 100.0, 0.0)]
+        [InlineData(SysAna.MeasType.ExtClose, 50, 200, 100.0, 0.0)]
+        [InlineData(SysAna.MeasType.CurrentLoop, 50, 200, 0.0, 1000.0)]
         public void ExtendedMeasurementOnTheStandInGivesTheLoopsResponse(SysAna.MeasType type, int lower, int upper, double plantGain, double currentLoopFc)
         {
             var settings = ApplicationSettingsManager.Instance;
@@ -260,11 +262,11 @@ namespace CalvaVik.SetupSystem.Tests
                 project.AxisInfo.Add(axis.AxisNo, axis);
                 var messages = new List<string>();
                 var frm = new FrmSystemAnalysis();
-                try
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                using (OperateExtension(frm, type, lower, upper, messages))
                 {
-                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
-                    frm.Axis = axis;
-                    using (OperateExtension(frm, type, lower, upper, messages))
+                    try
                     {
                         Open(frm, project);
                         Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
@@ -278,16 +280,17 @@ namespace CalvaVik.SetupSystem.Tests
                         foreach (MeasureResultData r in result)
                         {
                             double f = r.Frequency;
+                            // スタンドインの出力は 0.001 刻み。閉ループ測定の G = T/(1-T) は T ≒ 1 でその誤差を広げる
                             if (currentLoopFc == 0)
                             {
                                 // 開ループ測定も閉ループ測定も、開ループは機械そのもの
-                                Assert.Equal(20 * Math.Log10(plantGain / Math.Sqrt(1 + Math.Pow(f / 100, 2))), r.OpenGain, 1);
-                                Assert.Equal(-Math.Atan(f / 100) * 180 / Math.PI, r.OpenPhase, 1);
+                                Assert.Equal(20 * Math.Log10(plantGain / Math.Sqrt(1 + Math.Pow(f / 100, 2))), r.OpenGain, 0.05);
+                                Assert.Equal(-Math.Atan(f / 100) * 180 / Math.PI, r.OpenPhase, 0.05);
                             }
                             else
                             {
-                                Assert.Equal(-10 * Math.Log10(1 + Math.Pow(f / currentLoopFc, 2)), r.CloseGain, 1);
-                                Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 1);
+                                Assert.Equal(-10 * Math.Log10(1 + Math.Pow(f / currentLoopFc, 2)), r.CloseGain, 0.05);
+                                Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 0.05);
                             }
                         }
                         frm.FilePath = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
@@ -295,12 +298,13 @@ namespace CalvaVik.SetupSystem.Tests
                         Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
                         File.Delete(frm.FilePath);
                     }
-                }
-                finally
-                {
-                    if (!frm.IsDisposed) frm.Close();
-                    axis.DisConnect();
-                    settings.OperationLevel = level;
+                    finally
+                    {
+                        // 閉じるときの保存確認もタイマーが答える
+                        if (!frm.IsDisposed) frm.Close();
+                        axis.DisConnect();
+                        settings.OperationLevel = level;
+                    }
                 }
             }
         }
@@ -336,33 +340,41 @@ namespace CalvaVik.SetupSystem.Tests
             return minfo;
         }
 
+        /// <summary>遮断 fc の一次遅れを測った解析ファイルを、FrmSystemAnalysis の保存（SaveDataFile）と同じ FileManager で書く</summary>
+        private static string SaveFirstOrder(double fc, string ampId)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+            // 画面が軸から FileManager に入れる項目（FrmSystemAnalysis の AMP 起動時と同じ）
+            var fm = new FileManager();
+            fm.AxisNo = "01";
+            fm.AxisName = "Axis1";
+            fm.AmpID = ampId;
+            fm.AmpType = "STANDIN-AMP";
+            fm.MotorType = "STANDIN-MOTOR";
+            fm.SetupVersion = "1.0.0";
+            fm.DatabaseVersion = "001.000";
+            fm.SoftVersion = "0100";
+            fm.ModuleVersion = "0100";
+            fm.VariableDecimal1Unit = "";
+            fm.VariableDecimal2Unit = "";
+            fm.WindowWidth = 1024;     // 開いた画面はこの大きさになる
+            fm.WindowHeight = 768;
+            fm.MeasInfo = FirstOrderMeasurement(fc);
+            fm.Date = DateTime.Now.ToString();
+            fm.MeasureDate = DateTime.Now;
+            fm.MeasureComment = "first order";
+            fm.MeasureCtrlNo = "1";
+            fm.Save(path, 0);
+            return path;
+        }
+
         [Fact]
         public void SavedAnalysisReadsBackWithItsGainPhaseAndMeasureData()
         {
             // FrmSystemAnalysis の保存（SaveDataFile）と読み込み（LoadFileWindowShown）が使う FileManager で往復する
-            string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
+            string path = SaveFirstOrder(100, "00960001");
             try
             {
-                // 画面が軸から FileManager に入れる項目（FrmSystemAnalysis の AMP 起動時と同じ）
-                var fm = new FileManager();
-                fm.AxisNo = "01";
-                fm.AxisName = "Axis1";
-                fm.AmpID = "00960001";
-                fm.AmpType = "STANDIN-AMP";
-                fm.MotorType = "STANDIN-MOTOR";
-                fm.SetupVersion = "1.0.0";
-                fm.DatabaseVersion = "001.000";
-                fm.SoftVersion = "0100";
-                fm.ModuleVersion = "0100";
-                fm.VariableDecimal1Unit = "";
-                fm.VariableDecimal2Unit = "";
-                fm.MeasInfo = FirstOrderMeasurement(100);
-                fm.Date = DateTime.Now.ToString();
-                fm.MeasureDate = DateTime.Now;
-                fm.MeasureComment = "first order";
-                fm.MeasureCtrlNo = "1";
-                fm.Save(path, 0);
-
                 var reread = new FileManager();
                 reread.ReadFileInfo(path);
                 Assert.Equal("00960001", reread.AmpID);
@@ -377,6 +389,69 @@ namespace CalvaVik.SetupSystem.Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// 比較: 開いた解析ファイルに、比較タブの追加ボタンとファイル選択画面で別のファイルを重ねる。新しいファイルが 1 番、
+        /// 元のファイルが 2 番になり、グラフに両方が載る。別のアンプのファイルは警告（W300）で断られ、何も増えない。
+        /// </summary>
+        [Fact]
+        public void ComparedFileIsAddedToTheGraphAndAnotherAmpsFileIsRefused()
+        {
+            string first = SaveFirstOrder(100, "00960001"), second = SaveFirstOrder(1000, "00960001"), other = SaveFirstOrder(10, "00970001");
+            string path = null;
+            var messages = new List<string>();
+            var frm = new FrmSystemAnalysis();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = first;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // ファイル選択画面（Mono の FileDialog の画面）にはファイル名を入れて開くを押し、メッセージは OK で閉じる
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                        var name = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        var open = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                        if (name != null && open != null)
+                        {
+                            name.Text = path;
+                            open.PerformClick();
+                        }
+                        else
+                        {
+                            var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Open(frm, new ProjectManager());
+                    var tab = Field<TabCompareFile>(frm, "dInfoTabCompareFile");
+                    Field<TabControl>(frm, "dInfoPaneTabHost").SelectedTab = Field<TabPage>(frm, "dInfoPaneCompareFileTab");
+                    foreach (string p in new[] { second, other })
+                    {
+                        path = p;
+                        Field<Button>(tab, "dAddButton").PerformClick();
+                    }
+                    var curves = Field<ContainerSystemAnalysis>(frm, "container").dGraph.GetGraphDatas();
+                    Assert.True(Field<DSSysanaInfo.TBL_CompareInfoDataTable>(tab, "compareInfoTable").Rows.Count == 2, string.Join(" | ", messages));
+                    Assert.Equal(new[] { 1, 2 }, curves.Keys.Where(k => k >= 1).OrderBy(k => k).ToArray());
+                    // 遮断 1000 Hz の新しいファイルは 100 Hz で -0.04 dB、元のファイル（遮断 100 Hz）は -3 dB
+                    Assert.Equal(-0.0432, curves[1].Datas[1].OpenGain, 3);
+                    Assert.Equal(-3.0103, curves[2].Datas[1].OpenGain, 3);
+                    Assert.Contains("different servo amplifier", Assert.Single(messages));
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    foreach (string p in new[] { first, second, other }) File.Delete(p);
+                }
             }
         }
 
