@@ -23,11 +23,14 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
         /// <param name="control">抑止・再開するコントロール</param>
         /// <param name="redraw">再描画フラグ</param>
         public static void SetRedraw(this Control control, bool redraw) {
+            // ウィンドウができる前は抑止する描画もない。ここで Handle を読むと親のないウィンドウができ、Mono はそれを親へ付け替えない
+            if (!control.IsHandleCreated) {
+                return;
+            }
             // 再開
             if (redraw) {
                 // Turning redraw back on does not repaint by itself, so the whole tree is
-                // invalidated right after; calls should be paired with a false call, and reading
-                // Handle creates the window if it has none yet.
+                // invalidated right after; calls should be paired with a false call.
                 SendMessage(control.Handle, WM_SETREDRAW, new IntPtr(1), new IntPtr(0));
 
                 // 再開時に全体を更新を指示する。

@@ -1,10 +1,5 @@
 using System.Data;
-using CalvaVik.SetupSystem.SS00001;
-using CalvaVik.SetupSystem.SS00002;
-using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00080;
-using CalvaVik.SetupSystem.SS00081;
-using CalvaVik.SetupSystem.SS01061.Util;
 using CalvaVik.SetupSystem.SS01062.File;
 
 namespace CalvaVik.SetupSystem.SS01062.WizardPages
@@ -31,36 +26,6 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages
 			table.Columns.Add(strColName_Value, typeof(string));
 			table.Columns.Add(strColName_Unit, typeof(string));
 			return table;
-		}
-
-		/// <summary>
-		/// 調整前パラメータ（アドバンストチューニングが一時フォルダに残す調整前の AP1）を読み込み、終了画面の比較に渡します。
-		/// </summary>
-		protected override bool LoadInputAp1Files()
-		{
-			string path = System.IO.Path.Combine(FileManagerPTuning.GetTemporaryFolderPath(), SS01061.Properties.Resources.Name_File_BeforeTuning);
-			try
-			{
-				using (var mng = new ParameterFileManager())
-				using (var bar = new FrmProcessBar())
-				{
-					mng.Open(path, true);
-					int line = mng.LoadFileInfo();
-					string ampId = mng.AmpID.PadRight(8, '0');
-					DSAmpInfo dsAmp = new DSAmpInfo();
-					dsAmp.LoadTBL_010_Amp(ampId.Substring(0, 4), ampId.Substring(4, 4));
-					DSParameter ds = ATuningUtility.GetParameterDataSet(mng, dsAmp);
-					mng.LoadParameter(bar, 100, ds, line);
-					TuningInfo.Ap1ParamsAdvanced = ds;
-				}
-				return true;
-			}
-			catch (System.Exception ex)
-			{
-				LogManager.WriteErrorLog(ex);
-				MessageManager.Show("MSG_W030", ErrorDialogTitle);
-				return false;
-			}
 		}
 
 		protected override bool LoadGraphData()

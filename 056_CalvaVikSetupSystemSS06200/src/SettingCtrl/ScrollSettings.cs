@@ -327,14 +327,6 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             }
         }
 
-        /// <summary>再描画の抑止・再開（ControlExtension.SetRedraw）。画面の InitializeComponent 中（親が未作成）に Handle を読むと
-        /// 親のないウィンドウができ、Mono は後で親へ付け替えないのでこの枠が表示されない。ハンドル作成前は抑止する描画もない
-        /// </summary>
-        private void SetRedraw(bool redraw)
-        {
-            if (this.IsHandleCreated) ControlExtension.SetRedraw(this, redraw);
-        }
-
         /// <summary>指定したボタンと編集コントロールにイベントハンドラを紐づけます
         /// </summary>
         /// <param name="toolButton">ボタン</param>
