@@ -666,7 +666,7 @@ namespace AmpStandIn
           if (!a.ServoOn) return "03";
           int dir = request == "04" ? 1 : -1;
           a.DoneResult = null;
-          a.Target = a.OpType == 2 || IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
+          a.Target = IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
           if (a.Target.HasValue)
           {
             if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
@@ -674,11 +674,11 @@ namespace AmpStandIn
           }
           a.Speed = dir * JogSpeed;
           a.Moving = true;
-          return Executing(a);
+          return "00";
         case "06":  // Continue
           if (a.OpType > 3 && !IsJogTuning(a)) return RunState(a);
           if (TakeDone(a, out done)) return done;
-          return a.Moving ? Executing(a) : "03";
+          return a.Moving ? "00" : "03";
         case "07":  // Stop（保持ブレーキでは 07 締結）
           if (a.OpType == 6) a.BrakeFree = false;
           if (a.OpType > 3 && !IsJogTuning(a))
@@ -1000,9 +1000,6 @@ namespace AmpStandIn
     private static bool IsTuningType(int type) { return type >= 0x23 && type <= 0x25; }
 
     private static bool IsJogTuning(Axis a) { return IsTuningType(a.OpType); }
-
-    /// <summary>動作中の応答: 位置決め(02)は 04 実行中、JOG(01)・原点サーチ(03)は 00 正常</summary>
-    private static string Executing(Axis a) { return a.OpType == 2 ? "04" : "00"; }
 
     private static bool TakeDone(Axis a, out string done)
     {
