@@ -107,6 +107,8 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
         private TestOperationRequest currentTestOpInfo = null;
         // Request from notify thread
         private TestOperationRequest requestTestOpInfo = null;
+        // Stop queued by postOperationResponse after an operation has ended
+        private TestOperationRequest closingStop = null;
         private TestOperationErrorEventArgs operationErrorEventArgs = null;
         #endregion
 
@@ -391,8 +393,12 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
                         // Setting both due time and period to the new value delays the next send
                         // by one full cycle. A CycleTime of -1 means Timeout.Infinite, so
                         // single-shot operations get no periodic wake until something changes the
-                        // period again.
+                        // period again. A tick of the old period taken during the send is
+                        // dropped, unless a request is waiting.
                         awakeTimer.Change(changedPeriod.Value, changedPeriod.Value);
+                        lock (requestSync)
+                            if (this.requestTestOpInfo == null)
+                                this.requireTestOperationEvent.Reset();
                     }
                 }
             }
@@ -468,7 +474,9 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
                 bool nextServoState = this.getNextServoState(requestCode, resultCode);
 
                 ResponseData operationResponse = null;
-                if (this.currentTestOpInfo != null)
+                // The Stop that postOperationResponse queues is this class's own traffic, like the
+                // servo keep-alive, so its answers are not reported as a caller's Stop.
+                if (this.currentTestOpInfo != null && this.currentTestOpInfo != this.closingStop)
                 {
                     operationResponse = new ResponseData(this.currentTestOpInfo.Operation, resultCode, status);
                 }
@@ -607,7 +615,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
                 case ResultCode.PositioningComplete:
                     if (this.currentTestOpInfo == null)
                     {
-                        this.currentTestOpInfo = new TestOperationRequest(Operation.Stop, DefaultTestOperationKeepAlive,
+                        this.currentTestOpInfo = this.closingStop = new TestOperationRequest(Operation.Stop, DefaultTestOperationKeepAlive,
                             delegate(string stopResult)
                             {
                                 return stopResult != ResultCode.Success;
