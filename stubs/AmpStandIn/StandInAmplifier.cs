@@ -177,6 +177,9 @@ namespace AmpStandIn
     /// <summary>待ち受けポート</summary>
     public int Port { get; private set; }
 
+    /// <summary>フレームを受けてから応答するまでの時間 ms（遅い回線のアンプ）。0 なら直ちに応答する</summary>
+    public int AnswerDelay;
+
     public StandInAmplifier Start()
     {
       listener = new TcpListener(IPAddress.Loopback, requestedPort);
@@ -234,6 +237,7 @@ namespace AmpStandIn
               frame.Add(b);
               inFrame = afterEtx = false;
               byte[] reply = Answer(frame.ToArray());
+              if (AnswerDelay > 0) Thread.Sleep(AnswerDelay);
               if (reply != null) stream.Write(reply, 0, reply.Length);
             }
             else if (b == STX)
