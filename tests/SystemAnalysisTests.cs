@@ -15,6 +15,7 @@ using CalvaVik.SetupSystem.SS06300.Common;
 using CalvaVik.SetupSystem.SS06300.ConditionSetting;
 using CalvaVik.SetupSystem.SS06300.ScreenMain;
 using CalvaVik.SetupSystem.SS06300.Running;
+using CalvaVik.SetupSystem.SS06300.PrintManager;
 using Xunit;
 
 namespace CalvaVik.SetupSystem.Tests
@@ -451,6 +452,95 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     if (!frm.IsDisposed) frm.Close();
                     foreach (string p in new[] { first, second, other }) File.Delete(p);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 印刷: 開いた解析ファイルの印刷プレビュー。ここ（Mono、CUPS のプリンタなし）では、画面の [ファイル]-[印刷プレビュー] は
+        /// 最初の行（共有の PageSettings.Landscape を読む）で止まる: Mono の PageSettings はプリンタが無いと読むだけで
+        /// InvalidPrinterException を投げ、画面はそれを W051 で知らせる。その先は画面と同じ呼び方で SysAnPrintManager を動かす:
+        /// 印刷用の画像（1030x748）を作り、プリンタが無いのでプレビューより先に印刷ダイアログを出し、取り消せば画像を放して戻る。
+        /// </summary>
+        [Fact]
+        public void PrintPreviewBuildsThePageImageAndAsksForAPrinterFirst()
+        {
+            string path = SaveFirstOrder(100, "00960001");
+            var messages = new List<string>();
+            var images = new List<System.Drawing.Size>();
+            FieldInfo page = typeof(SysAnPrintManager).GetField("memoryImage1", BindingFlags.Static | BindingFlags.NonPublic);
+            var frm = new FrmSystemAnalysis();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = path;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // 印刷ダイアログ（Mono の PrintDialog の画面）は、そのとき出来ている印刷画像を控えて取り消す。メッセージは OK
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (text == null && f.Text == "Print")
+                        {
+                            images.Add(((System.Drawing.Bitmap)page.GetValue(null)).Size);
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                        else
+                        {
+                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    Open(frm, new ProjectManager());
+                    Assert.True(Field<ToolStripButton>(frm, "dTopToolbar_FilePrint").Enabled);
+                    Field<ToolStripMenuItem>(frm, "dTopMenu_FilePreview").PerformClick();
+                    Assert.Equal("Print preview failed: No printers are installed.", Assert.Single(messages));
+
+                    var info = (SS06300ClsPrintInfo)typeof(FrmSystemAnalysis).GetMethod("CreatePrintInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                    Assert.Equal("STANDIN-AMP", info.AmpID);
+                    Assert.Equal("first order", info.Comment);
+                    SysAnPrintManager.ProcPreview(info, ApplicationSettingsManager.Instance.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis],
+                        Field<ContainerSystemAnalysis>(frm, "container"));
+                    Assert.Equal(new[] { new System.Drawing.Size(1030, 748) }, images);
+                    Assert.Null(page.GetValue(null));
+                    Assert.Single(messages);
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        /// <summary>測定していない（MeasureInfo が無い）画面では、印刷・プレビュー・コピーのメニューとツールバーの印刷は使えない</summary>
+        [Fact]
+        public void PrintIsDisabledUntilThereIsAnAnalysis()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var frm = new FrmSystemAnalysis();
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                try
+                {
+                    Open(frm, project);
+                    Assert.True(Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").Enabled);
+                    Assert.All(new[] { "dTopMenu_FilePrint", "dTopMenu_FilePreview", "dTopMenu_FileCopy" },
+                        n => Assert.False(Field<ToolStripMenuItem>(frm, n).Enabled, n));
+                    Assert.False(Field<ToolStripButton>(frm, "dTopToolbar_FilePrint").Enabled);
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    axis.DisConnect();
                 }
             }
         }
