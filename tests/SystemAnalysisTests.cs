@@ -457,57 +457,53 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
-        /// 印刷: 開いた解析ファイルの印刷プレビュー。ここ（Mono、CUPS のプリンタなし）では、画面の [ファイル]-[印刷プレビュー] は
-        /// 最初の行（共有の PageSettings.Landscape を読む）で止まる: Mono の PageSettings はプリンタが無いと読むだけで
-        /// InvalidPrinterException を投げ、画面はそれを W051 で知らせる。その先は画面と同じ呼び方で SysAnPrintManager を動かす:
-        /// 印刷用の画像（1030x748）を作り、プリンタが無いのでプレビューより先に印刷ダイアログを出し、取り消せば画像を放して戻る。
+        /// 印刷: 開いた解析ファイルを、画面のツールバーの [印刷] で既定のプリンタ（.ci/run が用意する CUPS の PDF プリンタ）へ 1 ページ印刷し、
+        /// [ファイル]-[印刷プレビュー] で印刷用の画像（1030x748）をプレビューに出す。エラーのメッセージは出ない
         /// </summary>
         [Fact]
-        public void PrintPreviewBuildsThePageImageAndAsksForAPrinterFirst()
+        public void PrintsAndPreviewsAnOpenedAnalysis()
         {
             string path = SaveFirstOrder(100, "00960001");
-            var messages = new List<string>();
+            var shown = new List<string>();
             var images = new List<System.Drawing.Size>();
             FieldInfo page = typeof(SysAnPrintManager).GetField("memoryImage1", BindingFlags.Static | BindingFlags.NonPublic);
+            Func<int> completedJobs = () =>
+            {
+                var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o")
+                    { UseShellExecute = false, RedirectStandardOutput = true });
+                string output = lpstat.StandardOutput.ReadToEnd();
+                lpstat.WaitForExit();
+                return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+            };
+            int jobs = completedJobs();
             var frm = new FrmSystemAnalysis();
             frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
             frm.FilePath = path;
-            using (var timer = new Timer { Interval = 100 })
+            using (var timer = new Timer { Interval = 300 })
             {
-                // 印刷ダイアログ（Mono の PrintDialog の画面）は、そのとき出来ている印刷画像を控えて取り消す。メッセージは OK
+                // プレビューはそのとき出来ている印刷画像を控えて閉じる。ほかの画面（メッセージ）も控えて閉じる
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (text == null && f.Text == "Print")
-                        {
-                            images.Add(((System.Drawing.Bitmap)page.GetValue(null)).Size);
-                            f.DialogResult = DialogResult.Cancel;
-                        }
-                        else
-                        {
-                            messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                            f.DialogResult = DialogResult.OK;
-                        }
+                        if (f is PrintPreviewDialog) images.Add(((System.Drawing.Bitmap)page.GetValue(null)).Size);
+                        shown.Add(f.GetType().Name);
+                        f.Close();
                     }
                 };
                 timer.Start();
                 try
                 {
                     Open(frm, new ProjectManager());
-                    Assert.True(Field<ToolStripButton>(frm, "dTopToolbar_FilePrint").Enabled);
-                    Field<ToolStripMenuItem>(frm, "dTopMenu_FilePreview").PerformClick();
-                    Assert.Equal("Print preview failed: No printers are installed.", Assert.Single(messages));
+                    Field<ToolStripButton>(frm, "dTopToolbar_FilePrint").PerformClick();
+                    for (int i = 0; i < 100 && completedJobs() == jobs; i++) System.Threading.Thread.Sleep(100);
+                    Assert.Equal(jobs + 1, completedJobs());
+                    Assert.Empty(shown);
 
-                    var info = (SS06300ClsPrintInfo)typeof(FrmSystemAnalysis).GetMethod("CreatePrintInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
-                    Assert.Equal("STANDIN-AMP", info.AmpID);
-                    Assert.Equal("first order", info.Comment);
-                    SysAnPrintManager.ProcPreview(info, ApplicationSettingsManager.Instance.PrintPageSettings[ApplicationSettingsManager.FuncType.SystemAnalysis],
-                        Field<ContainerSystemAnalysis>(frm, "container"));
+                    Field<ToolStripMenuItem>(frm, "dTopMenu_FilePreview").PerformClick();
+                    Assert.Equal(new[] { "PrintPreviewDialog" }, shown);
                     Assert.Equal(new[] { new System.Drawing.Size(1030, 748) }, images);
                     Assert.Null(page.GetValue(null));
-                    Assert.Single(messages);
                 }
                 finally
                 {
