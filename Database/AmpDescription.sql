@@ -1547,3 +1547,8 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64800, 4130, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 4130, NULL, 2, '02', 0, '0', '1000', '0', '%', 'FRASST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4130, '00', 1, 'Speed assist gain');
+-- freqres2: 周波数特性チューニング（040）の推奨値ページが並べる区分 602 の調整パラメータ（解析ツールが書き換える KP1・KVP1・TVI1・TCFIL1、EEPROM 0-6）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '000', 0);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '001', 2);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '003', 6);

@@ -214,31 +214,43 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
-        /// 周波数特性チューニングのウィザードを次へで進める: 条件設定、設定変更、再起動の後、標準測定ページがスタンドインで
-        /// システム同定（A6 型32）を測り、057 の変換（freqA）を通して、周波数特性の変換ツールへ渡す 3 つの入力ファイルを
-        /// DataFolder/freqA に書く。その変換ツール（実行ファイルの freqA フォルダ）が無ければ「システム解析を実行できません」で中断する
+        /// 周波数特性チューニングのウィザードを次へで最後まで: 条件設定、設定変更、再起動の後、標準測定ページがスタンドインで
+        /// システム同定（A6 型32）を測り、057 の変換（freqA）を通して、周波数特性の解析ツール（stubs/FreqResTool）に渡す。
+        /// その結果の範囲で拡張測定 2 回（2 回目は解析ツールの拡張解析の範囲）、推奨値ページ（チューニング前と推奨のゲイン）、
+        /// 完了ページの完了で閉じる。エラーは出ない
         /// </summary>
         [Fact]
-        public void FrequencyResponseWizardMeasuresAndStopsWithoutItsConversionTool()
+        public void FrequencyResponseWizardRunsToTheCompletePage()
         {
             string work = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, "freqA");
             if (Directory.Exists(work)) Directory.Delete(work, true);
+            PlaceConversionTools();
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
                 AxisManager axis = TestHost.Connect(amp);
                 try
                 {
+                    Write(axis, 0xF7A2, 2, "000A");   // 180/020 システム同定の加振トルク 10 %
+                    Write(axis, 0xFD00, 2, "000A");   // 601/020 加振トルクの制限 10 %
+                    Write(axis, 0xF7C8, 2, "0064");   // 180/140 拡張測定（閉ループ）の速度指令振幅 100
                     var pages = new List<string>();
-                    DateTime until = DateTime.Now.AddSeconds(120);
+                    var recommended = new List<string>();
+                    int completed = 0;
+                    DateTime until = DateTime.Now.AddSeconds(240);
                     DialogResult result;
                     using (AnswerDialogs(f =>
                     {
                         var w = f as FrmSS01061_FreqResTuning;
-                        if (w == null) return f.GetType().Name.StartsWith("FrmNml") ? (DialogResult?)null : DialogResult.Yes;   // 測定中・解析中の画面は自分で閉じる
+                        if (w == null) return f.GetType().Name.StartsWith("FrmNml") || f.GetType().Name.StartsWith("FrmExtensions") ? (DialogResult?)null : DialogResult.Yes;   // 測定中・解析中の画面は自分で閉じる
                         if (Field<object>(w, "currentPage") == null) return null;
                         if (pages.LastOrDefault() != w.DestinationPage.ToString()) pages.Add(w.DestinationPage.ToString());
                         Button next = Field<Button>(w, "dNavigate_Next");
+                        object current = Field<object>(w, "currentPage"), page = current.GetType().GetProperty("Page").GetValue(current);
+                        if (page is SS01061.WizardPages.RecommendedPage && recommended.Count == 0)
+                            foreach (DataGridViewRow row in Field<DataGridView>(page, "dRecommendedList").Rows)
+                                recommended.Add(row.Cells[2].Value + " " + row.Cells[3].Value + ">" + row.Cells[4].Value);
                         if (DateTime.Now > until) Field<Button>(w, "dNavigate_Exit").PerformClick();
+                        else if (page is SS01061.WizardPages.CompletePage) { if (completed++ == 0) w.BeginInvoke(new Action(Field<Button>(page, "btnComplete").PerformClick)); }
                         else if (next.Enabled) w.BeginInvoke(new Action(next.PerformClick));
                         return null;
                     }))
@@ -248,17 +260,25 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.True(wizard.PrepareLoad());
                         result = wizard.ShowDialog();
                     }
-                    Assert.True(pages.LastOrDefault() == "NormalSystemAnalysis", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
-                    Assert.Equal(DialogResult.Abort, result);
-                    Assert.EndsWith(": The system analysis could not be carried out.", Assert.Single(dialogs));
-                    foreach (string input in new[] { SS01061.Properties.Resources.NameFreqNmlInputFile01, SS01061.Properties.Resources.NameFreqNmlInputFile02, SS01061.Properties.Resources.NameFreqNmlInputFile03, "_sysan02.csv" })
-                        Assert.True(new FileInfo(Path.Combine(work, input)).Length > 0, input);
+                    Assert.True(pages.LastOrDefault() == "Complete", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
+                    Assert.Equal(DialogResult.Yes, result);   // PTP だけの型で条件が無い: 位置決め調整へは進まず完了
+                    Assert.Empty(dialogs);
+                    Assert.True(recommended.Count == 4, string.Join(" | ", recommended));
                 }
                 finally
                 {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is SS06300.FrmSystemAnalysis).ToArray()) f.Close();
                     axis.DisConnect();
                 }
             }
+        }
+
+        /// <summary>040 の解析ツール（スタンドイン）を Application.StartupPath/freqA へ</summary>
+        private static void PlaceConversionTools()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "freqA"));
+            foreach (string tool in new[] { SS01061.Properties.Resources.NameFreqResNmlConversionTool, SS01061.Properties.Resources.NameFreqResExtConversionTool })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "freqA", tool), Path.Combine(Application.StartupPath, "freqA", tool), true);
         }
 
         /// <summary>
