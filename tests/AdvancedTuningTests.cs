@@ -273,6 +273,55 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 標準測定に応答が無い（加振トルク 0）: 解析ツールは結果ファイル 02 に「未完了」と次の周波数レンジを返し、ウィザードは
+        /// そのレンジをアンプ（601/025）に書いて測り直す。レンジ 3 でも応答が無いとツールは終了コード 2 で失敗し、ウィザードは
+        /// 前の回の出力を使わずに「システム解析を実行できません」で中断する
+        /// </summary>
+        [Fact]
+        public void FrequencyResponseWizardRemeasuresAndStopsWhenTheToolFails()
+        {
+            string work = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, "freqA");
+            if (Directory.Exists(work)) Directory.Delete(work, true);
+            PlaceConversionTools();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    var pages = new List<string>();
+                    DialogResult result;
+                    using (AnswerDialogs(f =>
+                    {
+                        var w = f as FrmSS01061_FreqResTuning;
+                        if (w == null) return f.GetType().Name.StartsWith("FrmNml") ? (DialogResult?)null : DialogResult.OK;
+                        if (Field<object>(w, "currentPage") == null) return null;
+                        if (pages.LastOrDefault() != w.DestinationPage.ToString()) pages.Add(w.DestinationPage.ToString());
+                        Button next = Field<Button>(w, "dNavigate_Next");
+                        if (next.Enabled) w.BeginInvoke(new Action(next.PerformClick));
+                        return null;
+                    }))
+                    using (var wizard = new FrmSS01061_FreqResTuning())
+                    {
+                        wizard.Axis = axis;
+                        Assert.True(wizard.PrepareLoad());
+                        result = wizard.ShowDialog();
+                    }
+                    Assert.True(pages.LastOrDefault() == "NormalSystemAnalysis", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
+                    Assert.Equal(DialogResult.Abort, result);
+                    Assert.EndsWith(": The system analysis could not be carried out.", Assert.Single(dialogs));
+                    var req = new RequestProcess(axis.AxisNumber);
+                    req.SendService.Add(AddressParameterReadService.CreateSendServiceString("FD02", 2));
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(req);
+                    Assert.Equal("0003", AddressParameterReadService.GetValueString(req.RecvService[0]));   // 601/025 周波数レンジ
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>040 の解析ツール（スタンドイン）を Application.StartupPath/freqA へ</summary>
         private static void PlaceConversionTools()
         {

@@ -130,10 +130,10 @@ namespace CalvaVik.SetupSystem.SS01061.File
                 this.proc.StartInfo.WorkingDirectory = this.cacheDirectory;
 
                 this.proc.Start();
-                // Blocks the worker thread until the tool exits. The exit code is never checked,
-                // so a tool failure is only noticed if expected output files are missing when
-                // copied back.
+                // Blocks the worker thread until the tool exits. A non-zero exit code is a tool
+                // failure and raises Error, so outputs left from an earlier run are not used.
                 this.proc.WaitForExit();
+                if (this.proc.ExitCode != 0) throw new Exception(this.analyzeExeTool + ": exit code " + this.proc.ExitCode);
 
                 this.proc.Dispose();
             }
