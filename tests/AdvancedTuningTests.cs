@@ -233,6 +233,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Write(axis, 0xF7A2, 2, "000A");   // 180/020 システム同定の加振トルク 10 %
                     Write(axis, 0xFD00, 2, "000A");   // 601/020 加振トルクの制限 10 %
                     Write(axis, 0xF7C8, 2, "0064");   // 180/140 拡張測定（閉ループ）の速度指令振幅 100
+                    Write(axis, 0x000002, 2, "0032");   // KVP1 速度ループゲイン 50 Hz
                     var pages = new List<string>();
                     var recommended = new List<string>();
                     int completed = 0;
@@ -263,7 +264,9 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.True(pages.LastOrDefault() == "Complete", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
                     Assert.Equal(DialogResult.Yes, result);   // PTP だけの型で条件が無い: 位置決め調整へは進まず完了
                     Assert.Empty(dialogs);
-                    Assert.True(recommended.Count == 4, string.Join(" | ", recommended));
+                    // 推奨値ページ: 区分 602 のゲイン 4 つ。速度ループゲインはチューニング前（50）と解析ツールの出力 01 の値
+                    string[] kvp1 = File.ReadAllLines(Path.Combine(work, SS01061.Properties.Resources.NameFreqExtOutputFile01)).Select(l => l.Split(',')).First(f => f.Length > 3 && f[3] == "KVP1");
+                    Assert.True(recommended.Count == 4 && recommended.Contains("Speed loop proportional gain 50>" + Convert.ToInt32(kvp1[2], 16)), string.Join(" | ", recommended));
                 }
                 finally
                 {
