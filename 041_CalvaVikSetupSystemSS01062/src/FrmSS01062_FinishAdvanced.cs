@@ -470,8 +470,8 @@ namespace CalvaVik.SetupSystem.SS01062
 							r[nmCol_Group] = (row.IsGroupNameNull() ? string.Empty : row.GroupName);
 
 							// IDはグループ値を取得して使用する
-							string colGrpID = CommonUtil.GetPropertyName<DSAmpInfo.TBL_200_GroupRow>(o => o.GroupParamID);
-							// The GroupParamID column is looked up by name and formatted as two
+							string colGrpID = CommonUtil.GetPropertyName<DSParameter.TBL_ParameterInfoRow>(o => o.ID);
+							// The ID column (GroupParamID) is looked up by name and formatted as two
 							// hex digits. The null test uses GroupID, so a row without a group
 							// gets an empty ID.
 							r[nmCol_Id] = (row.IsGroupIDNull() ? string.Empty : string.Format("{0:X2}", row[colGrpID]));

@@ -203,10 +203,9 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             this.dRecommendedList_GroupColumn.DataPropertyName
                 = propName(o => o.GroupName);
 
-            // The ID column binds to a property name taken from a different row type; this works
-            // only if TBL_ParameterInfoRow exposes a column with the same name.
+            // The ID column shows the group's parameter ID (TBL_200 GroupParamID, held as ID).
             this.dRecommendedList_IDColumn.DataPropertyName
-                = CommonUtil.GetPropertyName<DSAmpInfo.TBL_200_GroupRow>(o => o.GroupParamID);
+                = propName(o => o.ID);
 
             this.dRecommendedList_NameColumn.DataPropertyName
                 = propName(o => o.Name);
