@@ -230,9 +230,6 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = TestHost.Connect(amp);
                 try
                 {
-                    Write(axis, 0xF7A2, 2, "000A");   // 180/020 システム同定の加振トルク 10 %
-                    Write(axis, 0xFD00, 2, "000A");   // 601/020 加振トルクの制限 10 %
-                    Write(axis, 0xF7C8, 2, "0064");   // 180/140 拡張測定（閉ループ）の速度指令振幅 100
                     Write(axis, 0x000002, 2, "0032");   // KVP1 速度ループゲイン 50 Hz
                     var pages = new List<string>();
                     var recommended = new List<string>();
@@ -292,6 +289,7 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = TestHost.Connect(amp);
                 try
                 {
+                    Write(axis, 0xF7A2, 2, "0000");   // 180/020 システム同定の加振トルク 0 %
                     var pages = new List<string>();
                     DialogResult result;
                     using (AnswerDialogs(f =>

@@ -79,7 +79,7 @@ namespace AmpStandIn
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
     public const int AddrSysIdSamplingCycle = 0x00F7A0; // 180/010 (2 bytes, 0.0001 ms 単位): 625 = 0.0625 ms
-    public const int AddrSysIdTorque = 0x00F7A2;        // 180/020 (2 bytes, %): 加振トルク振幅
+    public const int AddrSysIdTorque = 0x00F7A2;        // 180/020 (2 bytes, %): 加振トルク振幅。電源投入時 10 %
     public const int AddrSysIdFreqRange = 0x00F7A4;     // 180/025 (1 byte): 周波数レンジ n、サンプリングはサンプリング周期 x 2^n
     public const int AddrSysIdTriggerPoint = 0x00F7A8;  // 180/060 (2 bytes)
     public const int AddrSysIdBeforeTrigger = 0x00F7AA; // 180/065 (2 bytes)
@@ -90,7 +90,8 @@ namespace AmpStandIn
     public const int AddrExtFrequency = 0x00F7B0;       // 180/120 (4 bytes, 0.01 Hz): 1 点の測定周波数 Fx
     public const int AddrExtFrequencyUpper = 0x00F7B4;  // 180/122 (2 bytes, Hz): 電源投入時 1000 Hz
     public const int AddrExtFrequencyLower = 0x00F7B6;  // 180/123 (2 bytes, Hz): 電源投入時 10 Hz
-    public const int AddrExtVelocityAmplitude = 0x00F7C8; // 180/140 (2 bytes, mrev/s): 閉ループの速度指令振幅
+    public const int AddrExtVelocityAmplitude = 0x00F7C8; // 180/140 (2 bytes, mrev/s): 閉ループの速度指令振幅。電源投入時 100
+    public const int AddrFreqResTorqueLimit = 0x00FD00;   // 601/020 (2 bytes, %): 周波数特性チューニングの加振トルク制限。電源投入時 100 %
     public const int AddrExtCurrentCommand = 0x00F7CC;  // 180/150 (2 bytes, %): 電流ループの電流指令
     public const int AddrExtPhasor = 0x00F7D0;          // 180/184-187 (各 4 bytes, 0.001): 入力の実部・虚部、出力の実部・虚部
     public const double CurrentLoopBandwidth = 1000.0;  // 電流ループの遮断周波数 Hz
@@ -169,6 +170,9 @@ namespace AmpStandIn
         WriteValue(a, AddrStatusHistoryCount, 1, StatusHistoryRecords);
         WriteValue(a, AddrExtFrequencyUpper, 2, 1000);
         WriteValue(a, AddrExtFrequencyLower, 2, 10);
+        WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
+        WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
+        WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         InitRecorder(a);
         axes[no] = a;
       }
