@@ -88,7 +88,7 @@ namespace CalvaVik.SetupSystem.SS00095
         }
 
         /// <summary>TBL_MotorFile の行</summary>
-        public partial class TBL_MotorFileRow : DataRow
+        public partial class TBL_MotorFileRow : SS00080.TypedRow
         {
             private TBL_MotorFileDataTable tableTBL_MotorFile;
 
@@ -114,16 +114,6 @@ namespace CalvaVik.SetupSystem.SS00095
             public bool IsSymbolNull() { return this.IsNull(this.tableTBL_MotorFile.SymbolColumn); }
             public bool IsValueNull() { return this.IsNull(this.tableTBL_MotorFile.ValueColumn); }
             public void SetValueNull() { this[this.tableTBL_MotorFile.ValueColumn] = Convert.DBNull; }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_MotorFile' is DBNull.", null);
-                }
-                return value;
-            }
         }
     }
 }

@@ -59,6 +59,12 @@ namespace CalvaVik.SetupSystem.SS00080
             return (T)value;
         }
 
+        /// <summary>列の値（DBNull なら StrongTypingException）</summary>
+        protected object Get(DataColumn column)
+        {
+            return Get<object>(column.ColumnName);
+        }
+
         protected void Set(string column, object value)
         {
             this[column] = value;

@@ -216,7 +216,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_DifferentParameter の行</summary>
-        public partial class TBL_DifferentParameterRow : DataRow
+        public partial class TBL_DifferentParameterRow : SS00080.TypedRow
         {
             private TBL_DifferentParameterDataTable tableTBL_DifferentParameter;
 
@@ -392,16 +392,6 @@ namespace CalvaVik.SetupSystem.SS00081
             public bool IsRightMasterIDNull() { return this.IsNull(this.tableTBL_DifferentParameter.RightMasterIDColumn); }
             public bool IsRightNowValueNull() { return this.IsNull(this.tableTBL_DifferentParameter.RightNowValueColumn); }
             public bool IsRightPointUnderLenNull() { return this.IsNull(this.tableTBL_DifferentParameter.RightPointUnderLenColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_DifferentParameter' is DBNull.", null);
-                }
-                return value;
-            }
         }
     }
 }

@@ -377,7 +377,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_ParameterInfo の行</summary>
-        public partial class TBL_ParameterInfoRow : DataRow
+        public partial class TBL_ParameterInfoRow : SS00080.TypedRow
         {
             private TBL_ParameterInfoDataTable tableTBL_ParameterInfo;
 
@@ -602,16 +602,6 @@ namespace CalvaVik.SetupSystem.SS00081
             public bool IsSymbolNull() { return this.IsNull(this.tableTBL_ParameterInfo.SymbolColumn); }
             public bool IsTimeStampNull() { return this.IsNull(this.tableTBL_ParameterInfo.TimeStampColumn); }
             public bool IsUnitNull() { return this.IsNull(this.tableTBL_ParameterInfo.UnitColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_ParameterInfo' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         public delegate void TBL_ParameterInfoRowChangeEventHandler(object sender, TBL_ParameterInfoRowChangeEvent e);
@@ -674,7 +664,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_AddressAux の行</summary>
-        public partial class TBL_AddressAuxRow : DataRow
+        public partial class TBL_AddressAuxRow : SS00080.TypedRow
         {
             private TBL_AddressAuxDataTable tableTBL_AddressAux;
 
@@ -700,16 +690,6 @@ namespace CalvaVik.SetupSystem.SS00081
             public void SetAddressNull() { this[this.tableTBL_AddressAux.AddressColumn] = Convert.DBNull; }
             public bool IsGroupNameNull() { return this.IsNull(this.tableTBL_AddressAux.GroupNameColumn); }
             public bool IsGroupParamIDNull() { return this.IsNull(this.tableTBL_AddressAux.GroupParamIDColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_AddressAux' is DBNull.", null);
-                }
-                return value;
-            }
         }
     }
 }

@@ -116,7 +116,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>ChildAddress の行</summary>
-        public partial class ChildAddressRow : DataRow
+        public partial class ChildAddressRow : SS00080.TypedRow
         {
             private ChildAddressDataTable tableChildAddress;
 
@@ -128,16 +128,6 @@ namespace CalvaVik.SetupSystem.SS00081
                 set { this[this.tableChildAddress.addressColumn] = value; }
             }
 
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'ChildAddress' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_122_ParentTableItemValue テーブル</summary>
@@ -196,7 +186,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_122_ParentTableItemValue の行</summary>
-        public partial class TBL_122_ParentTableItemValueRow : DataRow
+        public partial class TBL_122_ParentTableItemValueRow : SS00080.TypedRow
         {
             private TBL_122_ParentTableItemValueDataTable tableTBL_122_ParentTableItemValue;
 
@@ -225,16 +215,6 @@ namespace CalvaVik.SetupSystem.SS00081
 
             public bool IsAddressNull() { return this.IsNull(this.tableTBL_122_ParentTableItemValue.AddressColumn); }
             public void SetAddressNull() { this[this.tableTBL_122_ParentTableItemValue.AddressColumn] = Convert.DBNull; }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_122_ParentTableItemValue' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_901_DataName テーブル</summary>
@@ -288,7 +268,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_901_DataName の行</summary>
-        public partial class TBL_901_DataNameRow : DataRow
+        public partial class TBL_901_DataNameRow : SS00080.TypedRow
         {
             private TBL_901_DataNameDataTable tableTBL_901_DataName;
 
@@ -310,16 +290,6 @@ namespace CalvaVik.SetupSystem.SS00081
                 set { this[this.tableTBL_901_DataName.NameStringColumn] = value; }
             }
 
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_901_DataName' is DBNull.", null);
-                }
-                return value;
-            }
         }
     }
 }

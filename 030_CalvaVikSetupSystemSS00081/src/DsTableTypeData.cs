@@ -141,7 +141,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_022_TableItem の行</summary>
-        public partial class TBL_022_TableItemRow : DataRow
+        public partial class TBL_022_TableItemRow : SS00080.TypedRow
         {
             private TBL_022_TableItemDataTable tableTBL_022_TableItem;
 
@@ -164,16 +164,6 @@ namespace CalvaVik.SetupSystem.SS00081
             }
 
             public bool IsSymbolNull() { return this.IsNull(this.tableTBL_022_TableItem.SymbolColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_022_TableItem' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_120_RelationDisableValue テーブル</summary>
@@ -227,7 +217,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_120_RelationDisableValue の行</summary>
-        public partial class TBL_120_RelationDisableValueRow : DataRow
+        public partial class TBL_120_RelationDisableValueRow : SS00080.TypedRow
         {
             private TBL_120_RelationDisableValueDataTable tableTBL_120_RelationDisableValue;
 
@@ -250,16 +240,6 @@ namespace CalvaVik.SetupSystem.SS00081
             }
 
             public bool IsParentParameterAddressNull() { return this.IsNull(this.tableTBL_120_RelationDisableValue.ParentParameterAddressColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_120_RelationDisableValue' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_121_AmpTableItemValue テーブル</summary>
@@ -308,7 +288,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_121_AmpTableItemValue の行</summary>
-        public partial class TBL_121_AmpTableItemValueRow : DataRow
+        public partial class TBL_121_AmpTableItemValueRow : SS00080.TypedRow
         {
             private TBL_121_AmpTableItemValueDataTable tableTBL_121_AmpTableItemValue;
 
@@ -325,16 +305,6 @@ namespace CalvaVik.SetupSystem.SS00081
                 set { this[this.tableTBL_121_AmpTableItemValue.TableValueColumn] = value; }
             }
 
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_121_AmpTableItemValue' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_122_ParentTableItemValue テーブル</summary>
@@ -393,7 +363,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_122_ParentTableItemValue の行</summary>
-        public partial class TBL_122_ParentTableItemValueRow : DataRow
+        public partial class TBL_122_ParentTableItemValueRow : SS00080.TypedRow
         {
             private TBL_122_ParentTableItemValueDataTable tableTBL_122_ParentTableItemValue;
 
@@ -420,16 +390,6 @@ namespace CalvaVik.SetupSystem.SS00081
                 set { this[this.tableTBL_122_ParentTableItemValue.ChildValueColumn] = value; }
             }
 
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_122_ParentTableItemValue' is DBNull.", null);
-                }
-                return value;
-            }
         }
 
         /// <summary>TBL_123_AmpTableItemInit テーブル</summary>
@@ -488,7 +448,7 @@ namespace CalvaVik.SetupSystem.SS00081
         }
 
         /// <summary>TBL_123_AmpTableItemInit の行</summary>
-        public partial class TBL_123_AmpTableItemInitRow : DataRow
+        public partial class TBL_123_AmpTableItemInitRow : SS00080.TypedRow
         {
             private TBL_123_AmpTableItemInitDataTable tableTBL_123_AmpTableItemInit;
 
@@ -516,16 +476,6 @@ namespace CalvaVik.SetupSystem.SS00081
             }
 
             public bool IsParentParameterAddressNull() { return this.IsNull(this.tableTBL_123_AmpTableItemInit.ParentParameterAddressColumn); }
-
-            private object Get(DataColumn column)
-            {
-                object value = this[column];
-                if (value is DBNull)
-                {
-                    throw new StrongTypingException("The value for column '" + column.ColumnName + "' in table 'TBL_123_AmpTableItemInit' is DBNull.", null);
-                }
-                return value;
-            }
         }
     }
 }
