@@ -194,6 +194,23 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>数値パラメータの上下限はその長さと符号の型に収まる（上限が型を越えると、入力欄が上限を通して 16 進変換で桁あふれする）</summary>
+        [Fact]
+        public void AppParameterLimitsFitTheirDataType()
+        {
+            var ds = new SS00080.DSAmpInfo();
+            ds.LoadTBL_500_SetupApplicationAddress("0096", "0001", 0, null, 0, null);
+            foreach (var info in new SS00080.ApplicationAddressInfoManager(ds.TBL_500_SetupApplicationAddress, new string[0]).Values)
+            {
+                if ((info.DataType != "01" && info.DataType != "02") || info.Row.IsLimitUpperNull()) continue;
+                var size = SS00020.NumericClassBase.CreateNumericClass(SS00020.DataTypeUtil.GetDataType(info.DataLen, info.Signed));
+                decimal scale = (decimal)Math.Pow(10, info.DecimalPlaces);
+                decimal upper = AxisUtils.ParseNumericDataTypeValue(info.Row.LimitUpper, info) * scale;
+                decimal lower = AxisUtils.ParseNumericDataTypeValue(info.Row.LimitLower, info) * scale;
+                Assert.True(size.MinValue <= lower && upper <= size.MaxValue, info.Row.AppDivision + "/" + info.Row.AppCode + " " + lower + ".." + upper);
+            }
+        }
+
         /// <summary>
         /// 軌跡制御の条件: 振動ページはモデル共振周波数が反共振周波数より低いと警告して留まり、直すと進む。準備ページは軌跡制御の行
         /// （偏荷重・モデル制御を問わず、剛性高: 特徴 6, 位置制御 0, モード 1, 応答性 25, FF ゲイン 60）を選び、FF ゲインは 302/022 に書く。
