@@ -134,7 +134,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        /// <summary>内部指令オートチューニング: サーボオンし、正方向の往復 1 回を測定してアンプの位置が動いたのを見る</summary>
+        /// <summary>内部指令オートチューニング: サーボオンし、正方向の往復 1 回を測定してアンプの位置が動き、推定した負荷慣性モーメント比が出るのを見る</summary>
         [Fact]
         public void InternalAutoTuningMovesTheAxis()
         {
@@ -159,6 +159,9 @@ namespace CalvaVik.SetupSystem.Tests
                             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(start, new object[] { EventArgs.Empty });
                             Assert.True(PumpUntil(() => !start.Checked, 15000), "run " + string.Join(" | ", dialogs));
                             Assert.NotEqual(before, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4));
+                            // 結果: アンプが推定した負荷慣性モーメント比をモニタが表示する
+                            var monitor = (SS00100.Control.NumberParameterGroup)frm.Controls.Find("dBasTuneMonitorGroup", true).Single();
+                            Assert.True(PumpUntil(() => monitor.GetValue(monitor.EditParams[0]) == 200m, 5000), "inertia " + monitor.GetValue(monitor.EditParams[0]));
                             Assert.True(dialogs.Count == 0, string.Join(" | ", dialogs));
                         }
                         finally

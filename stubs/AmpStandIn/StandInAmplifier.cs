@@ -86,6 +86,10 @@ namespace AmpStandIn
     public const int AddrSysIdBuffer = 0x050000;        // 180/050: 点ごとに 指令トルク<<16|速度, トルク制限中 (各4 bytes)
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
+    // 内部指令オートチューニング（型23）の結果: 往路を終えるごとに推定する負荷慣性モーメント比（チューニングモード 2 手動では推定しない）
+    public const int AddrTuneMode = 0x00F801;           // 301/052 (1 byte): 0/1 自動 2 手動
+    public const int AddrInertiaRatio = 0x00F808;       // 302/040 (2 bytes, %)
+    public const double MotorInertia = 5.3e-6;          // モータ単体の慣性: 1 % のトルクで 1/MotorInertia (r/min)/s 加速する
     // 拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ、057 の外部力印加）。区分 180 の 120/140/150/184-187 の行
     public const int AddrExtFrequency = 0x00F7B0;       // 180/120 (4 bytes, 0.01 Hz): 1 点の測定周波数 Fx
     public const int AddrExtFrequencyUpper = 0x00F7B4;  // 180/122 (2 bytes, Hz): 電源投入時 1000 Hz
@@ -1054,6 +1058,7 @@ namespace AmpStandIn
         next = a.Target.Value;
         a.DoneResult = a.OpType == 3 ? "05" : "0C";
         StopMotion(a);
+        if (a.OpType == 0x23) EstimateInertia(a);
       }
       if (Math.Abs(next) > SoftLimit)
       {
@@ -1069,6 +1074,17 @@ namespace AmpStandIn
       a.Position = next;
       a.RecorderRing.Add(new[] { (int)Math.Round(a.Position), a.Speed, Torque(a), Digital(a) });
       if (a.RecorderRing.Count > 2048) a.RecorderRing.RemoveAt(0);
+    }
+
+    /// <summary>
+    /// 機械（型32 と同じ 遮断 100 Hz・ゲイン 100 (r/min)/% の一次遅れ = 慣性 J と粘性 B の負荷）の全慣性 J = 1/(ゲイン x 2π x 遮断) を
+    /// モータ単体の慣性と比べ、負荷の分を % で 302/040 に書く。
+    /// </summary>
+    private static void EstimateInertia(Axis a)
+    {
+      if (ReadValue(a, AddrTuneMode, 1) == 2) return;
+      double total = 1 / (100.0 * 2 * Math.PI * 100.0);
+      WriteValue(a, AddrInertiaRatio, 2, (int)Math.Round((total / MotorInertia - 1) * 100));
     }
 
     /// <summary>アラーム発生時に、記録条件どおりの直前の波形をエリア1に記録する（トリガ点 = 最後の点）</summary>
