@@ -1368,6 +1368,10 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 3920, NULL, 1, '01', 0, '0', '10
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 3921, NULL, 1, '01', 0, '0', '100', '50', '%', 'VLRAT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3920, '00', 1, 'Position loop ratio');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3921, '00', 1, 'Velocity loop ratio');
+-- 初期値ページの一覧のグループと番号（グループ 4 制御IF-応用）
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 63515, 4, 0);
+INSERT INTO TBL_200_Group VALUES ('0096', '0001', 63516, 4, 1);
+INSERT INTO TBL_200_GroupName VALUES ('0096', '0001', 4, 1, 'Control I/F');
 -- ウィザードの各ページが読む区分 301: 025/026 共振・振動測定の解析周波数、051 位置制御、054 応答性（F817-F81A、パラメータコード 3916-3919）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '025', 63511);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '026', 63512);

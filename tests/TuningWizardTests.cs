@@ -157,8 +157,14 @@ namespace CalvaVik.SetupSystem.Tests
                     Write(axis, 0xF813, 2, "03E8");    // 180/070, 071 モデル共振は上限（モデル制御を使わない）
                     Write(axis, 0xF815, 2, "03E8");
                     var pages = new List<string>();
+                    string initRow = null;
                     TuningWizard.Result result = RunWizard(axis, (frm, page) =>
                     {
+                        if (page is InitParameterPage && initRow == null)
+                        {
+                            var cells = Find<DataGridView>(page, "dInitParametersList").Rows[0].Cells;
+                            initRow = cells[0].FormattedValue + " " + cells[1].FormattedValue + " " + cells[2].FormattedValue;
+                        }
                         // 再起動ページはスタンドインがソフトウェアリセットに応じるので、その待ちパネルを出す
                         string name = page.GetType().Name + (page is RebootPage ? ":" + page.Controls[0].GetType().Name : "");
                         if (pages.LastOrDefault() != name) pages.Add(name);
@@ -179,6 +185,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.True(result == TuningWizard.Result.LinkTuningInternal, string.Join(" | ", dialogs) + " / " + string.Join(" > ", pages));
                     Assert.Equal(new[] { "InitParameterPage", "RebootPage:SoftwareResetPanel", "MachineConditionPage", "SpecInatiaPage",
                         "SpecResonancePage", "SpecVibratePage", "TuningReadyPage", "RebootPage:SoftwareResetPanel", "TuningSelectPage" }, pages);
+                    Assert.Equal("Control I/F 00 Position loop ratio", initRow);   // グループと番号の列
                     Assert.Equal(50, ReadInt(axis, 0xF81B, 1));
                     Assert.Equal(4, ReadInt(axis, 0xF802, 1));     // 301/053 特徴
                     Assert.Equal(1, ReadInt(axis, 0xF819, 1));     // 301/051 位置制御

@@ -102,7 +102,7 @@ namespace CalvaVik.SetupSystem.SS00081
             + " P.PointUnderLen AS PointUnderLen, P.LimitLower AS LimitLower, P.LimitUpper AS LimitUpper,"
             + " P.StandardValue AS StandardValue, P.Unit AS Unit, P.Symbol AS Symbol, P.MasterCode AS MasterCode,"
             + " P.HelpCode AS HelpCode, P.ParameterLevel AS ParameterLevel, P.ReadOnlyFlg AS ReadOnlyFlg,"
-            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, GN.GroupName AS GroupName"
+            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, G.GroupParamID AS GroupParamID, GN.GroupName AS GroupName"
             + " FROM TBL_100_MemoryMap AS M"
             + " LEFT JOIN TBL_030_Parameter AS P"
             + " ON P.ParameterCode = M.ParameterCode AND P.PatternCode = ? AND P.AmpMainID IN ('', ?)"
