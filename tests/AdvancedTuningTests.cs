@@ -263,6 +263,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Empty(dialogs);
                     // 推奨値ページ: 区分 602 のゲイン 4 つ。速度ループゲインはチューニング前（50）と解析ツールの出力 01 の値
                     string[] kvp1 = File.ReadAllLines(Path.Combine(work, SS01061.Properties.Resources.NameFreqExtOutputFile01)).Select(l => l.Split(',')).First(f => f.Length > 3 && f[3] == "KVP1");
+                    Assert.DoesNotContain(recommended, r => r.Contains("(Unknown)"));   // 現在値はアンプの電源投入時の標準値
                     Assert.True(recommended.Count == 4 && recommended.Contains("Speed loop proportional gain 50>" + Convert.ToInt32(kvp1[2], 16)), string.Join(" | ", recommended));
                 }
                 finally

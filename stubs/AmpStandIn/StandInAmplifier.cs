@@ -86,6 +86,8 @@ namespace AmpStandIn
     public const int AddrSysIdBuffer = 0x050000;        // 180/050: 点ごとに 指令トルク<<16|速度, トルク制限中 (各4 bytes)
     public const int SysIdPoints = 1024;
     public const int SysIdSamplingCycle = 625;
+    // サーボゲイン（アドレス 0-6: KP1, KVP1, TVI1 (0.1 ms), TCFIL1）の電源投入時の値 = パラメータの標準値
+    private static readonly int[] ServoGainDefaults = { 30, 50, 200, 600 };
     // 内部指令オートチューニング（型23）の結果: 往路を終えるごとに推定する負荷慣性モーメント比（チューニングモード 2 手動では推定しない）
     public const int AddrTuneMode = 0x00F801;           // 301/052 (1 byte): 0/1 自動 2 手動
     public const int AddrInertiaRatio = 0x00F808;       // 302/040 (2 bytes, %)
@@ -175,6 +177,7 @@ namespace AmpStandIn
         WriteValue(a, AddrExtFrequencyUpper, 2, 1000);
         WriteValue(a, AddrExtFrequencyLower, 2, 10);
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
+        for (int i = 0; i < ServoGainDefaults.Length; i++) WriteValue(a, 2 * i, 2, ServoGainDefaults[i]);
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         InitRecorder(a);
