@@ -1449,6 +1449,11 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4127, '00', 1, 'Deviation coun
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4128, '00', 1, 'Deviation warning level');
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '613', '000', 0);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '613', '001', 2);
+-- 周波数特性チューニングの条件（区分 600、FD12、パラメータコード 4129）: 先頭の条件 0 は位置決め調整が未処理で、完了ページから 041 へ進める
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '600', '000', 64786);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64786, 4129, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 4129, NULL, 1, '02', 0, '0', '1', '0', NULL, 'FRPOS', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4129, '00', 1, 'Positioning tuning done (0: no, 1: yes)');
 -- testop: 位置決め動作（049 FrmSS04026_PositioningSequence, 試運転の型02）。150/310 目標値（移動量）・150/320 速度は
 -- スタンドインの F304/F308（4 バイト符号付き、パラメータコード 1551-1552）。加速度・減速度（330/340）は持たない（列を出さない）。
 -- 150/050 ステータスランプの表番号 → TBL_025 の 1: 試運転応答の状態 ST（bit0 準備、bit1 サーボオン、bit2 動作中）

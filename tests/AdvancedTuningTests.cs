@@ -217,7 +217,7 @@ namespace CalvaVik.SetupSystem.Tests
         /// 周波数特性チューニングのウィザードを次へで最後まで: 条件設定、設定変更、再起動の後、標準測定ページがスタンドインで
         /// システム同定（A6 型32）を測り、057 の変換（freqA）を通して、周波数特性の解析ツール（stubs/FreqResTool）に渡す。
         /// その結果の範囲で拡張測定 2 回（2 回目は解析ツールの拡張解析の範囲）、推奨値ページ（チューニング前と推奨のゲイン）、
-        /// 完了ページの完了で閉じる。エラーは出ない
+        /// 完了ページの次へ（条件 600/000 が 0 なので位置決め調整へ）で閉じる。エラーは出ない
         /// </summary>
         [Fact]
         public void FrequencyResponseWizardRunsToTheCompletePage()
@@ -248,7 +248,7 @@ namespace CalvaVik.SetupSystem.Tests
                             foreach (DataGridViewRow row in Field<DataGridView>(page, "dRecommendedList").Rows)
                                 recommended.Add(row.Cells[2].Value + " " + row.Cells[3].Value + ">" + row.Cells[4].Value);
                         if (DateTime.Now > until) Field<Button>(w, "dNavigate_Exit").PerformClick();
-                        else if (page is SS01061.WizardPages.CompletePage) { if (completed++ == 0) w.BeginInvoke(new Action(Field<Button>(page, "btnComplete").PerformClick)); }
+                        else if (page is SS01061.WizardPages.CompletePage) { if (completed++ == 0) w.BeginInvoke(new Action(Field<Button>(page, "btnNext").PerformClick)); }
                         else if (next.Enabled) w.BeginInvoke(new Action(next.PerformClick));
                         return null;
                     }))
@@ -259,7 +259,7 @@ namespace CalvaVik.SetupSystem.Tests
                         result = wizard.ShowDialog();
                     }
                     Assert.True(pages.LastOrDefault() == "Complete", string.Join(" > ", pages) + " | " + string.Join(" | ", dialogs));
-                    Assert.Equal(DialogResult.Yes, result);   // PTP だけの型で条件が無い: 位置決め調整へは進まず完了
+                    Assert.Equal(DialogResult.OK, result);   // 条件 600/000 が 0（位置決め調整が未処理）: 次へで位置決め調整（041）へ
                     Assert.Empty(dialogs);
                     // 推奨値ページ: 区分 602 のゲイン 4 つ。速度ループゲインはチューニング前（50）と解析ツールの出力 01 の値
                     string[] kvp1 = File.ReadAllLines(Path.Combine(work, SS01061.Properties.Resources.NameFreqExtOutputFile01)).Select(l => l.Split(',')).First(f => f.Length > 3 && f[3] == "KVP1");

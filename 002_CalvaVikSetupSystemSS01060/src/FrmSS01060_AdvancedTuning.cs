@@ -73,6 +73,8 @@ namespace CalvaVik.SetupSystem.SS01060
         {
             this.SetWindowTitle(SystemConstant.GetModuleName(SystemConstant.Module_Type.ADVANCED_TUNING));
             base.OnLoad(e);
+            // Mono は OnLoad の後で親の中央に置く。この OnLoad の中で隠して子画面を開くので、ここで先に置く
+            this.CenterToParent();
 
             // 一時ファイルフォルダを削除する。
             try
