@@ -72,7 +72,8 @@ namespace CalvaVik.SetupSystem.SS00081
         /// <param name="appDivision">アプリケーション区分（例 "602"）</param>
         public void LoadAddressList(string appDivision)
         {
-            string sql = ParameterInfoSelect
+            // 一覧の番号の列は GroupParamID の名で結び付くので、ID と同じ値をその名でも持つ
+            string sql = ParameterInfoSelect.Replace(" AS ID,", " AS ID, G.GroupParamID AS GroupParamID,")
                 + " INNER JOIN TBL_500_SetupApplicationAddress AS A"
                 + " ON A.AmpMainID = M.AmpMainID AND A.AmpSubID = M.AmpSubID AND A.Address = M.Address"
                 + " WHERE M.AmpMainID = ? AND M.AmpSubID = ? AND A.AppDivision = ?"
@@ -102,7 +103,7 @@ namespace CalvaVik.SetupSystem.SS00081
             + " P.PointUnderLen AS PointUnderLen, P.LimitLower AS LimitLower, P.LimitUpper AS LimitUpper,"
             + " P.StandardValue AS StandardValue, P.Unit AS Unit, P.Symbol AS Symbol, P.MasterCode AS MasterCode,"
             + " P.HelpCode AS HelpCode, P.ParameterLevel AS ParameterLevel, P.ReadOnlyFlg AS ReadOnlyFlg,"
-            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, G.GroupParamID AS GroupParamID, GN.GroupName AS GroupName"
+            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, GN.GroupName AS GroupName"
             + " FROM TBL_100_MemoryMap AS M"
             + " LEFT JOIN TBL_030_Parameter AS P"
             + " ON P.ParameterCode = M.ParameterCode AND P.PatternCode = ? AND P.AmpMainID IN ('', ?)"
