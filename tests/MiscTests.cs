@@ -245,7 +245,7 @@ namespace CalvaVik.SetupSystem.Tests
                     string[] lines = File.ReadAllLines(path);
                     // EEPROM 0000-03FF を 32 バイトずつ
                     Assert.Equal(32, lines.Length);
-                    Assert.Equal("000000:" + new string('0', 64), lines[0]);
+                    Assert.Equal("000000:001E003200C80258" + new string('0', 48), lines[0]);   // 先頭はサーボゲインの標準値
                     Assert.StartsWith("0003E0:", lines[31]);
 
                     File.WriteAllLines(path, new[] { "000010:A1B2C3" });
