@@ -1552,3 +1552,18 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '001', 2);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '003', 6);
+
+-- safety: セーフティモジュール付きアンプ 0096/0002（スタンドインの軸 2 が報告する "00960002"、009 の編集許可・パラメータ初期化）。
+-- 行は 0096/0001 と同じなので写し（このファイルの末尾に置き、上で 0096/0001 に足された行も写す）、機能フラグ 101/001 だけを足す。
+CREATE TEMP TABLE c AS SELECT * FROM TBL_010_Amp WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_010_Amp SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_500_SetupApplicationAddress WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_500_SetupApplicationAddress SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_100_MemoryMap WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_100_MemoryMap SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_120_RelationDisableValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_120_RelationDisableValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_121_AmpTableItemValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_121_AmpTableItemValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_122_ParentTableItemValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_122_ParentTableItemValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_123_AmpTableItemInit WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_123_AmpTableItemInit SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_200_Group WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_200_Group SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_200_GroupName WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_200_GroupName SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_400_AddressList WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_400_AddressList SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_EXTLoopMonitorInfo WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_EXTLoopMonitorInfo SELECT * FROM c; DROP TABLE c;
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0002', '101', '001', NULL, '1');

@@ -35,9 +35,10 @@ namespace CalvaVik.SetupSystem.Tests
         /// <summary>
         /// FunctionManager の execFuncModeless / execFuncModal と同じ順（Init, PrepareLoad, BeginLoad か ShowDialog）で画面を起動し、
         /// 閉じるまでメッセージを回す。メッセージボックスは先頭のボタン（OK / はい）か、cancel なら最後のボタンで答え、
-        /// その本文を返す。画面が出ている間は onShown を呼ぶ。画面から開いた別のモーダル画面は閉じる。
+        /// その本文を返す。画面が出ている間は onShown を呼ぶ。画面から開いた別のモーダル画面は onOther に渡し、無ければ閉じる。
         /// </summary>
-        private static List<string> RunWindow(FrmSS00101 frm, AxisManager axis, bool cancel = false, Action<FrmSS00101> onShown = null)
+        private static List<string> RunWindow(FrmSS00101 frm, AxisManager axis, bool cancel = false, Action<FrmSS00101> onShown = null,
+            Action<Form> onOther = null)
         {
             var shown = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -48,7 +49,8 @@ namespace CalvaVik.SetupSystem.Tests
                     {
                         if (other.GetType().Name != "MessageBoxForm")
                         {
-                            other.Close();
+                            if (onOther != null) onOther(other);
+                            else other.Close();
                             continue;
                         }
                         // Mono の MessageBoxForm は本文を文字列フィールドに持つ
@@ -147,14 +149,19 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 編集許可（機能 ▸ パラメータ、セーフティモジュール付きアンプだけに出る）: スタンドインの軸 2 はセーフティモジュール付きで、
+        /// 保護にすると保護と読み返され、編集許可は違うパスワードを断り、正しいパスワード（出荷時 0000）で許可される。
+        /// </summary>
         [Fact]
-        public void EditPermissionFormProtectsTheSafetyParametersAndReportsIt()
+        public void EditPermissionFormProtectsAndPermitsOnlyWithTheRightPassword()
         {
-            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var amp = new AmpStandIn.StandInAmplifier(0, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
             {
-                AxisManager axis = TestHost.Connect(amp);
+                AxisManager axis = TestHost.Connect(amp, "2");
                 try
                 {
+                    Assert.True(axis.IsSafetyModule);
                     var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
                     Assert.True(adapter.Check());
 
@@ -170,6 +177,31 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.False(frm.EditPermission);
                     Assert.False(((EditPermissionChangedEventArgs)reported).EditPermission);
                     Assert.False(adapter.Check());
+
+                    // 開き直すと保護が今の設定。許可を選ぶとパスワード画面が出る: 1234 は断られ、0000 で許可になる
+                    frm = new SS01200.EditPermissionForm();
+                    frm.FunctionSituation += (s, e) => reported = e;
+                    bool accepted = false, busy = false;
+                    var passwords = new Queue<string>(new[] { "1234", "0000" });
+                    List<string> messages = RunWindow(frm, axis, onShown: f =>
+                    {
+                        if (accepted) return;
+                        accepted = true;
+                        Assert.True(((RadioButton)f.Controls.Find("dPermissionRestrict", true)[0]).Checked);
+                        ((RadioButton)f.Controls.Find("dPermissionEdit", true)[0]).Checked = true;
+                        f.BeginInvoke(new Action(((Button)f.Controls.Find("dAccept", true)[0]).PerformClick));
+                    }, onOther: f =>
+                    {
+                        if (busy || passwords.Count == 0 || !(f is SS00090.Safety.SafetyPasswordInputForm)) return;
+                        busy = true;
+                        f.Controls.Find("dPassword", true)[0].Text = passwords.Dequeue();
+                        f.BeginInvoke(new Action(() => { ((Button)f.Controls.Find("dAccept", true)[0]).PerformClick(); busy = false; }));
+                    });
+
+                    Assert.Contains(messages, m => m.Contains("password is invalid"));
+                    Assert.True(frm.EditPermission);
+                    Assert.True(((EditPermissionChangedEventArgs)reported).EditPermission);
+                    Assert.True(adapter.Check());
                 }
                 finally
                 {
@@ -178,17 +210,20 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>パラメータ初期化（セーフティモジュール付きアンプ）: 変えたパラメータと保護パスワードが出荷時の値に戻る</summary>
         [Fact]
         public void ParameterInitFormInitializesTheSafetyParametersAndReportsCompletion()
         {
-            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var amp = new AmpStandIn.StandInAmplifier(0, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
             {
-                AxisManager axis = TestHost.Connect(amp);
+                AxisManager axis = TestHost.Connect(amp, "2");
                 try
                 {
+                    DSParameter.TBL_ParameterInfoRow kp1 = axis.ParameterTable.DSParameter.SelectRow(0);
+                    Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, kp1, 120m));
                     var adapter = new SS00090.Safety.SafetyEditProtectAdapter(axis);
                     Assert.True(adapter.SetPassword("1234"));
-                    Assert.False(adapter.Verify(""));
+                    Assert.False(adapter.Verify("0000"));
 
                     var frm = new SS01200.ParameterInitForm();
                     FunctionSituationEventArgs reported = null;
@@ -196,8 +231,8 @@ namespace CalvaVik.SetupSystem.Tests
                     RunWindow(frm, axis);
 
                     Assert.Equal(FunctionSituationKind.ParamInitCompleted, reported.Kind);
-                    // 初期化で保護パスワードも消えている
-                    Assert.True(adapter.Verify(""));
+                    Assert.Equal(30m, AxisUtils.ReadParameterValue(axis.AxisNumber, kp1));   // KP1 の初期値
+                    Assert.True(adapter.Verify("0000"));
                 }
                 finally
                 {
@@ -209,9 +244,9 @@ namespace CalvaVik.SetupSystem.Tests
         [Fact]
         public void ParamInitRefusedByTheAmplifierFailsAtTheStartPoint()
         {
-            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var amp = new AmpStandIn.StandInAmplifier(0, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
             {
-                AxisManager axis = TestHost.Connect(amp);
+                AxisManager axis = TestHost.Connect(amp, "2");
                 try
                 {
                     // 保護中のアンプは実行要求を 0F で返す: 開始点 E1 の通信エラーになる

@@ -27,10 +27,10 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        /// <summary>スタンドインにネットワーク軸 1 としてつなぐ</summary>
-        internal static AxisManager Connect(AmpStandIn.StandInAmplifier amp)
+        /// <summary>スタンドインにネットワーク軸としてつなぐ（既定は軸 1）</summary>
+        internal static AxisManager Connect(AmpStandIn.StandInAmplifier amp, string axisNo = "1")
         {
-            var axis = new AxisManager("1");
+            var axis = new AxisManager(axisNo);
             axis.ConnectType = AxisManager.ConnectDeviceType.Network;
             axis.NetworkConnect = "127.0.0.1";
             axis.NetworkPort = amp.Port.ToString();

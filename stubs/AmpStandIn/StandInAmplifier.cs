@@ -2,7 +2,8 @@
 // small TCP server on 127.0.0.1 answers the frame protocol of 027 Packet.cs
 // (STX, axis, ctrl, service, [CRC-16 for safety codes], ETX, BCC) from its own simulated state:
 // amplifier ID, a byte memory, servo on/off, JOG/test operation moving a simulated position,
-// trace and scroll samples computed from that motion, and an alarm history.
+// trace and scroll samples computed from that motion, and an alarm history. Axis 2, when served, is an
+// amplifier with a safety module (its own ID 00960002; safety parameter protection and initialisation).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +24,15 @@ namespace AmpStandIn
     #region 定数
     /// <summary>接続(02)で返すアンプID。Database/AmpDescription.sql の TBL_010_Amp の行（メイン"0096"、サブ"0001"）</summary>
     public const string AmpId = "00960001";
+    /// <summary>セーフティモジュール付きアンプとして答える軸と、その軸が接続(02)で返すアンプID（TBL_010_Amp のメイン"0096"、サブ"0002"）</summary>
+    public const int SafetyModuleAxis = 2;
+    public const string SafetyModuleAmpId = "00960002";
+    /// <summary>セーフティモジュールの出荷時の保護パスワード（初期化でもこれに戻る）</summary>
+    public const string SafetyFactoryPassword = "0000";
+    /// <summary>セーフティモジュールのパラメータ領域（EEPROM 0000-03FF）と、初期化(1D00)で戻す初期値（アドレス, 2 bytes の値。ほかは 0）。
+    /// DB の TBL_030_Parameter の StandardValue: KP1 30, KVP1 50, TVI1 20.0, TCFIL1 600, INP 100, NEAR 500</summary>
+    public const int SafetyParameterArea = 0x0400;
+    private static readonly int[,] SafetyInitialValues = { { 0x0000, 30 }, { 0x0002, 50 }, { 0x0004, 200 }, { 0x0006, 600 }, { 0x000C, 100 }, { 0x000E, 500 } };
     /// <summary>切断(03)で返す3文字（シリアル番号）</summary>
     public const string SerialNo = "001";
     public const string AmpModel = "STANDIN-AMP";
@@ -135,9 +145,10 @@ namespace AmpStandIn
       public long LastTick;
       public Dictionary<int, byte> Backup;   // 一括バックアップ(A6 型50)で写したメモリ
       public int Processed;                  // バックアップ/リカバリで処理したバイト数
-      public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
+      public string SafetyPassword = SafetyFactoryPassword;   // 安全パラメータの保護パスワード(1B02、16進4桁)
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
+      public bool SafetyModule;              // セーフティモジュール付きアンプ（1B-1D に答える）
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public long ExtPointEnd = -1;          // 拡張測定の 1 点が終わる時刻 ms、-1 は測定していない
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
@@ -174,6 +185,11 @@ namespace AmpStandIn
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         InitRecorder(a);
+        if (no == SafetyModuleAxis)
+        {
+          a.SafetyModule = true;
+          InitSafetyParameters(a);           // 出荷時はパラメータが初期値
+        }
         axes[no] = a;
       }
     }
@@ -363,7 +379,7 @@ namespace AmpStandIn
         switch (code)
         {
           case "01": return "01";
-          case "02": return "02" + AmpId;
+          case "02": return "02" + (a.SafetyModule ? SafetyModuleAmpId : AmpId);
           case "03":
             EndOperation(a);
             a.Tracing = a.Scrolling = a.ForcedOutput = false;
@@ -428,8 +444,9 @@ namespace AmpStandIn
           case "B0": return StatusHistoryClear(a, data);
           case "24": return ForceOutput(a, data);
           case "E0": return SoftReset(a, data);
-          case "1B": return SafetyProtect(a, data);
-          case "1D": return SafetyInit(a, data);
+          case "1B": return a.SafetyModule ? SafetyProtect(a, data) : Error("02");
+          case "1C": return a.SafetyModule ? "1C" + data : Error("02");   // セットアップ機能バージョン通知: 受けた版で動く
+          case "1D": return a.SafetyModule ? SafetyInit(a, data) : Error("02");
           case "A2":
             if (data == "01")
             {
@@ -564,7 +581,7 @@ namespace AmpStandIn
       }
     }
 
-    /// <summary>1D 安全パラメータ初期化: 00 実行(1 s で完了、保護パスワードを消す)、01 状態(01 実行中/02 正常)、02 完了通知</summary>
+    /// <summary>1D 安全パラメータ初期化: 00 実行(パラメータと保護パスワードを出荷時の値に戻す、1 s で完了)、01 状態(01 実行中/02 正常)、02 完了通知</summary>
     private string SafetyInit(Axis a, string data)
     {
       switch (data.Length < 2 ? "" : data.Substring(0, 2))
@@ -572,7 +589,8 @@ namespace AmpStandIn
         case "00":
           if (!a.SafetyEditable) return Error("06");
           a.SafetyInitUntil = clock.ElapsedMilliseconds + 1000;
-          a.SafetyPassword = "";
+          a.SafetyPassword = SafetyFactoryPassword;
+          InitSafetyParameters(a);
           return "1D00";
         case "01":
           if (a.SafetyInitUntil < 0) return "1D0100";
@@ -582,6 +600,13 @@ namespace AmpStandIn
           return "1D02";
         default: return Error("05");
       }
+    }
+
+    /// <summary>パラメータ領域を初期値にする</summary>
+    private static void InitSafetyParameters(Axis a)
+    {
+      for (int i = 0; i < SafetyParameterArea; i++) a.Memory.Remove(i);
+      for (int i = 0; i < SafetyInitialValues.GetLength(0); i++) WriteValue(a, SafetyInitialValues[i, 0], 2, SafetyInitialValues[i, 1]);
     }
 
     /// <summary>
