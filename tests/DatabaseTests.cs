@@ -23,7 +23,7 @@ namespace CalvaVik.SetupSystem.Tests
             var ds = new DataSet();
             string sql = "SELECT * FROM TBL_010_Amp WHERE AmpMainID = ? AND AmpSubID = ?";
             dm.ExecuteSelectSQL(sql, ds, "TBL_010_Amp", "0096", "0001");
-            dm.ExecuteSelectSQL(sql, ds, "Unknown", "0096", "0002");
+            dm.ExecuteSelectSQL(sql, ds, "Unknown", "0096", "0099");
 
             DataRow amp = Assert.Single(ds.Tables["TBL_010_Amp"].Rows.Cast<DataRow>());
             Assert.Equal("01", amp["PatternCode"]);

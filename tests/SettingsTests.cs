@@ -44,7 +44,7 @@ namespace CalvaVik.SetupSystem.Tests
         public void UnknownAmpLoadsNoRows()
         {
             var ampInfo = new DSAmpInfo();
-            ampInfo.LoadTBL_010_Amp("0096", "0002");
+            ampInfo.LoadTBL_010_Amp("0096", "0099");
             Assert.Equal(0, ampInfo.TBL_010_Amp.Count);
         }
 
