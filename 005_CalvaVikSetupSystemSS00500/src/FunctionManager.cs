@@ -1557,6 +1557,8 @@ namespace CalvaVik.SetupSystem.SS00500
 			// ProjectFileInfo.
 			frm.OpenKBN = CalvaVik.SetupSystem.SS00100.FrmSS00101.OPEN_KBN.FILE;
 			frm.FilePath = filename;
+			// ProjectFileInfo がプロジェクトのファイルのパスを求めるのにプロジェクトが要る
+			frm.ProjectManager = this.mProjectSetting;
 			frm.ProjectFileInfo = dfi;
 			execFuncModeless(frm);
 		}

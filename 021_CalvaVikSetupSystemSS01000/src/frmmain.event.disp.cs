@@ -222,7 +222,10 @@ namespace CalvaVik.SetupSystem.SS01000 {
             {
                 menuItem.DropDownItems.Clear();
                 DataFileCollection projectDataFileInfo = mFunctionManager.ProjectManager.DataFileInfo;
-                DataFileInfo[] dataFileInfo = projectDataFileInfo.GetFiles(fileType);
+                // スナップショットはプロジェクトではなく軸のファイル一覧に登録される（FunctionManager.AddDataFile）
+                DataFileInfo[] dataFileInfo = fileType == SystemConstant.FILE_KBN.SnapShot
+                    ? mFunctionManager.ProjectManager.AxisInfo.Values.SelectMany(axis => axis.DataFile.GetFiles(fileType)).ToArray()
+                    : projectDataFileInfo.GetFiles(fileType);
                 
                 foreach(DataFileInfo cur in dataFileInfo)
                 {
@@ -264,6 +267,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             showDataFileTypes(dTopMenu_DataFileDriveRecorder, SystemConstant.FILE_KBN.DriveRecorder, FunctionManager.DataFileType.DriveRecorder);
             showDataFileTypes(dTopMenu_DataFileParamCompResult, SystemConstant.FILE_KBN.ParameterCompareResult, FunctionManager.DataFileType.ParameterCompareResult);
             showDataFileTypes(dTopMenu_DataFileMonitor, SystemConstant.FILE_KBN.SnapShot, FunctionManager.DataFileType.SnapShot);
+            showDataFileTypes(dTopMenu_DataPointData, SystemConstant.FILE_KBN.PointData, FunctionManager.DataFileType.PointData);
             
         } // mnuMainItem_DataFile_DropDownOpening
 

@@ -197,6 +197,9 @@ namespace CalvaVik.SetupSystem.SS01002
 
         protected override void OnFunctionManagerChanged(FunctionManagerChangedArgs changeArgs)
         {
+            // 選択軸の表示（AxisPanelBase）
+            base.OnFunctionManagerChanged(changeArgs);
+
             // Unhooks from the old manager before hooking the new one, so project changes from a
             // replaced manager no longer reach this panel.
             if (changeArgs.Before != null)
