@@ -108,7 +108,8 @@ namespace CalvaVik.SetupSystem.SS00052
         /// <summary>
         /// Unregisters device notification before destroying the window, so that no notification
         /// targets a handle that is gone. Handlers and the GUID are cleared, so nothing from before
-        /// the Dispose call is raised or re-registered.
+        /// the Dispose call is raised or re-registered. The window is destroyed only by Dispose():
+        /// the finalizer runs on its own thread, where the window cannot be destroyed.
         /// </summary>
         protected void Dispose(bool disposing)
         {
@@ -123,7 +124,10 @@ namespace CalvaVik.SetupSystem.SS00052
 
             this.mDeviceInterfaceGUID = System.Guid.Empty;
 
-            this.DestroyHandle();
+            if (disposing)
+            {
+                this.DestroyHandle();
+            }
         }
 
         /// <summary>
