@@ -168,13 +168,13 @@ namespace CalvaVik.SetupSystem.SS01020
 		{
 			if (dComPort.SelectedItem == null || dBaudrate.SelectedItem == null)
 			{
-				MessageManager.Show(this, "MSG_01020_W002", this.Text);
+				MessageManager.Show(this, "MSG_01020_W001", this.Text);
 				return;
 			}
 			string axisNo = (string)dAxisNo.SelectedItem;
 			if (this.AxisList.ContainsKey(axisNo))
 			{
-				MessageManager.Show(this, "MSG_01020_W003", this.Text);
+				MessageManager.Show(this, "MSG_01020_W002", this.Text);
 				return;
 			}
 			var axis = new AxisManager(axisNo);
@@ -275,12 +275,12 @@ namespace CalvaVik.SetupSystem.SS01020
 			if (!parsePort(dSearchStartPort.Text, out startPort) || !parsePort(dSearchEndPort.Text, out endPort)) { return; }
 			if (NetworkUtil.cnvIPv4AddressToUInt32(startIP) > NetworkUtil.cnvIPv4AddressToUInt32(endIP))
 			{
-				MessageManager.Show(this, "MSG_01040_W002", this.Text);
+				MessageManager.Show(this, "MSG_01040_W001", this.Text);
 				return;
 			}
 			if (startPort > endPort)
 			{
-				MessageManager.Show(this, "MSG_01070_E0001", this.Text);
+				MessageManager.Show(this, "MSG_01040_W002", this.Text);
 				return;
 			}
 
@@ -349,7 +349,7 @@ namespace CalvaVik.SetupSystem.SS01020
 		{
 			if (!IPAddress.TryParse(text.Trim(), out ip) || ip.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
 			{
-				MessageManager.Show(this, "MSG_01020_W004", this.Text);
+				MessageManager.Show(this, "MSG_01020_W003", this.Text);
 				return false;
 			}
 			return true;
@@ -359,7 +359,7 @@ namespace CalvaVik.SetupSystem.SS01020
 		{
 			if (!int.TryParse(text.Trim(), out port) || port < 1 || 65535 < port)
 			{
-				MessageManager.Show(this, "MSG_01020_W005", this.Text);
+				MessageManager.Show(this, "MSG_01020_W004", this.Text);
 				return false;
 			}
 			return true;
