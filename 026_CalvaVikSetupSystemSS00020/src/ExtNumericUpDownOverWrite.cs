@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
@@ -34,6 +35,22 @@ namespace CalvaVik.SetupSystem.SS00020
 
             //初期値選択
             this.Select(0, int.MaxValue);
+        }
+
+        /// <summary>
+        /// 配置時: 入力欄をスピンボタンの手前までにする（Mono は入力欄をボタンの下まで広げ、右寄せの値がボタンに隠れる）
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+
+            Control text = this.Controls.OfType<TextBox>().FirstOrDefault();
+            Control spin = this.Controls.Cast<Control>().FirstOrDefault(c => !(c is TextBox));
+            if (text != null && spin != null && text.Left < spin.Left && spin.Left < text.Right)
+            {
+                text.Width = spin.Left - text.Left;
+            }
         }
 
         protected override void OnValueChanged(EventArgs e)
