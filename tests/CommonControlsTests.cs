@@ -97,6 +97,25 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        // 数値欄：5 桁の値が入力欄に収まり、スピンボタンの下に隠れない
+        [Fact]
+        public void DecimalHexaInputShowsTheWholeValueBesideTheSpinButtons()
+        {
+            using (var form = new Form())
+            {
+                var input = new ExtDecimalHexaInput { DataType = DataType.Int, Width = 90 };
+                form.Controls.Add(input);
+                form.Show();
+                input.Value = 12345;
+                Application.DoEvents();
+                var box = (ExtUnknownNumberBox)input.Controls.Find("numData", true).First();
+                Control text = box.Controls.OfType<TextBox>().Single();
+                Control spin = box.Controls.Cast<Control>().Single(c => !(c is TextBox));
+                Assert.True(text.Right <= spin.Left, text.Bounds + " " + spin.Bounds);
+                Assert.True(TextRenderer.MeasureText("12345", text.Font).Width <= text.Width);
+            }
+        }
+
         // Help ▸ Manual：同梱のヘルプページをヘルプ画面で開く
         [Fact]
         public void HelpManualOpensShippedPage()
