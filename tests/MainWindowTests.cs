@@ -40,7 +40,13 @@ namespace CalvaVik.SetupSystem.Tests
 
         public void Dispose()
         {
-            if (main != null) { main.Dispose(); }
+            if (main == null) { return; }
+            // 閉じずに捨てるので、OnClosed が外す共有のイベントとデータベースのアンカーはここで外す
+            var settings = ApplicationSettingsManager.Instance;
+            settings.OperationLevelChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "ApplicationSettingsManager_OperationLevelChanged");
+            settings.CommunicationManager.AmpStateChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mFunctionManager_AmpStateChanged");
+            ((IDisposable)typeof(FrmMain).GetField("dbAnchor", Private).GetValue(main)).Dispose();
+            main.Dispose();
         }
 
         /// <summary>メイン画面を作り、新しいプロジェクトを開く</summary>
