@@ -151,7 +151,7 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
 -- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
--- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D はスタンドインが状態を書く
 -- 生きた値、それ以外（F10F 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
 CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
 CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
@@ -184,7 +184,7 @@ INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the se
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
--- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム。履歴（8 バイト x 8 件）・ポインタ・発生時刻はアラーム時にスタンドインが書く
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61711);  -- 00F10F
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110

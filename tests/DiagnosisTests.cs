@@ -191,6 +191,8 @@ namespace CalvaVik.SetupSystem.Tests
                     // サーボオンして JOG で動かすと、位置と速度とサーボオンの表示が追いかける
                     StartJog(axis);
                     Assert.True(PumpUntil(() => value("SON") == "01" && value("SPD") == "1000" && int.Parse(value("POS")) > 0));
+                    // ソフトリミットでアラーム 21: 表の値（TBL_121 の値ごとの行）として記号で出る
+                    Assert.True(PumpUntil(() => value("ALM") == "21:AL.21", 15000), value("ALM"));
                     frm.Close();
                 }
                 finally
@@ -219,8 +221,9 @@ namespace CalvaVik.SetupSystem.Tests
                     var current = Find<DataGridView>(frm, "dCurrentAlarmList");
                     var history = Find<DataGridView>(frm, "dAlarmHistoryList");
                     Func<int, string> cell = i => current.Rows.Count > 0 ? current.Rows[0].Cells[i].FormattedValue as string : null;
-                    // 現在アラーム: コード 21 の記号と名称（TBL_022 / TBL_901）、履歴は RS2 の 8 件から最新を除いた 7 件
-                    bool ok = PumpUntil(() => cell(0) == "AL.21" && current.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => "Software limit over travel".Equals(c.FormattedValue)) && history.Rows.Count == 7);
+                    // 現在アラーム: コード 21 の記号と名称（TBL_022 / TBL_901）、履歴は RS2 の 8 件のリングから 7 件、先頭はアンプが記録したアラーム 21
+                    bool ok = PumpUntil(() => cell(0) == "AL.21" && current.Rows[0].Cells.Cast<DataGridViewCell>().Any(c => "Software limit over travel".Equals(c.FormattedValue))
+                        && history.Rows.Count == 7 && "AL.21".Equals(history.Rows[0].Cells[0].FormattedValue) && "--".Equals(history.Rows[1].Cells[0].FormattedValue));
                     Assert.True(ok, string.Join(",", current.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.FormattedValue)) + " / " + history.Rows.Count);
                     frm.Close();
                 }

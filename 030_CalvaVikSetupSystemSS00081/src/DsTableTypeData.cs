@@ -77,8 +77,10 @@ namespace CalvaVik.SetupSystem.SS00081
                 "SELECT ParentParameterAddress, ChildParameterAddress, DisableParameterValue FROM TBL_120_RelationDisableValue"
                 + " WHERE AmpMainID = ? AND AmpSubID = ?",
                 this, this.TBL_120_RelationDisableValue.TableName, amp);
+            // DB は値ごとに 1 行。DataTypeTable は表ごとに 1 行（2 文字ずつの値の並び）で読むので、表ごとにつなぐ
             dm.ExecuteSelectSQL(
-                "SELECT TableKanriID, TableValue FROM TBL_121_AmpTableItemValue WHERE AmpMainID = ? AND AmpSubID = ?",
+                "SELECT TableKanriID, group_concat(TableValue, '') AS TableValue FROM TBL_121_AmpTableItemValue"
+                + " WHERE AmpMainID = ? AND AmpSubID = ? GROUP BY TableKanriID",
                 this, this.TBL_121_AmpTableItemValue.TableName, amp);
             dm.ExecuteSelectSQL(
                 "SELECT ParentAddress, ParentValue, ChildKanriID, ChildValue FROM TBL_122_ParentTableItemValue"

@@ -51,8 +51,11 @@ namespace AmpStandIn
     public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
     public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放
-    public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
-    public const int AlarmHistoryCount = 16;
+    public const int AddrAlarmOccurTime = 0x00F110;     // 140/025 (4 bytes, h): 現在アラームの発生時刻
+    public const int AddrAlarmHistoryPointer = 0x00F118; // 140/030 (1 byte): 最新の記録の番号
+    public const int AddrAlarmHistory = 0x00F600;       // 140/060: 8 件 x 8 bytes のリング（時刻4, 予備1, 通過1, 状態1, コード1）
+    public const int AlarmHistoryCount = 8, AlarmRecordSize = 8;
+    public const int AddrOperatingTime = 0x00F124;      // 146/000 (4 bytes, h): 累積稼働時間（アラームの発生時刻に使う）
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
     public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
@@ -125,7 +128,6 @@ namespace AmpStandIn
       public double? Target;
       public string DoneResult;   // 位置決め完了などで次の 06/07 に返す結果
       public byte Alarm;
-      public readonly List<byte> AlarmHistory = new List<byte>();
       public bool Tracing, TraceDone;
       public int TraceCount, TraceTrigger;   // 取り込んだ点数、トリガの点（TraceCount で数える。-1 はトリガ待ち）
       public int TracePoints, TracePointBytes, TraceAnalogChannels, TracePreTrigger, TraceCycle, TraceTick;   // 開始時の条件
@@ -417,7 +419,8 @@ namespace AmpStandIn
             a.Alarm = 0;
             return "21";
           case "A4":
-            a.AlarmHistory.Clear();
+            for (int i = 0; i < AlarmHistoryCount * AlarmRecordSize; i++) a.Memory[AddrAlarmHistory + i] = 0;
+            a.Memory[AddrAlarmHistoryPointer] = 0;
             return "A4";
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
@@ -1063,12 +1066,25 @@ namespace AmpStandIn
         a.DoneResult = "09";
         a.Alarm = AlarmOverTravel;
         RecordDrive(a);
-        a.AlarmHistory.Insert(0, AlarmOverTravel);
-        if (a.AlarmHistory.Count > AlarmHistoryCount) a.AlarmHistory.RemoveAt(AlarmHistoryCount);
+        RecordAlarm(a);
       }
       a.Position = next;
       a.RecorderRing.Add(new[] { (int)Math.Round(a.Position), a.Speed, Torque(a), Digital(a) });
       if (a.RecorderRing.Count > 2048) a.RecorderRing.RemoveAt(0);
+    }
+
+    /// <summary>
+    /// アラームを履歴（140/060）に記録する: ポインタ（140/030）を次の番号へ進め、その 8 bytes に発生時刻（累積稼働時間 h）、
+    /// 予備 00、通過 00、状態 00（発生）、コードを書く。現在アラームの発生時刻（140/025）も同じ時刻にする。
+    /// </summary>
+    private static void RecordAlarm(Axis a)
+    {
+      int slot = (ReadValue(a, AddrAlarmHistoryPointer, 1) + 1) % AlarmHistoryCount;
+      int hours = ReadValue(a, AddrOperatingTime, 4);
+      WriteValue(a, AddrAlarmHistory + slot * AlarmRecordSize, 4, hours);
+      WriteValue(a, AddrAlarmHistory + slot * AlarmRecordSize + 4, 4, a.Alarm);
+      WriteValue(a, AddrAlarmHistoryPointer, 1, slot);
+      WriteValue(a, AddrAlarmOccurTime, 4, hours);
     }
 
     /// <summary>アラーム発生時に、記録条件どおりの直前の波形をエリア1に記録する（トリガ点 = 最後の点）</summary>
@@ -1210,10 +1226,6 @@ namespace AmpStandIn
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
       WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
-      for (int i = 0; i < AlarmHistoryCount; i++)
-      {
-        a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
-      }
     }
 
     private static int ReadValue(Axis a, int addr, int size)
