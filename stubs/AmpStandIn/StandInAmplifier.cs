@@ -56,6 +56,8 @@ namespace AmpStandIn
     public const int AddrAlarmHistory = 0x00F600;       // 140/060: 8 件 x 8 bytes のリング（時刻4, 予備1, 通過1, 状態1, コード1）
     public const int AlarmHistoryCount = 8, AlarmRecordSize = 8;
     public const int AddrOperatingTime = 0x00F124;      // 146/000 (4 bytes, h): 累積稼働時間（アラームの発生時刻に使う）
+    public const int AddrForcedOutputState = 0x00F530;  // 500/030-031: 強制出力の状態（強制出力モード中は選択 500/040-041 に従う）
+    public const int AddrForcedOutputSelect = 0x00F540, ForcedOutputs = 2;
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
     public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
@@ -1226,6 +1228,7 @@ namespace AmpStandIn
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
       WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
+      for (int i = 0; a.ForcedOutput && i < ForcedOutputs; i++) a.Memory[AddrForcedOutputState + i] = (byte)ReadValue(a, AddrForcedOutputSelect + i, 1);
     }
 
     private static int ReadValue(Axis a, int addr, int size)

@@ -58,9 +58,9 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal {
             // 
             resources.ApplyResources(this.layoutFunctionItemTitle, "layoutFunctionItemTitle");
             this.layoutFunctionItemTitle.BackgroundImage = null;
-            this.layoutFunctionItemTitle.Controls.Add(this.lblFunctionSettingTitle, 0, 0);
+            this.layoutFunctionItemTitle.Controls.Add(this.lblFunctionSettingTitle, 1, 0);
             this.layoutFunctionItemTitle.Controls.Add(this.lblFunctionSignalTitle, 0, 0);
-            this.layoutFunctionItemTitle.Controls.Add(this.lblFunctionStatusTitle, 1, 0);
+            this.layoutFunctionItemTitle.Controls.Add(this.lblFunctionStatusTitle, 2, 0);
             this.layoutFunctionItemTitle.Font = null;
             this.layoutFunctionItemTitle.Name = "layoutFunctionItemTitle";
             // 

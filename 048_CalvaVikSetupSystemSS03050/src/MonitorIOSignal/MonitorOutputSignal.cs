@@ -398,9 +398,9 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal {
             this.layoutOutputSingnalTitle.AccessibleName = null;
             resources.ApplyResources(this.layoutOutputSingnalTitle, "layoutOutputSingnalTitle");
             this.layoutOutputSingnalTitle.BackgroundImage = null;
-            this.layoutOutputSingnalTitle.Controls.Add(this.lblOutputConditionTitle, 0, 0);
+            this.layoutOutputSingnalTitle.Controls.Add(this.lblOutputConditionTitle, 1, 0);
             this.layoutOutputSingnalTitle.Controls.Add(this.lblOutputSignalTitle, 0, 0);
-            this.layoutOutputSingnalTitle.Controls.Add(this.lblOutputSignalStatusTitle, 1, 0);
+            this.layoutOutputSingnalTitle.Controls.Add(this.lblOutputSignalStatusTitle, 2, 0);
             this.layoutOutputSingnalTitle.Font = null;
             this.layoutOutputSingnalTitle.Name = "layoutOutputSingnalTitle";
             // 
