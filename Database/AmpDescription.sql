@@ -250,7 +250,7 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
--- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ。強制出力モード中の強制出力の状態（030-031）はスタンドインが選択（040-041）から書く
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
