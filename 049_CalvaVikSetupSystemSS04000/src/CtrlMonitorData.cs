@@ -96,6 +96,13 @@ namespace CalvaVik.SetupSystem.SS04000
 
         public decimal MaxValue { get; set; }
 
+        /// <summary>名称表示文字列（DataRow を持たないモニタはリソースで与える）</summary>
+        public string ParameterName
+        {
+            get { return this.lblName.Text; }
+            set { this.lblName.Text = value; }
+        }
+
         /// <summary>単位表示文字列（括弧なし）</summary>
         public string Unit
         {
