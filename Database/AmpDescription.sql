@@ -632,11 +632,29 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1531, '00', 1, 'Speed command 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1532, '00', 1, 'Torque command offset');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1533, '00', 1, 'Speed command input');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1534, '00', 1, 'Torque command input');
--- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放）
+-- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放, 02 締結。テーブル型 "10", 管理ID 1506）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '060', 61710);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61710, 1506, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '02', 0, '0', '1', '0', NULL, 'BRKST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake released');
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '10', 0, '01', '02', '02', NULL, 'BRKST', '1506', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '01', 1, 'Released');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '02', 1, 'Locked');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake state');
+-- 150/510 エンコーダのボーレート、511 その保守用の行（テーブル型 "10", 管理ID 1507。書き込み先はスタンドインの素のメモリ F302/F303）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '510', 62210);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '511', 62211);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62210, 1507, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62211, 1508, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1507, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR', '1507', 1507, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1508, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR2', '1507', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '00', 1, '2.5 Mbps');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '01', 1, '4 Mbps');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 1507, '00', 1, 'The amplifier switches the encoder to this baud rate when the setting is executed.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1507, '00', 1, 'Encoder baud rate');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1508, '00', 1, 'Encoder baud rate (maintenance)');
 -- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）, 030 モニタ・040 設定パラメータ（ゲイン）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '010', 62240);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '011', 62241);

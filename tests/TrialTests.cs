@@ -158,7 +158,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>確認 → 準備 → 起動 → 継続の問い合わせで正常完了を受け、完了の案内を出して閉じる</summary>
-        private void RunsToCompletion(Func<FrmSS00101> create, SystemConstant.Module_Type module)
+        private void RunsToCompletion(Func<FrmSS00101> create, SystemConstant.Module_Type module, Action<AxisManager> written = null)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -173,6 +173,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Contains(MessageManager.GetMessage("MSG_I062", module.ToString()), dialogs.Last());
                     // 処理は終わっている（次の準備を受け付ける）
                     Assert.Equal("00", Service(axis, "A60401")[2]);
+                    if (written != null) written(axis);
                 }
                 finally
                 {
@@ -190,7 +191,9 @@ namespace CalvaVik.SetupSystem.Tests
         [Fact]
         public void EncoderBaudrateSettingRunsToCompletion()
         {
-            RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING);
+            // 設定画面の既定（4 Mbps = 01）が 150/510 のアドレス F302 に書かれる
+            RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING,
+                axis => Assert.Equal(1, ReadInt(axis, 0xF302, 1)));
         }
 
         private static T Find<T>(Control root, string name) where T : Control
@@ -343,15 +346,18 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        [Fact]
-        public void OriginSearchReturnsToTheOrigin()
+        /// <summary>原点サーチ: 原点へ戻って止まる。原点に居ても起動は受け付けられ（00）、次の継続の完了（05）で止まって画面は残る</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void OriginSearchReturnsToTheOrigin(bool away)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
                 AxisManager axis = Connect(amp);
                 try
                 {
-                    JogAway(axis);
+                    if (away) JogAway(axis);
                     using (AnswerDialogs())
                     {
                         var frm = Open(new SS04000.FrmSS04030(), axis);
@@ -391,7 +397,7 @@ namespace CalvaVik.SetupSystem.Tests
                         Find<Button>(frm, "dBrakeOperateFree").PerformClick();
                         Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 1), string.Join(" | ", dialogs.Take(4)));
                         Find<Button>(frm, "dBrakeOperateLock").PerformClick();
-                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 0), string.Join(" | ", dialogs.Take(4)));
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 2), string.Join(" | ", dialogs.Take(4)));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }

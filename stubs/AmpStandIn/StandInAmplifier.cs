@@ -50,7 +50,7 @@ namespace AmpStandIn
     public const int AddrTorque = 0x00F108;             // 4 bytes
     public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
-    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放
+    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放, 02 締結
     public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
     public const int AlarmHistoryCount = 16;
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
@@ -677,7 +677,12 @@ namespace AmpStandIn
           a.Target = IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
           if (a.Target.HasValue)
           {
-            if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
+            // 着いている: 起動は受け付け（00）、完了は次の継続で返す（起動の応答は 00/07/08/09 だけ）
+            if (a.Target.Value == a.Position)
+            {
+              a.DoneResult = a.OpType == 3 ? "05" : "0C";
+              return "00";
+            }
             dir = Math.Sign(a.Target.Value - a.Position);
           }
           a.Speed = dir * JogSpeed;
@@ -1209,7 +1214,7 @@ namespace AmpStandIn
       WriteValue(a, AddrTorque, 4, Torque(a));
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
-      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
+      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 2);
       for (int i = 0; i < AlarmHistoryCount; i++)
       {
         a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
