@@ -283,10 +283,14 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// オフセット調整: 自動はアンプが入力のずれ（スタンドインは 12 / -7 mV）を打ち消すオフセットを書き、調整後の入力モニタが 0 になる。
+        /// 手動は入力した値をオフセットに書く
+        /// </summary>
         [Theory]
-        [InlineData(SS04200.FrmSS04250.AdjustmentType.Common)]
-        [InlineData(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation)]
-        public void OffsetAutoAdjustmentCompletes(SS04200.FrmSS04250.AdjustmentType mode)
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.Common, 0xF310, 12)]
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation, 0xF312, -7)]
+        public void OffsetAdjustmentWritesTheOffset(SS04200.FrmSS04250.AdjustmentType mode, int address, int drift)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -303,6 +307,14 @@ namespace CalvaVik.SetupSystem.Tests
                         Find<Button>(frm, "dAdjustAutoExecuteButton").PerformClick();
                         var result = Find<Label>(frm, "dAdjustAutoResult");
                         Assert.True(PumpUntil(() => result.Text.Contains("completed")), result.Text + " " + string.Join(" | ", dialogs));
+                        Assert.Equal((ushort)-drift, ReadInt(axis, address, 2));
+                        Assert.Equal(0, ReadInt(axis, address + 4, 2));
+                        Find<RadioButton>(frm, "dAdjustTypeManualCase").Checked = true;
+                        Find<CheckBox>(frm, "dAdjustManualValueSpecify").Checked = true;
+                        Find<SS00020.ExtDecimalHexaInput>(frm, "dAdjustManualOffsetValue").Value = 5;
+                        Find<Button>(frm, "dAdjustManualDecisionButton").PerformClick();
+                        Assert.Equal(5, ReadInt(axis, address, 2));
+                        Assert.Equal((ushort)(drift + 5), ReadInt(axis, address + 4, 2));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
                     }

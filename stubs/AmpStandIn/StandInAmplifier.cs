@@ -75,6 +75,11 @@ namespace AmpStandIn
     public const int PositionJogDistance = 1000;
     public const int AddrPositioningDistance = 0x00F304; // 150/310 位置決めの移動量 (4 bytes 符号付き)
     public const int AddrPositioningSpeed = 0x00F308;    // 150/320 位置決めの速度 (4 bytes, 単位/s)
+    public const int AddrSpeedOffset = 0x00F310;         // 153/100 速度指令オフセット (2 bytes 符号付き, mV)
+    public const int AddrTorqueOffset = 0x00F312;        // 153/200 トルク指令オフセット
+    public const int AddrSpeedInput = 0x00F314;          // 153/101 オフセット後の速度指令入力 = 入力のずれ + オフセット
+    public const int AddrTorqueInput = 0x00F316;         // 153/201 オフセット後のトルク指令入力
+    public const int SpeedInputDrift = 12, TorqueInputDrift = -7;   // 指令 0 V のときのアナログ入力のずれ (mV)
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
@@ -1002,6 +1007,9 @@ namespace AmpStandIn
       if (a.RunEnd < 0 || clock.ElapsedMilliseconds < a.RunEnd) return "00";
       a.RunEnd = -1;
       if (a.OpType == 5) a.Position = 0;
+      // 型14/15 オフセット自動調整: 入力のずれを打ち消すオフセットを書く
+      if (a.OpType == 0x14) WriteValue(a, AddrSpeedOffset, 2, -SpeedInputDrift);
+      if (a.OpType == 0x15) WriteValue(a, AddrTorqueOffset, 2, -TorqueInputDrift);
       return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
     }
 
@@ -1215,6 +1223,8 @@ namespace AmpStandIn
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
       WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 2);
+      WriteValue(a, AddrSpeedInput, 2, SpeedInputDrift + (short)ReadValue(a, AddrSpeedOffset, 2));
+      WriteValue(a, AddrTorqueInput, 2, TorqueInputDrift + (short)ReadValue(a, AddrTorqueOffset, 2));
       for (int i = 0; i < AlarmHistoryCount; i++)
       {
         a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
