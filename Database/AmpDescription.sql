@@ -695,6 +695,21 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1541, NULL, 2, '02', 0, '0', '50
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1542, NULL, 2, '02', 0, '0', '5000', '5000', 'Hz', 'NFFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1541, '00', 1, 'Adaptive notch frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter frequency');
+-- 151 自動調整: 110 自動ノッチ・120 自動周波数特性の掃引の上限（F338/F33A）、210 自動ノッチの結果（適応ノッチのモニタ F330）、
+-- 220 高周波振動抑制（自動周波数特性）の結果: トルクフィルタの周波数 = 機械の -3 dB 帯域（F336）。結果はスタンドインが掃引して書く
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '110', 62264);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '120', 62266);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '210', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '220', 62262);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62264, 1511, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62266, 1512, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62262, 1513, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'NSRCHUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'FANAUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'MBAND', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Notch search upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Analysis upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque filter frequency');
 
 -- conv: パラメータ変換（SS02100/SS00200）。スタンドインの型式 0096/0001 から同じ型式への変換マップと、その変換条件。
 -- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる

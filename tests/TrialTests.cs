@@ -326,11 +326,11 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        /// <summary>自動調整: 準備 → サーボオン → 実行 → 実行中表示 → 正常完了の結果表示</summary>
+        /// <summary>自動調整: 準備 → サーボオン → 実行 → 実行中表示 → 正常完了の結果表示（アンプが結果のアドレスに書いた周波数）</summary>
         [Theory]
-        [InlineData(typeof(SS04100.FrmSS04110), SystemConstant.Module_Type.AUTO_NOTCH_FILTER)]
-        [InlineData(typeof(SS04100.FrmSS04120), SystemConstant.Module_Type.AUTO_FREQUENCY)]
-        public void AutoTuningRunsToItsResult(System.Type form, SystemConstant.Module_Type module)
+        [InlineData(typeof(SS04100.FrmSS04110), SystemConstant.Module_Type.AUTO_NOTCH_FILTER, 0xF330)]
+        [InlineData(typeof(SS04100.FrmSS04120), SystemConstant.Module_Type.AUTO_FREQUENCY, 0xF336)]
+        public void AutoTuningRunsToItsResult(System.Type form, SystemConstant.Module_Type module, int result)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -347,6 +347,8 @@ namespace CalvaVik.SetupSystem.Tests
                         action.PerformClick();
                         string done = MessageManager.GetMessage("MSG_I061", module.ToString(), MessageManager.GetMessage("MSG_04100_S001"));
                         Assert.True(PumpUntil(() => dialogs.Any(d => d.Contains(done))), string.Join(" | ", dialogs.Take(4)));
+                        int hz = ReadInt(axis, result, 2);
+                        Assert.True(hz > 0 && dialogs.Any(d => d.Contains(done) && d.Contains(" " + hz + " Hz ")), hz + ": " + string.Join(" | ", dialogs.Take(4)));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }

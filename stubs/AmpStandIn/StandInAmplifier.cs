@@ -80,6 +80,11 @@ namespace AmpStandIn
     public const int AddrSpeedInput = 0x00F314;          // 153/101 オフセット後の速度指令入力 = 入力のずれ + オフセット
     public const int AddrTorqueInput = 0x00F316;         // 153/201 オフセット後のトルク指令入力
     public const int SpeedInputDrift = 12, TorqueInputDrift = -7;   // 指令 0 V のときのアナログ入力のずれ (mV)
+    public const int AddrAdaptiveNotch = 0x00F330;       // 154/000 適応ノッチの周波数 (2 bytes, Hz)。151/210 自動ノッチの結果も同じ
+    public const int AddrBandwidth = 0x00F336;           // 151/220 自動周波数特性の結果: トルクフィルタの周波数 = 機械の帯域 (2 bytes, Hz)
+    public const int AddrNotchSearchUpper = 0x00F338;    // 151/110 自動ノッチの掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const int AddrAnalysisUpper = 0x00F33A;       // 151/120 自動周波数特性の掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const double ResonanceHz = 800.0, ResonanceDamping = 0.05;   // 機械の共振（自動ノッチ・自動周波数特性の対象）
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
@@ -178,6 +183,8 @@ namespace AmpStandIn
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
+        WriteValue(a, AddrNotchSearchUpper, 2, 2000);
+        WriteValue(a, AddrAnalysisUpper, 2, 2000);
         InitRecorder(a);
         axes[no] = a;
       }
@@ -1010,7 +1017,30 @@ namespace AmpStandIn
       // 型14/15 オフセット自動調整: 入力のずれを打ち消すオフセットを書く
       if (a.OpType == 0x14) WriteValue(a, AddrSpeedOffset, 2, -SpeedInputDrift);
       if (a.OpType == 0x15) WriteValue(a, AddrTorqueOffset, 2, -TorqueInputDrift);
+      if (a.OpType == 0x20 || a.OpType == 0x21) WriteTuningResult(a);
       return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
+    }
+
+    /// <summary>
+    /// 型20 自動ノッチ・型21 自動周波数特性: 機械（型32 と同じ P = 100/(1+jf/100) に共振 R を掛けたもの）のゲインを
+    /// 10 Hz から掃引の上限まで 1 Hz 刻みで求め、型20 は R の山の周波数を適応ノッチ（154/000）へ、型21 はゲインが 10 Hz の
+    /// ゲインより 3 dB 下がった最初の周波数（無ければ上限）を 151/220 へ書く。
+    /// </summary>
+    private static void WriteTuningResult(Axis a)
+    {
+      bool notch = a.OpType == 0x20;
+      int upper = ReadValue(a, notch ? AddrNotchSearchUpper : AddrAnalysisUpper, 2), found = upper;
+      double peak = 0, low = 0;
+      for (int f = 10; f <= upper; f++)
+      {
+        double r = f / ResonanceHz;
+        double resonance = 1 / Math.Sqrt((1 - r * r) * (1 - r * r) + 4 * ResonanceDamping * ResonanceDamping * r * r);
+        double gain = 100 / Math.Sqrt(1 + f * f / 10000.0) * resonance;
+        if (f == 10) low = gain;
+        if (notch && resonance > peak) { peak = resonance; found = f; }
+        if (!notch && gain < low / Math.Sqrt(2)) { found = f; break; }
+      }
+      WriteValue(a, notch ? AddrAdaptiveNotch : AddrBandwidth, 2, found);
     }
 
     /// <summary>
