@@ -655,13 +655,16 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '01', 1, '4 Mbps');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 1507, '00', 1, 'The amplifier switches the encoder to this baud rate when the setting is executed.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1507, '00', 1, 'Encoder baud rate');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1508, '00', 1, 'Encoder baud rate (maintenance)');
--- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）, 030 モニタ・040 設定パラメータ（ゲイン）
+-- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）,
+-- 030/031 解析結果のモニタ（151/220 トルクフィルタ F336・151/210 ノッチ F330）、040/041 その保存先（TCFIL1・ノッチフィルタ F332）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '010', 62240);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '011', 62241);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '020', 62242);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '021', 62244);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 0);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 62262);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '031', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 4);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '041', 62258);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62240, 1521, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62241, 1522, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62242, 1523, 2, NULL, NULL, NULL);

@@ -423,6 +423,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>解析結果の保存: 高周波振動抑制のトルクフィルタ（F336）と共振のノッチ（F330）の周波数が TCFIL1（4）とノッチフィルタ（F332）に保存される</summary>
         [Fact]
         public void TuningResultSaveCompletes()
         {
@@ -431,6 +432,11 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = Connect(amp);
                 try
                 {
+                    var write = new RequestProcess(axis.AxisNumber);
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("00F336", 2, "0066"));
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("00F330", 2, "031E"));
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(write);
+                    Assert.Equal(CommunicationResult.Success, write.Result);
                     using (AnswerDialogs())
                     {
                         var frm = Open(new SS04130.FrmSS04130(), axis);
@@ -440,6 +446,8 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.False(save.Enabled);
                         // 保存が終わる（05）と保存ボタンが戻る
                         Assert.True(PumpUntil(() => save.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(102, ReadInt(axis, 4, 2));
+                        Assert.Equal(798, ReadInt(axis, 0xF332, 2));
                         Assert.False(frm.IsDisposed);
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));

@@ -83,6 +83,8 @@ namespace AmpStandIn
     public const int AddrAdaptiveNotch = 0x00F330;       // 154/000 適応ノッチの周波数 (2 bytes, Hz)。151/210 自動ノッチの結果も同じ
     public const int AddrBandwidth = 0x00F336;           // 151/220 自動周波数特性の結果: トルクフィルタの周波数 = 機械の帯域 (2 bytes, Hz)
     public const int AddrNotchSearchUpper = 0x00F338;    // 151/110 自動ノッチの掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const int AddrNotchFilter = 0x00F332;         // 154/020・152/041 ノッチフィルタの周波数 (2 bytes, Hz)
+    public const int AddrTorqueFilter = 0x000004;        // 152/040 TCFIL1 トルクフィルタの周波数 (2 bytes, Hz)
     public const int AddrAnalysisUpper = 0x00F33A;       // 151/120 自動周波数特性の掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
     public const double ResonanceHz = 800.0, ResonanceDamping = 0.05;   // 機械の共振（自動ノッチ・自動周波数特性の対象）
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
@@ -1018,6 +1020,12 @@ namespace AmpStandIn
       if (a.OpType == 0x14) WriteValue(a, AddrSpeedOffset, 2, -SpeedInputDrift);
       if (a.OpType == 0x15) WriteValue(a, AddrTorqueOffset, 2, -TorqueInputDrift);
       if (a.OpType == 0x20 || a.OpType == 0x21) WriteTuningResult(a);
+      // 型22 解析結果の保存: 自動周波数特性のトルクフィルタ・自動ノッチ（適応ノッチ）の周波数をそのパラメータへ写す
+      if (a.OpType == 0x22)
+      {
+        WriteValue(a, AddrTorqueFilter, 2, ReadValue(a, AddrBandwidth, 2));
+        WriteValue(a, AddrNotchFilter, 2, ReadValue(a, AddrAdaptiveNotch, 2));
+      }
       return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
     }
 
