@@ -1492,8 +1492,8 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62212, 1551, 2, NULL, NULL
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62216, 1552, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000', '5000', '1000', 'pulse', 'PTGT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Positioning distance');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Positioning speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Distance');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Speed');
 -- sweep: サーボチューニング実行（外部・内部指令、039 TuningExecExternal）の実行可否が読む 302/000 アンプステータス（301/000 と同じ F800）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '000', 63488);
 -- sysext: システム解析（057 SS06300）の拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ）。区分 180 の条件と測定値、F7B0-F7DF、
