@@ -423,7 +423,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        /// <summary>解析結果の保存: 高周波振動抑制のトルクフィルタ（F336）と共振のノッチ（F330）の周波数が TCFIL1（4）とノッチフィルタ（F332）に保存される</summary>
+        /// <summary>解析結果の保存: 高周波振動抑制のトルクフィルタ（F336）と共振のノッチ（F330）の周波数が TCFIL1（6）とノッチフィルタ（F332）に保存される</summary>
         [Fact]
         public void TuningResultSaveCompletes()
         {
@@ -446,7 +446,7 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.False(save.Enabled);
                         // 保存が終わる（05）と保存ボタンが戻る
                         Assert.True(PumpUntil(() => save.Enabled), string.Join(" | ", dialogs.Take(4)));
-                        Assert.Equal(102, ReadInt(axis, 4, 2));
+                        Assert.Equal(102, ReadInt(axis, 6, 2));
                         Assert.Equal(798, ReadInt(axis, 0xF332, 2));
                         Assert.False(frm.IsDisposed);
                         frm.Close();

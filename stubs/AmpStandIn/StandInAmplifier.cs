@@ -84,7 +84,7 @@ namespace AmpStandIn
     public const int AddrBandwidth = 0x00F336;           // 151/220 自動周波数特性の結果: トルクフィルタの周波数 = 機械の帯域 (2 bytes, Hz)
     public const int AddrNotchSearchUpper = 0x00F338;    // 151/110 自動ノッチの掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
     public const int AddrNotchFilter = 0x00F332;         // 154/020・152/041 ノッチフィルタの周波数 (2 bytes, Hz)
-    public const int AddrTorqueFilter = 0x000004;        // 152/040 TCFIL1 トルクフィルタの周波数 (2 bytes, Hz)
+    public const int AddrTorqueFilter = 0x000006;        // 152/040 TCFIL1 トルクフィルタの周波数 (2 bytes, Hz)
     public const int AddrAnalysisUpper = 0x00F33A;       // 151/120 自動周波数特性の掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
     public const double ResonanceHz = 800.0, ResonanceDamping = 0.05;   // 機械の共振（自動ノッチ・自動周波数特性の対象）
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
