@@ -709,7 +709,7 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62266, 1512, 2, NULL, NULL
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62262, 1513, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'NSRCHUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'FANAUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'MBAND', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'TCFMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Notch search upper frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Analysis upper frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque filter frequency');
