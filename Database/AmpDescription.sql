@@ -632,18 +632,39 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1531, '00', 1, 'Speed command 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1532, '00', 1, 'Torque command offset');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1533, '00', 1, 'Speed command input');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1534, '00', 1, 'Torque command input');
--- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放）
+-- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放, 02 締結。テーブル型 "10", 管理ID 1506）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '060', 61710);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61710, 1506, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '02', 0, '0', '1', '0', NULL, 'BRKST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake released');
--- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）, 030 モニタ・040 設定パラメータ（ゲイン）
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '10', 0, '01', '02', '02', NULL, 'BRKST', '1506', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '01', 1, 'Released');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '02', 1, 'Locked');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake state');
+-- 150/510 エンコーダのボーレート、511 その保守用の行（テーブル型 "10", 管理ID 1507。書き込み先はスタンドインの素のメモリ F302/F303）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '510', 62210);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '511', 62211);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62210, 1507, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62211, 1508, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1507, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR', '1507', 1507, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1508, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR2', '1507', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '00', 1, '2.5 Mbps');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '01', 1, '4 Mbps');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 1507, '00', 1, 'The amplifier switches the encoder to this baud rate when the setting is executed.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1507, '00', 1, 'Encoder baud rate');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1508, '00', 1, 'Encoder baud rate (maintenance)');
+-- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）,
+-- 030/031 解析結果のモニタ（151/220 トルクフィルタ F336・151/210 ノッチ F330）、040/041 その保存先（TCFIL1・ノッチフィルタ F332）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '010', 62240);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '011', 62241);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '020', 62242);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '021', 62244);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 0);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 62262);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '031', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 6);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '041', 62258);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62240, 1521, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62241, 1522, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62242, 1523, 2, NULL, NULL, NULL);
@@ -677,6 +698,21 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1541, NULL, 2, '02', 0, '0', '50
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1542, NULL, 2, '02', 0, '0', '5000', '5000', 'Hz', 'NFFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1541, '00', 1, 'Adaptive notch frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter frequency');
+-- 151 自動調整: 110 自動ノッチ・120 自動周波数特性の掃引の上限（F338/F33A）、210 自動ノッチの結果（適応ノッチのモニタ F330）、
+-- 220 高周波振動抑制（自動周波数特性）の結果: トルクフィルタの周波数 = 機械の -3 dB 帯域（F336）。結果はスタンドインが掃引して書く
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '110', 62264);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '120', 62266);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '210', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '220', 62262);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62264, 1511, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62266, 1512, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62262, 1513, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'NSRCHUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'FANAUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'TCFMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Notch search upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Analysis upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque filter frequency');
 
 -- conv: パラメータ変換（SS02100/SS00200）。スタンドインの型式 0096/0001 から同じ型式への変換マップと、その変換条件。
 -- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる
@@ -1456,8 +1492,8 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62212, 1551, 2, NULL, NULL
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62216, 1552, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000', '5000', '1000', 'pulse', 'PTGT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Positioning distance');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Positioning speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Distance');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Speed');
 -- sweep: サーボチューニング実行（外部・内部指令、039 TuningExecExternal）の実行可否が読む 302/000 アンプステータス（301/000 と同じ F800）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '000', 63488);
 -- sysext: システム解析（057 SS06300）の拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ）。区分 180 の条件と測定値、F7B0-F7DF、

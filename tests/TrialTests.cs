@@ -158,7 +158,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>確認 → 準備 → 起動 → 継続の問い合わせで正常完了を受け、完了の案内を出して閉じる</summary>
-        private void RunsToCompletion(Func<FrmSS00101> create, SystemConstant.Module_Type module)
+        private void RunsToCompletion(Func<FrmSS00101> create, SystemConstant.Module_Type module, Action<AxisManager> written = null)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -173,6 +173,7 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Contains(MessageManager.GetMessage("MSG_I062", module.ToString()), dialogs.Last());
                     // 処理は終わっている（次の準備を受け付ける）
                     Assert.Equal("00", Service(axis, "A60401")[2]);
+                    if (written != null) written(axis);
                 }
                 finally
                 {
@@ -190,7 +191,9 @@ namespace CalvaVik.SetupSystem.Tests
         [Fact]
         public void EncoderBaudrateSettingRunsToCompletion()
         {
-            RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING);
+            // 設定画面の既定（4 Mbps = 01）が 150/510 のアドレス F302 に書かれる
+            RunsToCompletion(() => new SS04000.FrmSS04070_EncoderBaudrate(), SystemConstant.Module_Type.ENCODER_BAUDRATE_SETTING,
+                axis => Assert.Equal(1, ReadInt(axis, 0xF302, 1)));
         }
 
         private static T Find<T>(Control root, string name) where T : Control
@@ -280,10 +283,14 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// オフセット調整: 自動はアンプが入力のずれ（スタンドインは 12 / -7 mV）を打ち消すオフセットを書き、調整後の入力モニタが 0 になる。
+        /// 手動は入力した値をオフセットに書く
+        /// </summary>
         [Theory]
-        [InlineData(SS04200.FrmSS04250.AdjustmentType.Common)]
-        [InlineData(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation)]
-        public void OffsetAutoAdjustmentCompletes(SS04200.FrmSS04250.AdjustmentType mode)
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.Common, 0xF310, 12)]
+        [InlineData(SS04200.FrmSS04250.AdjustmentType.TorqueCompensation, 0xF312, -7)]
+        public void OffsetAdjustmentWritesTheOffset(SS04200.FrmSS04250.AdjustmentType mode, int address, int drift)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -300,6 +307,14 @@ namespace CalvaVik.SetupSystem.Tests
                         Find<Button>(frm, "dAdjustAutoExecuteButton").PerformClick();
                         var result = Find<Label>(frm, "dAdjustAutoResult");
                         Assert.True(PumpUntil(() => result.Text.Contains("completed")), result.Text + " " + string.Join(" | ", dialogs));
+                        Assert.Equal((ushort)-drift, ReadInt(axis, address, 2));
+                        Assert.Equal(0, ReadInt(axis, address + 4, 2));
+                        Find<RadioButton>(frm, "dAdjustTypeManualCase").Checked = true;
+                        Find<CheckBox>(frm, "dAdjustManualValueSpecify").Checked = true;
+                        Find<SS00020.ExtDecimalHexaInput>(frm, "dAdjustManualOffsetValue").Value = 5;
+                        Find<Button>(frm, "dAdjustManualDecisionButton").PerformClick();
+                        Assert.Equal(5, ReadInt(axis, address, 2));
+                        Assert.Equal((ushort)(drift + 5), ReadInt(axis, address + 4, 2));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs));
                     }
@@ -311,11 +326,11 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        /// <summary>自動調整: 準備 → サーボオン → 実行 → 実行中表示 → 正常完了の結果表示</summary>
+        /// <summary>自動調整: 準備 → サーボオン → 実行 → 実行中表示 → 正常完了の結果表示（アンプが結果のアドレスに書いた周波数）</summary>
         [Theory]
-        [InlineData(typeof(SS04100.FrmSS04110), SystemConstant.Module_Type.AUTO_NOTCH_FILTER)]
-        [InlineData(typeof(SS04100.FrmSS04120), SystemConstant.Module_Type.AUTO_FREQUENCY)]
-        public void AutoTuningRunsToItsResult(System.Type form, SystemConstant.Module_Type module)
+        [InlineData(typeof(SS04100.FrmSS04110), SystemConstant.Module_Type.AUTO_NOTCH_FILTER, 0xF330)]
+        [InlineData(typeof(SS04100.FrmSS04120), SystemConstant.Module_Type.AUTO_FREQUENCY, 0xF336)]
+        public void AutoTuningRunsToItsResult(System.Type form, SystemConstant.Module_Type module, int result)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
@@ -332,6 +347,8 @@ namespace CalvaVik.SetupSystem.Tests
                         action.PerformClick();
                         string done = MessageManager.GetMessage("MSG_I061", module.ToString(), MessageManager.GetMessage("MSG_04100_S001"));
                         Assert.True(PumpUntil(() => dialogs.Any(d => d.Contains(done))), string.Join(" | ", dialogs.Take(4)));
+                        int hz = ReadInt(axis, result, 2);
+                        Assert.True(hz > 0 && dialogs.Any(d => d.Contains(done) && d.Contains(" " + hz + " Hz ")), hz + ": " + string.Join(" | ", dialogs.Take(4)));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }
@@ -343,15 +360,18 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        [Fact]
-        public void OriginSearchReturnsToTheOrigin()
+        /// <summary>原点サーチ: 原点へ戻って止まる。原点に居ても起動は受け付けられ（00）、次の継続の完了（05）で止まって画面は残る</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void OriginSearchReturnsToTheOrigin(bool away)
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
             {
                 AxisManager axis = Connect(amp);
                 try
                 {
-                    JogAway(axis);
+                    if (away) JogAway(axis);
                     using (AnswerDialogs())
                     {
                         var frm = Open(new SS04000.FrmSS04030(), axis);
@@ -391,7 +411,7 @@ namespace CalvaVik.SetupSystem.Tests
                         Find<Button>(frm, "dBrakeOperateFree").PerformClick();
                         Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 1), string.Join(" | ", dialogs.Take(4)));
                         Find<Button>(frm, "dBrakeOperateLock").PerformClick();
-                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 0), string.Join(" | ", dialogs.Take(4)));
+                        Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrBrakeFree, 1) == 2), string.Join(" | ", dialogs.Take(4)));
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
                     }
@@ -403,6 +423,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>解析結果の保存: 高周波振動抑制のトルクフィルタ（F336）と共振のノッチ（F330）の周波数が TCFIL1（6）とノッチフィルタ（F332）に保存される</summary>
         [Fact]
         public void TuningResultSaveCompletes()
         {
@@ -411,6 +432,11 @@ namespace CalvaVik.SetupSystem.Tests
                 AxisManager axis = Connect(amp);
                 try
                 {
+                    var write = new RequestProcess(axis.AxisNumber);
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("00F336", 2, "0066"));
+                    write.SendService.Add(AddressParameterWriteService.CreateSendServiceString("00F330", 2, "031E"));
+                    ApplicationSettingsManager.Instance.CommunicationManager.EntryRequestProcess(write);
+                    Assert.Equal(CommunicationResult.Success, write.Result);
                     using (AnswerDialogs())
                     {
                         var frm = Open(new SS04130.FrmSS04130(), axis);
@@ -420,6 +446,8 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.False(save.Enabled);
                         // 保存が終わる（05）と保存ボタンが戻る
                         Assert.True(PumpUntil(() => save.Enabled), string.Join(" | ", dialogs.Take(4)));
+                        Assert.Equal(102, ReadInt(axis, 6, 2));
+                        Assert.Equal(798, ReadInt(axis, 0xF332, 2));
                         Assert.False(frm.IsDisposed);
                         frm.Close();
                         Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));

@@ -60,7 +60,7 @@ namespace AmpStandIn
     public const int AddrTorque = 0x00F108;             // 4 bytes
     public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
-    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放
+    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放, 02 締結
     public const int AddrAlarmOccurTime = 0x00F110;     // 140/025 (4 bytes, h): 現在アラームの発生時刻
     public const int AddrAlarmHistoryPointer = 0x00F118; // 140/030 (1 byte): 最新の記録の番号
     public const int AddrAlarmHistory = 0x00F600;       // 140/060: 8 件 x 8 bytes のリング（時刻4, 予備1, 通過1, 状態1, コード1）
@@ -90,6 +90,18 @@ namespace AmpStandIn
     public const int PositionJogDistance = 1000;
     public const int AddrPositioningDistance = 0x00F304; // 150/310 位置決めの移動量 (4 bytes 符号付き)
     public const int AddrPositioningSpeed = 0x00F308;    // 150/320 位置決めの速度 (4 bytes, 単位/s)
+    public const int AddrSpeedOffset = 0x00F310;         // 153/100 速度指令オフセット (2 bytes 符号付き, mV)
+    public const int AddrTorqueOffset = 0x00F312;        // 153/200 トルク指令オフセット
+    public const int AddrSpeedInput = 0x00F314;          // 153/101 オフセット後の速度指令入力 = 入力のずれ + オフセット
+    public const int AddrTorqueInput = 0x00F316;         // 153/201 オフセット後のトルク指令入力
+    public const int SpeedInputDrift = 12, TorqueInputDrift = -7;   // 指令 0 V のときのアナログ入力のずれ (mV)
+    public const int AddrAdaptiveNotch = 0x00F330;       // 154/000 適応ノッチの周波数 (2 bytes, Hz)。151/210 自動ノッチの結果も同じ
+    public const int AddrBandwidth = 0x00F336;           // 151/220 自動周波数特性の結果: トルクフィルタの周波数 = 機械の帯域 (2 bytes, Hz)
+    public const int AddrNotchSearchUpper = 0x00F338;    // 151/110 自動ノッチの掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const int AddrNotchFilter = 0x00F332;         // 154/020・152/041 ノッチフィルタの周波数 (2 bytes, Hz)
+    public const int AddrTorqueFilter = 0x000006;        // 152/040 TCFIL1 トルクフィルタの周波数 (2 bytes, Hz)
+    public const int AddrAnalysisUpper = 0x00F33A;       // 151/120 自動周波数特性の掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const double ResonanceHz = 800.0, ResonanceDamping = 0.05;   // 機械の共振（自動ノッチ・自動周波数特性の対象）
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
@@ -188,6 +200,8 @@ namespace AmpStandIn
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
+        WriteValue(a, AddrNotchSearchUpper, 2, 2000);
+        WriteValue(a, AddrAnalysisUpper, 2, 2000);
         InitRecorder(a);
         if (no == SafetyModuleAxis)
         {
@@ -707,7 +721,12 @@ namespace AmpStandIn
           a.Target = IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
           if (a.Target.HasValue)
           {
-            if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
+            // 着いている: 起動は受け付け（00）、完了は次の継続で返す（起動の応答は 00/07/08/09 だけ）
+            if (a.Target.Value == a.Position)
+            {
+              a.DoneResult = a.OpType == 3 ? "05" : "0C";
+              return "00";
+            }
             dir = Math.Sign(a.Target.Value - a.Position);
           }
           a.Speed = dir * JogSpeed;
@@ -1027,7 +1046,39 @@ namespace AmpStandIn
       if (a.RunEnd < 0 || clock.ElapsedMilliseconds < a.RunEnd) return "00";
       a.RunEnd = -1;
       if (a.OpType == 5) a.Position = 0;
+      // 型14/15 オフセット自動調整: 入力のずれを打ち消すオフセットを書く
+      if (a.OpType == 0x14) WriteValue(a, AddrSpeedOffset, 2, -SpeedInputDrift);
+      if (a.OpType == 0x15) WriteValue(a, AddrTorqueOffset, 2, -TorqueInputDrift);
+      if (a.OpType == 0x20 || a.OpType == 0x21) WriteTuningResult(a);
+      // 型22 解析結果の保存: 自動周波数特性のトルクフィルタ・自動ノッチ（適応ノッチ）の周波数をそのパラメータへ写す
+      if (a.OpType == 0x22)
+      {
+        WriteValue(a, AddrTorqueFilter, 2, ReadValue(a, AddrBandwidth, 2));
+        WriteValue(a, AddrNotchFilter, 2, ReadValue(a, AddrAdaptiveNotch, 2));
+      }
       return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
+    }
+
+    /// <summary>
+    /// 型20 自動ノッチ・型21 自動周波数特性: 機械（型32 と同じ P = 100/(1+jf/100) に共振 R を掛けたもの）のゲインを
+    /// 10 Hz から掃引の上限まで 1 Hz 刻みで求め、型20 は R の山の周波数を適応ノッチ（154/000）へ、型21 はゲインが 10 Hz の
+    /// ゲインより 3 dB 下がった最初の周波数（無ければ上限）を 151/220 へ書く。
+    /// </summary>
+    private static void WriteTuningResult(Axis a)
+    {
+      bool notch = a.OpType == 0x20;
+      int upper = ReadValue(a, notch ? AddrNotchSearchUpper : AddrAnalysisUpper, 2), found = upper;
+      double peak = 0, low = 0;
+      for (int f = 10; f <= upper; f++)
+      {
+        double r = f / ResonanceHz;
+        double resonance = 1 / Math.Sqrt((1 - r * r) * (1 - r * r) + 4 * ResonanceDamping * ResonanceDamping * r * r);
+        double gain = 100 / Math.Sqrt(1 + f * f / 10000.0) * resonance;
+        if (f == 10) low = gain;
+        if (notch && resonance > peak) { peak = resonance; found = f; }
+        if (!notch && gain < low / Math.Sqrt(2)) { found = f; break; }
+      }
+      WriteValue(a, notch ? AddrAdaptiveNotch : AddrBandwidth, 2, found);
     }
 
     /// <summary>
@@ -1252,7 +1303,9 @@ namespace AmpStandIn
       WriteValue(a, AddrTorque, 4, Torque(a));
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
-      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
+      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 2);
+      WriteValue(a, AddrSpeedInput, 2, SpeedInputDrift + (short)ReadValue(a, AddrSpeedOffset, 2));
+      WriteValue(a, AddrTorqueInput, 2, TorqueInputDrift + (short)ReadValue(a, AddrTorqueOffset, 2));
       for (int i = 0; a.ForcedOutput && i < ForcedOutputs; i++) a.Memory[AddrForcedOutputState + i] = (byte)ReadValue(a, AddrForcedOutputSelect + i, 1);
     }
 
