@@ -91,6 +91,25 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        [Fact]
+        public void ChannelDialogOkButtonReturnsTheChosenChannel()
+        {
+            var items = new[] { Channel.AnalogChannel_1, Channel.AnalogChannel_2 }.Select(ch => new SS06000.Dialog.FrmChannelSelect.ChannelItem { Channel = ch, Display = ch.ToString(), Color = System.Drawing.Color.Red }).ToArray();
+            using (var dialog = new SS06000.Dialog.FrmChannelSelect { ChannelItems = items, SelectedChannel = items[1] })
+            {
+                dialog.Show();
+                Application.DoEvents();
+                // 利用者が「OK」と書かれたボタンを押す：その場所にあるのは OK ボタンで、Cancel とは重ならない
+                var ok = dialog.Controls.OfType<Button>().Single(b => b.Text == "OK");
+                var cancel = dialog.Controls.OfType<Button>().Single(b => b.Text == "Cancel");
+                Assert.False(ok.Bounds.IntersectsWith(cancel.Bounds));
+                Assert.True(dialog.ClientRectangle.Contains(ok.Bounds) && dialog.ClientRectangle.Contains(cancel.Bounds));
+                ((Button)dialog.GetChildAtPoint(new System.Drawing.Point(ok.Left + ok.Width / 2, ok.Top + ok.Height / 2))).PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(Channel.AnalogChannel_2, dialog.SelectedChannel.Channel);
+            }
+        }
+
         /// <summary>定義どおりの DFT</summary>
         private static Complex[] NaiveDft(Complex[] x)
         {

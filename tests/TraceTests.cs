@@ -70,6 +70,10 @@ namespace CalvaVik.SetupSystem.Tests
                         var settings = (SS06100.SettingCtrl.TraceSettings)Field(frm, "dTraceSettings");
                         settings.EditMode = true;
                         var trigger = (SS06100.SettingCtrl.TraceTriggerSettings)Field(settings, "dSettingTriggerCtrl");
+                        // 編集欄はアンプの値を示し（トリガ位置 0 % も空欄にしない）、デジタル CH の選択肢は名前で出る
+                        Assert.Equal(trigger.TriggerPosition.ToString(), ((Control)Field(trigger, "dTriggerPositionValue")).Text);
+                        ComboBox digital = Controls(settings).Where(c => c.GetType().Name == "DigitalChSetting").SelectMany(Controls).OfType<ComboBox>().First();
+                        Assert.Contains(":", digital.GetItemText(digital.SelectedItem));
                         trigger.TriggerMode = SS06000.TriggerMode.Single;
                         trigger.TriggerCh = SS06000.Channel.AnalogChannel_1;
                         Assert.True(settings.IsChanged);
@@ -88,6 +92,11 @@ namespace CalvaVik.SetupSystem.Tests
                     axis.DisConnect();
                 }
             }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         private static bool PumpUntil(Func<bool> done, int millis = 20000)
@@ -188,6 +197,14 @@ namespace CalvaVik.SetupSystem.Tests
                         var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
                         Assert.Equal(ch2.Select(Convert.ToDecimal), graph.GetDatas(true, 2, 0).Select(Convert.ToDecimal));
                         Assert.Equal(dch1.Select(Convert.ToDecimal), graph.GetDatas(false, 1, 0).Select(Convert.ToDecimal));
+
+                        // カーソル：T2 が T1 の 20 点（1 ms 周期で 20 ms）右なら T2 - T1 は正
+                        ((CheckBox)Field(frm, "dGraphCursor")).Checked = true;
+                        graph.T1Point = 10;
+                        graph.T2Point = 30;
+                        Call(frm, "refreshTimeCursorPeriod");
+                        var cursor = (SS06000.Cursor.MeasureCursorForm)Field(frm, "cursorForm");
+                        Assert.Equal("20.000", cursor.CurrentMeasurementInfo.CursorAttributes.TPeriod);
                         frm.Close();
                     }
                 }

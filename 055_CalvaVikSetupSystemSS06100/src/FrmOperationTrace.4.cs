@@ -191,9 +191,9 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 var samplingCycle = this.traceInfo.SamplingStandard * this.traceInfo.SamplingCycle;
                 var t1Point = dGraph.T1Point;
                 var t2Point = dGraph.T2Point;
-                // T1 minus T2 keeps the sign, so the period reads negative when T2 lies after T1.
+                // T2 minus T1 keeps the sign, so the period reads negative when T2 lies before T1.
                 // The frequency uses the absolute value and is positive either way.
-                var period = (t1Point - t2Point) * samplingCycle;
+                var period = (t2Point - t1Point) * samplingCycle;
                 // Rounding is away from zero to one place, matching the "f1" text below. A period
                 // of 2.5 gives 400.0, and 3 gives 333.3.
                 var freq = Math.Round(1.0 / Math.Abs(period) * 1000.0, 1, MidpointRounding.AwayFromZero);

@@ -133,7 +133,7 @@ namespace CalvaVik.SetupSystem.SS06000.Cursor
             this.dAnalogCursorValues.Name = "dAnalogCursorValues";
             this.dAnalogCursorValues.ReadOnly = true;
             this.dAnalogCursorValues.RowHeadersVisible = false;
-            this.dAnalogCursorValues.RowTemplate.Height = 16;
+            this.dAnalogCursorValues.RowTemplate.Height = 18;
             // 
             // dAnalogCursorValue_ColorColumn
             // 
@@ -260,7 +260,7 @@ namespace CalvaVik.SetupSystem.SS06000.Cursor
             this.dDigitalCursorValues.Name = "dDigitalCursorValues";
             this.dDigitalCursorValues.ReadOnly = true;
             this.dDigitalCursorValues.RowHeadersVisible = false;
-            this.dDigitalCursorValues.RowTemplate.Height = 16;
+            this.dDigitalCursorValues.RowTemplate.Height = 18;
             // 
             // dDigitalCursorValue_ColorColumn
             // 

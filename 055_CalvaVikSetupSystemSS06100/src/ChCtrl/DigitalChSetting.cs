@@ -41,6 +41,7 @@ namespace CalvaVik.SetupSystem.SS06100.ChCtrl {
             dModeButton.Visible = false;
             dParameter.SetBounds(72, 2, 200, 22);
             dParameter.DropDownStyle = ComboBoxStyle.DropDownList;
+            dParameter.DisplayMember = "Display";
             dAddress.SetBounds(72, 2, 80, 22);
             dAddress.MaxLength = 8;
             dAddress.CharacterCasing = CharacterCasing.Upper;

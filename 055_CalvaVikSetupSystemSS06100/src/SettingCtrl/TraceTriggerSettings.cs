@@ -711,6 +711,11 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             else if (propTriggerPosition.Body != null)
             {
                 dTriggerPositionValue.Value = propTriggerPosition.Body.Value;
+                // 値が変わらず欄が空のままなら数値を文字で入れる（読み取り専用ラベルは TextChanged で追従する）
+                if (dTriggerPositionValue.Text == string.Empty)
+                {
+                    dTriggerPositionValue.Text = propTriggerPosition.Body.Value.ToString();
+                }
             }
             else
             {
