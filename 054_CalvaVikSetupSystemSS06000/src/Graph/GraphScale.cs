@@ -534,7 +534,7 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 
             // bg stays null until the first refresh. Until then only the base paint runs.
             if (bg != null)
-                bg.Render();
+                bg.Render(e.Graphics);
         }
 
         #endregion

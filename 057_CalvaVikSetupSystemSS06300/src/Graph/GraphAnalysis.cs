@@ -738,7 +738,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
 
             // Only copies the last buffered image; all drawing happens in DrawGraphic.
             if (bg != null)
-                bg.Render();
+                bg.Render(e.Graphics);
         }
 
         /// <summary>

@@ -60,7 +60,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
             // Until RefleshScale has run there is no buffer and only the base painting happens.
             if (this.bg != null)
             {
-                this.bg.Render();
+                this.bg.Render(e.Graphics);
             }
         }
 

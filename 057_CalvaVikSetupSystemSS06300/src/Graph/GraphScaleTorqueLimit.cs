@@ -98,7 +98,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
             // Before the first refresh there is no buffer, so nothing is drawn here.
             if (this.bg != null)
             {
-                this.bg.Render();
+                this.bg.Render(e.Graphics);
             }
         }
 
