@@ -560,6 +560,27 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void GraphPaintsItsImageIntoTheGraphicsItIsGiven()
+        {
+            // 枠線の設定でウィンドウが作り直されても、描画は渡された Graphics（ここではビットマップ）へ行く
+            using (var graph = new SS06300.Graph.GraphSystemAnalysis { Size = new System.Drawing.Size(600, 400) })
+            using (var frm = new Form { ClientSize = new System.Drawing.Size(600, 400) })
+            {
+                frm.Controls.Add(graph);
+                frm.Show();
+                Application.DoEvents();
+                var plot = (Control)graph.Controls.Find("graphAnalysis", true).First();
+                using (var image = new System.Drawing.Bitmap(plot.Width, plot.Height))
+                {
+                    plot.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, plot.Width, plot.Height));
+                    var background = image.GetPixel(plot.Width / 3, plot.Height / 3 + 1);
+                    Assert.Contains(Enumerable.Range(0, plot.Width), x => image.GetPixel(x, plot.Height / 2) != background);
+                }
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void RunMessageShowsTheRetryCountAfterTheStep()
         {
             using (var frm = new FrmNmlRunMsg())
