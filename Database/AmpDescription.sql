@@ -151,7 +151,7 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '02', 1, 'Motor data');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 50, '11', 1, 'Boot program');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 107, '00', 1, 'Upload data type');
 -- diag: rows for the monitor (045), alarm history (046), warnings (015), lifespan (004), status history (047), I/O monitor (048)
--- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D と F200- はスタンドインが状態を書く
+-- アドレスはスタンドイン（stubs/AmpStandIn/StandInAmplifier.cs）のメモリマップ。F100-F10D はスタンドインが状態を書く
 -- 生きた値、それ以外（F10F 以降）はスタンドインの素のメモリ（読み書きのみ、初期値 0）。
 CREATE TABLE TBL_130_AlarmSituation (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT, Text TEXT);
 CREATE TABLE TBL_131_AlarmCope (PatternCode TEXT, AmpMainID TEXT, AlarmCode TEXT, No TINYINT, LanguageCode TINYINT,
@@ -184,7 +184,7 @@ INSERT INTO TBL_901_DataName VALUES (2, '01', '', 204, '00', 1, '01 while the se
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 204, '00', 1, 'Servo on');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 205, '00', 1, 'Code of the alarm that is occurring; 00 when there is none.');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 205, '00', 1, 'Alarm code');
--- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム、他は素のメモリ。履歴は 8 バイト x 8 件
+-- アラーム（区分 140、RS2 形式）: コードはスタンドインの現在アラーム。履歴（8 バイト x 8 件）・ポインタ・発生時刻はアラーム時にスタンドインが書く
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '010', 61709);  -- 00F10D
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '020', 61711);  -- 00F10F
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '140', '025', 61712);  -- 00F110
@@ -250,7 +250,7 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 243, '00', 1, 'Status history 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 244, '00', 1, 'Event');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 245, '00', 1, 'Status');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 246, '00', 1, 'Elapsed time');
--- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ
+-- I/O モニタ（区分 500 信号、501 機能設定、502 機能状態）: 素のメモリ。強制出力モード中の強制出力の状態（030-031）はスタンドインが選択（040-041）から書く
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '000', 62720);  -- 00F500
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '001', 62721);  -- 00F501
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '500', '010', 62736);  -- 00F510
@@ -632,18 +632,39 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1531, '00', 1, 'Speed command 
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1532, '00', 1, 'Torque command offset');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1533, '00', 1, 'Speed command input');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1534, '00', 1, 'Torque command input');
--- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放）
+-- 150/060 保持ブレーキの状態（スタンドインの F10E, 01 開放, 02 締結。テーブル型 "10", 管理ID 1506）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '060', 61710);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61710, 1506, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '02', 0, '0', '1', '0', NULL, 'BRKST', NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake released');
--- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）, 030 モニタ・040 設定パラメータ（ゲイン）
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1506, NULL, 1, '10', 0, '01', '02', '02', NULL, 'BRKST', '1506', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1506, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '01', 1, 'Released');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1506, '02', 1, 'Locked');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1506, '00', 1, 'Holding brake state');
+-- 150/510 エンコーダのボーレート、511 その保守用の行（テーブル型 "10", 管理ID 1507。書き込み先はスタンドインの素のメモリ F302/F303）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '510', 62210);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '150', '511', 62211);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62210, 1507, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62211, 1508, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1507, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR', '1507', 1507, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1508, NULL, 1, '10', 0, '00', '01', '01', NULL, 'ENCBR2', '1507', NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '00');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1507, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '00', 1, '2.5 Mbps');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1507, '01', 1, '4 Mbps');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 1507, '00', 1, 'The amplifier switches the encoder to this baud rate when the setting is executed.');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1507, '00', 1, 'Encoder baud rate');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1508, '00', 1, 'Encoder baud rate (maintenance)');
+-- 152 オートチューニング結果保存: 010 チューニングモード, 011 特徴, 020 書き込み先, 021 応答性（F320-F324）,
+-- 030/031 解析結果のモニタ（151/220 トルクフィルタ F336・151/210 ノッチ F330）、040/041 その保存先（TCFIL1・ノッチフィルタ F332）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '010', 62240);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '011', 62241);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '020', 62242);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '021', 62244);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 0);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '030', 62262);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '031', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '040', 6);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '152', '041', 62258);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62240, 1521, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62241, 1522, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62242, 1523, 2, NULL, NULL, NULL);
@@ -677,6 +698,21 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1541, NULL, 2, '02', 0, '0', '50
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1542, NULL, 2, '02', 0, '0', '5000', '5000', 'Hz', 'NFFRQ', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1541, '00', 1, 'Adaptive notch frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1542, '00', 1, 'Notch filter frequency');
+-- 151 自動調整: 110 自動ノッチ・120 自動周波数特性の掃引の上限（F338/F33A）、210 自動ノッチの結果（適応ノッチのモニタ F330）、
+-- 220 高周波振動抑制（自動周波数特性）の結果: トルクフィルタの周波数 = 機械の -3 dB 帯域（F336）。結果はスタンドインが掃引して書く
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '110', 62264);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '120', 62266);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '210', 62256);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '151', '220', 62262);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62264, 1511, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62266, 1512, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62262, 1513, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1511, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'NSRCHUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1512, NULL, 2, '02', 0, '100', '5000', '2000', 'Hz', 'FANAUP', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1513, NULL, 2, '02', 0, '0', '5000', '0', 'Hz', 'TCFMON', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Notch search upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Analysis upper frequency');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque filter frequency');
 
 -- conv: パラメータ変換（SS02100/SS00200）。スタンドインの型式 0096/0001 から同じ型式への変換マップと、その変換条件。
 -- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる
@@ -1465,8 +1501,8 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62212, 1551, 2, NULL, NULL
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62216, 1552, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000', '5000', '1000', 'pulse', 'PTGT', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Positioning distance');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Positioning speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Distance');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Speed');
 -- sweep: サーボチューニング実行（外部・内部指令、039 TuningExecExternal）の実行可否が読む 302/000 アンプステータス（301/000 と同じ F800）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '000', 63488);
 -- sysext: システム解析（057 SS06300）の拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ）。区分 180 の条件と測定値、F7B0-F7DF、
@@ -1561,3 +1597,18 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '001', 2);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '003', 6);
+
+-- safety: セーフティモジュール付きアンプ 0096/0002（スタンドインの軸 2 が報告する "00960002"、009 の編集許可・パラメータ初期化）。
+-- 行は 0096/0001 と同じなので写し（このファイルの末尾に置き、上で 0096/0001 に足された行も写す）、機能フラグ 101/001 だけを足す。
+CREATE TEMP TABLE c AS SELECT * FROM TBL_010_Amp WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_010_Amp SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_500_SetupApplicationAddress WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_500_SetupApplicationAddress SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_100_MemoryMap WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_100_MemoryMap SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_120_RelationDisableValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_120_RelationDisableValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_121_AmpTableItemValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_121_AmpTableItemValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_122_ParentTableItemValue WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_122_ParentTableItemValue SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_123_AmpTableItemInit WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_123_AmpTableItemInit SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_200_Group WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_200_Group SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_200_GroupName WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_200_GroupName SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_400_AddressList WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_400_AddressList SELECT * FROM c; DROP TABLE c;
+CREATE TEMP TABLE c AS SELECT * FROM TBL_EXTLoopMonitorInfo WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_EXTLoopMonitorInfo SELECT * FROM c; DROP TABLE c;
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0002', '101', '001', NULL, '1');

@@ -2,7 +2,8 @@
 // small TCP server on 127.0.0.1 answers the frame protocol of 027 Packet.cs
 // (STX, axis, ctrl, service, [CRC-16 for safety codes], ETX, BCC) from its own simulated state:
 // amplifier ID, a byte memory, servo on/off, JOG/test operation moving a simulated position,
-// trace and scroll samples computed from that motion, and an alarm history.
+// trace and scroll samples computed from that motion, and an alarm history. Axis 2, when served, is an
+// amplifier with a safety module (its own ID 00960002; safety parameter protection and initialisation).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +24,15 @@ namespace AmpStandIn
     #region 定数
     /// <summary>接続(02)で返すアンプID。Database/AmpDescription.sql の TBL_010_Amp の行（メイン"0096"、サブ"0001"）</summary>
     public const string AmpId = "00960001";
+    /// <summary>セーフティモジュール付きアンプとして答える軸と、その軸が接続(02)で返すアンプID（TBL_010_Amp のメイン"0096"、サブ"0002"）</summary>
+    public const int SafetyModuleAxis = 2;
+    public const string SafetyModuleAmpId = "00960002";
+    /// <summary>セーフティモジュールの出荷時の保護パスワード（初期化でもこれに戻る）</summary>
+    public const string SafetyFactoryPassword = "0000";
+    /// <summary>セーフティモジュールのパラメータ領域（EEPROM 0000-03FF）と、初期化(1D00)で戻す初期値（アドレス, 2 bytes の値。ほかは 0）。
+    /// DB の TBL_030_Parameter の StandardValue: KP1 30, KVP1 50, TVI1 20.0, TCFIL1 600, INP 100, NEAR 500</summary>
+    public const int SafetyParameterArea = 0x0400;
+    private static readonly int[,] SafetyInitialValues = { { 0x0000, 30 }, { 0x0002, 50 }, { 0x0004, 200 }, { 0x0006, 600 }, { 0x000C, 100 }, { 0x000E, 500 } };
     /// <summary>切断(03)で返す3文字（シリアル番号）</summary>
     public const string SerialNo = "001";
     public const string AmpModel = "STANDIN-AMP";
@@ -50,9 +60,14 @@ namespace AmpStandIn
     public const int AddrTorque = 0x00F108;             // 4 bytes
     public const int AddrServoOn = 0x00F10C;            // 1 byte: 01 サーボオン
     public const int AddrAlarm = 0x00F10D;              // 1 byte: 現在のアラームコード（00 なし）
-    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放
-    public const int AddrAlarmHistory = 0x00F200;       // 16 bytes: 新しい順のアラームコード
-    public const int AlarmHistoryCount = 16;
+    public const int AddrBrakeFree = 0x00F10E;          // 1 byte: 01 保持ブレーキ開放, 02 締結
+    public const int AddrAlarmOccurTime = 0x00F110;     // 140/025 (4 bytes, h): 現在アラームの発生時刻
+    public const int AddrAlarmHistoryPointer = 0x00F118; // 140/030 (1 byte): 最新の記録の番号
+    public const int AddrAlarmHistory = 0x00F600;       // 140/060: 8 件 x 8 bytes のリング（時刻4, 予備1, 通過1, 状態1, コード1）
+    public const int AlarmHistoryCount = 8, AlarmRecordSize = 8;
+    public const int AddrOperatingTime = 0x00F124;      // 146/000 (4 bytes, h): 累積稼働時間（アラームの発生時刻に使う）
+    public const int AddrForcedOutputState = 0x00F530;  // 500/030-031: 強制出力の状態（強制出力モード中は選択 500/040-041 に従う）
+    public const int AddrForcedOutputSelect = 0x00F540, ForcedOutputs = 2;
     public const int AddrAmpModel = 0x002000;           // 16 bytes ASCII
     public const int AddrMotorModel = 0x002020;         // 16 bytes ASCII
     public const int ModelBytes = 16;
@@ -75,6 +90,18 @@ namespace AmpStandIn
     public const int PositionJogDistance = 1000;
     public const int AddrPositioningDistance = 0x00F304; // 150/310 位置決めの移動量 (4 bytes 符号付き)
     public const int AddrPositioningSpeed = 0x00F308;    // 150/320 位置決めの速度 (4 bytes, 単位/s)
+    public const int AddrSpeedOffset = 0x00F310;         // 153/100 速度指令オフセット (2 bytes 符号付き, mV)
+    public const int AddrTorqueOffset = 0x00F312;        // 153/200 トルク指令オフセット
+    public const int AddrSpeedInput = 0x00F314;          // 153/101 オフセット後の速度指令入力 = 入力のずれ + オフセット
+    public const int AddrTorqueInput = 0x00F316;         // 153/201 オフセット後のトルク指令入力
+    public const int SpeedInputDrift = 12, TorqueInputDrift = -7;   // 指令 0 V のときのアナログ入力のずれ (mV)
+    public const int AddrAdaptiveNotch = 0x00F330;       // 154/000 適応ノッチの周波数 (2 bytes, Hz)。151/210 自動ノッチの結果も同じ
+    public const int AddrBandwidth = 0x00F336;           // 151/220 自動周波数特性の結果: トルクフィルタの周波数 = 機械の帯域 (2 bytes, Hz)
+    public const int AddrNotchSearchUpper = 0x00F338;    // 151/110 自動ノッチの掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const int AddrNotchFilter = 0x00F332;         // 154/020・152/041 ノッチフィルタの周波数 (2 bytes, Hz)
+    public const int AddrTorqueFilter = 0x000006;        // 152/040 TCFIL1 トルクフィルタの周波数 (2 bytes, Hz)
+    public const int AddrAnalysisUpper = 0x00F33A;       // 151/120 自動周波数特性の掃引の上限 (2 bytes, Hz)。電源投入時 2000 Hz
+    public const double ResonanceHz = 800.0, ResonanceDamping = 0.05;   // 機械の共振（自動ノッチ・自動周波数特性の対象）
     public const int RunMillis = 300;                   // 磁極検出・エンコーダクリア・オフセット調整・自動調整の所要時間
 
     // システム同定（A6 型32、057 システム解析の標準測定）。DB の区分 180 の行がこのアドレスを指す。
@@ -131,7 +158,6 @@ namespace AmpStandIn
       public double? Target;
       public string DoneResult;   // 位置決め完了などで次の 06/07 に返す結果
       public byte Alarm;
-      public readonly List<byte> AlarmHistory = new List<byte>();
       public bool Tracing, TraceDone;
       public int TraceCount, TraceTrigger;   // 取り込んだ点数、トリガの点（TraceCount で数える。-1 はトリガ待ち）
       public int TracePoints, TracePointBytes, TraceAnalogChannels, TracePreTrigger, TraceCycle, TraceTick;   // 開始時の条件
@@ -141,9 +167,10 @@ namespace AmpStandIn
       public long LastTick;
       public Dictionary<int, byte> Backup;   // 一括バックアップ(A6 型50)で写したメモリ
       public int Processed;                  // バックアップ/リカバリで処理したバイト数
-      public string SafetyPassword = "";     // 安全パラメータの保護パスワード(1B02)
+      public string SafetyPassword = SafetyFactoryPassword;   // 安全パラメータの保護パスワード(1B02、16進4桁)
       public bool SafetyEditable = true;     // 安全パラメータ編集許可(1B00 で 01)
       public long SafetyInitUntil = -1;      // 安全パラメータ初期化(1D00)の完了時刻 ms、-1 は未実行
+      public bool SafetyModule;              // セーフティモジュール付きアンプ（1B-1D に答える）
       public long SysIdStart = -1;           // システム同定の加振開始時刻 ms、-1 は未実行
       public long ExtPointEnd = -1;          // 拡張測定の 1 点が終わる時刻 ms、-1 は測定していない
       public bool RecorderSuspended;         // ドライブレコーダの一時停止(AA00)中
@@ -180,7 +207,14 @@ namespace AmpStandIn
         for (int i = 0; i < ServoGainDefaults.Length; i++) WriteValue(a, 2 * i, 2, ServoGainDefaults[i]);
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
+        WriteValue(a, AddrNotchSearchUpper, 2, 2000);
+        WriteValue(a, AddrAnalysisUpper, 2, 2000);
         InitRecorder(a);
+        if (no == SafetyModuleAxis)
+        {
+          a.SafetyModule = true;
+          InitSafetyParameters(a);           // 出荷時はパラメータが初期値
+        }
         axes[no] = a;
       }
     }
@@ -370,7 +404,7 @@ namespace AmpStandIn
         switch (code)
         {
           case "01": return "01";
-          case "02": return "02" + AmpId;
+          case "02": return "02" + (a.SafetyModule ? SafetyModuleAmpId : AmpId);
           case "03":
             EndOperation(a);
             a.Tracing = a.Scrolling = a.ForcedOutput = false;
@@ -424,7 +458,8 @@ namespace AmpStandIn
             a.Alarm = 0;
             return "21";
           case "A4":
-            a.AlarmHistory.Clear();
+            for (int i = 0; i < AlarmHistoryCount * AlarmRecordSize; i++) a.Memory[AddrAlarmHistory + i] = 0;
+            a.Memory[AddrAlarmHistoryPointer] = 0;
             return "A4";
           case "A5": return "A500";   // 履歴クリアは A4 で即時に完了する
           case "A6": return TestOperation(a, data);
@@ -435,8 +470,9 @@ namespace AmpStandIn
           case "B0": return StatusHistoryClear(a, data);
           case "24": return ForceOutput(a, data);
           case "E0": return SoftReset(a, data);
-          case "1B": return SafetyProtect(a, data);
-          case "1D": return SafetyInit(a, data);
+          case "1B": return a.SafetyModule ? SafetyProtect(a, data) : Error("02");
+          case "1C": return a.SafetyModule ? "1C" + data : Error("02");   // セットアップ機能バージョン通知: 受けた版で動く
+          case "1D": return a.SafetyModule ? SafetyInit(a, data) : Error("02");
           case "A2":
             if (data == "01")
             {
@@ -571,7 +607,7 @@ namespace AmpStandIn
       }
     }
 
-    /// <summary>1D 安全パラメータ初期化: 00 実行(1 s で完了、保護パスワードを消す)、01 状態(01 実行中/02 正常)、02 完了通知</summary>
+    /// <summary>1D 安全パラメータ初期化: 00 実行(パラメータと保護パスワードを出荷時の値に戻す、1 s で完了)、01 状態(01 実行中/02 正常)、02 完了通知</summary>
     private string SafetyInit(Axis a, string data)
     {
       switch (data.Length < 2 ? "" : data.Substring(0, 2))
@@ -579,7 +615,8 @@ namespace AmpStandIn
         case "00":
           if (!a.SafetyEditable) return Error("06");
           a.SafetyInitUntil = clock.ElapsedMilliseconds + 1000;
-          a.SafetyPassword = "";
+          a.SafetyPassword = SafetyFactoryPassword;
+          InitSafetyParameters(a);
           return "1D00";
         case "01":
           if (a.SafetyInitUntil < 0) return "1D0100";
@@ -589,6 +626,13 @@ namespace AmpStandIn
           return "1D02";
         default: return Error("05");
       }
+    }
+
+    /// <summary>パラメータ領域を初期値にする</summary>
+    private static void InitSafetyParameters(Axis a)
+    {
+      for (int i = 0; i < SafetyParameterArea; i++) a.Memory.Remove(i);
+      for (int i = 0; i < SafetyInitialValues.GetLength(0); i++) WriteValue(a, SafetyInitialValues[i, 0], 2, SafetyInitialValues[i, 1]);
     }
 
     /// <summary>
@@ -684,7 +728,12 @@ namespace AmpStandIn
           a.Target = IsJogTuning(a) ? a.Position + dir * PositionJogDistance : a.OpType == 3 ? 0 : (double?)null;
           if (a.Target.HasValue)
           {
-            if (a.Target.Value == a.Position) return a.OpType == 3 ? "05" : "0C";
+            // 着いている: 起動は受け付け（00）、完了は次の継続で返す（起動の応答は 00/07/08/09 だけ）
+            if (a.Target.Value == a.Position)
+            {
+              a.DoneResult = a.OpType == 3 ? "05" : "0C";
+              return "00";
+            }
             dir = Math.Sign(a.Target.Value - a.Position);
           }
           a.Speed = dir * JogSpeed;
@@ -1004,7 +1053,39 @@ namespace AmpStandIn
       if (a.RunEnd < 0 || clock.ElapsedMilliseconds < a.RunEnd) return "00";
       a.RunEnd = -1;
       if (a.OpType == 5) a.Position = 0;
+      // 型14/15 オフセット自動調整: 入力のずれを打ち消すオフセットを書く
+      if (a.OpType == 0x14) WriteValue(a, AddrSpeedOffset, 2, -SpeedInputDrift);
+      if (a.OpType == 0x15) WriteValue(a, AddrTorqueOffset, 2, -TorqueInputDrift);
+      if (a.OpType == 0x20 || a.OpType == 0x21) WriteTuningResult(a);
+      // 型22 解析結果の保存: 自動周波数特性のトルクフィルタ・自動ノッチ（適応ノッチ）の周波数をそのパラメータへ写す
+      if (a.OpType == 0x22)
+      {
+        WriteValue(a, AddrTorqueFilter, 2, ReadValue(a, AddrBandwidth, 2));
+        WriteValue(a, AddrNotchFilter, 2, ReadValue(a, AddrAdaptiveNotch, 2));
+      }
       return (a.OpType == 0x20 || a.OpType == 0x21) ? "01" : "05";
+    }
+
+    /// <summary>
+    /// 型20 自動ノッチ・型21 自動周波数特性: 機械（型32 と同じ P = 100/(1+jf/100) に共振 R を掛けたもの）のゲインを
+    /// 10 Hz から掃引の上限まで 1 Hz 刻みで求め、型20 は R の山の周波数を適応ノッチ（154/000）へ、型21 はゲインが 10 Hz の
+    /// ゲインより 3 dB 下がった最初の周波数（無ければ上限）を 151/220 へ書く。
+    /// </summary>
+    private static void WriteTuningResult(Axis a)
+    {
+      bool notch = a.OpType == 0x20;
+      int upper = ReadValue(a, notch ? AddrNotchSearchUpper : AddrAnalysisUpper, 2), found = upper;
+      double peak = 0, low = 0;
+      for (int f = 10; f <= upper; f++)
+      {
+        double r = f / ResonanceHz;
+        double resonance = 1 / Math.Sqrt((1 - r * r) * (1 - r * r) + 4 * ResonanceDamping * ResonanceDamping * r * r);
+        double gain = 100 / Math.Sqrt(1 + f * f / 10000.0) * resonance;
+        if (f == 10) low = gain;
+        if (notch && resonance > peak) { peak = resonance; found = f; }
+        if (!notch && gain < low / Math.Sqrt(2)) { found = f; break; }
+      }
+      WriteValue(a, notch ? AddrAdaptiveNotch : AddrBandwidth, 2, found);
     }
 
     /// <summary>
@@ -1071,8 +1152,7 @@ namespace AmpStandIn
         a.DoneResult = "09";
         a.Alarm = AlarmOverTravel;
         RecordDrive(a);
-        a.AlarmHistory.Insert(0, AlarmOverTravel);
-        if (a.AlarmHistory.Count > AlarmHistoryCount) a.AlarmHistory.RemoveAt(AlarmHistoryCount);
+        RecordAlarm(a);
       }
       a.Position = next;
       a.RecorderRing.Add(new[] { (int)Math.Round(a.Position), a.Speed, Torque(a), Digital(a) });
@@ -1088,6 +1168,20 @@ namespace AmpStandIn
       if (ReadValue(a, AddrTuneMode, 1) == 2) return;
       double total = 1 / (100.0 * 2 * Math.PI * 100.0);
       WriteValue(a, AddrInertiaRatio, 2, (int)Math.Round((total / MotorInertia - 1) * 100));
+    }
+
+    /// <summary>
+    /// アラームを履歴（140/060）に記録する: ポインタ（140/030）を次の番号へ進め、その 8 bytes に発生時刻（累積稼働時間 h）、
+    /// 予備 00、通過 00、状態 00（発生）、コードを書く。現在アラームの発生時刻（140/025）も同じ時刻にする。
+    /// </summary>
+    private static void RecordAlarm(Axis a)
+    {
+      int slot = (ReadValue(a, AddrAlarmHistoryPointer, 1) + 1) % AlarmHistoryCount;
+      int hours = ReadValue(a, AddrOperatingTime, 4);
+      WriteValue(a, AddrAlarmHistory + slot * AlarmRecordSize, 4, hours);
+      WriteValue(a, AddrAlarmHistory + slot * AlarmRecordSize + 4, 4, a.Alarm);
+      WriteValue(a, AddrAlarmHistoryPointer, 1, slot);
+      WriteValue(a, AddrAlarmOccurTime, 4, hours);
     }
 
     /// <summary>アラーム発生時に、記録条件どおりの直前の波形をエリア1に記録する（トリガ点 = 最後の点）</summary>
@@ -1228,11 +1322,10 @@ namespace AmpStandIn
       WriteValue(a, AddrTorque, 4, Torque(a));
       WriteValue(a, AddrServoOn, 1, a.ServoOn ? 1 : 0);
       WriteValue(a, AddrAlarm, 1, a.Alarm);
-      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 0);
-      for (int i = 0; i < AlarmHistoryCount; i++)
-      {
-        a.Memory[AddrAlarmHistory + i] = i < a.AlarmHistory.Count ? a.AlarmHistory[i] : (byte)0;
-      }
+      WriteValue(a, AddrBrakeFree, 1, a.BrakeFree ? 1 : 2);
+      WriteValue(a, AddrSpeedInput, 2, SpeedInputDrift + (short)ReadValue(a, AddrSpeedOffset, 2));
+      WriteValue(a, AddrTorqueInput, 2, TorqueInputDrift + (short)ReadValue(a, AddrTorqueOffset, 2));
+      for (int i = 0; a.ForcedOutput && i < ForcedOutputs; i++) a.Memory[AddrForcedOutputState + i] = (byte)ReadValue(a, AddrForcedOutputSelect + i, 1);
     }
 
     private static int ReadValue(Axis a, int addr, int size)
