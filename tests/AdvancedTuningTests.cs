@@ -420,6 +420,7 @@ namespace CalvaVik.SetupSystem.Tests
                             if (ok != null) click(f, ok);
                         }
                         else if (f is FrmSS01062_FinishAdvanced) click(f, Field<Button>(f, "dBtnExit"));
+                        else if (f is FrmReboot) return DialogResult.OK;   // 元に戻す再起動（失敗の道）: 閉じる確認で止まらず、下の確認で失敗する
                         else if (!(f is FrmSS01062_DuringTuning)) return DialogResult.Yes;
                         return null;
                     }))
