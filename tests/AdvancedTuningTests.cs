@@ -31,8 +31,11 @@ namespace CalvaVik.SetupSystem.Tests
             // 段数設定（PositionTuningModeList）とトレース CH の入った setup.config と今の解析 DLL を実行ファイルのフォルダへ
             foreach (string file in new[] { "setup.config", Path.Combine("PTuning_Analysis", "Analysis.dll") })
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Application.StartupPath, file)));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+                string target = Path.Combine(Application.StartupPath, file), copy = target + "." + System.Diagnostics.Process.GetCurrentProcess().Id;
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                // 読み込んだ DLL をその場で上書きすると、読み込んだテストホスト（他の実行も）が落ちる。写しを作り名前で置き換える
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), copy, true);
+                if (File.Exists(target)) File.Replace(copy, target, null); else File.Move(copy, target);
             }
             ApplicationSettingsManager.Create();
             SS00004.ExternalResourceManager.Create();
@@ -419,7 +422,7 @@ namespace CalvaVik.SetupSystem.Tests
                             if (ok != null) click(f, ok);
                         }
                         else if (f is FrmSS01062_FinishAdvanced) click(f, Field<Button>(f, "dBtnExit"));
-                        else if (!(f is FrmSS01062_DuringTuning)) return DialogResult.Yes;
+                        else if (!(f is FrmSS01062_DuringTuning || f is FrmReboot)) return DialogResult.Yes;
                         return null;
                     }))
                     using (var frm = new FrmSS01060_AdvancedTuning())
