@@ -187,7 +187,8 @@ namespace Welverix.Framework.Controls.Windows
 
 		public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
 		{
-			base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+			// 基底（DataGridViewTextBoxCell）は呼ばない: Mono ではそれが編集コントロールを自前の TextBox に差し替え、
+			// BeginEdit が EditType から作ったこの ExtDataGridViewHexTextControl が使われなくなる
 			ExtDataGridViewHexTextControl ctrl = this.DataGridView.EditingControl as ExtDataGridViewHexTextControl;
 			// The editing control is shared and reused between cells, so the key handler is
 			// attached only while IsExistsEvent is false, to avoid stacking handlers on every

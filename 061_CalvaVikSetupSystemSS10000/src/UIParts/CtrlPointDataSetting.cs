@@ -112,6 +112,19 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             if (PointData == null) return;
 
             grpParameter.EditParams = PointData.ParameterSettingInfo.Values.ToArray();
+            // 表データの項目（位置の単位）は選択肢をアンプ記述の表から取る（FrmPointDataModify と同じ）
+            foreach (var info in grpParameter.EditParams)
+            {
+                var tableEdit = grpParameter[info] as SS00100.Control.TableParameterEdit;
+                if (tableEdit == null) continue;
+                var tblItem = PointData.tblItemMngr.GetContextTableItems(short.Parse(info.Row.MasterCode), null);
+                tableEdit.ValueSourceDisplayMember = tblItem.NameColumn.ColumnName;
+                tableEdit.ValueSourceValueMember = tblItem.ValueColumn.ColumnName;
+                tableEdit.ValueSource = tblItem;
+            }
+            // 設定項目がすべて見える高さにする（枠と編集ボタンの分は今の高さのまま）
+            grpParameter.Height += grpParameter.EditParams.Length * grpParameter.ItemHeight
+                - grpParameter.Controls.Find("dEditPanel", true)[0].Height;
 
             dgvPointData.Columns.Clear();
             dgvPointData.Columns.Add("No", Properties.Resources.DgvHeaderNumTitle);
