@@ -173,7 +173,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
         /// <summary>
-        /// ダイレクトメモリ：EEPROM の先頭から読み、入力した値を書き、前のページへ戻るとアンプから読み返した値が出る。
+        /// ダイレクトメモリ：EEPROM の先頭から読み、表に入力した二つの値を書き、前のページへ戻るとアンプから読み返した値が出る。
         /// モニタのページでは入力列を出さない。
         /// </summary>
         [Fact]
@@ -195,13 +195,21 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.Equal("000000", tbl.Rows[0]["colAddress"]);
                         Assert.Equal("000002", tbl.Rows[1]["colAddress"]);
 
-                        tbl.Rows[1]["colSettingValue"] = "1234";
+                        // 新しい値は表のセルで、プロジェクトの 16 進入力コントロールで入れる（小文字は大文字で書く）
+                        foreach (var edit in new[] { new { Row = 1, Text = "1234" }, new { Row = 3, Text = "abcd" } })
+                        {
+                            grid.CurrentCell = grid.Rows[edit.Row].Cells["colSettingValue"];
+                            grid.BeginEdit(true);
+                            Assert.IsType<Welverix.Framework.Controls.Windows.ExtDataGridViewHexTextControl>(grid.EditingControl).Text = edit.Text;
+                            Assert.True(grid.EndEdit());
+                        }
                         // 一括書き込みの後は次のページへ進む（8 行 x 2 バイト）
                         Find<Button>(frm, "btnWriteAll").PerformClick();
                         Assert.Equal("000010", tbl.Rows[0]["colAddress"]);
                         Find<Button>(frm, "btnPre2").PerformClick();
                         Assert.Equal("000000", tbl.Rows[0]["colAddress"]);
                         Assert.Equal("1234", tbl.Rows[1]["colNowValue"]);
+                        Assert.Equal("ABCD", tbl.Rows[3]["colNowValue"]);
                         Assert.True(grid.Columns["colSettingValue"].Visible);
 
                         var tabs = Find<TabControl>(frm, "tabDirectMonitor");

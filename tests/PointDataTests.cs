@@ -130,6 +130,8 @@ namespace CalvaVik.SetupSystem.Tests
                         Assert.False(frm.IsDisposed, string.Join(" | ", shown));
                         Assert.Equal(PointDataManager.MaxPointDataDisplayCount, Find<DataGridView>(frm, "dgvPointData").RowCount);
                         Assert.Equal("0", Cell(frm, 3, "Position"));
+                        // 位置の単位（表データ）はアンプ記述の表から選択肢を取り、読んだ値 00 の名前を出す
+                        Assert.Equal("pulse", Find<TextBox>(Find<ParameterEditGroup_PointData>(frm, "grpParameter"), "dItemDisp").Text);
 
                         EditPosition(PointDataOf(frm), 3, -1234);
                         Menu(frm, "dMenuItem_AmpWrite").PerformClick();
@@ -319,16 +321,17 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>運転タブへ切り替え（タブの Selecting が運転を準備する）、サーボ ON を押して ON になるまで待つ</summary>
-        private static T OpenOperationTab<T>(FrmPointDataSettings frm, string page, string control) where T : BaseCtrlOperation
+        private static T OpenOperationTab<T>(FrmPointDataSettings frm, string page, string control, bool realMouse = false) where T : BaseCtrlOperation
         {
             var host = Find<TabControl>(frm, "dpointDataTabHost");
             host.SelectedTab = Find<TabPage>(frm, page);
             Assert.Same(Find<TabPage>(frm, page), host.SelectedTab);
             var ctrl = Find<T>(frm, control);
-            // ボタンの離しを見る 100 ms ごとのキー状態の読み取りは User32 の GetAsyncKeyState（Windows のみ）。
-            // テストはボタンを押したままにするので、その読み取りを止める
-            ((Timer)typeof(BaseCtrlOperation).GetField("pollingTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .GetValue(ctrl)).Stop();
+            // ボタンの離しを見る 100 ms ごとのキー状態の読み取り（GetAsyncKeyState、X サーバのマウス・キーの状態）は、
+            // X のボタンを押さずに Checked で押したままにするテストでは離したと見るので止める
+            if (!realMouse)
+                ((Timer)typeof(BaseCtrlOperation).GetField("pollingTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(ctrl)).Stop();
             var on = Find<RadioButton>(ctrl, "rbServoOnCase");
             Assert.True(PumpUntil(() => on.Enabled));
             on.Checked = true;
@@ -390,6 +393,72 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, int press, ulong delay);
+
+        /// <summary>X サーバのマウス左ボタンを画面の点で押す・離す（人の操作と同じく、X サーバの状態も変わる）</summary>
+        private static void MouseButton(System.Drawing.Point at, bool down)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, at.X, at.Y, 0);
+            XTestFakeButtonEvent(display, 1, down ? 1 : 0, 0);
+            XCloseDisplay(display);
+        }
+
+        /// <summary>
+        /// 試験運転タブの JOG（低速 +）はマウスボタンを押している間だけ動く: 100 ms ごとのキー状態の読み取り
+        /// （User32 のスタンドイン）が押したままと答える間は動き続け、離すと止まる
+        /// </summary>
+        [Fact]
+        public void JogMovesWhileTheMouseButtonIsHeldDown()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var ctrl = OpenOperationTab<CtrlTestOperation>(frm, "tabPage_testOperation", "ctrlTestOperation", true);
+                        var jog = Button<CheckBox>(ctrl, "JOG Low +");
+                        var at = jog.PointToScreen(new System.Drawing.Point(jog.Width / 2, jog.Height / 2));
+                        MouseButton(at, true);
+                        try
+                        {
+                            Assert.True(PumpUntil(() => Position(axis) > 50), string.Join(" | ", shown));
+                            int moving = Position(axis);
+                            var held = Stopwatch.StartNew();
+                            PumpUntil(() => held.ElapsedMilliseconds > 500);
+                            Assert.True(jog.Checked);
+                            Assert.True(Position(axis) > moving);
+                        }
+                        finally
+                        {
+                            MouseButton(at, false);
+                        }
+                        Assert.True(PumpUntil(() => !jog.Checked && !ctrl.IsOperation()));
+                        int stopped = Position(axis);
+                        System.Threading.Thread.Sleep(200);
+                        Assert.Equal(stopped, Position(axis));
+                        Assert.Empty(shown);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>試験運転（A6 型0A）の 1 ステップ送り（高速 +）で現在位置を 1000 動かしておく</summary>
         private static void StepAway(AxisManager axis)
         {
