@@ -13,6 +13,19 @@ namespace CalvaVik.SetupSystem.Tests
     /// </summary>
     internal static class TestHost
     {
+        /// <summary>
+        /// User32 のスタンドイン（libUser32.so）を本体 exe の読まれたフォルダ（テストでは影コピー先）に置く。
+        /// Mono は DllImport("User32.dll") をそのフォルダに探す（無ければ押しボタンのキー状態の読み取りが例外で落ちる）
+        /// </summary>
+        static TestHost()
+        {
+            string target = Path.Combine(Path.GetDirectoryName(typeof(AxisManager).Assembly.Location), "libUser32.so");
+            if (!File.Exists(target))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libUser32.so"), target);
+            }
+        }
+
         /// <summary>出荷するファイル（出力フォルダからの相対パス）を実行ファイルのフォルダへ置く</summary>
         internal static void PlaceShippedFiles(params string[] files)
         {

@@ -212,7 +212,7 @@ namespace CalvaVik.SetupSystem.Tests
                     using (AnswerDialogs())
                     {
                         var frm = Open(new SS04000.FrmSS04010(), axis);
-                        // 押している間だけ動く方式は User32 の GetAsyncKeyState でボタンの離しを見る（Windows のみ）。
+                        // 押している間だけ動く方式は X のマウスボタンの状態でボタンの離しを見る（PointDataTests の JOG が試す）。
                         // ここではボタンで止める方式にする（切り替えの注意は AnswerDialogs が閉じる）
                         Find<RadioButton>(frm, "rdoStopModeButton").Checked = true;
                         Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
