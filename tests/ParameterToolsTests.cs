@@ -243,11 +243,27 @@ namespace CalvaVik.SetupSystem.Tests
             return path;
         }
 
-        /// <summary>比較対象の選択画面で右側にファイルを選んで比較を押す</summary>
+        /// <summary>比較結果の画面を表示し、左右の表の先頭行（グループ|番号|値）を返す。表の列は 4 列だけ</summary>
+        private static string[] ShownDiffRows(Form frm)
+        {
+            frm.Show();
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            return new[] { "dLeftDiffParameters", "dRightDiffParameters" }.Select(name =>
+            {
+                var grid = (DataGridView)frm.Controls.Find(name, true)[0];
+                Assert.Equal(4, grid.Columns.Count);
+                DataGridViewCellCollection cells = grid.Rows[0].Cells;
+                return cells[0].FormattedValue + "|" + cells[1].FormattedValue + "|" + cells[3].FormattedValue;
+            }).ToArray();
+        }
+
+        /// <summary>比較対象の選択画面で右側にファイルを選んで比較を押す（左の軸は軸名で出ている）</summary>
         private static bool PickRightFile(Form other, string path)
         {
             var selector = other as SS02040.FrmCompareSelector;
             if (selector == null) return false;
+            ComboBox axes = ((SplitContainer)selector.Controls.Find("dParameterSelectors", false)[0]).Panel1.Controls[0].Controls.OfType<ComboBox>().Single();
+            Assert.Equal("Axis 1", axes.GetItemText(axes.Items[0]));
             selector.TargetInfo2.ParameterSource = SS02040.ParameterSelector.SourceType.FromFile;
             selector.TargetInfo2.FilePath = path;
             ((Button)selector.Controls.Find("dCompareButton", true)[0]).PerformClick();
@@ -281,16 +297,15 @@ namespace CalvaVik.SetupSystem.Tests
                     }
                     DSDifferentParameter.TBL_DifferentParameterRow diff = compare.DifferentParameters.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
                     Assert.Equal(4, diff.CommonAddress);
-                    Assert.Equal("30.0", diff.LeftDispNowValue);
-                    Assert.Equal("12.5", diff.RightDispNowValue);
+                    // 表示した結果の表は グループ/番号/名称/値 の列だけで、両側の値を出す
+                    Assert.Equal(new[] { "Servo gain|02|30.0", "Servo gain|02|12.5" }, ShownDiffRows(compare));
 
-                    // 比較結果を保存し、比較結果画面で読み直す
+                    // 比較結果を保存し、比較結果画面で読み直して表示する
                     compare.SaveCompareLog(log);
                     compare.Dispose();
                     var view = new SS02045.FrmParameterCompareLog(null) { FilePath = log };
                     Assert.True(view.PrepareLoad());
-                    var reread = view.CompareLog.DetailData_DiffParams.TBL_DifferentParameter.Cast<DSDifferentParameter.TBL_DifferentParameterRow>().Single();
-                    Assert.Equal("12.5", reread.RightDispNowValue);
+                    Assert.Equal(new[] { "Servo gain|02|30.0", "Servo gain|02|12.5" }, ShownDiffRows(view));
                     Assert.Equal("Axis 1", view.CompareLog.CompareInfo_TargetLabel[0]);
                     view.Dispose();
                 }

@@ -169,6 +169,8 @@ namespace CalvaVik.SetupSystem.SS00081
                 base.Columns.Add(this.columnCommonParameterLevel);
                 this.columnCommonReadOnly = new DataColumn("CommonReadOnly", typeof(bool), null, MappingType.Element);
                 base.Columns.Add(this.columnCommonReadOnly);
+                // 比較結果ファイルには読み取り専用の列が無く、読み直した行は読み取り専用でない
+                this.columnCommonReadOnly.DefaultValue = false;
                 this.columnCommonUnit = new DataColumn("CommonUnit", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCommonUnit);
                 this.columnLeftDispGroupName = new DataColumn("LeftDispGroupName", typeof(string), null, MappingType.Element);

@@ -274,8 +274,18 @@ namespace CalvaVik.SetupSystem.SS02040
                 info.AmpModel = mTargets[i].AmpModel;
                 info.MotorModel = mTargets[i].MotorModel;
             }
-            dDiffView.DifferentParameters = mDiffParams;
+            // 結果の列は ParameterDiffView の Load で決まるので、表示前の比較は OnShown で渡す
+            if (dDiffView.Created)
+            {
+                dDiffView.DifferentParameters = mDiffParams;
+            }
             updateToolState();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            dDiffView.DifferentParameters = mDiffParams;
         }
 
         private static string targetLabel(Target target)

@@ -76,8 +76,14 @@ namespace CalvaVik.SetupSystem.SS02045
                 info.AmpModel = mLog.CompareInfo_AmpModel[i];
                 info.MotorModel = mLog.CompareInfo_MotorModel[i];
             }
-            dDiffView.DifferentParameters = mLog.DetailData_DiffParams;
             return true;
+        }
+
+        /// <summary>結果の列は ParameterDiffView の Load で決まるので、結果は表示してから渡す</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            dDiffView.DifferentParameters = mLog.DetailData_DiffParams;
         }
     }
 }
