@@ -139,8 +139,9 @@ namespace CalvaVik.SetupSystem.Tests
         /// <summary>
         /// FunctionManager.Exec_ParameterConversion / execFuncModal と同じ順（Axis, ProjectManager, Init, PrepareLoad, ShowDialog）で
         /// 変換画面を開き、変換元ファイルとモータファイルを選んで「変換」を押す。出た結果画面の結果表とメッセージを返す。
+        /// save があれば結果画面の保存と同じ処理でそこへ保存する。
         /// </summary>
-        private static DSConversion.TBL_ConversionResultDataTable ConvertInWindow(ProjectManager project, AxisManager axis, string src, string motor, List<string> messages)
+        private static DSConversion.TBL_ConversionResultDataTable ConvertInWindow(ProjectManager project, AxisManager axis, string src, string motor, List<string> messages, string save = null)
         {
             DSConversion.TBL_ConversionResultDataTable result = null;
             var frm = new SS02100.FrmSS02100();
@@ -151,10 +152,19 @@ namespace CalvaVik.SetupSystem.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != frm && f.Visible && f.Modal && !(f is SS00030.FrmProcessBar)).ToList())
                     {
                         var res = f as SS02100.FrmConversionResult;
-                        if (res != null) result = Field<DSConversion.TBL_ConversionResultDataTable>(res, "result");
+                        if (res != null && result == null)
+                        {
+                            result = Field<DSConversion.TBL_ConversionResultDataTable>(res, "result");
+                            if (save != null)
+                            {
+                                // 保存はタイマーの外（保存中に出るメッセージにもタイマーが答えられるように）
+                                res.BeginInvoke((Action)(() => res.GetType().GetMethod("conversionFileSave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(res, new object[] { save })));
+                                continue;
+                            }
+                        }
                         var body = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         if (body != null) messages.Add((string)body.GetValue(f));
                         f.DialogResult = DialogResult.Cancel;
@@ -195,9 +205,12 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(0), 40m));
                     Assert.True(AxisUtils.WriteParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(2), 1500m));
                     string src = SaveAxisParameters(axis);
+                    // 読んでいないパラメータも、変換先として軸から読んだ現在値で保存される
+                    string saved = TempFile("ap1");
                     var messages = new List<string>();
-                    var result = ConvertInWindow(project, axis, src, MotorFile("1234"), messages);
-                    Assert.True(result != null, string.Join(" / ", messages));
+                    var result = ConvertInWindow(project, axis, src, MotorFile("1234"), messages, saved);
+                    Assert.True(result != null && messages.Count == 0, string.Join(" / ", messages));
+                    Assert.Contains("0x000000,0x02,0x0028,KP1", File.ReadAllText(saved));
                     Func<string, DSConversion.TBL_ConversionResultRow> row = a => result.Single(r => r.Address == a);
                     Assert.Equal("0x0028", row("000000").Value);        // ファイルの値 40
                     Assert.Equal("0x05DC", row("000002").SrcValue);     // 演算 1500 x 2 = 3000 は KVP1 の上限 2000 を超える
@@ -206,6 +219,39 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.Equal("0xFFFB", row("000008").Value);        // デフォルト値 -5
                     Assert.Equal("0x1234", row("000100").Value);        // モータファイルの値
                     Assert.Equal((byte)DSConversion.CharacteristicTypes.DiffBetweenSeries, row("000008").CharacteristicType);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMotorSelectorOffersTheShippedMotorFileOfTheStandInAmplifier()
+        {
+            TestHost.PlaceShippedFiles("MotorFiles/RS2/STANDIN-MOTOR.mt1");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    // 変換画面のモータ選択（アンプのモータファイルの決まり）で選択ボタンを押し、開いた一覧で OK を押す
+                    var selector = new SS02100.UIParts.MotorSelector { MotFileInfo = SS00095.MotorParamUtils.GetAmpMotorFileInfo(axis.TBL500SetupApplicationAddress) };
+                    using (var host = new Form())
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        host.Controls.Add(selector);
+                        host.Show();
+                        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != host && f.Modal).ToList().ForEach(f =>
+                        {
+                            Button ok = f.GetType().Name == "FrmMotorSelector" ? Field<Button>(f, "btnOK") : null;
+                            if (ok != null && ok.Enabled) ok.PerformClick(); else f.Close();
+                        });
+                        timer.Start();
+                        Field<Button>(selector, "dSelectButton").PerformClick();
+                    }
+                    Assert.Equal("STANDIN-MOTOR", selector.MotorFile?.MotorType);
                 }
                 finally
                 {

@@ -864,12 +864,12 @@ namespace CalvaVik.SetupSystem.SS02100
             Int32 stadr = Int32.Parse(tbl010row.EEPROMFrom, System.Globalization.NumberStyles.HexNumber);
             Int32 edadr = Int32.Parse(tbl010row.EEPROMTo, System.Globalization.NumberStyles.HexNumber);
 
-            // 軸のパラメータの写しを持つ（ParameterTable.DSParameter は読み取り専用なので、空の表に写しを取り込む）
+            // 軸から読んだ現在値の写しを持つ（ParameterTable.DSParameter は読み取り専用なので、空の表に写しを取り込む）
             ParameterTable table = new ParameterTable(tbl010row.PatternCode, this.Axis.AmpId, stadr, edadr,
                 ApplicationSettingsManager.Instance.DbLanguageCode,
                 this.Axis.VariableDecimalPlace1, this.Axis.VariableUnit1,
                 this.Axis.VariableDecimalPlace2, this.Axis.VariableUnit2);
-            table.DSParameter.Merge(this.Axis.ParameterTable.DSParameter.Copy());
+            table.DSParameter.Merge(SS00100.Utils.ParamUtils.CreateLoadParameters(this, this.Axis, null, this.Text).DataSet);
             return table;
         }
 
