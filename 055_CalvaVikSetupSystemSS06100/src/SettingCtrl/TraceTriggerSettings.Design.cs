@@ -201,7 +201,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             -2147352576});
             this.dTriggerLevelValue.MinValueHex = "80000000";
             this.dTriggerLevelValue.Name = "dTriggerLevelValue";
-            this.dTriggerLevelValue.NumberAlign = System.Windows.Forms.HorizontalAlignment.Left;
+            this.dTriggerLevelValue.NumberAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.dTriggerLevelValue.ReadOnly = false;
             this.dTriggerLevelValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.dTriggerLevelValue.TextX = "00000000";

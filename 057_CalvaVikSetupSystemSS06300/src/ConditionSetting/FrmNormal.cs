@@ -982,7 +982,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             0});
           this.hexInputTorque.MinValueHex = "0";
           this.hexInputTorque.Name = "hexInputTorque";
-          this.hexInputTorque.NumberAlign = System.Windows.Forms.HorizontalAlignment.Left;
+          this.hexInputTorque.NumberAlign = System.Windows.Forms.HorizontalAlignment.Right;
           this.hexInputTorque.ReadOnly = false;
           this.hexInputTorque.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
           this.hexInputTorque.TextX = "00000000";
