@@ -29,10 +29,10 @@ namespace AmpStandIn
     public const string SafetyModuleAmpId = "00960002";
     /// <summary>セーフティモジュールの出荷時の保護パスワード（初期化でもこれに戻る）</summary>
     public const string SafetyFactoryPassword = "0000";
-    /// <summary>セーフティモジュールのパラメータ領域（EEPROM 0000-03FF）と、初期化(1D00)で戻す初期値（アドレス, 2 bytes の値。ほかは 0）。
-    /// DB の TBL_030_Parameter の StandardValue: KP1 30, KVP1 50, TVI1 20.0, TCFIL1 600, INP 100, NEAR 500</summary>
+    /// <summary>セーフティモジュールのパラメータ領域（EEPROM 0000-03FF）と、初期化(1D00)で戻す初期値（サーボゲインのほかのアドレス, 2 bytes の値。ほかは 0）。
+    /// DB の TBL_030_Parameter の StandardValue: KP1 30, KVP1 50, TVI1 20.0, TCFIL1 600 (ServoGainDefaults), INP 100, NEAR 500</summary>
     public const int SafetyParameterArea = 0x0400;
-    private static readonly int[,] SafetyInitialValues = { { 0x0000, 30 }, { 0x0002, 50 }, { 0x0004, 200 }, { 0x0006, 600 }, { 0x000C, 100 }, { 0x000E, 500 } };
+    private static readonly int[,] SafetyInitialValues = { { 0x000C, 100 }, { 0x000E, 500 } };
     /// <summary>切断(03)で返す3文字（シリアル番号）</summary>
     public const string SerialNo = "001";
     public const string AmpModel = "STANDIN-AMP";
@@ -204,7 +204,7 @@ namespace AmpStandIn
         WriteValue(a, AddrExtFrequencyUpper, 2, 1000);
         WriteValue(a, AddrExtFrequencyLower, 2, 10);
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
-        for (int i = 0; i < ServoGainDefaults.Length; i++) WriteValue(a, 2 * i, 2, ServoGainDefaults[i]);
+        WriteServoGainDefaults(a);
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         WriteValue(a, AddrNotchSearchUpper, 2, 2000);
@@ -628,10 +628,17 @@ namespace AmpStandIn
       }
     }
 
+    /// <summary>サーボゲインを標準値にする</summary>
+    private static void WriteServoGainDefaults(Axis a)
+    {
+      for (int i = 0; i < ServoGainDefaults.Length; i++) WriteValue(a, 2 * i, 2, ServoGainDefaults[i]);
+    }
+
     /// <summary>パラメータ領域を初期値にする</summary>
     private static void InitSafetyParameters(Axis a)
     {
       for (int i = 0; i < SafetyParameterArea; i++) a.Memory.Remove(i);
+      WriteServoGainDefaults(a);
       for (int i = 0; i < SafetyInitialValues.GetLength(0); i++) WriteValue(a, SafetyInitialValues[i, 0], 2, SafetyInitialValues[i, 1]);
     }
 
