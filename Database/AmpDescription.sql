@@ -1503,6 +1503,16 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 1551, NULL, 4, '01', 0, '-5000',
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1552, NULL, 4, '01', 0, '1', '5000', '2000', 'pulse/s', 'PSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1551, '00', 1, 'Distance');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1552, '00', 1, 'Speed');
+-- testop: 速度 JOG（049 FrmSS04010, 試運転の型01）の移動条件 150/210 速度と原点サーチ（FrmSS04030, 型03）の 150/410 速度は
+-- スタンドインの F30C/F318（4 バイト符号付き、パラメータコード 1553-1554）。スタンドインはこの速度で動く。
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '150', '210', 62220, NULL);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0001', '150', '410', 62232, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62220, 1553, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62232, 1554, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1553, NULL, 4, '01', 0, '1', '5000', '1000', 'pulse/s', 'JSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1554, NULL, 4, '01', 0, '1', '5000', '1000', 'pulse/s', 'OSPD', NULL, NULL, NULL, '0', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1553, '00', 1, 'JOG speed');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1554, '00', 1, 'Search speed');
 -- sweep: サーボチューニング実行（外部・内部指令、039 TuningExecExternal）の実行可否が読む 302/000 アンプステータス（301/000 と同じ F800）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '302', '000', 63488);
 -- sysext: システム解析（057 SS06300）の拡張測定（A6 型33 開ループ・34 閉ループ・35 電流ループ）。区分 180 の条件と測定値、F7B0-F7DF、

@@ -216,11 +216,16 @@ namespace CalvaVik.SetupSystem.Tests
                         // ここではボタンで止める方式にする（切り替えの注意は AnswerDialogs が閉じる）
                         Find<RadioButton>(frm, "rdoStopModeButton").Checked = true;
                         Assert.True(PumpUntil(() => frm.Visible), string.Join(" | ", dialogs));
+                        // 移動条件の速度（150/210）を 2500 に設定すると、JOG はその速度で動く
+                        Find<Button>(frm, "btnSet").PerformClick();
+                        Find<SS04200.CtrlMoveCondition>(frm, "movecon1").Value = 2500.ToString("X8");
+                        Find<Button>(frm, "btnInputCommit").PerformClick();
                         Find<RadioButton>(frm, "rdoServoOn").Checked = true;
                         Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrServoOn, 1) == 1), "servo on: " + string.Join(" | ", dialogs));
                         var plus = Find<CheckBox>(frm, "chkPlusMove");
                         plus.Checked = true;
                         Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4) > 100), "plus: " + string.Join(" | ", dialogs));
+                        Assert.Equal(2500, ReadInt(axis, AmpStandIn.StandInAmplifier.AddrSpeed, 4));
                         plus.Checked = false;
                         Assert.True(PumpUntil(() => ReadInt(axis, AmpStandIn.StandInAmplifier.AddrSpeed, 4) == 0), "stop: " + string.Join(" | ", dialogs));
                         int stopped = ReadInt(axis, AmpStandIn.StandInAmplifier.AddrPosition, 4);

@@ -86,10 +86,12 @@ namespace AmpStandIn
     private static readonly int[] RecModePoints = { 256, 512, 1024, 512, 1024, 2048 }, RecModeBytes = { 32, 16, 8, 32, 16, 8 }, RecModeAnalog = { 6, 3, 1, 6, 3, 1 };
     public const byte AlarmOverTravel = 0x21;           // ソフトリミット超過
     public const int SoftLimit = 10000;                 // JOG で 10 s
-    public const int JogSpeed = 1000;                   // 単位/s
+    public const int JogSpeed = 1000;                   // 単位/s（JOG・原点サーチの速度の電源投入時の値）
     public const int PositionJogDistance = 1000;
     public const int AddrPositioningDistance = 0x00F304; // 150/310 位置決めの移動量 (4 bytes 符号付き)
     public const int AddrPositioningSpeed = 0x00F308;    // 150/320 位置決めの速度 (4 bytes, 単位/s)
+    public const int AddrJogSpeed = 0x00F30C;            // 150/210 速度 JOG の速度 (4 bytes, 単位/s)
+    public const int AddrOriginSearchSpeed = 0x00F318;   // 150/410 原点サーチの速度 (4 bytes, 単位/s)
     public const int AddrSpeedOffset = 0x00F310;         // 153/100 速度指令オフセット (2 bytes 符号付き, mV)
     public const int AddrTorqueOffset = 0x00F312;        // 153/200 トルク指令オフセット
     public const int AddrSpeedInput = 0x00F314;          // 153/101 オフセット後の速度指令入力 = 入力のずれ + オフセット
@@ -209,6 +211,8 @@ namespace AmpStandIn
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         WriteValue(a, AddrNotchSearchUpper, 2, 2000);
         WriteValue(a, AddrAnalysisUpper, 2, 2000);
+        WriteValue(a, AddrJogSpeed, 4, JogSpeed);
+        WriteValue(a, AddrOriginSearchSpeed, 4, JogSpeed);
         InitRecorder(a);
         if (no == SafetyModuleAxis)
         {
@@ -743,7 +747,8 @@ namespace AmpStandIn
             }
             dir = Math.Sign(a.Target.Value - a.Position);
           }
-          a.Speed = dir * JogSpeed;
+          // JOG・原点サーチはアプリが書いた速度（F30C/F318）で動く
+          a.Speed = dir * (IsJogTuning(a) ? JogSpeed : Math.Max(1, ReadValue(a, a.OpType == 3 ? AddrOriginSearchSpeed : AddrJogSpeed, 4)));
           a.Moving = true;
           return "00";
         case "06":  // Continue
