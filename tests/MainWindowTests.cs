@@ -65,8 +65,8 @@ namespace CalvaVik.SetupSystem.Tests
             return (ToolStripMenuItem)typeof(FrmMain).GetField(itemName, Private).GetValue(main);
         }
 
-        /// <summary>モーダルの画面（ファイル選択・メッセージ）を記録して取り消す</summary>
-        private static Timer CancelDialogs(List<string> shown)
+        /// <summary>モーダルの画面（ファイル選択・メッセージ）を記録して取り消す（answer を与えればそれで答える）</summary>
+        private static Timer CancelDialogs(List<string> shown, DialogResult answer = DialogResult.Cancel)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -75,7 +75,7 @@ namespace CalvaVik.SetupSystem.Tests
                 {
                     var text = f.GetType().GetField("msgbox_text", Private);
                     shown.Add(f.GetType().Name + " " + (text != null ? text.GetValue(f) : f.Text));
-                    f.DialogResult = DialogResult.Cancel;
+                    f.DialogResult = answer;
                 }
             };
             timer.Start();
@@ -136,27 +136,110 @@ namespace CalvaVik.SetupSystem.Tests
         public void DataFileMenuListsAndOpensTheAxissSnapshots()
         {
             var shown = new List<string>();
-            Action<string> write = path =>
+            var frm = OpenFromDataFileMenu(SystemConstant.FILE_KBN.SnapShot, "1", "snap.snp", WriteSnapshot, "dTopMenu_DataFileMonitor", shown);
+            AssertShowsTheSnapshot(frm, shown);
+        }
+
+        /// <summary>軸 1 のスナップショット（項目 SNAP1）を書く</summary>
+        private static void WriteSnapshot(string path)
+        {
+            using (var snap = new SnapShotFileManager())
             {
-                using (var snap = new SnapShotFileManager())
-                {
-                    snap.Open(path, SnapShotFileManager.AccessMode.Write);
-                    snap.FileInfo.AxisNo = 1;
-                    snap.FileInfo.Date = DateTime.Now;
-                    snap.FileInfo.AmpID = AmpStandIn.StandInAmplifier.AmpId;
-                    snap.FileInfo.AmpModel = AmpStandIn.StandInAmplifier.AmpModel;
-                    snap.FileInfo.MotorModel = AmpStandIn.StandInAmplifier.MotorModel;
-                    snap.Monitor.Values.Add(new SnapShotFileManager.MonitorData {
-                        ParamID = 0, Symbol = "SNAP1", Address = 0xF100, DataTypeCode = "04", Value = "01", ValueDisplay = "01", DataType = "HEX", ParameterLevel = "1" });
-                    snap.Save();
-                    snap.Close();
-                }
-            };
-            var frm = OpenFromDataFileMenu(SystemConstant.FILE_KBN.SnapShot, "1", "snap.snp", write, "dTopMenu_DataFileMonitor", shown);
+                snap.Open(path, SnapShotFileManager.AccessMode.Write);
+                snap.FileInfo.AxisNo = 1;
+                snap.FileInfo.Date = DateTime.Now;
+                snap.FileInfo.AmpID = AmpStandIn.StandInAmplifier.AmpId;
+                snap.FileInfo.AmpModel = AmpStandIn.StandInAmplifier.AmpModel;
+                snap.FileInfo.MotorModel = AmpStandIn.StandInAmplifier.MotorModel;
+                snap.Monitor.Values.Add(new SnapShotFileManager.MonitorData {
+                    ParamID = 0, Symbol = "SNAP1", Address = 0xF100, DataTypeCode = "04", Value = "01", ValueDisplay = "01", DataType = "HEX", ParameterLevel = "1" });
+                snap.Save();
+                snap.Close();
+            }
+        }
+
+        private static void AssertShowsTheSnapshot(FrmSS00101 frm, List<string> shown)
+        {
             Assert.True(frm is FrmSS03005, string.Join(" | ", shown));
             var rows = (DataGridView)frm.Controls.Find("dgvParamList", true).First();
             Assert.Contains("SNAP1", rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSymbol"].FormattedValue as string));
             frm.Close();
+        }
+
+        /// <summary>
+        /// メイン画面のサイドパネルを作り（OnLoad と同じ）、軸 1 のある新しいプロジェクトを開いてスナップショットを置いて登録し
+        /// （モニタの保存と同じ）、サイドメニューのデータファイル ▸ モニタスナップショットを選んで、そのパネルの一覧の唯一の行を選ぶ
+        /// </summary>
+        private DataFilePanelBase SnapshotPanelWithOneSnapshot(out FunctionManager fm, out DataGridView list)
+        {
+            main = new FrmMain(null);
+            fm = (FunctionManager)typeof(FrmMain).GetField("mFunctionManager", Private).GetValue(main);
+            typeof(FrmMain).GetMethod("initSideMenu", Private).Invoke(main, null);
+            Assert.True(fm.Exec_NewProject());
+            fm.ProjectManager.AxisInfo.Add("1", new AxisManager("1"));
+            string dir = fm.ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.SnapShot, "1");
+            Directory.CreateDirectory(dir);
+            WriteSnapshot(Path.Combine(dir, "snap.snp"));
+            fm.AddDataFile(SystemConstant.FILE_KBN.SnapShot, "snap.snp", "1");
+
+            var menu = (TreeView)typeof(FrmMain).GetField("dFunctionMenu", Private).GetValue(main);
+            menu.SelectedNode = menu.Nodes.Find("DataFile_MonitorSnapShot", true).Single();
+            var panel = (DataFilePanelBase)main.Controls.Find("MonitorSnapShot", true).Single();
+            list = (DataGridView)panel.Controls.Find("dManagedFileList", true).Single();
+            Assert.Single(list.Rows.Cast<DataGridViewRow>()).Selected = true;
+            return panel;
+        }
+
+        /// <summary>パネルの一覧の右クリック メニューの項目 itemName を押す</summary>
+        private static void ClickFileMenu(DataFilePanelBase panel, string itemName)
+        {
+            ((ToolStripMenuItem)typeof(DataFilePanelBase).GetField(itemName, Private).GetValue(panel)).PerformClick();
+        }
+
+        /// <summary>サイドパネルのデータファイル ▸ モニタスナップショット: 軸に登録されたスナップショットを挙げ、開くとその項目が出る</summary>
+        [Fact]
+        public void SnapshotPanelListsAndOpensTheAxissSnapshots()
+        {
+            FunctionManager fm;
+            DataGridView list;
+            DataFilePanelBase panel = SnapshotPanelWithOneSnapshot(out fm, out list);
+            Assert.Equal(new object[] { "1", "snap" }, new[] { list.Rows[0].Cells[0].Value, list.Rows[0].Cells[1].Value });
+
+            var shown = new List<string>();
+            using (CancelDialogs(shown))
+            {
+                ClickFileMenu(panel, "dManagedFilesMenuItem_Open");
+                Application.DoEvents();
+            }
+            AssertShowsTheSnapshot(fm.ChildForms.OfType<FrmSS00101>().LastOrDefault(f => !f.IsDisposed), shown);
+        }
+
+        /// <summary>サイドパネルでの名前の変更と削除は、軸に登録されたスナップショットとそのファイルに及ぶ</summary>
+        [Fact]
+        public void SnapshotPanelRenamesAndRemovesTheAxissSnapshot()
+        {
+            FunctionManager fm;
+            DataGridView list;
+            DataFilePanelBase panel = SnapshotPanelWithOneSnapshot(out fm, out list);
+            string dir = fm.ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.SnapShot, "1");
+            string renamed = "motorA." + SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SnapShot];
+
+            list.CurrentCell = list.Rows[0].Cells[1];
+            Assert.True(list.BeginEdit(true));
+            list.EditingControl.Text = "motorA";
+            Assert.True(list.EndEdit());
+            Assert.Equal(renamed, Assert.Single(fm.ProjectManager.AxisInfo["1"].DataFile.GetAllFiles()).FILE_NAME);
+            Assert.True(File.Exists(Path.Combine(dir, renamed)));
+
+            var shown = new List<string>();
+            using (CancelDialogs(shown, DialogResult.OK))
+            {
+                ClickFileMenu(panel, "dManagedFilesMenuItem_Remove");
+            }
+            Assert.Single(shown);
+            Assert.Empty(fm.ProjectManager.AxisInfo["1"].DataFile.GetAllFiles());
+            Assert.False(File.Exists(Path.Combine(dir, renamed)));
+            Assert.Equal(0, list.Rows.Count);
         }
 
         /// <summary>データファイル ▸ ポイントデータ: プロジェクトのポイントデータファイルを挙げる</summary>

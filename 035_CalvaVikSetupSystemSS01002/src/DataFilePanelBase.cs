@@ -359,7 +359,7 @@ namespace CalvaVik.SetupSystem.SS01002
             string fullPath = Path.Combine(dataPath, dataFile.FILE_NAME);
 
             // リスト上から削除
-            DataFileCollection datafInfo = this.FunctionManager.ProjectManager.DataFileInfo;
+            DataFileCollection datafInfo = this.getDataFileCollection(dataFile);
             // The entry is removed from the project list before the file is deleted. If Delete
             // throws, the entry is already gone. A file that is already missing is not treated as
             // an error.
@@ -601,7 +601,10 @@ namespace CalvaVik.SetupSystem.SS01002
                     return;
                 }
 
-                DataFileInfo[] projectFiles = this.FunctionManager.ProjectManager.DataFileInfo.GetFiles(this.FileKBN);
+                // スナップショットはプロジェクトではなく軸のファイル一覧に登録される（FunctionManager.AddDataFile）
+                DataFileInfo[] projectFiles = this.FileKBN == SystemConstant.FILE_KBN.SnapShot
+                    ? this.FunctionManager.ProjectManager.AxisInfo.Values.SelectMany(axis => axis.DataFile.GetFiles(this.FileKBN)).ToArray()
+                    : this.FunctionManager.ProjectManager.DataFileInfo.GetFiles(this.FileKBN);
 
                 foreach (DataFileInfo item in projectFiles)
                 {
@@ -626,6 +629,8 @@ namespace CalvaVik.SetupSystem.SS01002
             if (functionManager.ProjectManager != null && functionManager.ProjectManager.DataFileInfo != null)
             {
                 functionManager.ProjectManager.DataFileInfo.AnyDataFileChanged += this.onDataFileCollectionChanged;
+                // 軸のファイル一覧（スナップショット）の変更
+                functionManager.ProjectManager.AxisInfo.AnyAxisDataFileChanged += this.onDataFileCollectionChanged;
             }
 
             // データファイル一覧を更新する
@@ -763,11 +768,11 @@ namespace CalvaVik.SetupSystem.SS01002
                 var gridView = (DataGridView)sender;
                 var fileItem = (ManagedFileItem)gridView.Rows[e.RowIndex].DataBoundItem;
 
-                var projectFiles = this.FunctionManager.ProjectManager.DataFileInfo;
+                var projectFiles = this.getDataFileCollection(fileItem.DataFile);
 
-                // By now the grid has already written the edited text into fileItem.Name through
-                // the binding. On a clash the name is reverted from DataFile, and no file is
-                // touched.
+                // 編集した名前はセルの編集値から取る（Mono のグリッドは fileItem.Name へ書き込む前に CellValidated を起こす）。
+                // On a clash the name is reverted from DataFile, and no file is touched.
+                fileItem.Name = (string)gridView.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue;
                 if (projectFiles.ContainsFile(this.FileKBN, fileItem.Name, fileItem.DataFile.Axis))
                 {
                     MessageManager.Show(this, MsgID_WarnAlreadyExist, this.messageTitle);
@@ -808,6 +813,19 @@ namespace CalvaVik.SetupSystem.SS01002
 
             int targetIndex = this.managedFiles.IndexOf(fileItem);
             this.managedFiles.ResetItem(targetIndex);
+        }
+
+        /// <summary>
+        /// ファイルの登録先の一覧を返す（スナップショットは軸、それ以外はプロジェクト：FunctionManager.AddDataFile）
+        /// </summary>
+        private DataFileCollection getDataFileCollection(DataFileInfo dataFile)
+        {
+            if (dataFile.FILE_KBN == SystemConstant.FILE_KBN.SnapShot)
+            {
+                return this.FunctionManager.ProjectManager.AxisInfo[dataFile.Axis].DataFile;
+            }
+
+            return this.FunctionManager.ProjectManager.DataFileInfo;
         }
 
         private ManagedFileItem getSelectedFileItem()
