@@ -399,6 +399,8 @@ namespace CalvaVik.SetupSystem.SS03000
 				frm.Axis = Axis;
 				frm.FilePath = FilePath;
 				frm.ProjectFileInfo = ProjectFileInfo;
+				// 引継ぎデータ設定後に初期化（アンプ・モータ型式の表示）
+				frm.Init();
 				
 				frm.Owner = this;
 				frm.ShowDialog();
