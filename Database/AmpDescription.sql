@@ -1598,6 +1598,16 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '003', 6);
 
+-- diagb: 警告の説明テーブル（145/200 -> 警告1 の説明、テーブル 1451。アドレスは警告バイト1の次の未使用 F121）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '200', 61729);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61729, 222, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 222, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1EX', '1451', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 222, '00', 1, 'Warning 1 explanation');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '01', 1, 'The load has stayed above the rated torque long enough to reach the warning level of the overload detection. If it continues, the overload alarm stops the motor.');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '02', 1, 'The energy returned by the motor while decelerating has reached the warning level of the regeneration resistor. If it continues, the regeneration overload alarm stops the motor.');
+
 -- safety: セーフティモジュール付きアンプ 0096/0002（スタンドインの軸 2 が報告する "00960002"、009 の編集許可・パラメータ初期化）。
 -- 行は 0096/0001 と同じなので写し（このファイルの末尾に置き、上で 0096/0001 に足された行も写す）、機能フラグ 101/001 だけを足す。
 CREATE TEMP TABLE c AS SELECT * FROM TBL_010_Amp WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_010_Amp SELECT * FROM c; DROP TABLE c;
