@@ -438,7 +438,6 @@ namespace CalvaVik.SetupSystem.SS03010
             dSituations_TextColumn.DataPropertyName =
                 alarmDiagDataSet.SituationsTable.TextColumn.ColumnName;
             this.dSituationsList.AutoGenerateColumns = false;
-            this.dSituationsList.DataSource = this.situationsBinder;
 
             dCopes_NoColumn.DataPropertyName =
                 alarmDiagDataSet.CopesTable.NoColumn.ColumnName;
@@ -447,7 +446,6 @@ namespace CalvaVik.SetupSystem.SS03010
             dCopes_CorrectColumn.DataPropertyName =
                 alarmDiagDataSet.CopesTable.CorrectTextColumn.ColumnName;
             this.dCopesList.AutoGenerateColumns = false;
-            this.dCopesList.DataSource = this.copesBinder;
 
             // showDisableCauses starts false, so the box starts checked and unrelated causes start
             // hidden.
@@ -483,6 +481,9 @@ namespace CalvaVik.SetupSystem.SS03010
             // and not to the table's default view.
             situationsBinder.DataSource = new DataView(alarmDiagDataSet.SituationsTable);
             copesBinder.DataSource = new DataView(alarmDiagDataSet.CopesTable);
+            // 一覧はビューを持った後の binder に結ぶ（Mono の DataGridView は結んだ時の項目で列を結び付け、後で来た列は空のまま）
+            this.dSituationsList.DataSource = this.situationsBinder;
+            this.dCopesList.DataSource = this.copesBinder;
 
             // The handler is attached only after DataSource is assigned, so assigning the view
             // does not run the filter logic early. OnLoad reads the initial selection explicitly.
