@@ -241,7 +241,7 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL,
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '244', NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
@@ -1607,6 +1607,13 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '01');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '01', 1, 'The load has stayed above the rated torque long enough to reach the warning level of the overload detection. If it continues, the overload alarm stops the motor.');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '02');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '02', 1, 'The energy returned by the motor while decelerating has reached the warning level of the regeneration resistor. If it continues, the regeneration overload alarm stops the motor.');
+-- diagb: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '03');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '04');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '05');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 244, '0102030405', 'Power on' || char(9) || 'Servo on' || char(9) || 'Servo off' || char(9) || 'Alarm' || char(9) || 'Alarm cleared');
 
 -- safety: セーフティモジュール付きアンプ 0096/0002（スタンドインの軸 2 が報告する "00960002"、009 の編集許可・パラメータ初期化）。
 -- 行は 0096/0001 と同じなので写し（このファイルの末尾に置き、上で 0096/0001 に足された行も写す）、機能フラグ 101/001 だけを足す。

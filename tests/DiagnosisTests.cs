@@ -354,6 +354,39 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void StatusHistoryListsTheServoAndAlarmEventsTheAmplifierRecorded()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 電源投入、1 秒後に JOG でサーボオン、約 10 秒後にソフトリミットでアラーム 21（アラームがサーボを切る）
+                    System.Threading.Thread.Sleep(1000);
+                    RaiseOverTravel(axis);
+                    var frm = new SS03040.FrmStatusHistory();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    var grid = All(frm).OfType<DataGridView>().First();
+                    Func<int, string, string> cell = (i, name) => grid.Rows[i].Cells[name].FormattedValue as string;
+                    Func<string> rows = () => string.Join(" | ", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
+                    // 新しい順: サーボオフ、アラーム（状態はアラームコード）、サーボオン、電源投入。経過時間（秒）は古いほど小さい
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 4 && cell(0, "DispData1") == "[03] Servo off"), rows());
+                    Assert.Equal(new[] { "[03] Servo off", "[04] Alarm", "[02] Servo on", "[01] Power on" }, Enumerable.Range(0, 4).Select(i => cell(i, "DispData1")));
+                    Assert.Equal(new[] { "21", "21", "00", "00" }, Enumerable.Range(0, 4).Select(i => cell(i, "DispData2")));
+                    int[] seconds = Enumerable.Range(0, 4).Select(i => int.Parse(cell(i, "DispData3_DEC"))).ToArray();
+                    Assert.True(seconds[0] == seconds[1] && seconds[1] >= seconds[2] + 9 && seconds[2] >= 1 && seconds[3] == 0, rows());
+                    frm.Close();
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
         public void MonitorIOShowsTheInputSignalsOfTheAmplifier()
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())

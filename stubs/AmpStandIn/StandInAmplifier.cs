@@ -19,7 +19,7 @@ namespace AmpStandIn
   /// <summary>
   /// サーボアンプの代役（TCPサーバ）。軸ごとに状態を持ち、受けたサービスにその状態から応答する。
   /// </summary>
-  public sealed class StandInAmplifier : IDisposable
+  public sealed partial class StandInAmplifier : IDisposable
   {
     #region 定数
     /// <summary>接続(02)で返すアンプID。Database/AmpDescription.sql の TBL_010_Amp の行（メイン"0096"、サブ"0001"）</summary>
@@ -143,7 +143,7 @@ namespace AmpStandIn
     #endregion
 
     /// <summary>1軸（1台）分の状態</summary>
-    private sealed class Axis
+    private sealed partial class Axis
     {
       public readonly Dictionary<int, byte> Memory = new Dictionary<int, byte>();
       public string Password = "";
@@ -210,6 +210,7 @@ namespace AmpStandIn
         WriteValue(a, AddrNotchSearchUpper, 2, 2000);
         WriteValue(a, AddrAnalysisUpper, 2, 2000);
         InitRecorder(a);
+        RecordStatusEvent(a, StatusEventPowerOn);   // ステータス履歴: 電源投入
         if (no == SafetyModuleAxis)
         {
           a.SafetyModule = true;
@@ -331,6 +332,7 @@ namespace AmpStandIn
         service = service.Substring(0, service.Length - 4);
       }
       string reply = Handle(axisNo, service.ToUpperInvariant());
+      RecordStatusChanges(axisNo);   // ステータス履歴: サーボ・アラームの変化
       return reply == null ? null : MakeFrame(f[1], reply);
     }
 
