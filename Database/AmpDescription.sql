@@ -241,7 +241,7 @@ INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 62452, 246, 2, NULL, NULL,
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 241, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 242, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 243, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 244, NULL, 1, '10', 0, '00', 'FF', '00', '', NULL, '244', NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 245, NULL, 1, '04', 0, '00', 'FF', '00', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 246, NULL, 2, '04', 0, '0000', 'FFFF', '0000', '', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 241, '00', 1, 'Status history start');
@@ -1607,6 +1607,23 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '001', 2);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '003', 6);
+
+-- diagb: 警告の説明テーブル（145/200 -> 警告1 の説明、テーブル 1451。アドレスは警告バイト1の次の未使用 F121）
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '200', 61729);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61729, 222, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 222, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1EX', '1451', NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 222, '00', 1, 'Warning 1 explanation');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '01');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '01', 1, 'The load has stayed above the rated torque long enough to reach the warning level of the overload detection. If it continues, the overload alarm stops the motor.');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '02');
+INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '02', 1, 'The energy returned by the motor while decelerating has reached the warning level of the regeneration resistor. If it continues, the regeneration overload alarm stops the motor.');
+-- diagb: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '01');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '02');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '03');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '04');
+INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '05');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 244, '0102030405', 'Power on' || char(9) || 'Servo on' || char(9) || 'Servo off' || char(9) || 'Alarm' || char(9) || 'Alarm cleared');
 
 -- safety: セーフティモジュール付きアンプ 0096/0002（スタンドインの軸 2 が報告する "00960002"、009 の編集許可・パラメータ初期化）。
 -- 行は 0096/0001 と同じなので写し（このファイルの末尾に置き、上で 0096/0001 に足された行も写す）、機能フラグ 101/001 だけを足す。
