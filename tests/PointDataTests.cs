@@ -31,7 +31,7 @@ namespace CalvaVik.SetupSystem.Tests
             TestHost.SetApplicationVersion();
         }
 
-        /// <summary>開いたモーダル画面（確認・完了メッセージ、編集モードの選択）を OK で閉じる</summary>
+        /// <summary>開いたモーダル画面（確認・完了メッセージ、編集モードの選択）を OK で閉じる（OK ボタンがあればそれを押す）</summary>
         private static Timer AnswerDialogs(System.Collections.Generic.List<string> shown)
         {
             var timer = new Timer { Interval = 100 };
@@ -44,7 +44,9 @@ namespace CalvaVik.SetupSystem.Tests
                     var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     shown.Add(f.GetType().Name + ": " + f.Text + " " + (text != null ? text.GetValue(f) + " " : "")
                         + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    f.DialogResult = DialogResult.OK;
+                    var ok = f.Controls.Find("btnOK", true).OfType<Button>().FirstOrDefault();
+                    if (ok != null) ok.PerformClick();
+                    else f.DialogResult = DialogResult.OK;
                 }
             };
             timer.Start();
@@ -159,7 +161,10 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.False(frm.IsDisposed, string.Join(" | ", shown));
                     Assert.Equal("-1234", Cell(frm, 3, "Position"));
                     Assert.Equal("00960001", PointDataOf(frm).AmpID);
+                    // 開いただけのファイルは、閉じるときに保存を尋ねない
+                    int asked = shown.Count;
                     frm.Close();
+                    Assert.Equal(asked, shown.Count);
                 }
             }
             File.Delete(path);

@@ -73,6 +73,7 @@ namespace AmpStandIn
     public const int ModelBytes = 16;
     public const int AddrAmpStatus = 0x00F800;          // 1 byte: アンプステータス（301/000, 302/000）。電源投入後は 01 準備完了
     public const int AddrPointDataCount = 0x00F70A;     // 2 bytes: ポイントデータ総点数（256 固定）
+    public const int AddrPointDataSystemDiv = 0x00F706, AddrPointDataUserDiv = 0x00F708;  // 2 bytes ずつ: システム分周・ユーザ分周（範囲 1-65535、電源投入後は 1）
     public const int PointDataCount = 256, PointDataSize = 32;
     public const int AddrPointData = 0x040000;          // 点 0 から 32 bytes ずつ: +0 速度, +4 目標位置 (各4 bytes)
     public const int AddrFlashManagement = 0x080000;    // E5 02: フラッシュの管理領域
@@ -196,6 +197,8 @@ namespace AmpStandIn
         WriteText(a, AddrAmpModel, AmpModel);
         WriteText(a, AddrMotorModel, MotorModel);
         WriteValue(a, AddrPointDataCount, 2, PointDataCount);
+        WriteValue(a, AddrPointDataSystemDiv, 2, 1);
+        WriteValue(a, AddrPointDataUserDiv, 2, 1);
         WriteValue(a, AddrAmpStatus, 1, 1);
         WriteValue(a, AddrTraceSamplingBase, 2, 1000);
         WriteValue(a, AddrTraceCycle, 2, 1);               // 電源投入時のサンプリング周期（基準 x 1）
