@@ -251,6 +251,8 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.Axis = axis;
                         frm.Show();
                         Application.DoEvents();
+                        // アンプへ送る画面は書き込むパラメータのクラスを選ばせる
+                        Assert.True(((GroupBox)typeof(FrmSS02030).GetField("grpParamClass", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Visible);
                         foreach (var name in new[] { "chkGeneralParam", "chkSystemParam", "chkMotorParam" })
                         {
                             ((CheckBox)typeof(FrmSS02030).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Checked = name == "chkGeneralParam";

@@ -38,13 +38,14 @@ namespace CalvaVik.SetupSystem.SS02000
 
 
         /// <summary>
-        /// In PC mode the form shows the class choices. Otherwise the group is hidden and the form
+        /// Sending to the amplifier shows the class choices (OnCheckToAmp and OnGetToAmpCondition
+        /// pick the classes written from them). Receiving to a file hides the group and the form
         /// shrinks by its height.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             string transferMessage = null;
-            if (this.tranMode == TypeTransferMode.ToFile) {
+            if (this.tranMode == TypeTransferMode.ToAmp) {
                 this.Size = new Size(this.Size.Width, this.Size.Height);
                 grpParamClass.Visible = true;
                 // Safety modules uncheck the motor class as well as hiding it, so motor classes
@@ -53,12 +54,12 @@ namespace CalvaVik.SetupSystem.SS02000
                     chkMotorParam.Checked = false;
                     chkMotorParam.Visible = false;
                 }
-                transferMessage = ApplicationResourceManager.GetString("SS02300_002");           // STD='PCへ受信',USR='アンプから受信',LNG='将伺服放大器参数读取至电脑'
+                transferMessage = ApplicationResourceManager.GetString("SS02300_001");
             }
             else {
                 this.Size = new Size(this.Size.Width, this.Size.Height - grpParamClass.Height);
                 grpParamClass.Visible = false;
-                transferMessage = ApplicationResourceManager.GetString("SS02300_001");
+                transferMessage = ApplicationResourceManager.GetString("SS02300_002");           // STD='PCへ受信',USR='アンプから受信',LNG='将伺服放大器参数读取至电脑'
             }
             // The form caption is used as a format string, and {0} takes the direction text.
             this.Text =  string.Format(this.Text , transferMessage);
