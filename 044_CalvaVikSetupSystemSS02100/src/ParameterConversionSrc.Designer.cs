@@ -95,8 +95,8 @@ namespace CalvaVik.SetupSystem.SS02100
             resources.ApplyResources(this.dSrcAmpTypeLbl, "dSrcAmpTypeLbl");
             this.dSrcAmpTypeLbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dSrcAmpTypeLbl.Font = null;
-            this.dSrcAmpTypeLbl.MaximumSize = new System.Drawing.Size(200, 15);
-            this.dSrcAmpTypeLbl.MinimumSize = new System.Drawing.Size(200, 15);
+            this.dSrcAmpTypeLbl.MaximumSize = new System.Drawing.Size(200, 20);
+            this.dSrcAmpTypeLbl.MinimumSize = new System.Drawing.Size(200, 20);
             this.dSrcAmpTypeLbl.Name = "dSrcAmpTypeLbl";
             // 
             // ParameterConversionSrc
