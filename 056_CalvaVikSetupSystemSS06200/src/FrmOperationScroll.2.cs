@@ -486,9 +486,9 @@ namespace CalvaVik.SetupSystem.SS06200
             var pointFailed = (double)this.dGraph.PointFaild;
             var percentage = pointFailed / pointTotal * 100d;
             // Rounds up, so any nonzero failure rate shows as at least 1%: 3 failed of 1000 points
-            // is 0.3%, shown as "Missed points 1%". The added 0.1 keeps the uint cast from truncating a
+            // is 0.3%, shown as "Failed 1%". The added 0.1 keeps the uint cast from truncating a
             // ceiling that lands just below a whole number.
-            var statusText = string.Format("Missed points {0}%", (uint)(Math.Ceiling(percentage) + 0.1));
+            var statusText = string.Format("Failed {0}%", (uint)(Math.Ceiling(percentage) + 0.1));
             this.updateStatusBar(statusText);
         }
 
