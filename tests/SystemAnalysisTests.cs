@@ -82,6 +82,7 @@ namespace CalvaVik.SetupSystem.Tests
                         {
                             Field<SS00020.ExtDecimalHexaInput>(normal, "hexInputTorque").Value = 20;
                             Field<ComboBox>(normal, "cmbFreqRange").SelectedValue = "01";
+                            messages.Add("Conditions: " + normal.Text);
                             servo.Checked = true;
                             servoOn = true;
                         }
@@ -133,6 +134,8 @@ namespace CalvaVik.SetupSystem.Tests
                             var container = Field<ContainerSystemAnalysis>(frm, "container");
                             List<MeasureResultData> result = container.MeasureInfo.ResultData;
                             Assert.True(result != null && result.Count > 0, string.Join(" | ", messages));
+                            // 条件設定の題名は測定の種類を言う（標準測定を電流ループと言わない）
+                            Assert.Contains(messages, m => m.StartsWith("Conditions: Measurement conditions (Normal)"));
                             // スタンドインの機械は 100 (r/min)/% の一次遅れ（遮断 100 Hz）: 低域 40 dB、遮断で -3 dB・約 -45 度
                             MeasureResultData low = result.OrderBy(r => Math.Abs(r.Frequency - 10)).First();
                             MeasureResultData fc = result.OrderBy(r => Math.Abs(r.Frequency - 100)).First();
@@ -211,6 +214,7 @@ namespace CalvaVik.SetupSystem.Tests
                             {
                                 Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam1").Value = type == SysAna.MeasType.ExtClose ? 100 : 10;
                             }
+                            messages.Add("Conditions: " + condition.Text);
                             servo.Checked = true;
                             servoOn = true;
                         }
@@ -273,6 +277,8 @@ namespace CalvaVik.SetupSystem.Tests
                         Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
                         var container = Field<ContainerSystemAnalysis>(frm, "container");
                         Assert.True(type == container.MeasureInfo.MeasType, string.Join(" | ", messages));
+                        string mode = type == SysAna.MeasType.ExtOpen ? "Open loop" : type == SysAna.MeasType.ExtClose ? "Closed loop" : "Current loop";
+                        Assert.Contains(messages, m => m.StartsWith("Conditions: Measurement conditions (" + mode + ")"));
                         List<MeasureResultData> result = container.MeasureInfo.ResultData;
                         // 10 点/decade: 50-200 Hz は 10^(27/10)/10 = 50.1 Hz から 10^(33/10)/10 = 199.5 Hz の 7 点
                         Assert.True(result.Count == 7, result.Count + " | " + string.Join(" | ", messages));

@@ -359,6 +359,11 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             {
                 strMeasureMode = CalvaVik.SetupSystem.SS06300.Properties.Resources.TitleExtConditionSetting_Close;
             }
+            else if (MeasInfo.MeasType == SysAna.MeasType.Normal)
+            {
+                // 通常測定はモード選択画面と同じ名前（電流ループの名前にしない）
+                strMeasureMode = CalvaVik.SetupSystem.SS06300.Properties.Resources.ModeNameNormal;
+            }
             else
             {
                 strMeasureMode = CalvaVik.SetupSystem.SS06300.Properties.Resources.TitleExtConditionSetting_CLoop;
