@@ -316,6 +316,41 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// ノッチフィルタタブ: 「周波数を入力」を選び、ノッチフィルタ 1 の行に 800 Hz を入れて書き込みを押すと、スタンドインの
+        /// パラメータが 800 Hz になり、行の現在値にも出る
+        /// </summary>
+        [Fact]
+        public void NotchFilterTabWritesTheEnteredFrequencyToTheAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var frm = new FrmSystemAnalysis();
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                try
+                {
+                    Open(frm, project);
+                    Field<TabControl>(frm, "dInfoPaneTabHost").SelectedTab = Field<TabPage>(frm, "dInfoPaneNotchFilterTab");
+                    Field<RadioButton>(Field<TabNotchFilter>(frm, "dInfoTabNotchFilter"), "dNotchFilterSrcSelSpecify").Checked = true;
+                    var container = Field<ContainerSystemAnalysis>(frm, "container");
+                    InfoNotchFilter filter = container.InfosNotchFilterParam.First();
+                    filter.Control.InputValueFreq = 800;
+                    Field<Button>(Field<CtrlFilterSettingParameter>(filter.Control, "ctlFreq"), "btnSet").PerformClick();
+                    Assert.Equal(800m, AxisUtils.ReadParameterValue(container.AxisNo, filter.ParamInfoFreq.AddrRow));
+                    Assert.Equal(800m, filter.Control.CurrentValueFreq);
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>一次遅れ 1/(1+s/wc) の周波数応答を結果に持つ標準測定（測定点は 4 点）</summary>
         private static MeasureInfo FirstOrderMeasurement(double fc)
         {
