@@ -252,6 +252,40 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// チャネル情報タブ：CH の表示レンジの一覧に値が並び（DataSet 経由の項目名は Mono がたどらない）、切替ボタンの絵が見え（不透明な画素がある）、押すと数値入力に替わる。
+        /// </summary>
+        [Fact]
+        public void ChannelTabListsTheRangesAndItsButtonSwitchesTheInput()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        Find<TabControl>(frm, "dInformationTabHost").SelectedTab = Find<TabPage>(frm, "dChInfoTab");
+                        Pump(300);
+                        var disp = All(frm).OfType<SS06200.Ctrl.CtrlAnalogDisp>().First();
+                        ComboBox range = Find<ComboBox>(disp, "cmbRange");
+                        Button button = Find<Button>(disp, "btnAddress");
+                        Assert.True(range.Items.Count > 1);
+                        Assert.IsType<decimal>(range.SelectedValue);
+                        Assert.Equal(255, ((System.Drawing.Bitmap)button.ImageList.Images[button.ImageIndex]).GetPixel(8, 8).A);
+                        button.PerformClick();
+                        Assert.True(Find<Control>(disp, "dhiRange").Visible);
+                        Assert.Equal(255, ((System.Drawing.Bitmap)button.ImageList.Images[button.ImageIndex]).GetPixel(8, 8).A);
+                        using (AnswerDialogs(null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// 「スクロール-条件設定」画面でサンプリング周期を変えて OK すると、アンプに書かれ、開き直した画面の採取時間（1000 点分）に出る。
         /// </summary>
         [Fact]

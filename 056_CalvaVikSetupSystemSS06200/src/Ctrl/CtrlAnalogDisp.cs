@@ -1456,8 +1456,9 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             this.cmbRange.AccessibleName = null;
             resources.ApplyResources(this.cmbRange, "cmbRange");
             this.cmbRange.BackgroundImage = null;
-            this.cmbRange.DataSource = this.dsAnalogDisp;
-            this.cmbRange.DisplayMember = "tblDataRange.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbRange.DataSource = this.tblDataRange;
+            this.cmbRange.DisplayMember = "text";
             this.cmbRange.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cmbRange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbRange.Font = null;
@@ -1465,7 +1466,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             this.cmbRange.IsError = false;
             this.cmbRange.Name = "cmbRange";
             this.cmbRange.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.cmbRange.ValueMember = "tblDataRange.val";
+            this.cmbRange.ValueMember = "val";
             this.cmbRange.SelectedIndexChanged += new System.EventHandler(this.cmbRange_SelectedIndexChanged);
             // 
             // dhlValue02

@@ -83,8 +83,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             this.cmbRange.AccessibleName = null;
             resources.ApplyResources(this.cmbRange, "cmbRange");
             this.cmbRange.BackgroundImage = null;
-            this.cmbRange.DataSource = this.dsAnalogDisp;
-            this.cmbRange.DisplayMember = "tblDataRange.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbRange.DataSource = this.tblDataRange;
+            this.cmbRange.DisplayMember = "text";
             this.cmbRange.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cmbRange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbRange.Font = null;
@@ -92,7 +93,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChDisp
             this.cmbRange.IsError = false;
             this.cmbRange.Name = "cmbRange";
             this.cmbRange.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.cmbRange.ValueMember = "tblDataRange.val";
+            this.cmbRange.ValueMember = "val";
             this.cmbRange.SelectedIndexChanged += new System.EventHandler(this.cmbRange_SelectedIndexChanged);
             this.cmbRange.Enter += new System.EventHandler(this.DispParam_Enter);
             this.cmbRange.Validated += new System.EventHandler(this.DispParam_Validated);
