@@ -1612,3 +1612,10 @@ CREATE TEMP TABLE c AS SELECT * FROM TBL_200_GroupName WHERE AmpMainID = '0096' 
 CREATE TEMP TABLE c AS SELECT * FROM TBL_400_AddressList WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_400_AddressList SELECT * FROM c; DROP TABLE c;
 CREATE TEMP TABLE c AS SELECT * FROM TBL_EXTLoopMonitorInfo WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_EXTLoopMonitorInfo SELECT * FROM c; DROP TABLE c;
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0002', '101', '001', NULL, '1');
+
+-- safety2: 0096/0002 のパラメータのチェックサム（042 のパラメータ一覧が 110/500 を読んで表示し、ファイル保存で ParameterUtility.SetCheckSum が計算する）。
+-- EEPROM の末尾 03FE の 2 bytes、16進表示・読み出し専用。スタンドインはパラメータ領域のほかのバイトの和の下位 16 ビットを置く
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0002', '110', '500', 1022);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0002', 1022, 1102, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1102, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'CHKSUM', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1102, '00', 1, 'Parameter checksum');

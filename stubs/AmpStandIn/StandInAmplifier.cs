@@ -3,7 +3,7 @@
 // (STX, axis, ctrl, service, [CRC-16 for safety codes], ETX, BCC) from its own simulated state:
 // amplifier ID, a byte memory, servo on/off, JOG/test operation moving a simulated position,
 // trace and scroll samples computed from that motion, and an alarm history. Axis 2, when served, is an
-// amplifier with a safety module (its own ID 00960002; safety parameter protection and initialisation).
+// amplifier with a safety module (its own ID 00960002; safety parameter protection and initialisation, safety memory).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,7 +19,7 @@ namespace AmpStandIn
   /// <summary>
   /// サーボアンプの代役（TCPサーバ）。軸ごとに状態を持ち、受けたサービスにその状態から応答する。
   /// </summary>
-  public sealed class StandInAmplifier : IDisposable
+  public sealed partial class StandInAmplifier : IDisposable
   {
     #region 定数
     /// <summary>接続(02)で返すアンプID。Database/AmpDescription.sql の TBL_010_Amp の行（メイン"0096"、サブ"0001"）</summary>
@@ -143,7 +143,7 @@ namespace AmpStandIn
     #endregion
 
     /// <summary>1軸（1台）分の状態</summary>
-    private sealed class Axis
+    private sealed partial class Axis
     {
       public readonly Dictionary<int, byte> Memory = new Dictionary<int, byte>();
       public string Password = "";
@@ -471,7 +471,8 @@ namespace AmpStandIn
           case "24": return ForceOutput(a, data);
           case "E0": return SoftReset(a, data);
           case "1B": return a.SafetyModule ? SafetyProtect(a, data) : Error("02");
-          case "1C": return a.SafetyModule ? "1C" + data : Error("02");   // セットアップ機能バージョン通知: 受けた版で動く
+          case "1C": return a.SafetyModule ? "1C" + (a.SetupVersion = data) : Error("02");   // セットアップ機能バージョン通知: 受けた版で動き、書き込みに記録する
+          case "1A": case "88": case "89": return a.SafetyModule ? SafetyMemory(a, code, data) : Error("02");
           case "1D": return a.SafetyModule ? SafetyInit(a, data) : Error("02");
           case "A2":
             if (data == "01")
@@ -638,6 +639,7 @@ namespace AmpStandIn
     private static void InitSafetyParameters(Axis a)
     {
       for (int i = 0; i < SafetyParameterArea; i++) a.Memory.Remove(i);
+      a.SafetyStamps.Clear();
       WriteServoGainDefaults(a);
       for (int i = 0; i < SafetyInitialValues.GetLength(0); i++) WriteValue(a, SafetyInitialValues[i, 0], 2, SafetyInitialValues[i, 1]);
     }
@@ -1333,6 +1335,7 @@ namespace AmpStandIn
       WriteValue(a, AddrSpeedInput, 2, SpeedInputDrift + (short)ReadValue(a, AddrSpeedOffset, 2));
       WriteValue(a, AddrTorqueInput, 2, TorqueInputDrift + (short)ReadValue(a, AddrTorqueOffset, 2));
       for (int i = 0; a.ForcedOutput && i < ForcedOutputs; i++) a.Memory[AddrForcedOutputState + i] = (byte)ReadValue(a, AddrForcedOutputSelect + i, 1);
+      UpdateSafetyCheckSum(a);
     }
 
     private static int ReadValue(Axis a, int addr, int size)
