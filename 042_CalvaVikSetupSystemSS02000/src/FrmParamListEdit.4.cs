@@ -12,6 +12,7 @@ using CalvaVik.SetupSystem.SS00002;
 using CalvaVik.SetupSystem.SS00010;
 using CalvaVik.SetupSystem.SS00030;
 using CalvaVik.SetupSystem.SS00050;
+using CalvaVik.SetupSystem.SS00051.Safety;
 using CalvaVik.SetupSystem.SS00051.Services;
 using CalvaVik.SetupSystem.SS00081;
 using CalvaVik.SetupSystem.SS00090.Safety;
@@ -238,6 +239,11 @@ namespace CalvaVik.SetupSystem.SS02000
                     if (!int.TryParse(paramRow.DataLen, out size))
                     {
                         return false;
+                    }
+                    // 安全メモリ読み出しは 1/2/4/8 バイトの値だけを読む（型式などの文字列の行は読まない）
+                    if (SafetyMemoryAcces.DataSizeToType(size) == SafetyMemoryAcces.DataType.Invalid)
+                    {
+                        continue;
                     }
                     // Every row at this address, including rows outside the caller's selection,
                     // receives the same value, time stamp and setup version.
