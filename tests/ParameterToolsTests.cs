@@ -263,6 +263,78 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+        /// <summary>
+        /// パラメータ設定（セーフティモジュール付きアンプ）: 画面は安全メモリ読み出し(89)で値を、110/500 でチェックサムを読み、
+        /// 変えた 2 つのパラメータを安全メモリ書き込み(88 の 2 段)と書き込み判定(1A)で書いて読み返す
+        /// </summary>
+        [Fact]
+        public void ParameterSettingsReadsAndWritesTheSafetyParameters()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp, "2");
+                try
+                {
+                    DSParameter ds = axis.ParameterTable.DSParameter;
+                    var frm = new SS02000.FrmParamListEdit();
+                    string readKp1 = null, readSum = null, writtenSum = null;
+                    List<string> messages = RunWindow(frm, axis, onShown: f =>
+                    {
+                        if (readKp1 != null) return;
+                        readKp1 = ds.SelectRow(0).NowValue;
+                        readSum = f.Controls.Find("dCheckSum", true)[0].Text;
+                        ds.SelectRow(0).InputValue = "0078";    // KP1 120
+                        ds.SelectRow(12).InputValue = "00C8";   // INP 200
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            // [アンプ]-[パラメータ書き込み]（読み込みに失敗した画面では押せない）
+                            ((ToolStripMenuItem)typeof(SS02000.FrmParamListEdit).GetField("dMenuItem_AmpParamWrite",
+                                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f)).PerformClick();
+                            writtenSum = f.Controls.Find("dCheckSum", true)[0].Text;
+                            f.Close();
+                        }));
+                    }, onOther: f => { });
+
+                    Assert.Equal("001E", readKp1);   // KP1 30
+                    Assert.Contains(messages, m => m.Contains("were written to the servo amplifier"));
+                    Assert.Equal(120m, AxisUtils.ReadParameterValue(axis.AxisNumber, ds.SelectRow(0)));
+                    Assert.Equal(200m, AxisUtils.ReadParameterValue(axis.AxisNumber, ds.SelectRow(12)));
+                    // 表示したチェックサムは、読み返した値からプログラムが計算するもの（ファイル保存と同じ ParameterUtility.SetCheckSum）
+                    foreach (DSParameter.TBL_ParameterInfoRow row in ds.TBL_ParameterInfo) row.InputValue = row.IsNowValueNull() ? null : row.NowValue;
+                    ParameterUtility.SetCheckSum(axis.TBL500SetupApplicationAddress, axis.TBL010Amp, axis.ParameterTable);
+                    Assert.Equal(ds.SelectRow(0x3FE).InputValue, writtenSum);
+                    Assert.NotEqual(readSum, writtenSum);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void SafetyParameterWriteRefusedWhileProtectedFailsAtTheFirstStage()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp, "2");
+                try
+                {
+                    // 保護中のアンプは書き込み(88)を 0F06 で返す: 第 1 ステージ E1 で止まり、値は変わらない
+                    Assert.True(new SS00090.Safety.SafetyEditProtectAdapter(axis).SetRestrict());
+                    DSParameter.TBL_ParameterInfoRow kp1 = axis.ParameterTable.DSParameter.SelectRow(0);
+                    var ex = Assert.Throws<SS00090.Safety.SafetyParameterWriteException>(
+                        () => SS00090.Safety.SafetyUtils.WriteParameterValueSafety(axis.AxisNumber, kp1, kp1, r => "0078"));
+                    Assert.Equal("E1", ex.ThrowPoint);
+                    Assert.Equal(30m, AxisUtils.ReadParameterValue(axis.AxisNumber, kp1));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>軸の全パラメータをパラメータファイルに保存する（パラメータ編集画面の保存と同じ ParameterFileManager で）</summary>
         private static string SaveAxisParameters(AxisManager axis)
         {
