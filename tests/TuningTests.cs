@@ -178,6 +178,60 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 内部指令オートチューニングの動作条件: 移動量と速度（150/310・320）の欄がオプション欄に隠れず見える。アンプの速度 0 は範囲外で
+        /// 決定を断り（MSG_W310）、値を直すと書き込んでアンプから読み直す
+        /// </summary>
+        [Fact]
+        public void InternalAutoTuningConditionsAreShownAndApplied()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    using (AnswerDialogs())
+                    {
+                        var frm = OpenTuning(new TuningExecInternal(), axis);
+                        try
+                        {
+                            Control group = frm.Controls.Find("dConditionGroup", true).Single(), option = frm.Controls.Find("dConditionOptionPanel", true).Single();
+                            var distance = (SS00100.Control.NumberParameterEdit)frm.Controls.Find("dConditionNumEdit1", true).Single();
+                            var speed = (SS00100.Control.NumberParameterEdit)frm.Controls.Find("dConditionNumEdit2", true).Single();
+                            foreach (var edit in new[] { distance, speed })
+                            {
+                                System.Drawing.Rectangle r = edit.RectangleToScreen(edit.ClientRectangle);
+                                Assert.True(edit.Visible && group.RectangleToScreen(group.ClientRectangle).Contains(r), edit.NameText + " outside its group");
+                                Assert.False(option.RectangleToScreen(option.ClientRectangle).IntersectsWith(r), edit.NameText + " under the option panel");
+                            }
+                            var editButton = (Button)frm.Controls.Find("dCondCtrlEdit", true).Single();
+                            var apply = (Button)frm.Controls.Find("dCondCtrlDecision", true).Single();
+                            editButton.PerformClick();
+                            apply.PerformClick();
+                            Assert.True(PumpUntil(() => dialogs.Count > 0), "no message");
+                            Assert.EndsWith("An input value is invalid. Check the settings.", dialogs.Single());
+                            distance.Value = 2500m;
+                            speed.Value = 1200m;
+                            apply.PerformClick();
+                            Assert.Equal(2500, ReadInt(axis, 0xF304, 4));
+                            Assert.Equal(1200, ReadInt(axis, 0xF308, 4));
+                            Assert.Equal(1200m, speed.Value);
+                            Assert.Single(dialogs);
+                        }
+                        finally
+                        {
+                            frm.Close();
+                            frm.Dispose();
+                        }
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>外部指令オートチューニング: アンプの剛性を読んで表示し、編集→決定でアンプに書き込む</summary>
         [Fact]
         public void ExternalAutoTuningShowsAndWritesTheRigidity()
