@@ -406,10 +406,24 @@ namespace CalvaVik.SetupSystem.Tests
                     var clicked = new HashSet<object>();
                     Action<Form, Button> click = (f, b) => { if (b.Visible && b.Enabled && clicked.Add(b)) f.BeginInvoke(new Action(b.PerformClick)); };
                     string page = null, adjusted = null;
+                    var shown = new List<string>();
                     using (AnswerDialogs(f =>
                     {
                         if (f is FrmSS01060_AdvancedTuning) click(f, Field<Button>(f, "btnResume"));
-                        else if (f is FrmSS01062) { if (f.Visible) click(f, Field<Button>(f, "btnRun")); }
+                        else if (f is FrmSS01062)
+                        {
+                            if (!f.Visible) return null;
+                            // 条件設定ページ: 区分 610 の 2 行（テーブル型）の選択欄がページの枠の中に見え、2 つ目の項目を選んで実行する
+                            var group = Field<GroupBox>(Field<object>(f, "pageConditionSetting"), "grpSettings");
+                            foreach (var edit in group.Controls.OfType<SS01062.WizardPages.Parts.CtrlParameterEdit>())
+                            {
+                                var select = Field<ComboBox>(Field<Control>(edit, "tblEdit"), "dItemSelect");
+                                if (select.Visible && group.RectangleToScreen(group.ClientRectangle).Contains(select.RectangleToScreen(select.ClientRectangle)))
+                                    shown.Add(edit.ParameterInfo.ParameterName);
+                                select.SelectedIndex = 1;
+                            }
+                            click(f, Field<Button>(f, "btnRun"));
+                        }
                         else if (f is FrmSS01062_Result)
                         {
                             var finish = f.Controls.OfType<SS01062.WizardPages.BaseResultPage>().FirstOrDefault();
@@ -433,6 +447,9 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.ShowDialog();
                     }
                     Assert.True(page == "ResultPageFinish", page + " | " + string.Join(" | ", dialogs));
+                    Assert.Equal(new[] { "Command memory function", "Tuning mode" }, shown.Distinct().OrderBy(n => n));
+                    // 選んだ値（制御指令記憶 1、モード 1）はアンプを経て解析 DLL の条件ファイルの 1・2 行目に入る
+                    Assert.Equal(new[] { "1,1", "2,1" }, File.ReadAllLines(Path.Combine(SS01062.File.FileManagerPTuning.GetTemporaryFolderPath(), "PTuning_Input1.csv")).Take(2));
                     // 完了の最終行（ステップの中で整定の最も短い試行）の KP1, KVP1
                     var final = SS01062.File.FileManagerPTuning.LoadOutputFile1(2).Last();
                     Assert.True(final.IsFinalData);

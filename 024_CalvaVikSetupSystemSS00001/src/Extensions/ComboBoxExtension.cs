@@ -31,6 +31,14 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
         }
         /// <param name="fixedMargin">バリュー部分の文字列の最大描画サイズに足して、バーティカルスクロールバーの幅と固定マージン（デフォルトは４）を加算する。</param>
         public static void AdjustDropDownWidth(this ComboBox self, IEnumerable<string> dataDisplays, int fixedMargin) {
+            // ハンドル作成前（親に載る前）に CreateGraphics・画面位置でハンドルを読むと親のないウィンドウができ、
+            // Mono は後で親へ付け替えないのでコンボボックスが表示されない。ハンドルができてから調整する
+            if (!self.IsHandleCreated) {
+                EventHandler handleCreated = null;
+                handleCreated = (s, e) => { self.HandleCreated -= handleCreated; self.AdjustDropDownWidth(dataDisplays, fixedMargin); };
+                self.HandleCreated += handleCreated;
+                return;
+            }
             int dataCount = 0;
             float maxWidth = 0f;
             // The enumerable is walked only once, so a lazy sequence is evaluated a single time
