@@ -43,10 +43,7 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
             float maxWidth = 0f;
             // The enumerable is walked only once, so a lazy sequence is evaluated a single time
             // here.
-            // ハンドルがまだ無いとき（親に付ける前）は CreateGraphics でハンドルを作らず、画像の Graphics で測る。
-            // Mono では親より先に作られたハンドルが親のウィンドウに入らず、コンボボックスが表示されない。
-            using (Bitmap measureImage = new Bitmap(1, 1))
-            using (Graphics graphics = self.IsHandleCreated ? self.CreateGraphics() : Graphics.FromImage(measureImage)) {
+            using (Graphics graphics = self.CreateGraphics()) {
                 foreach (string dataDisplay in dataDisplays) {
                     SizeF displayDrawSize = graphics.MeasureString(dataDisplay, self.Font);
                     if (maxWidth < displayDrawSize.Width) {
