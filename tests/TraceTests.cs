@@ -94,6 +94,72 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 「トレース-条件設定」ダイアログの一覧（トレースモード・トリガ方式・デジタル CH）から選んで OK すると、
+        /// アンプに書かれ、開き直した画面（アンプから読む）に出る。
+        /// </summary>
+        [Fact]
+        public void ConditionDialogWritesTheChosenModesToTheAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        var seen = new System.Collections.Generic.List<string>();
+                        var timer = new Timer { Interval = 300 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            {
+                                seen.Add(f.GetType().Name);
+                                if (!(f is SS06100.Dialog.FrmChannelSetting)) { f.DialogResult = DialogResult.Cancel; continue; }
+                                // 一覧は表の行（モード名）を並べる：トレースモード 6 つ、トリガ方式 3 つ
+                                var traceMode = (ComboBox)Field(f, "cmbTraceMode");
+                                var triggerMode = (ComboBox)Field(f, "cmbTriggerMode");
+                                Assert.Equal(6, traceMode.Items.Count);
+                                Assert.Equal(3, triggerMode.Items.Count);
+                                traceMode.SelectedIndex = 1;    // 512 点
+                                triggerMode.SelectedIndex = 2;  // シングル
+                                var dch1 = (Control)Controls(f).OfType<SS06000.Util.IChannelSettings>().Single(c => c.CH == SS06000.Channel.DigitalChannel_1);
+                                ComboBox parameter = Controls(dch1).OfType<ComboBox>().Single(c => c.Parent.GetType().Name == "CtrlDigitalSettingSelect");
+                                parameter.SelectedIndex = 1;    // INP
+                                ((Button)Field(f, "btnOK")).PerformClick();
+                            }
+                        };
+                        timer.Start();
+                        ((ToolStripMenuItem)Field(frm, "dTopMenuItemTrace_ConditionSetting")).PerformClick();
+                        timer.Dispose();
+                        Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
+                        frm.Close();
+                    }
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        var traceInfo = (SS06000.Util.ClsTraceInfo)Field(frm, "traceInfo");
+                        Assert.Equal(SS06000.TraceMode.Buffering512P, traceInfo.TraceMode);
+                        Assert.Equal(SS06000.TriggerMode.Single, traceInfo.TriggerMode);
+                        var channels = (System.Data.DataTable)Field(frm, "channelSelectTable");
+                        Assert.Equal("01", channels.Select("Channel = '80'").Single()["Value"]);
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));

@@ -125,6 +125,11 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
                 {
                     p.Value = ((System.Collections.Generic.KeyValuePair<string, string>)cmbParameter.SelectedItem).Key;
                 }
+                else
+                {
+                    // 未選択は null（CtrlDigitalSettingSelect と同じ。CH 入力可否の判定は null を 8 バイトでないとみなす）
+                    p.Value = null;
+                }
                 return p;
             }
             set

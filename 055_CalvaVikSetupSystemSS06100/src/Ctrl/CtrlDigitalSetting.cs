@@ -434,14 +434,15 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
             this.ttpDigitalAddress.SetToolTip(this.btnSearch, resources.GetString("btnSearch.ToolTip"));
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
-            this.cmbBit.DataSource = this.dsDigitalAddress;
-            this.cmbBit.DisplayMember = "tblBit.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbBit.DataSource = this.tblBit;
+            this.cmbBit.DisplayMember = "text";
             resources.ApplyResources(this.cmbBit, "cmbBit");
             this.cmbBit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBit.FormattingEnabled = true;
             this.cmbBit.IsError = false;
             this.cmbBit.Name = "cmbBit";
-            this.cmbBit.ValueMember = "tblBit.val";
+            this.cmbBit.ValueMember = "val";
             this.txtAddress.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             resources.ApplyResources(this.txtAddress, "txtAddress");
             this.txtAddress.IsSign = false;
@@ -552,14 +553,15 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
             this.tblParameter.TableName = "tblParameter";
             this.colVal.ColumnName = "val";
             this.colText.ColumnName = "text";
-            this.cmbParameter.DataSource = this.dsDigitalSelect;
-            this.cmbParameter.DisplayMember = "tblParameter.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbParameter.DataSource = this.tblParameter;
+            this.cmbParameter.DisplayMember = "text";
             resources.ApplyResources(this.cmbParameter, "cmbParameter");
             this.cmbParameter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbParameter.FormattingEnabled = true;
             this.cmbParameter.IsError = false;
             this.cmbParameter.Name = "cmbParameter";
-            this.cmbParameter.ValueMember = "tblParameter.val";
+            this.cmbParameter.ValueMember = "val";
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.cmbParameter);

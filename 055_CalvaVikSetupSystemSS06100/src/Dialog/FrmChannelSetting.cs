@@ -493,7 +493,10 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // Layout is suspended while the ten channel controls are added.
             this.SuspendLayout();
 
+            // 一覧を詰める間は選択変更を受けない（Mono は行の追加で選択変更を起こし、CH 欄ができる前に CH 入力可否を調べてしまう）
+            this.cmbTraceMode.SelectedIndexChanged -= this.cmbTraceMode_SelectedIndexChanged;
             this.Init_CmbItem("010", tblTraceMode);
+            this.cmbTraceMode.SelectedIndexChanged += this.cmbTraceMode_SelectedIndexChanged;
             this.Init_CmbItem("070", tblTriggerMode);
             this.Init_RdoTextTriggerSlope();
 
@@ -2754,14 +2757,15 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // 
             // cmbTriggerMode
             // 
-            this.cmbTriggerMode.DataSource = this.dsChannelSettings;
-            this.cmbTriggerMode.DisplayMember = "tblTriggerMode.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbTriggerMode.DataSource = this.tblTriggerMode;
+            this.cmbTriggerMode.DisplayMember = "text";
             this.cmbTriggerMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTriggerMode.FormattingEnabled = true;
             this.cmbTriggerMode.IsError = false;
             resources.ApplyResources(this.cmbTriggerMode, "cmbTriggerMode");
             this.cmbTriggerMode.Name = "cmbTriggerMode";
-            this.cmbTriggerMode.ValueMember = "tblTriggerMode.val";
+            this.cmbTriggerMode.ValueMember = "val";
             this.cmbTriggerMode.SelectedValueChanged += new System.EventHandler(this.cmbTriggerMode_SelectedValueChanged);
             // 
             // dsChannelSettings
@@ -2958,14 +2962,15 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             // 
             // cmbTraceMode
             // 
-            this.cmbTraceMode.DataSource = this.dsChannelSettings;
-            this.cmbTraceMode.DisplayMember = "tblTraceMode.text";
+            // 表に直接つなぐ（Mono は DataSet からの「表名.列名」をたどらず、一覧が表の行にならない）
+            this.cmbTraceMode.DataSource = this.tblTraceMode;
+            this.cmbTraceMode.DisplayMember = "text";
             this.cmbTraceMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbTraceMode.FormattingEnabled = true;
             this.cmbTraceMode.IsError = false;
             resources.ApplyResources(this.cmbTraceMode, "cmbTraceMode");
             this.cmbTraceMode.Name = "cmbTraceMode";
-            this.cmbTraceMode.ValueMember = "tblTraceMode.val";
+            this.cmbTraceMode.ValueMember = "val";
             this.cmbTraceMode.SelectedIndexChanged += new System.EventHandler(this.cmbTraceMode_SelectedIndexChanged);
             // 
             // label2
