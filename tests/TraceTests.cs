@@ -113,6 +113,7 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.Show();
                         Application.DoEvents();
                         var seen = new System.Collections.Generic.List<string>();
+                        string models = null;
                         var timer = new Timer { Interval = 300 };
                         timer.Tick += (s, e) =>
                         {
@@ -120,6 +121,9 @@ namespace CalvaVik.SetupSystem.Tests
                             {
                                 seen.Add(f.GetType().Name);
                                 if (!(f is SS06100.Dialog.FrmChannelSetting)) { f.DialogResult = DialogResult.Cancel; continue; }
+                                // 上端のアンプ・モータ型式は軸のもの
+                                var box = (SS00020.CtrlAmpMotorTypeName)Field(f, "ampMotorTypeFlame");
+                                models = box.AmpTypeName + "/" + box.MotorTypeName;
                                 // 一覧は表の行（モード名）を並べる：トレースモード 6 つ、トリガ方式 3 つ
                                 var traceMode = (ComboBox)Field(f, "cmbTraceMode");
                                 var triggerMode = (ComboBox)Field(f, "cmbTriggerMode");
@@ -137,6 +141,7 @@ namespace CalvaVik.SetupSystem.Tests
                         ((ToolStripMenuItem)Field(frm, "dTopMenuItemTrace_ConditionSetting")).PerformClick();
                         timer.Dispose();
                         Assert.Equal(new[] { "FrmChannelSetting" }, seen.Distinct());
+                        Assert.Equal("STANDIN-AMP/STANDIN-MOTOR", models);
                         frm.Close();
                     }
                     using (var frm = new FrmOperationTrace())

@@ -858,6 +858,8 @@ namespace CalvaVik.SetupSystem.SS06100 {
             {
                 frm.Axis = this.Axis;
                 frm.ProjectManager = this.ProjectManager;
+                // 引継ぎデータ設定後に初期化（アンプ・モータ型式の表示）
+                frm.Init();
                 frm.Owner = this;
                 frm.StartPosition = FormStartPosition.CenterParent;
                 var result = frm.ShowDialog(this);
