@@ -55,6 +55,9 @@ namespace CalvaVik.SetupSystem.SS06300.PrintManager
             var g = Graphics.FromImage(dstbmp);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(srcbmp, 0, 0, printsize.Width, printsize.Height);
+            // 描き終えた Graphics はここで破棄する。残すと、印刷した画像を破棄したあとでファイナライザがこれを破棄し、
+            // 解放済みの画素を読んで落ちる
+            g.Dispose();
             return dstbmp;
         }
 
