@@ -35,7 +35,10 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
             float maxWidth = 0f;
             // The enumerable is walked only once, so a lazy sequence is evaluated a single time
             // here.
-            using (Graphics graphics = self.CreateGraphics()) {
+            // ハンドル作成前に CreateGraphics すると親のないウィンドウができ、Mono は後で親へ付け替えないので
+            // コンボボックスが表示されない。作成前は仮のビットマップで測る
+            using (Bitmap surface = new Bitmap(1, 1))
+            using (Graphics graphics = self.IsHandleCreated ? self.CreateGraphics() : Graphics.FromImage(surface)) {
                 foreach (string dataDisplay in dataDisplays) {
                     SizeF displayDrawSize = graphics.MeasureString(dataDisplay, self.Font);
                     if (maxWidth < displayDrawSize.Width) {
