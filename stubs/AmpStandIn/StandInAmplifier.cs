@@ -123,11 +123,14 @@ namespace AmpStandIn
     public const int AddrExtFrequency = 0x00F7B0;       // 180/120 (4 bytes, 0.01 Hz): 1 点の測定周波数 Fx
     public const int AddrExtFrequencyUpper = 0x00F7B4;  // 180/122 (2 bytes, Hz): 電源投入時 1000 Hz
     public const int AddrExtFrequencyLower = 0x00F7B6;  // 180/123 (2 bytes, Hz): 電源投入時 10 Hz
+    public const int AddrExtDevOverflow = 0x00F7C0;     // 180/131 (4 bytes, pulse): 開ループの偏差カウンタオーバーフロー。電源投入時 100000
+    public const int AddrExtDevWarning = 0x00F7C4;      // 180/132 (4 bytes, pulse): 開ループの偏差警告レベル。電源投入時 50000
     public const int AddrExtVelocityAmplitude = 0x00F7C8; // 180/140 (2 bytes, mrev/s): 閉ループの速度指令振幅。電源投入時 100
     public const int AddrFreqResTorqueLimit = 0x00FD00;   // 601/020 (2 bytes, %): 周波数特性チューニングの加振トルク制限。電源投入時 100 %
-    public const int AddrExtCurrentCommand = 0x00F7CC;  // 180/150 (2 bytes, %): 電流ループの電流指令
+    public const int AddrExtCurrentCommand = 0x00F7CC;  // 180/150 (2 bytes, %): 電流ループの電流指令。電源投入時 10 %
     public const int AddrExtPhasor = 0x00F7D0;          // 180/184-187 (各 4 bytes, 0.001): 入力の実部・虚部、出力の実部・虚部
     public const double CurrentLoopBandwidth = 1000.0;  // 電流ループの遮断周波数 Hz
+    public const int ExtPointMillis = 600;              // 拡張測定の 1 点（整定と加振）の所要時間。500 ms ごとの継続要求が測定中（00）を見る
 
     public const int AddrStatusHistoryLast = 0x00F3F0;  // 410/001 (1 byte): 最新の記録の番号
     public const int AddrStatusHistoryCount = 0x00F3F1; // 410/002 (1 byte): 記録の件数（リングの大きさ）
@@ -206,6 +209,9 @@ namespace AmpStandIn
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
         WriteServoGainDefaults(a);
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
+        WriteValue(a, AddrExtDevOverflow, 4, 100000);
+        WriteValue(a, AddrExtDevWarning, 4, 50000);
+        WriteValue(a, AddrExtCurrentCommand, 2, 10);
         WriteValue(a, AddrFreqResTorqueLimit, 2, 100);
         WriteValue(a, AddrNotchSearchUpper, 2, 2000);
         WriteValue(a, AddrAnalysisUpper, 2, 2000);
@@ -928,7 +934,7 @@ namespace AmpStandIn
 
     /// <summary>
     /// 型33-35 拡張測定: 準備(01)・サーボオン(03)の後、起動(04)ごとに 180/120 の周波数 Fx の 1 点を測る。継続(06)は
-    /// RunMillis の間 00、終われば入力と出力の複素振幅を 180/184-187 に書いて 1 度だけ 05（解析完了）を返し、次の起動まで 00。
+    /// ExtPointMillis の間 00、終われば入力と出力の複素振幅を 180/184-187 に書いて 1 度だけ 05（解析完了）を返し、次の起動まで 00。
     /// </summary>
     private string ExtensionAnalysis(Axis a, int type, string request)
     {
@@ -956,7 +962,7 @@ namespace AmpStandIn
         case "04":
           if (!a.Ready || a.OpType != type) return "01";
           if (!a.ServoOn) return "03";
-          a.ExtPointEnd = clock.ElapsedMilliseconds + RunMillis;
+          a.ExtPointEnd = clock.ElapsedMilliseconds + ExtPointMillis;
           return "00";
         case "06":
           if (a.ExtPointEnd < 0 || clock.ElapsedMilliseconds < a.ExtPointEnd) return "00";
