@@ -171,13 +171,13 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
-        /// 拡張測定の画面をユーザの代わりに操作する: モード選択で type、条件設定で周波数範囲 lower-upper Hz・10 点/decade と
-        /// 種別ごとの条件（トルク制限 20 %、速度指令振幅 100 mrev/s、電流指令 10 %）を入れてサーボオン・実行、測定画面は
-        /// 終われば「完了」で閉じる。ほかのメッセージは OK。
+        /// 拡張測定の画面をユーザの代わりに操作する: モード選択で type、条件設定で周波数範囲 lower-upper Hz を入れ、周波数分解能は
+        /// 画面に見えている選択欄で 10 点/decade を選び、ほかの条件はアンプの値のままサーボオン・実行、測定画面は終われば
+        /// 「完了」で閉じる。ほかのメッセージは OK。選択欄が窓の中に見えたか、終わったときの状態表示とモニタの値を messages に残す。
         /// </summary>
         private static Timer OperateExtension(Form main, SysAna.MeasType type, decimal lower, decimal upper, List<string> messages)
         {
-            bool servoOn = false, started = false;
+            bool servoOn = false, started = false, refused = false;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -199,18 +199,9 @@ namespace CalvaVik.SetupSystem.Tests
                             var range = Field<CtrlFreqRangeEdit>(condition, "ctrlEditFreqRange");
                             range.ValueU = upper;
                             range.ValueL = lower;
-                            Field<CtrlParameterEdit>(condition, "ctrlEditDeltaLog").Value = 0;
-                            if (type == SysAna.MeasType.ExtOpen)
-                            {
-                                Field<CtrlParameterEdit>(condition, "ctrlEditTorqueLimit").Value = 20;
-                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam1").Value = 1;
-                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam2").Value = 100000;
-                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam3").Value = 50000;
-                            }
-                            else
-                            {
-                                Field<CtrlParameterEdit>(condition, "ctrlEditOptionParam1").Value = type == SysAna.MeasType.ExtClose ? 100 : 10;
-                            }
+                            var resolution = Field<ComboBox>(Field<SS00100.Control.TableParameterEdit>(Field<CtrlParameterEdit>(condition, "ctrlEditDeltaLog"), "tblEdit"), "dItemSelect");
+                            messages.Add("resolution shown: " + (resolution.Visible && condition.RectangleToScreen(condition.ClientRectangle).Contains(resolution.RectangleToScreen(resolution.ClientRectangle))));
+                            resolution.SelectedIndex = 0;
                             servo.Checked = true;
                             servoOn = true;
                         }
@@ -219,11 +210,17 @@ namespace CalvaVik.SetupSystem.Tests
                             started = true;
                             condition.BeginInvoke(new MethodInvoker(action.PerformClick));
                         }
+                        else if (refused)
+                        {
+                            condition.Close();     // 実行を断られた
+                        }
                     }
                     else if (f is SS06300.Running.FrmExtensions running)
                     {
                         if (!running.IsRunning && running.Measureinfo.ResultData.Count > 0)
                         {
+                            messages.Add("status: " + Field<ToolStripStatusLabel>(running, "stateLabel").Text);
+                            messages.Add("position: " + Field<SS06300.UIParts.CtrlParameterDisp>(Field<CtrlExtMonitor>(running, "ctrlMonitor"), "ctrlMonitorData1").Value);
                             running.BeginInvoke(new MethodInvoker(Field<Button>(running, "btnAction").PerformClick));
                         }
                     }
@@ -232,6 +229,7 @@ namespace CalvaVik.SetupSystem.Tests
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         messages.Add(f.Text + ": " + (text != null ? text.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))));
                         f.DialogResult = DialogResult.OK;
+                        refused = started;
                     }
                 }
             };
@@ -273,6 +271,10 @@ namespace CalvaVik.SetupSystem.Tests
                         Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
                         var container = Field<ContainerSystemAnalysis>(frm, "container");
                         Assert.True(type == container.MeasureInfo.MeasType, string.Join(" | ", messages));
+                        // 条件はアンプの値のまま始められ、周波数分解能の選択欄は窓の中に見え、測定画面は完了を示し、モニタはアンプの位置を読んだ
+                        Assert.Contains("resolution shown: True", messages);
+                        Assert.Contains("status: Completed normally.", messages);
+                        Assert.Contains("position: 0", messages);
                         List<MeasureResultData> result = container.MeasureInfo.ResultData;
                         // 10 点/decade: 50-200 Hz は 10^(27/10)/10 = 50.1 Hz から 10^(33/10)/10 = 199.5 Hz の 7 点
                         Assert.True(result.Count == 7, result.Count + " | " + string.Join(" | ", messages));
