@@ -2,7 +2,6 @@
 // read (89), written in two stages (88) and committed by the write decision (1A), and the parameter checksum.
 using System;
 using System.Collections.Generic;
-using System.Text;
 
 namespace AmpStandIn
 {
@@ -72,15 +71,8 @@ namespace AmpStandIn
       if (data.Length != 10 || !Hex(data, 0, 6, out addr) || !Hex(data, 6, 2, out size) || !Hex(data, 8, 2, out count)
           || (size != 1 && size != 2 && size != 4 && size != 8) || count == 0) return Error("05");
       RefreshRegisters(a);
-      StringBuilder sb = new StringBuilder("89");
-      for (int i = 0; i < size * count; i++)
-      {
-        byte b;
-        a.Memory.TryGetValue(addr + i, out b);
-        sb.Append(b.ToString("X2"));
-      }
       KeyValuePair<ulong, string> stamp = SafetyStamp(a, addr);
-      return sb.Append(stamp.Key.ToString("X16")).Append(stamp.Value).ToString();
+      return "89" + MemoryHex(a, addr, size * count) + stamp.Key.ToString("X16") + stamp.Value;
     }
 
     /// <summary>88: アドレス6桁+サイズ2桁+個数01+値+ステージ(01/02)。受けたステージを覚えて、受けたとおりに返す（保護中は 80 と同じく 06）</summary>

@@ -461,14 +461,7 @@ namespace AmpStandIn
             if (data.Length != 10 || !Hex(data, 0, 6, out addr) || !Hex(data, 6, 2, out size) || !Hex(data, 8, 2, out count)
                 || size == 0 || count == 0) return Error("05");
             RefreshRegisters(a);
-            StringBuilder sb = new StringBuilder("81");
-            for (int i = 0; i < size * count; i++)
-            {
-              byte b;
-              a.Memory.TryGetValue(addr + i, out b);
-              sb.Append(b.ToString("X2"));
-            }
-            return sb.ToString();
+            return "81" + MemoryHex(a, addr, size * count);
           case "21":
             a.Alarm = 0;
             return "21";
@@ -671,14 +664,7 @@ namespace AmpStandIn
           || type * count != PointDataSize || data.Length != 10 + (write ? PointDataSize * 2 : 0)) return Error("05");
       if (!write)
       {
-        StringBuilder sb = new StringBuilder("86");
-        for (int i = 0; i < PointDataSize; i++)
-        {
-          byte b;
-          a.Memory.TryGetValue(addr + i, out b);
-          sb.Append(b.ToString("X2"));
-        }
-        return sb.ToString();
+        return "86" + MemoryHex(a, addr, PointDataSize);
       }
       if (!a.Unlocked) return Error("06");
       byte[] values = new byte[PointDataSize];
@@ -1369,6 +1355,19 @@ namespace AmpStandIn
     private static void WriteValue(Axis a, int addr, int size, int value)
     {
       for (int i = 0; i < size; i++) a.Memory[addr + i] = (byte)(value >> (8 * (size - 1 - i)));
+    }
+
+    /// <summary>addr から length バイトを 16 進 2 桁ずつ（81・86・89 の応答の値）</summary>
+    private static string MemoryHex(Axis a, int addr, int length)
+    {
+      StringBuilder sb = new StringBuilder();
+      for (int i = 0; i < length; i++)
+      {
+        byte b;
+        a.Memory.TryGetValue(addr + i, out b);
+        sb.Append(b.ToString("X2"));
+      }
+      return sb.ToString();
     }
 
     private static void WriteText(Axis a, int addr, string text)
