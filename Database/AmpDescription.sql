@@ -1571,7 +1571,7 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 5725, NULL, 4, '01', 3, '-214748
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 5726, NULL, 4, '01', 3, '-2147483.648', '2147483.647', '0', NULL, 'SAYIM', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5710, '00', 1, 'Measurement frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5711, '00', 1, 'Frequency range upper limit');
-INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5712, '00', 1, 'Frequency range lower limit');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5712, '00', 1, 'Frequency range');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5713, '00', 1, 'Frequency resolution');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5714, '00', 1, 'Measurement count switching frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5715, '00', 1, 'Basic measurement count');

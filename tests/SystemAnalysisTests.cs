@@ -322,6 +322,110 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 拡張測定の条件の [ファイル]-[条件を開く]: 開ループ測定（周波数範囲 50-200 Hz）を保存し、条件設定をもう一度開いて範囲を
+        /// 10-5000 Hz に変えてから、その保存ファイルをファイル選択画面で開くと範囲が 50-200 Hz に戻る。標準測定のファイルは測定
+        /// タイプが違うので W301 で断られ、条件はそのまま。両種別とも拡張子は csv。周波数範囲の欄（下限と上限）の名前は「Frequency range」。
+        /// </summary>
+        [Fact]
+        public void ExtendedConditionsOpenFromASavedMeasurementAndAnotherTypeIsRefused()
+        {
+            string saved = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv"), other = SaveFirstOrder(100, "00960001");
+            string path = null;
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var messages = new List<string>();
+                var frm = new FrmSystemAnalysis();
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                try
+                {
+                    using (OperateExtension(frm, SysAna.MeasType.ExtOpen, 50, 200, messages))
+                    {
+                        Open(frm, project);
+                        Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
+                        File.WriteAllText(saved, "");
+                        frm.FilePath = saved;
+                        Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
+                    }
+                    messages.Clear();
+                    bool opened = false;
+                    using (var timer = new Timer { Interval = 200 })
+                    {
+                        // モード選択は開ループ、条件設定では範囲を変えてからファイルを 2 つ開いて閉じる。ファイル選択画面にはファイル名を
+                        // 入れて開くを押し、メッセージは OK で閉じる
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                            {
+                                if (f == frm || !f.Visible) continue;
+                                if (f is FrmSelectMeasureMode select)
+                                {
+                                    Field<List<SS06300.UIParts.CtrlInfoMeasureMode>>(select, "modeInfos").First(m => m.MeasType == SysAna.MeasType.ExtOpen).btnMeasureMode.PerformClick();
+                                    select.BeginInvoke(new MethodInvoker(() => Field<Button>(select, "btnNext").PerformClick()));
+                                }
+                                else if (f is SS06300.ConditionSetting.FrmExtensions condition)
+                                {
+                                    if (opened || !Field<RadioButton>(condition, "rdoServoOn").Enabled) continue;
+                                    opened = true;
+                                    condition.BeginInvoke(new MethodInvoker(() =>
+                                    {
+                                        var range = Field<CtrlFreqRangeEdit>(condition, "ctrlEditFreqRange");
+                                        messages.Add("caption: " + range.ParameterName);
+                                        range.ValueU = 5000;
+                                        range.ValueL = 10;
+                                        try
+                                        {
+                                            foreach (string p in new[] { saved, other })
+                                            {
+                                                path = p;
+                                                Field<ToolStripMenuItem>(condition, "mnuItemOpen").PerformClick();
+                                                messages.Add("range: " + range.ValueL + "-" + range.ValueU);
+                                            }
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            messages.Add(ex.Message);
+                                        }
+                                        condition.Close();
+                                    }));
+                                }
+                                else if (f.Modal)
+                                {
+                                    var all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                                    var name = all.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                                    var open = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                                    if (name != null && open != null)
+                                    {
+                                        name.Text = path;
+                                        open.PerformClick();
+                                        continue;
+                                    }
+                                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                                    messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                                    f.DialogResult = DialogResult.OK;
+                                }
+                            }
+                        };
+                        timer.Start();
+                        Field<ToolStripMenuItem>(frm, "dTopMenu_SysAnaMeasure").PerformClick();
+                        frm.Close();
+                    }
+                    Assert.Equal(new[] { "caption: Frequency range", "range: 50-200", "The file has a different measurement type.", "range: 50-200" }, messages);
+                }
+                finally
+                {
+                    if (!frm.IsDisposed) frm.Close();
+                    axis.DisConnect();
+                    File.Delete(saved);
+                    File.Delete(other);
+                }
+            }
+        }
+
+        /// <summary>
         /// ノッチフィルタタブ: 「周波数を入力」を選び、ノッチフィルタ 1 の行に 800 Hz を入れて書き込みを押すと、スタンドインの
         /// パラメータが 800 Hz になり、行の現在値にも出る
         /// </summary>

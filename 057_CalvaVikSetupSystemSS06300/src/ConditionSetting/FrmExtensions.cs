@@ -1014,19 +1014,11 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 openFileDialog.CheckPathExists = true;
                 openFileDialog.CheckFileExists = true;
 
-                // ファイルのフィルタを生成する。
-                string workFileName = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.SystemAnalysis];
-                string workFileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.SystemAnalysis];
-                string eigenmodeFileName = SystemConstant.FILE_NAME[(int)SystemConstant.FILE_KBN.ExtensionSystemAnalysis];
-                string eigenmodeFileExt = SystemConstant.FILE_EXT[(int)SystemConstant.FILE_KBN.ExtensionSystemAnalysis];
-
-                Dictionary<string, string> filter = new Dictionary<string, string>();
-                // Dictionary.Add throws if the two file types share the same extension, so the two
-                // extensions must differ.
-                filter.Add("*." + workFileExt, workFileName);
-                filter.Add("*." + eigenmodeFileExt, eigenmodeFileName);
+                // ファイルのフィルタを生成する。両種別とも拡張子は同じ csv（ファイル先頭の FILE_KBN で区別）なので、
+                // 拡張子をキーにせず種別ごとに 1 項目ずつ並べる。
                 // 全件選択フィルタはつけない。
-                openFileDialog.Filter = CommonUtil.MakeFileFilter(filter);
+                openFileDialog.Filter = CommonUtil.MakeFileFilter(new SystemConstant.FILE_KBN[] {
+                    SystemConstant.FILE_KBN.SystemAnalysis, SystemConstant.FILE_KBN.ExtensionSystemAnalysis });
 
                 if (openFileDialog.ShowDialog() != DialogResult.OK)
                 {
