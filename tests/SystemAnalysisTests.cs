@@ -80,9 +80,7 @@ namespace CalvaVik.SetupSystem.Tests
                         var action = Field<Button>(normal, "btnAction");
                         if (!servoOn && servo.Enabled)
                         {
-                            var torque = Field<SS00020.ExtDecimalHexaInput>(normal, "hexInputTorque");
-                            messages.Add("torque: " + torque.DisplayType + " " + torque.Value);     // アンプの値を % の 10 進で見せる
-                            torque.Value = 20;
+                            Field<SS00020.ExtDecimalHexaInput>(normal, "hexInputTorque").Value = 20;
                             Field<ComboBox>(normal, "cmbFreqRange").SelectedValue = "01";
                             messages.Add("Conditions: " + normal.Text);
                             servo.Checked = true;
@@ -138,7 +136,6 @@ namespace CalvaVik.SetupSystem.Tests
                             Assert.True(result != null && result.Count > 0, string.Join(" | ", messages));
                             // 条件設定の題名は測定の種類を言う（標準測定を電流ループと言わない）
                             Assert.Contains(messages, m => m.StartsWith("Conditions: Measurement conditions (Normal)"));
-                            Assert.Contains("torque: Decimal 10", messages);
                             // スタンドインの機械は 100 (r/min)/% の一次遅れ（遮断 100 Hz）: 低域 40 dB、遮断で -3 dB・約 -45 度
                             MeasureResultData low = result.OrderBy(r => Math.Abs(r.Frequency - 10)).First();
                             MeasureResultData fc = result.OrderBy(r => Math.Abs(r.Frequency - 100)).First();

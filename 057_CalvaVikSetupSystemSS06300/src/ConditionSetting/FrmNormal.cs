@@ -958,7 +958,7 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
           this.hexInputTorque.BackColor = System.Drawing.SystemColors.Window;
           this.hexInputTorque.DataType = CalvaVik.SetupSystem.SS00020.DataType.Int;
           this.hexInputTorque.DecimalPlaces = 0;
-          this.hexInputTorque.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Decimal;
+          this.hexInputTorque.DisplayType = CalvaVik.SetupSystem.SS00020.ExtDecimalHexaInput.DecimalHexaType.Hexa;
           this.hexInputTorque.ForeColor = System.Drawing.SystemColors.ControlText;
           this.hexInputTorque.HexaZeroPadding = true;
           this.hexInputTorque.Increment = new decimal(new int[] {
