@@ -1623,6 +1623,15 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '01');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '01', 1, 'The load has stayed above the rated torque long enough to reach the warning level of the overload detection. If it continues, the overload alarm stops the motor.');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1451, '02');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 1451, '02', 1, 'The energy returned by the motor while decelerating has reached the warning level of the regeneration resistor. If it continues, the regeneration overload alarm stops the motor.');
+-- warncorr: 警告の対処説明（145/300 + 警告番号×8 + ビット -> ヘルプコード、TBL_901 区分 2）。アドレスは未使用の F122・F123
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '300', 61730);
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '301', 61731);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61730, 223, 2, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61731, 224, 2, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 223, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1C0', NULL, 223, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 224, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1C1', NULL, 224, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 223, '00', 1, 'Lower the load on the motor: reduce the load inertia or friction, lengthen the acceleration and deceleration times, or lower the operating duty so that the motor rests between moves. Check that the brake is released and that the machine does not bind. If the load is right, use a motor and amplifier of a larger capacity.');
+INSERT INTO TBL_901_DataName VALUES (2, '01', '', 224, '00', 1, 'Lower the regenerated energy: lengthen the deceleration time, lower the top speed, or stop less often. Check the wiring and the value of the regeneration resistor. If the energy cannot be lowered, connect an external regeneration resistor of a larger capacity.');
 -- diagb: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '02');

@@ -286,6 +286,9 @@ namespace CalvaVik.SetupSystem.Tests
                     Func<string, SS03020.StatusPanel> panel = name => All(frm).OfType<SS03020.StatusPanel>().FirstOrDefault(p => p.StatusName == name);
                     Assert.True(PumpUntil(() => panel("Regeneration overload warning") != null && panel("Regeneration overload warning").Status));
                     Assert.False(panel("Overload warning").Status);
+                    // ランプを選ぶと対処説明（145/301 のヘルプ）が出る
+                    panel("Regeneration overload warning").Focus();
+                    Assert.True(PumpUntil(() => All(frm).OfType<SS00020.ParameterExplain>().Single().HelpText.StartsWith("Lower the regenerated energy")));
                     frm.Close();
                 }
                 finally
