@@ -1652,3 +1652,10 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0002', 1022, 1102, 1, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 1102, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'CHKSUM', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1102, '00', 1, 'Parameter checksum');
+
+-- reboot: パラメータの再起動（電源再投入）フラグ RebootFlg（042 のパラメータ一覧の Reboot 列・CSV エクスポート）と
+-- 自動機属性 CheckProperty の値。機能選択 FUNC（アドレス 10）は変えたら再起動が要り、自動機属性 1 を持つ。
+-- 列は最後に足すので、この後の INSERT INTO TBL_030_Parameter には列の並びが要る
+ALTER TABLE TBL_030_Parameter ADD COLUMN RebootFlg TINYINT;
+UPDATE TBL_030_Parameter SET RebootFlg = 1 WHERE PatternCode = '01' AND AmpMainID = '' AND ParameterCode = 6;
+UPDATE TBL_100_MemoryMap SET CheckProperty = 1 WHERE AmpMainID = '0096' AND Address = 10;

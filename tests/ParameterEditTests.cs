@@ -227,6 +227,54 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 保守レベルの [ファイル]-[CSV エクスポート]: パラメータ領域の全アドレスを 1 行ずつ、再起動フラグ（電源再投入）と
+        /// 自動機属性の列（DB に無ければ 0）つきで書く。機能選択 FUNC は DB で再起動フラグ 1・自動機属性 1、レベルは System
+        /// </summary>
+        [Fact]
+        public void ExportCsvAtMaintenanceLevelWritesEveryParameterWithRebootFlagAndCheckProperty()
+        {
+            string path = TempFile("csv");
+            var settings = ApplicationSettingsManager.Instance;
+            var level0 = settings.OperationLevel;
+            var messages = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("Maintenance");
+                    using (var frm = new FrmParamListEdit())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        using (ScrollTests.AnswerDialogs(path, DialogResult.OK, messages, frm))
+                        {
+                            ((ToolStripMenuItem)typeof(FrmParamListEdit).GetField("dMenuItem_ExportCsv", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).PerformClick();
+                        }
+                        frm.Close();
+                    }
+                    Assert.Empty(messages);
+                    string[][] lines = File.ReadAllLines(path).Select(l => l.Trim('"').Split(new[] { "\",\"" }, StringSplitOptions.None)).ToArray();
+                    string[] header = lines.First(l => l.Contains("電源再投入"));
+                    string[][] rows = lines.SkipWhile(l => l != header).Skip(1).ToArray();
+                    var table = axis.ParameterTable.DSParameter.TBL_ParameterInfo;
+                    Assert.Equal(table.Where(r => r.AreaKbn == 1).Select(r => r.Address).Distinct().Count(), rows.Length);
+                    Func<string, string, string> field = (symbol, column) => rows.Single(r => r[3] == symbol)[Array.IndexOf(header, column)];
+                    Assert.Equal(new[] { "1", "1", "System" }, new[] { field("FUNC", "電源再投入"), field("FUNC", "自動機属性"), field("FUNC", "Level") });
+                    Assert.Equal(new[] { "0", "0", "General" }, new[] { field("KP1", "電源再投入"), field("KP1", "自動機属性"), field("KP1", "Level") });
+                }
+                finally
+                {
+                    settings.OperationLevel = level0;
+                    axis.DisConnect();
+                    File.Delete(path);
+                }
+            }
+        }
+
         [Fact]
         public void TransferToAmpWritesOnlyTheCheckedParameterClasses()
         {

@@ -67,7 +67,7 @@ namespace CalvaVik.SetupSystem.Tests
             return AnswerDialogs(saveAs, DialogResult.OK, null, keep);
         }
 
-        private static System.Windows.Forms.Timer AnswerDialogs(string saveAs, DialogResult answer, System.Collections.Generic.List<string> texts, params Form[] keep)
+        internal static System.Windows.Forms.Timer AnswerDialogs(string saveAs, DialogResult answer, System.Collections.Generic.List<string> texts, params Form[] keep)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>

@@ -103,7 +103,9 @@ namespace CalvaVik.SetupSystem.SS00081
             + " P.PointUnderLen AS PointUnderLen, P.LimitLower AS LimitLower, P.LimitUpper AS LimitUpper,"
             + " P.StandardValue AS StandardValue, P.Unit AS Unit, P.Symbol AS Symbol, P.MasterCode AS MasterCode,"
             + " P.HelpCode AS HelpCode, P.ParameterLevel AS ParameterLevel, P.ReadOnlyFlg AS ReadOnlyFlg,"
-            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, GN.GroupName AS GroupName"
+            + " N.NameString AS Name, G.GroupID AS GroupID, G.GroupParamID AS ID, GN.GroupName AS GroupName,"
+            + " P.RebootFlg AS RebootFlg, CASE WHEN P.RebootFlg = 1 THEN '*' END AS RebootString,"
+            + " M.CheckProperty AS CheckPropertyDisplay, PC.ParameterClassName AS ParameterLevelName"
             + " FROM TBL_100_MemoryMap AS M"
             + " LEFT JOIN TBL_030_Parameter AS P"
             + " ON P.ParameterCode = M.ParameterCode AND P.PatternCode = ? AND P.AmpMainID IN ('', ?)"
@@ -113,7 +115,8 @@ namespace CalvaVik.SetupSystem.SS00081
             + " LEFT JOIN TBL_200_Group AS G"
             + " ON G.AmpMainID = M.AmpMainID AND G.AmpSubID = M.AmpSubID AND G.Address = M.Address"
             + " LEFT JOIN TBL_200_GroupName AS GN"
-            + " ON GN.AmpMainID = G.AmpMainID AND GN.AmpSubID = G.AmpSubID AND GN.GroupID = G.GroupID AND GN.LanguageCode = ?";
+            + " ON GN.AmpMainID = G.AmpMainID AND GN.AmpSubID = G.AmpSubID AND GN.GroupID = G.GroupID AND GN.LanguageCode = ?"
+            + " LEFT JOIN TBL_000_ParameterClass AS PC ON PC.ParameterClassCode = P.ParameterLevel";
 
         /// <summary>
         /// SQL の結果で TBL_ParameterInfo を作り直し、DB に無い列（ID 表示、可変小数点の桁と単位）を埋める。
@@ -293,7 +296,7 @@ namespace CalvaVik.SetupSystem.SS00081
                 base.Columns.Add(this.columnAddress_ID);
                 this.columnAreaKbn = new DataColumn("AreaKbn", typeof(byte), null, MappingType.Element);
                 base.Columns.Add(this.columnAreaKbn);
-                this.columnCheckProperty = new DataColumn("CheckProperty", typeof(int), null, MappingType.Element);
+                this.columnCheckProperty = new DataColumn("CheckProperty", typeof(byte), null, MappingType.Element);
                 base.Columns.Add(this.columnCheckProperty);
                 this.columnCombinationAddress = new DataColumn("CombinationAddress", typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnCombinationAddress);
@@ -359,7 +362,9 @@ namespace CalvaVik.SetupSystem.SS00081
                 base.Columns.Add(this.columnUnit);
                 this.columnVisible = new DataColumn("Visible", typeof(byte), null, MappingType.Element);
                 base.Columns.Add(this.columnVisible);
-                // 一覧グリッド（042 CtrlGroupPanel / CtrlMaintenancePanel）が結び付ける表示用の列
+                // CSV エクスポート（042 ParameterCSVManager）が byte で読むリブートフラグ
+                base.Columns.Add("RebootFlg", typeof(byte));
+                // 一覧グリッド（042 CtrlGroupPanel / CtrlMaintenancePanel）が結び付ける表示用の列（読み込みの SELECT と TimeStamp が埋める）
                 foreach (string c in new[] { "CheckPropertyDisplay", "ParameterLevelName", "RebootString", "TimeStampDisplayString" }) base.Columns.Add(c, typeof(string));
                 this.columnVisible.DefaultValue = (byte)1;
             }
@@ -399,9 +404,9 @@ namespace CalvaVik.SetupSystem.SS00081
                 get { return (byte)this.Get(this.tableTBL_ParameterInfo.AreaKbnColumn); }
                 set { this[this.tableTBL_ParameterInfo.AreaKbnColumn] = value; }
             }
-            public int CheckProperty
+            public byte CheckProperty
             {
-                get { return (int)this.Get(this.tableTBL_ParameterInfo.CheckPropertyColumn); }
+                get { return (byte)this.Get(this.tableTBL_ParameterInfo.CheckPropertyColumn); }
                 set { this[this.tableTBL_ParameterInfo.CheckPropertyColumn] = value; }
             }
             public int CombinationAddress
@@ -552,7 +557,12 @@ namespace CalvaVik.SetupSystem.SS00081
             public ulong TimeStamp
             {
                 get { return (ulong)this.Get(this.tableTBL_ParameterInfo.TimeStampColumn); }
-                set { this[this.tableTBL_ParameterInfo.TimeStampColumn] = value; }
+                set
+                {
+                    this[this.tableTBL_ParameterInfo.TimeStampColumn] = value;
+                    // 一覧の表示はパラメータファイルと同じ 16 桁の 16 進
+                    this["TimeStampDisplayString"] = "0x" + value.ToString("X16");
+                }
             }
             public string Unit
             {
