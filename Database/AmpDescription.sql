@@ -598,7 +598,7 @@ INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 1, 61700);
 INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '161', 2, 61704);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '160', '020', 57424);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 57424, 1648, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 1648, NULL, 2, '02', 3, '0', '65.535', '1.000', 'ms', NULL, NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1648, NULL, 2, '02', 3, '0', '65.535', '1.000', 'ms', 'SMPBASE', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1648, '00', 1, 'Sampling base');
 INSERT INTO TBL_022_TableItem VALUES ('01', '', 1608, '000102', 'POS	SPD	TRQ');
 -- trial: rows for the test operation (application addresses at F300-F33F, outside the EEPROM/RAM parameter ranges) (AppDivision 150), auto tuning (151/152/154) and offset adjustment (153) jobs
@@ -804,6 +804,9 @@ INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 1703, '02');
 -- デジタル信号の記号（TBL_022: Code は値の並び、Symbol はタブ区切り）
 INSERT INTO TBL_022_TableItem VALUES ('01', '', 1701, '000102', 'SON' || char(9) || 'MOVE' || char(9) || 'ALM');
+-- データ型・ビット位置の記号（アドレス指定 CH の条件表示「アドレス[値:記号:名称]」に使う）
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1702, '02040608', 'S8' || char(9) || 'S16' || char(9) || 'S32' || char(9) || 'S64');
+INSERT INTO TBL_022_TableItem VALUES ('01', '', 1703, '000102', 'BIT0' || char(9) || 'BIT1' || char(9) || 'BIT2');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1700, '00', 1, 'Scroll analog channel select');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1701, '00', 1, 'Scroll digital channel select');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1702, '00', 1, 'Scroll analog data type');
@@ -829,7 +832,8 @@ INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 1, 61700);
 INSERT INTO TBL_400_AddressList VALUES ('0096', '0001', '171', 2, 61704);
 -- sysana: システム解析（057 SS06300）の標準測定（A6 型32 システム同定）。区分 180 のアドレスはスタンドインの F7A0-F7AB と波形バッファ 50000
 -- 000 測定モード, 001 実行種別, 010 サンプリング周期（0.0001 ms 単位）, 020 加振トルク, 025 周波数レンジ（テーブル型, 管理ID 5705）,
--- 030 測定回数, 050 波形バッファ先頭, 060 トリガポイント, 065 トリガ前表示範囲, 040-043 モニタする制御ループパラメータ（EEPROM 0-6）
+-- 030 測定回数, 050 波形バッファ先頭, 060 トリガポイント, 065 トリガ前表示範囲, 040-043 モニタする制御ループパラメータ:
+-- 040 ループ周期（スタンドインの制御周期 = トレースのサンプリング基準 E050）, 041-043 KP1・KVP1・TVI1（EEPROM 0-4）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '000', 63397);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '001', 63399);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '010', 63392);
@@ -839,10 +843,10 @@ INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '030'
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '050', 327680);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '060', 63400);
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '065', 63402);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '040', 0);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '041', 2);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '042', 4);
-INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '043', 6);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '040', 57424);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '041', 0);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '042', 2);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '180', '043', 4);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63392, 5701, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63394, 5702, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63396, 5705, 2, NULL, NULL, NULL);

@@ -252,6 +252,63 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 保守レベル：CH2 をアドレス指定（F104 = スタンドインの速度、4 バイト符号付き）、CH3 をモータ速度にして適用し、JOG 中に採取すると両 CH に同じ速度が来る。
+        /// </summary>
+        [Fact]
+        public void AddressChannelScrollsTheAmplifiersMemory()
+        {
+            var settings = ApplicationSettingsManager.Instance;
+            var level0 = settings.OperationLevel;
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("Maintenance");
+                    using (var frm = OpenOnAmp(project))
+                    {
+                        Control pane = Find<SS06200.SettingCtrl.ScrollSettings>(frm, "dScrollConditions");
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(200);
+                        Func<string, Control> ch = n => All(pane).Single(c => c.GetType().Name == "AnalogChSetting" && All(c).OfType<Label>().Single(l => l.Name == "dChLabel").Text == n);
+                        Find<Button>(ch("CH2"), "dChSettingModeButton").PerformClick();
+                        Control address = All(ch("CH2")).OfType<SS06200.ChCtrl.AnalogChSettingAddress>().Single();
+                        All(address).OfType<TextBox>().Single().Text = "F104";
+                        ComboBox type = All(address).OfType<ComboBox>().Single();
+                        type.SelectedItem = type.Items.Cast<SS06200.ChCtrl.DataTypeItem>().Single(i => i.Value == BytesLength.Byte4_OnSign);
+                        ComboBox selector = All(ch("CH3")).OfType<SS06200.ChCtrl.AnalogChSettingSelect>().SelectMany(All).OfType<ComboBox>().Single();
+                        selector.SelectedItem = selector.Items.Cast<SS06200.ChCtrl.AnalogParameterItem>().Single(i => i.Display.StartsWith("Motor speed"));
+                        Find<Button>(frm, "dSettingsEdit").PerformClick();
+                        Pump(300);
+                        Assert.False(pane.Controls.Find("dSettingsCancel", true).Single().Enabled);
+
+                        // JOG（試運転 型01）で正方向へ動かしながら採取する
+                        foreach (string service in new[] { "A60101", "A60103", "A60104" })
+                        {
+                            var req = new SS00050.RequestProcess(project.AxisInfo["1"].AxisNumber);
+                            req.SendService.Add(service);
+                            settings.CommunicationManager.EntryRequestProcess(req);
+                        }
+                        var graph = Find<GraphTrace>(frm, "dGraph");
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(1500);
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(200);
+                        decimal[] speed = graph.GetDatas(true, 3, 0).Select(Convert.ToDecimal).ToArray();
+                        Assert.Contains((decimal)AmpStandIn.StandInAmplifier.JogSpeed, speed);
+                        Assert.Equal(speed, graph.GetDatas(true, 2, 0).Select(Convert.ToDecimal));
+                        using (AnswerDialogs(null, DialogResult.No, null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    settings.OperationLevel = level0;
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// チャネル情報タブ：CH の表示レンジの一覧に値が並び（DataSet 経由の項目名は Mono がたどらない）、切替ボタンの絵が見え（不透明な画素がある）、押すと数値入力に替わる。
         /// </summary>
         [Fact]

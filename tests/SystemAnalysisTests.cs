@@ -143,6 +143,9 @@ namespace CalvaVik.SetupSystem.Tests
                             Assert.InRange(fc.OpenGain - 20 * Math.Log10(100 / Math.Sqrt(1 + Math.Pow(fc.Frequency / 100, 2))), -0.5, 0.5);
                             Assert.InRange(fc.OpenPhase, -52, -42);
                             Assert.Equal(result.Count, container.dGraph.DataCount);     // グラフに表示されている
+                            // 制御ループパラメータの 6 欄はそれぞれ別のパラメータ（180/040-045）
+                            var loop = frm.Controls.Find("ctrlNml", true).Single().Controls.OfType<SS06300.UIParts.CtrlParameterDisp>().Select(c => c.Title).ToArray();
+                            Assert.Equal(6, loop.Distinct().Count());
 
                             // 上書き保存して、ファイルから開き直す（FunctionManager がファイルを開く経路）
                             File.WriteAllText(path, "");

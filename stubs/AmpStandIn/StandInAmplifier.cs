@@ -506,8 +506,7 @@ namespace AmpStandIn
             return "A8";
           case "A9":
             if (!a.Scrolling) return Error("07");
-            return "A9" + (a.ScrollCount++ & 0xFFFF).ToString("X4") + ((int)Math.Round(a.Position)).ToString("X8")
-              + a.Speed.ToString("X8") + Torque(a).ToString("X8") + Digital(a).ToString("D2");
+            return "A9" + (a.ScrollCount++ & 0xFFFF).ToString("X4") + ScrollData(a);
           default: return Error("02");
         }
       }

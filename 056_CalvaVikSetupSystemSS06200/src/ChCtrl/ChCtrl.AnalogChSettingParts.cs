@@ -217,14 +217,14 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
 
         public AnalogChSettingView(Channel ch) {
             propCh = ch;
-            // 1 行目: CH・色・パラメータ名、2 行目: レンジ・オフセットと単位
-            Height = 36;
+            // 1-2 行目: CH・色・パラメータ名（アドレス指定の長い名前は折り返す）、3 行目: レンジ・オフセットと単位
+            Height = 50;
             dChLabel.SetBounds(0, 2, 40, 16);
             dChLabel.Text = string.Format("CH{0}", propCh.GetNo());
             dColorLabel.SetBounds(42, 2, 16, 16);
-            dParameterName.SetBounds(62, 2, 280, 16);
-            dParameterInfo.SetBounds(62, 18, 200, 16);
-            dParameterUnit.SetBounds(266, 18, 70, 16);
+            dParameterName.SetBounds(62, 2, 280, 30);
+            dParameterInfo.SetBounds(62, 32, 200, 16);
+            dParameterUnit.SetBounds(266, 32, 70, 16);
             Controls.AddRange(new Control[] { dChLabel, dColorLabel, dParameterName, dParameterInfo, dParameterUnit });
         }
 

@@ -8,6 +8,7 @@ using CalvaVik.SetupSystem.SS00080;
 using CalvaVik.SetupSystem.SS00090;
 
 using CalvaVik.SetupSystem.SS06000;
+using CalvaVik.SetupSystem.SS06000.Extensions;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS01030;
 
@@ -198,9 +199,9 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
 
             if (!isPossible8Byte)
             {
-                // Text comparison of two-digit codes keeps hex order, so "04" passes and "06" does
-                // not.
-                dv.RowFilter = tblExt121.TableValueColumn.ColumnName + "<= '" + ((byte)0x05).ToString("X2") + "'";
+                // 8バイトのデータ型（BytesLength の 07, 08, 0A）を除く
+                dv.RowFilter = tblExt121.TableValueColumn.ColumnName + " NOT IN ('" + BytesLength.Byte8_OffSign.ToHex() + "', '"
+                    + BytesLength.Byte8_OnSign.ToHex() + "', '" + BytesLength.Byte8_Double.ToHex() + "')";
             }
             // Unbind first, since setting a member that the old source lacks can throw
             // ArgumentException.

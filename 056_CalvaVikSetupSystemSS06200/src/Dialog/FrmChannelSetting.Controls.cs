@@ -308,7 +308,7 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
                     s8byte = false;
                 }
             }
-            else if (!SS06000Util.Is8byteData(param.DataType))
+            else if (SS06000Util.Is8byteData(param.DataType))
             {
                 s8byte = false;
             }
