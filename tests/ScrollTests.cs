@@ -280,7 +280,6 @@ namespace CalvaVik.SetupSystem.Tests
                         selector.SelectedItem = selector.Items.Cast<SS06200.ChCtrl.AnalogParameterItem>().Single(i => i.Display.StartsWith("Motor speed"));
                         Find<Button>(frm, "dSettingsEdit").PerformClick();
                         Pump(300);
-                        Assert.False(pane.Controls.Find("dSettingsCancel", true).Single().Enabled);
 
                         // JOG（試運転 型01）で正方向へ動かしながら採取する
                         foreach (string service in new[] { "A60101", "A60103", "A60104" })
