@@ -165,6 +165,76 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// メンテナンスレベルでは CH をアドレス指定（"FF"）にできる。アンプでアドレス指定の CH は条件設定ダイアログに
+        /// アドレスとデータ型で出て、そこで変えたアドレス・データ型は OK でアンプに書かれる。
+        /// </summary>
+        [Fact]
+        public void ConditionDialogShowsAndWritesAnAddressChannel()
+        {
+            var settings = ApplicationSettingsManager.Instance;
+            var level0 = settings.OperationLevel;
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    settings.OperationLevel = settings.OperationLevelList.GetAllOperationLevel().First(l => l.Maintenance);
+                    // CH1：アドレス F104（速度）、32 ビット符号付き
+                    Write(axis, 0xE010, 1, "FF");
+                    Write(axis, 0xE020, 4, "0000F104");
+                    Write(axis, 0xE040, 1, "06");
+                    string shown = null;
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        var timer = new Timer { Interval = 300 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            {
+                                if (!(f is SS06100.Dialog.FrmChannelSetting)) { f.DialogResult = DialogResult.Cancel; continue; }
+                                var ch1 = Controls(f).Single(c => c is SS06000.Util.IChannelSettings && ((SS06000.Util.IChannelSettings)c).CH == SS06000.Channel.AnalogChannel_1);
+                                TextBox address = ch1.Controls.OfType<TextBox>().Single();
+                                ComboBox type = ch1.Controls.OfType<ComboBox>().Single(c => c.Visible);
+                                shown = address.Text + "/" + type.Text;
+                                // 2000（アンプ型式）、16 ビット符号付き に変えて OK
+                                address.Text = "00002000";
+                                type.SelectedIndex = 3;
+                                ((ComboBox)Field(f, "cmbTriggerMode")).SelectedIndex = 2;  // シングル（1 回で終わる）
+                                ((Button)Field(f, "btnOK")).PerformClick();
+                            }
+                        };
+                        timer.Start();
+                        ((ToolStripMenuItem)Field(frm, "dTopMenuItemTrace_ConditionSetting")).PerformClick();
+                        timer.Dispose();
+                        Assert.Equal("0000F104/32-bit signed", shown);
+                        // 設定パネルも新しいアドレス・データ型を示す
+                        Assert.Contains(Controls(frm), c => c.Text == "Address 00002000 (16-bit signed, 0 decimals)");
+                        // アンプに届いたアドレス・データ型でトレースする：CH1 はアンプ型式の先頭 2 バイト "ST"
+                        var messages = new System.Collections.Generic.List<string>();
+                        using (AnswerMessages(messages))
+                        {
+                            Call(frm, "dTopMenuItemTrace_Start_Click", null, EventArgs.Empty);
+                            Assert.True(PumpUntil(() => Field(frm, "traceThread") == null), "trace did not finish " + string.Join(";", messages));
+                        }
+                        object[] ch1 = ((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 1, 0);
+                        Assert.Equal(256, ch1.Length);
+                        Assert.All(ch1, v => Assert.Equal((decimal)0x5354, Convert.ToDecimal(v)));
+                        // 取り込んだデータを保存するかの問いを避けて閉じずに破棄する
+                    }
+                }
+                finally
+                {
+                    settings.OperationLevel = level0;
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));

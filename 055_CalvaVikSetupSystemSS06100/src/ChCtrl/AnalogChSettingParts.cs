@@ -158,9 +158,10 @@ namespace CalvaVik.SetupSystem.SS06100.ChCtrl {
             }
             set {
                 if (value.ParamType != ChannelParameter.SettingType.Address) { return; }
-                dAddress.Text = value.Address;
-                dDecimal.Value = Math.Max(0, Math.Min(9, value.DecimalPlace));
+                // データ型を先に（アドレスの変更通知で読まれる）
                 selectType(value.DataType);
+                dDecimal.Value = Math.Max(0, Math.Min(9, value.DecimalPlace));
+                dAddress.Text = value.Address;
             }
         }
 
@@ -188,7 +189,7 @@ namespace CalvaVik.SetupSystem.SS06100.ChCtrl {
             dColor.SetBounds(2, 2, 36, 36);
             dColor.Text = "CH" + ch.GetNo();
             dColor.TextAlign = ContentAlignment.MiddleCenter;
-            dName.SetBounds(42, 2, 200, 18);
+            dName.SetBounds(42, 2, 290, 18);
             dInfo.SetBounds(42, 20, 150, 18);
             dUnit.SetBounds(194, 20, 60, 18);
             this.Controls.AddRange(new Control[] { dColor, dName, dInfo, dUnit });

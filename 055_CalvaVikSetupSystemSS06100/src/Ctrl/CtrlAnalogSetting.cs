@@ -63,9 +63,9 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
             txtAddress.CharacterCasing = CharacterCasing.Upper;
             btnSearch.SetBounds(196, 3, 24, 22);
             btnSearch.Text = "...";
-            cmbDataType.SetBounds(222, 3, 80, 22);
+            cmbDataType.SetBounds(222, 3, 104, 22);
             cmbDataType.DropDownStyle = ComboBoxStyle.DropDownList;
-            nudPoint.SetBounds(304, 3, 40, 22);
+            nudPoint.SetBounds(328, 3, 40, 22);
             nudPoint.Maximum = 9;
             this.Controls.AddRange(new Control[] { rdoTriggerCH, lblColor, btnAddress, cmbParameter, txtAddress, btnSearch, cmbDataType, nudPoint });
 
@@ -75,6 +75,8 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
                 {
                     cmbDataType.Items.Add(new DataTypeEntry(row.TableValue, row.TableValueNameString));
                 }
+                // 一覧の先頭を選んでおく（アドレス指定に切り替えた直後もデータ型が空にならない）
+                if (cmbDataType.Items.Count > 0) { cmbDataType.SelectedIndex = 0; }
             }
             fillParameters();
             updateMode();
@@ -138,10 +140,11 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
                 addressMode = btnAddress.Visible && "FF".Equals(value.Value);
                 if ("FF".Equals(value.Value))
                 {
-                    txtAddress.Text = value.Address;
-                    nudPoint.Value = Math.Max(0, Math.Min(9, value.PointUnderLen));
+                    // データ型を先に（アドレスの変更通知はデータ型を読む）
                     var type = cmbDataType.Items.Cast<DataTypeEntry>().FirstOrDefault(t => t.Code == value.DataType);
                     if (type != null) { cmbDataType.SelectedItem = type; }
+                    nudPoint.Value = Math.Max(0, Math.Min(9, value.PointUnderLen));
+                    txtAddress.Text = value.Address;
                 }
                 else
                 {
