@@ -714,6 +714,29 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1511, '00', 1, 'Notch search u
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1512, '00', 1, 'Analysis upper frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1513, '00', 1, 'Torque filter frequency');
 
+-- motor: モータ組合せ（042 パラメータ設定のモータパラメータページ）。モータファイルの値（2 bytes ずつ）が 0100 から入るモータパラメータ領域
+-- 0100-0113 の中にあり、モータファイルの書き込みで変わる: 0102 モータクラスコード、0104 モータコード、0106 モータ型式（"30" 13 文字）、0113 モータパラメータ 2。
+-- パラメータ変換では 0100 と同じくアンプの値（モータファイルを選べばその値）
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '200', 262);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '210', 258);
+INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '110', '220', 260);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 258, 1103, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 260, 1104, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 262, 1105, 1, NULL, NULL, NULL);
+INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 275, 1106, 1, NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1103, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'MOTCLS', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1104, NULL, 2, '04', 0, '0000', 'FFFF', '0000', NULL, 'MOTCOD', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1105, NULL, 13, '30', NULL, NULL, NULL, NULL, NULL, 'MOTTYP', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 1106, NULL, 1, '04', 0, '00', 'FF', '00', NULL, 'MOTPRM2', NULL, NULL, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1103, '00', 1, 'Motor class code');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1104, '00', 1, 'Motor code');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1105, '00', 1, 'Motor type');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 1106, '00', 1, 'Motor parameter 2');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '102', 1, NULL, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '104', 1, NULL, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '106', 1, NULL, 1, 6, NULL, '');
+INSERT INTO TBL_050_ConversionMap VALUES ('0096', '0001', '0096', '0001', '113', 1, NULL, 1, 6, NULL, '');
+
 -- conv: パラメータ変換（SS02100/SS00200）。スタンドインの型式 0096/0001 から同じ型式への変換マップと、その変換条件。
 -- 条件表の Address は 16進テキストで、"," 区切りの項目に「変換先アンプID:」「パターンコード:」を付けて機種ごとに分けられる
 -- （DSConversion.DecomposeString）。ConversionType: 1 アンプの値, 2 ファイルの値, 3 演算, 4 ファイル値の条件, 5 条件で変換方法,

@@ -92,7 +92,7 @@ namespace CalvaVik.SetupSystem.Tests
         public void OfflineRulesFromFileCalcDefaultBitPositionAndAmpValueConvertTheLoadedMap()
         {
             var conv = LoadedMap();
-            Assert.Equal(9, conv.TBL_050_ConversionMap.Count);
+            Assert.Equal(13, conv.TBL_050_ConversionMap.Count);
             var values = ConvertOffline(conv);
             Assert.Equal("0008", values[0]);    // 2 ファイルの値（条件1: アドレス "0"）
             Assert.Equal("0010", values[2]);    // 3 演算 8 x 2（条件2: "00960002:8,2" のうち変換先に当てはまるキーなしの 2）
@@ -270,9 +270,9 @@ namespace CalvaVik.SetupSystem.Tests
                 project.AxisInfo.Add(axis.AxisNo, axis);
                 try
                 {
-                    // モータパラメータ先頭 0100 の後（0102）にパラメータが無いので、4 バイトのモータファイルは写せない
+                    // モータパラメータ領域 0100-0113 の後（0114）にパラメータが無いので、22 バイトのモータファイルは写せない
                     var messages = new List<string>();
-                    var result = ConvertInWindow(project, axis, SaveAxisParameters(axis), MotorFile("1234", "5678"), messages);
+                    var result = ConvertInWindow(project, axis, SaveAxisParameters(axis), MotorFile(Enumerable.Repeat("1234", 11).ToArray()), messages);
                     Assert.Null(result);
                     Assert.Equal(new[] { SS00002.MessageManager.GetMessage("MSG_02000_W001") }, messages);
                 }

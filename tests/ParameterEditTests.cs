@@ -349,6 +349,66 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// パラメータ設定のモータパラメータページ: 現在のモータはアンプの組合せ（出荷のモータファイルのもの）。[モータ選択...] で
+        /// 別のモータファイルを選んで書き込むと、そのモータパラメータと組合せがアンプに届き、読み返した組合せが現在のモータになる
+        /// </summary>
+        [Fact]
+        public void MotorChosenOnTheMotorPageIsWrittenToTheAmplifier()
+        {
+            TestHost.PlaceShippedFiles(Path.Combine("MotorFiles", "RS2", "STANDIN-MOTOR.mt1"));
+            string tryFile = Path.Combine(Application.StartupPath, "MotorFiles", "RS2", "TRY-MOTOR-002.mt1");
+            File.WriteAllLines(tryFile, new[] { "MOT-TYP,TRY-MOTOR-002(0002-0003)", "COMMENT,try,,", "MOT-CNT,10", "0,0x0012,P0", "1,0x0002,P1",
+                "2,0x0003,P2", "3,0x5452,P3", "4,0x592D,P4", "5,0x4D4F,P5", "6,0x544F,P6", "7,0x522D,P7", "8,0x3030,P8", "9,0x3207,P9" });
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = new FrmParamListEdit())
+                    using (var timer = new Timer { Interval = 50 })
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        Assert.True(frm.PrepareLoad());   // FunctionManager が開く前に呼ぶ（パスワードの確認、書き込み可）
+                        frm.Show();
+                        Application.DoEvents();
+                        // ページの一覧で「モータパラメータ」を選ぶ
+                        var pages = (TreeView)frm.Controls.Find("dParameterEditMenu", true)[0];
+                        pages.SelectedNode = pages.Nodes.Cast<TreeNode>().First(n => n.GetType().GetProperty("EditorPanel").GetValue(n).GetType().Name == "MotorParameterEditor");
+                        Application.DoEvents();
+                        var editor = (Control)pages.SelectedNode.GetType().GetProperty("EditorPanel").GetValue(pages.SelectedNode);
+                        Control current = editor.Controls.Find("dCurrentMoterParamValue", true)[0];
+                        Assert.Equal("STANDIN-MOTOR(0001-0001)", current.Text);
+
+                        // モータ選択の一覧で試しのモータファイルを選んで OK
+                        timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "FrmSS02001").ToList().ForEach(f =>
+                        {
+                            var tree = (TreeView)f.Controls.Find("trvMotor", true)[0];
+                            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "TRY-MOTOR-002.mt1");
+                            ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                        });
+                        timer.Start();
+                        ((Button)editor.Controls.Find("dMotorSelectButton", true)[0]).PerformClick();
+                        timer.Stop();
+                        Assert.Equal("TRY-MOTOR-002(0002-0003)", editor.Controls.Find("dInputMotorParamValue", true)[0].Text);
+
+                        Assert.True((bool)Call(frm, "writeAmpParameter", true));
+                        // 書き込み後にアンプから読み返した組合せが現在のモータ
+                        Assert.Equal("TRY-MOTOR-002(0002-0003)", current.Text);
+                        frm.Close();
+                    }
+                    // アンプのモータパラメータ領域（0100 から 20 bytes）はモータファイルの値
+                    Assert.Equal("0012000200035452592D4D4F544F522D30303207", AxisUtils.ReadParameter(axis.AxisNumber, 256, (byte)20));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                    File.Delete(tryFile);
+                }
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
             foreach (TreeNode n in nodes)

@@ -421,6 +421,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     {
                         strAdd = value;
                         value = "";
+                        continue;
                     }
                     else if (value.Length > byteCount)
                     {
@@ -444,9 +445,7 @@ namespace CalvaVik.SetupSystem.SS02000
                         value = string.Empty;
                     }
 
-                    // The target index moves on only after a parameter has been assigned. A short
-                    // piece of text is the exception: it still advances the index, even though it
-                    // was only carried forward.
+                    // The target index moves on only after a parameter has been assigned.
                     targetIndex++;
                 }
             }

@@ -213,6 +213,7 @@ namespace AmpStandIn
         WriteValue(a, AddrExtFrequencyLower, 2, 10);
         WriteValue(a, AddrSysIdTorque, 2, 10);             // 加振の設定はパラメータの初期値
         WriteServoGainDefaults(a);
+        InitMotorCombination(a);
         WriteValue(a, AddrExtVelocityAmplitude, 2, 100);
         WriteValue(a, AddrExtDevOverflow, 4, 100000);
         WriteValue(a, AddrExtDevWarning, 4, 50000);

@@ -123,7 +123,8 @@ namespace FreqResTool
       for (int i = 0; i < lines.Length; i++)
       {
         string[] f = lines[i].Split(',');
-        if (f.Length < 4 || !f[0].StartsWith("0x") || !f[2].StartsWith("0x")) continue;
+        // ゲインの行だけを読む（ほかの行には 8 バイトを超える文字列の値もある）
+        if (f.Length < 4 || !f[0].StartsWith("0x") || !f[2].StartsWith("0x") || Array.IndexOf(new[] { "KVP1", "KP1", "TVI1", "TCFIL1" }, f[3]) < 0) continue;
         double now = Convert.ToInt64(f[2].Substring(2), 16), value;
         switch (f[3])
         {
