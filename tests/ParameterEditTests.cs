@@ -72,6 +72,65 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
     
+        [Fact]
+        public void MaintenancePageEditsARowAndWritesIt()
+        {
+            var settings = ApplicationSettingsManager.Instance;
+            var level0 = settings.OperationLevel;
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                settings.OperationLevel = settings.OperationLevelList.GetOperationLevelFromName("Maintenance");
+                try
+                {
+                    using (var frm = new FrmParamListEdit())
+                    using (var timer = new Timer { Interval = 100 })
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        Assert.True(frm.PrepareLoad());
+                        frm.Show();
+                        Application.DoEvents();
+                        try
+                        {
+                            // メンテナンスのページで TVI1 の行を選び、[編集...] で 33.5 にして書き込む
+                            var tree = (TreeView)typeof(FrmParamListEdit).GetField("dParameterEditMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
+                            TreeNode node = Nodes(tree.Nodes).First(n => n.GetType().Name == "MaintenanceTableParameterEditNode");
+                            tree.SelectedNode = node;
+                            Application.DoEvents();
+                            var page = (Control)node.GetType().GetProperty("EditorPanel").GetValue(node);
+                            var grid = Descendants(page).OfType<CtrlMaintenancePanel>().Single();
+                            var edit = Descendants(page).OfType<Button>().Single(b => b.Name == "dParameterEditButton");
+                            Assert.False(grid.Bounds.IntersectsWith(edit.Parent.Bounds));
+                            grid.DataGridView.CurrentCell = grid.DataGridView.Rows.Cast<DataGridViewRow>()
+                                .First(r => "TVI1".Equals(r.Cells["colSymbol"].Value)).Cells["colSymbol"];
+                            timer.Tick += (s, e) =>
+                            {
+                                var dlg = Application.OpenForms.OfType<FrmParameterModify>().FirstOrDefault(f => f.Visible);
+                                if (dlg == null) return;
+                                Descendants(dlg).OfType<NumericUpDown>().Single().Value = 33.5m;
+                                Descendants(dlg).OfType<Button>().Single(b => b.Name == "dOKButton").PerformClick();
+                            };
+                            timer.Start();
+                            edit.PerformClick();
+                            timer.Stop();
+                            Assert.True((bool)Call(frm, "writeAmpParameter", true));
+                        }
+                        finally
+                        {
+                            frm.Close();   // 閉じてから動作レベルを戻す（開いた画面はレベル変更で読み直す）
+                        }
+                    }
+                    Assert.Equal(33.5m, AxisUtils.ReadParameterValue(axis.AxisNumber, axis.ParameterTable.DSParameter.SelectRow(4)));
+                }
+                finally
+                {
+                    settings.OperationLevel = level0;
+                    axis.DisConnect();
+                }
+            }
+        }
+
         private static string TempFile(string ext)
         {
             return Path.Combine(Path.GetTempPath(), "paramedit-" + Guid.NewGuid().ToString("N") + "." + ext);
