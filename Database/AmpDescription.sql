@@ -1655,8 +1655,10 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '301', 61731);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61730, 223, 2, NULL, NULL, NULL);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61731, 224, 2, NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 223, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1C0', NULL, 223, NULL, '1', NULL, NULL, NULL);
-INSERT INTO TBL_030_Parameter VALUES ('01', '', 224, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1C1', NULL, 224, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 223, NULL, 1, '04', 0, '00', 'FF', '00', NULL, 'WRN1C0', NULL, 223, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_030_Parameter VALUES ('01', '', 224, NULL, 1, '04', 0, '00', 'FF', '00', NULL, 'WRN1C1', NULL, 224, NULL, '1', NULL, NULL, NULL);
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 223, '00', 1, 'Overload warning help');
+INSERT INTO TBL_901_DataName VALUES (3, '01', '', 224, '00', 1, 'Regeneration overload warning help');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 223, '00', 1, 'Lower the load on the motor: reduce the load inertia or friction, lengthen the acceleration and deceleration times, or lower the operating duty so that the motor rests between moves. Check that the brake is released and that the machine does not bind. If the load is right, use a motor and amplifier of a larger capacity.');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 224, '00', 1, 'Lower the regenerated energy: lengthen the deceleration time, lower the top speed, or stop less often. Check the wiring and the value of the regeneration resistor. If the energy cannot be lowered, connect an external regeneration resistor of a larger capacity.');
 -- diagb: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
