@@ -890,6 +890,9 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 5707, NULL, 2, '02', 0, '0', '20
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 327680, 5708, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 5708, NULL, 4, '04', 0, '00000000', 'FFFFFFFF', '00000000', NULL, 'SABUF', NULL, NULL, NULL, '1', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 5708, '00', 1, 'Waveform buffer');
+-- 180/500-549 拡張ループモニタの各行（最大 50 行）のデータ型の選択肢: トレースのデータ型（管理 ID 5840、F160）の表を使う
+WITH RECURSIVE n(c) AS (SELECT 500 UNION ALL SELECT c + 1 FROM n WHERE c < 549)
+INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) SELECT '0096', '0001', '180', c, 64352 FROM n;
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '00');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 5705, '02');

@@ -305,6 +305,22 @@ namespace CalvaVik.SetupSystem.Tests
                                 Assert.Equal(-Math.Atan(f / currentLoopFc) * 180 / Math.PI, r.ClosePhase, 0.05);
                             }
                         }
+                        if (type == SysAna.MeasType.CurrentLoop)
+                        {
+                            // ループモニタの編集（メンテナンス）: 行をアドレス指定にし、6 桁のアドレス（スタンドインの速度 F104）を 4 バイト符号ありで監視する
+                            var ext = Field<Control>(Field<TabSysAna>(frm, "dInfoTabSysAna").dMonitorLoop, "ctrlExt");
+                            var row = (SS06300.LoopMonitor.CtrlViewExtValue)Field<Panel>(ext, "pnlValue").Controls[0];
+                            Field<Button>(ext, "btnEdit").PerformClick();
+                            Field<Button>(row, "btnEdit").PerformClick();
+                            var address = Field<TextBox>(row, "ctrlAddress");
+                            address.Text = "00F104";
+                            Assert.True(address.Text.Length <= address.MaxLength, "typed address cut at " + address.MaxLength);
+                            Field<ComboBox>(row, "ctrlDataTypeSelector").SelectedValue = "06";
+                            Field<Button>(ext, "btnEdit").PerformClick();
+                            Assert.True(row.ParamInfo.IsAddressInput && row.ParamInfo.Address == 0xF104, string.Join(" | ", messages));
+                            Assert.Equal("0x00F104", Field<Label>(row, "lblSymbol").Text);
+                            Assert.Equal("00000000", row.ParamInfo.ReadValue);   // 止まっている速度の 4 バイト
+                        }
                         frm.FilePath = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
                         File.WriteAllText(frm.FilePath, "");
                         Field<ToolStripMenuItem>(frm, "dTopMenu_FileSave").PerformClick();
