@@ -25,7 +25,7 @@ namespace AmpStandIn
       {
         int select = ReadValue(a, AddrScrollChSelect + ch, 1), type = ReadValue(a, AddrScrollChType + ch, 1);
         int addr = ReadValue(a, AddrScrollChAddress + ch * 4, 4);
-        if (select == 0xFF) analog[ch] = ReadValue(a, addr + (type >= 7 ? 4 : 0), type >= 1 && type <= 6 ? 1 << ((type - 1) / 2) : 4);
+        if (select == 0xFF) analog[ch] = ReadValue(a, addr + (type >= 7 ? 4 : 0), DataTypeSize(type));
         else if (select < 3) analog[ch] = ReadValue(a, AddrPosition + select * 4, 4);   // 171 の一覧: F100/F104/F108（FE は選択なし）
       }
       if (ReadValue(a, AddrScrollChSelect, 1) == 0xFF && ReadValue(a, AddrScrollChType, 1) >= 7) analog[1] = ReadValue(a, ReadValue(a, AddrScrollChAddress, 4), 4);
@@ -33,7 +33,7 @@ namespace AmpStandIn
       for (int ch = 0; ch < 3; ch++)
       {
         int select = ReadValue(a, AddrScrollDChSelect + ch, 1), bit = 0;
-        if (select == 0xFF) bit = ReadValue(a, ReadValue(a, AddrScrollDChAddress + ch * 4, 4), 1) >> (ReadValue(a, AddrScrollDChBit + ch, 1) & 7);
+        if (select == 0xFF) bit = AddressBit(a, AddrScrollDChAddress + ch * 4, AddrScrollDChBit + ch);
         else if (select < 3) bit = Digital(a) >> select;
         bits |= (bit & 1) << ch;
       }

@@ -1301,9 +1301,7 @@ namespace AmpStandIn
         case 0x01: return a.Speed;
         case 0x02: return Torque(a);
         case 0xFF:
-          int type = ReadValue(a, AddrTraceChType + ch, 1);
-          int size = type >= 1 && type <= 6 ? 1 << ((type - 1) / 2) : 4;
-          return ReadValue(a, ReadValue(a, AddrTraceChAddress + ch * 4, 4), size);
+          return ReadValue(a, ReadValue(a, AddrTraceChAddress + ch * 4, 4), DataTypeSize(ReadValue(a, AddrTraceChType + ch, 1)));
         default: return 0;
       }
     }
@@ -1316,9 +1314,18 @@ namespace AmpStandIn
         case 0x00: return a.ServoOn ? 1 : 0;
         case 0x01: return a.Moving ? 0 : 1;
         case 0x02: return a.Alarm != 0 ? 1 : 0;
-        case 0xFF: return (ReadValue(a, ReadValue(a, AddrTraceDChAddress + ch * 4, 4), 1) >> (ReadValue(a, AddrTraceDChBit + ch, 1) & 7)) & 1;
+        case 0xFF: return AddressBit(a, AddrTraceDChAddress + ch * 4, AddrTraceDChBit + ch);
         default: return 0;
       }
+    }
+
+    /// <summary>アドレス指定 CH のデータ型（BytesLength 01-06: 1/2/4 バイト）の長さ。8 バイトの型は 4 バイトずつ読む</summary>
+    private static int DataTypeSize(int type) { return type >= 1 && type <= 6 ? 1 << ((type - 1) / 2) : 4; }
+
+    /// <summary>アドレス指定のデジタルCH：addrAt に書かれたアドレスのバイトの、bitAt に書かれたビット</summary>
+    private static int AddressBit(Axis a, int addrAt, int bitAt)
+    {
+      return (ReadValue(a, ReadValue(a, addrAt, 4), 1) >> (ReadValue(a, bitAt, 1) & 7)) & 1;
     }
 
     private static int Torque(Axis a) { return a.Moving ? Math.Sign(a.Speed) * 100 : 0; }   // 摩擦分のみ
