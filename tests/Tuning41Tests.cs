@@ -70,9 +70,10 @@ namespace CalvaVik.SetupSystem.Tests
                     comm.SyncRequestJogReady(false);
                     comm.ASyncRequestJogStart(DuringTuningComm.Direction.First);
                     var watch = System.Diagnostics.Stopwatch.StartNew();
-                    while (Position(axis) <= 0 && watch.ElapsedMilliseconds < 6000) Thread.Sleep(50);
-                    Assert.True(Position(axis) > 0);
-                    Assert.Null(error);
+                    // 動き出すのはサーボオン後の 2 s 待ちの後。混んだ 2 コアの CI でも間に合うように長めに待つ
+                    while (Position(axis) <= 0 && error == null && watch.ElapsedMilliseconds < 20000) Thread.Sleep(50);
+                    Assert.True(error == null, error == null ? null : error.ErrorMessage);
+                    Assert.True(Position(axis) > 0, "no move in " + watch.ElapsedMilliseconds + " ms");
                 }
                 finally
                 {
