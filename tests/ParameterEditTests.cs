@@ -393,11 +393,16 @@ namespace CalvaVik.SetupSystem.Tests
                         frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
                         frm.Axis = axis;
                         frm.Show();
-                        Application.DoEvents();
 
-                        // 機能ツリーで「位置決め状態」のパネルを選び、インポジション範囲に 250 を入れて書き込む
+                        // 機能ツリーで「位置決め状態」のパネルを選び、インポジション範囲に 250 を入れて書き込む（ツリーは Shown で作られる）
                         var tree = (TreeView)typeof(FrmParamFuncEdit).GetField("dFunctionTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-                        TreeNode node = Nodes(tree.Nodes).First(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel");
+                        TreeNode node = null;
+                        for (int i = 0; i < 100 && node == null; i++, System.Threading.Thread.Sleep(50))
+                        {
+                            Application.DoEvents();
+                            node = Nodes(tree.Nodes).FirstOrDefault(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel");
+                        }
+                        Assert.NotNull(node);
                         tree.SelectedNode = node;
                         Application.DoEvents();
                         var input = (SS00020.ExtDecimalHexaInput)node.Tag.GetType()
@@ -492,7 +497,9 @@ namespace CalvaVik.SetupSystem.Tests
                         timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "FrmSS02001").ToList().ForEach(f =>
                         {
                             var tree = (TreeView)f.Controls.Find("trvMotor", true)[0];
-                            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "TRY-MOTOR-002.mt1");
+                            TreeNode tryNode = tree.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == "TRY-MOTOR-002.mt1");
+                            if (tryNode == null) return;   // 一覧はまだ作られていない（次の刻みで選ぶ）
+                            tree.SelectedNode = tryNode;
                             ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
                         });
                         timer.Start();
