@@ -167,7 +167,8 @@ namespace CalvaVik.SetupSystem.Tests
 
         /// <summary>
         /// メンテナンスレベルでは CH をアドレス指定（"FF"）にできる。アンプでアドレス指定の CH は条件設定ダイアログに
-        /// アドレスとデータ型で出て、そこで変えたアドレス・データ型は OK でアンプに書かれる。
+        /// アドレスとデータ型で出て、そこで変えたアドレス・データ型は OK でアンプに書かれる。パラメータ指定に戻した CH は
+        /// 例外を出さず、選んだパラメータの単位・範囲がトリガレベルに出て、OK でアンプに書かれる。
         /// </summary>
         [Fact]
         public void ConditionDialogShowsAndWritesAnAddressChannel()
@@ -184,7 +185,12 @@ namespace CalvaVik.SetupSystem.Tests
                     Write(axis, 0xE010, 1, "FF");
                     Write(axis, 0xE020, 4, "0000F104");
                     Write(axis, 0xE040, 1, "06");
-                    string shown = null;
+                    // CH2：アドレス 2000（アンプ型式）、16 ビット符号付き。ダイアログでパラメータ（トルク）に戻す
+                    Write(axis, 0xE011, 1, "FF");
+                    Write(axis, 0xE024, 4, "00002000");
+                    Write(axis, 0xE041, 1, "03");
+                    string shown = null, unit = null, limit = null, torque = null;
+                    Exception thrown = null;
                     using (var frm = new FrmOperationTrace())
                     {
                         frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
@@ -205,6 +211,17 @@ namespace CalvaVik.SetupSystem.Tests
                                 address.Text = "00002000";
                                 type.SelectedIndex = 3;
                                 ((ComboBox)Field(f, "cmbTriggerMode")).SelectedIndex = 2;  // シングル（1 回で終わる）
+                                // CH2 をトリガCH にしてパラメータ指定に戻す（まだ何も選ばれていない）。選んだトルクの単位と範囲がトリガレベルに出る
+                                var ch2 = Controls(f).Single(c => c is SS06000.Util.IChannelSettings && ((SS06000.Util.IChannelSettings)c).CH == SS06000.Channel.AnalogChannel_2);
+                                ch2.Controls.OfType<RadioButton>().Single().Checked = true;
+                                try { ch2.Controls.OfType<Button>().Single(b => b.Text == "A").PerformClick(); }
+                                catch (Exception ex) { thrown = ex; }
+                                ComboBox parameter = ch2.Controls.OfType<ComboBox>().Single(c => c.Visible);
+                                var item = parameter.Items.Cast<System.Collections.Generic.KeyValuePair<string, string>>().Single(i => i.Key == "02");
+                                parameter.SelectedItem = item;
+                                torque = item.Value;
+                                unit = ((Label)Field(f, "lblUnit")).Text;
+                                limit = ((Label)Field(f, "lblLimit")).Text;
                                 ((Button)Field(f, "btnOK")).PerformClick();
                             }
                         };
@@ -212,6 +229,9 @@ namespace CalvaVik.SetupSystem.Tests
                         ((ToolStripMenuItem)Field(frm, "dTopMenuItemTrace_ConditionSetting")).PerformClick();
                         timer.Dispose();
                         Assert.Equal("0000F104/32-bit signed", shown);
+                        Assert.Null(thrown);
+                        Assert.Equal("Torque [" + unit + "]", torque);
+                        Assert.Equal("(-2147483648 - 2147483647)", limit);
                         // 設定パネルも新しいアドレス・データ型を示す
                         Assert.Contains(Controls(frm), c => c.Text == "Address 00002000 (16-bit signed, 0 decimals)");
                         // アンプに届いたアドレス・データ型でトレースする：CH1 はアンプ型式の先頭 2 バイト "ST"
@@ -224,6 +244,8 @@ namespace CalvaVik.SetupSystem.Tests
                         object[] ch1 = ((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 1, 0);
                         Assert.Equal(256, ch1.Length);
                         Assert.All(ch1, v => Assert.Equal((decimal)0x5354, Convert.ToDecimal(v)));
+                        // CH2 はトルク（停止中は 0）
+                        Assert.All(((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 2, 0), v => Assert.Equal(0m, Convert.ToDecimal(v)));
                         // 取り込んだデータを保存するかの問いを避けて閉じずに破棄する
                     }
                 }

@@ -2352,12 +2352,12 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             decimal standardValue = 0;
 
             // 一覧のパラメータが選択されている場合
-            if (!param.Value.Equals("FF"))
+            if (!"FF".Equals(param.Value))
             {
                 // 空の場合は処理無し
-                if (param.Value.Length == 0)
+                if (string.IsNullOrEmpty(param.Value))
                 {
-                    // An empty Value means no parameter has been chosen yet. Nothing changes,
+                    // An empty or null Value means no parameter has been chosen yet. Nothing changes,
                     // including the next channel's state.
                     return;
                 }
