@@ -14,6 +14,7 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using Xunit;
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -65,19 +66,6 @@ namespace CalvaVik.SetupSystem.Tests
             axis.Connect();
             project.AxisInfo.Add(axis.AxisNo, axis);
             return axis;
-        }
-
-        /// <summary>条件が成り立つまでメッセージを回す（画面のポーリングスレッドは Invoke で戻ってくる）</summary>
-        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > timeoutMs) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
         }
 
         private static void Write(AxisManager axis, int address, int size, string hex)

@@ -16,6 +16,7 @@ using CalvaVik.SetupSystem.SS06000;
 using CalvaVik.SetupSystem.SS06000.Util;
 using CalvaVik.SetupSystem.SS06400;
 using Xunit;
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -53,18 +54,6 @@ namespace CalvaVik.SetupSystem.Tests
                 Application.ThreadException -= handler;
             }
             Assert.Null(error);
-        }
-
-        private static bool PumpUntil(Func<bool> done, int timeoutMs = 20000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > timeoutMs) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
         }
 
         /// <summary>確認には「はい」（無ければ OK）で答える。進捗画面は処理が閉じるので触らない</summary>
@@ -131,7 +120,7 @@ namespace CalvaVik.SetupSystem.Tests
                     var frm = new FrmDriveRecordList { OpenKBN = FrmSS00101.OPEN_KBN.AMP, Axis = axis };
                     Open(frm);
                     var grid = (DataGridView)frm.Controls.Find("dDriveRecordsList", true).First();
-                    Assert.True(PumpUntil(() => grid.Rows.Count == 1));
+                    Assert.True(PumpUntil(() => grid.Rows.Count == 1, 20000));
                     Assert.Equal("01:Position", grid.Rows[0].Cells["dDriveRecords_TriggerDataColumn"].FormattedValue);
                     Assert.Equal("Rising", grid.Rows[0].Cells["dDriveRecords_TriggerEdgeColumn"].FormattedValue);
                     object time = grid.Rows[0].Cells["dDriveRecords_TimeColumn"].FormattedValue;
@@ -148,14 +137,14 @@ namespace CalvaVik.SetupSystem.Tests
                     // 保存（上書き確認に「はい」）
                     frm.FilePath = path;
                     frm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).First(i => i.Name == "dTopMenu_FileSave").PerformClick();
-                    Assert.True(PumpUntil(() => File.Exists(path)));
+                    Assert.True(PumpUntil(() => File.Exists(path), 20000));
                     frm.Close();
 
                     // 保存したファイルをオフラインで開く
                     var offline = new FrmDriveRecordList { OpenKBN = FrmSS00101.OPEN_KBN.FILE, FilePath = path };
                     Open(offline);
                     var offGrid = (DataGridView)offline.Controls.Find("dDriveRecordsList", true).First();
-                    Assert.True(PumpUntil(() => offGrid.Rows.Count == 1));
+                    Assert.True(PumpUntil(() => offGrid.Rows.Count == 1, 20000));
                     Assert.Equal(time, offGrid.Rows[0].Cells["dDriveRecords_TimeColumn"].FormattedValue);
                     Assert.Equal("01:Position", offGrid.Rows[0].Cells["dDriveRecords_TriggerDataColumn"].FormattedValue);
                     offline.Close();

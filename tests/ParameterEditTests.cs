@@ -397,12 +397,7 @@ namespace CalvaVik.SetupSystem.Tests
                         // 機能ツリーで「位置決め状態」のパネルを選び、インポジション範囲に 250 を入れて書き込む（ツリーは Shown で作られる）
                         var tree = (TreeView)typeof(FrmParamFuncEdit).GetField("dFunctionTree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
                         TreeNode node = null;
-                        for (int i = 0; i < 100 && node == null; i++, System.Threading.Thread.Sleep(50))
-                        {
-                            Application.DoEvents();
-                            node = Nodes(tree.Nodes).FirstOrDefault(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel");
-                        }
-                        Assert.NotNull(node);
+                        Assert.True(TestHost.PumpUntil(() => (node = Nodes(tree.Nodes).FirstOrDefault(n => n.Tag != null && n.Tag.GetType().Name == "OperateStatePanel")) != null));
                         tree.SelectedNode = node;
                         Application.DoEvents();
                         var input = (SS00020.ExtDecimalHexaInput)node.Tag.GetType()

@@ -14,6 +14,7 @@ using CalvaVik.SetupSystem.SS10000.PointDataSetting;
 using CalvaVik.SetupSystem.SS10000.Communication;
 using CalvaVik.SetupSystem.SS10000.UIParts;
 using Xunit;
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -76,17 +77,6 @@ namespace CalvaVik.SetupSystem.Tests
             frm.Show();
             Application.DoEvents();
             return frm;
-        }
-
-        private static bool PumpUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 8000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
         }
 
         /// <summary>点 3 の目標位置を編集画面で変える（CtrlPointDataSetting が行のダブルクリックで開くのと同じ画面）</summary>

@@ -26,6 +26,19 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>条件が成り立つまでメッセージを回す（画面のポーリングスレッドは Invoke で戻ってくる）。時間切れなら false</summary>
+        internal static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
         /// <summary>出荷するファイル（出力フォルダからの相対パス）を実行ファイルのフォルダへ置く</summary>
         internal static void PlaceShippedFiles(params string[] files)
         {

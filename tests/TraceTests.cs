@@ -10,6 +10,7 @@ using CalvaVik.SetupSystem.SS00090;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS06100;
 using Xunit;
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -239,7 +240,7 @@ namespace CalvaVik.SetupSystem.Tests
                         using (AnswerMessages(messages))
                         {
                             Call(frm, "dTopMenuItemTrace_Start_Click", null, EventArgs.Empty);
-                            Assert.True(PumpUntil(() => Field(frm, "traceThread") == null), "trace did not finish " + string.Join(";", messages));
+                            Assert.True(PumpUntil(() => Field(frm, "traceThread") == null, 20000), "trace did not finish " + string.Join(";", messages));
                         }
                         object[] ch1 = ((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 1, 0);
                         Assert.Equal(256, ch1.Length);
@@ -260,16 +261,6 @@ namespace CalvaVik.SetupSystem.Tests
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
-        }
-
-        private static bool PumpUntil(Func<bool> done, int millis = 20000)
-        {
-            for (DateTime until = DateTime.Now.AddMilliseconds(millis); !done(); System.Threading.Thread.Sleep(10))
-            {
-                if (DateTime.Now > until) return false;
-                Application.DoEvents();
-            }
-            return true;
         }
 
         /// <summary>開いたメッセージボックスの本文を集めて閉じる（テストが止まらないように）</summary>
@@ -336,7 +327,7 @@ namespace CalvaVik.SetupSystem.Tests
 
                         Call(frm, "dTopMenuItemTrace_Start_Click", null, EventArgs.Empty);
                         var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
-                        Assert.True(PumpUntil(() => Field(frm, "traceThread") == null), "trace did not finish");
+                        Assert.True(PumpUntil(() => Field(frm, "traceThread") == null, 20000), "trace did not finish");
                         Assert.True(graph.DataCount > 0);
                         ch2 = graph.GetDatas(true, 2, 0);
                         dch1 = graph.GetDatas(false, 1, 0);

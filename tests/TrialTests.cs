@@ -14,7 +14,7 @@ using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS00002;
 using Xunit;
-
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -58,18 +58,6 @@ namespace CalvaVik.SetupSystem.Tests
             if (frm.IsDefaultLoad) frm.Show();
             else frm.BeginLoad();
             return frm;
-        }
-
-        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > timeoutMs) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
         }
 
         /// <summary>出てきたモーダル画面を OK で閉じ、その文言を残す（UI スレッドのタイマ）</summary>

@@ -14,6 +14,7 @@ using CalvaVik.SetupSystem.SS00091;
 using CalvaVik.SetupSystem.SS00100;
 using CalvaVik.SetupSystem.SS01050;
 using Xunit;
+using static CalvaVik.SetupSystem.Tests.TestHost;
 
 namespace CalvaVik.SetupSystem.Tests
 {
@@ -43,18 +44,6 @@ namespace CalvaVik.SetupSystem.Tests
             axis.Connect();
             project.AxisInfo.Add(axis.AxisNo, axis);
             return axis;
-        }
-
-        private static bool PumpUntil(Func<bool> done, int timeoutMs = 8000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > timeoutMs) return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
         }
 
         /// <summary>出てきたモーダル画面を閉じ、その題名を残す（UI スレッドのタイマ）</summary>
