@@ -242,11 +242,12 @@ namespace CalvaVik.SetupSystem.Tests
                             Call(frm, "dTopMenuItemTrace_Start_Click", null, EventArgs.Empty);
                             Assert.True(PumpUntil(() => Field(frm, "traceThread") == null, 20000), "trace did not finish " + string.Join(";", messages));
                         }
-                        object[] ch1 = ((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 1, 0);
+                        var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
+                        object[] ch1 = graph.GetDatas(true, 1, 0);
                         Assert.Equal(256, ch1.Length);
                         Assert.All(ch1, v => Assert.Equal((decimal)0x5354, Convert.ToDecimal(v)));
                         // CH2 はトルク（停止中は 0）
-                        Assert.All(((SS06000.Graph.GraphTrace)Field(frm, "dGraph")).GetDatas(true, 2, 0), v => Assert.Equal(0m, Convert.ToDecimal(v)));
+                        Assert.All(graph.GetDatas(true, 2, 0), v => Assert.Equal(0m, Convert.ToDecimal(v)));
                         // 取り込んだデータを保存するかの問いを避けて閉じずに破棄する
                     }
                 }
