@@ -223,7 +223,7 @@ namespace CalvaVik.SetupSystem.SS00025
             {
                 // With no current row, Prev starts from the last row in column 0.
                 int rowIndex = dLeftDiffParameters.RowCount - 1;
-                dLeftDiffParameters[0, rowIndex].Selected = true;
+                dLeftDiffParameters.CurrentCell = dLeftDiffParameters[0, rowIndex];
             }
             else
             {
@@ -243,7 +243,7 @@ namespace CalvaVik.SetupSystem.SS00025
                     }
                 }
                 // The current column is kept while moving between rows.
-                dLeftDiffParameters[dLeftDiffParameters.CurrentCell.ColumnIndex, rowIndex].Selected = true;
+                dLeftDiffParameters.CurrentCell = dLeftDiffParameters[dLeftDiffParameters.CurrentCell.ColumnIndex, rowIndex];
             }
             return;
         }
@@ -261,7 +261,7 @@ namespace CalvaVik.SetupSystem.SS00025
             if (dLeftDiffParameters.CurrentRow == null)
             {
                 // With no current row, Next starts from the first cell.
-                dLeftDiffParameters[0, 0].Selected = true;
+                dLeftDiffParameters.CurrentCell = dLeftDiffParameters[0, 0];
             }
             else
             {
@@ -280,7 +280,7 @@ namespace CalvaVik.SetupSystem.SS00025
                         rowIndex = dLeftDiffParameters.RowCount - 1;
                     }
                 }
-                dLeftDiffParameters[dLeftDiffParameters.CurrentCell.ColumnIndex, rowIndex].Selected = true;
+                dLeftDiffParameters.CurrentCell = dLeftDiffParameters[dLeftDiffParameters.CurrentCell.ColumnIndex, rowIndex];
             }
             return;
         }
@@ -698,6 +698,12 @@ namespace CalvaVik.SetupSystem.SS00025
                 return;
             }
 
+
+            HandledMouseEventArgs handledArgs = e as HandledMouseEventArgs;
+            if (handledArgs != null)
+            {
+                handledArgs.Handled = true;
+            }
 
             // 余りが切り替えると向きは初期化(??)
             if (Math.Sign(e.Delta) != Math.Sign(mLeftGridScrolledSum))
