@@ -448,9 +448,14 @@ namespace CalvaVik.SetupSystem.SS03030
                             this.RefreshLifeExpectancyItem();
                         });
                     }
-                    // Invoke blocks until the UI thread has copied the rows into the controls, so
-                    // the next pass cannot change the rows halfway through a refresh.
-                    this.Invoke(ivkRefreshView);
+                    // The pass waits until the UI thread has copied the rows into the controls, so
+                    // the next pass cannot change the rows halfway through a refresh. A stop request
+                    // ends the wait, because monitorStop joins this thread on the UI thread.
+                    IAsyncResult arRefreshView = this.BeginInvoke(ivkRefreshView);
+                    if (WaitHandle.WaitAny(new WaitHandle[] { waitHan[0], arRefreshView.AsyncWaitHandle }) == 0)
+                    {
+                        break;
+                    }
 
                     oTimer.Change(MONITOR_SPAN, MONITOR_SPAN);
                 }
@@ -471,10 +476,11 @@ namespace CalvaVik.SetupSystem.SS03030
         private void TimerTick(object o)
         {
             // The callback can run on a pool thread after monitorStop has cleared eveWait, so null
-            // is checked first.
-            if (eveWait != null)
+            // is checked first on a single read of the field.
+            AutoResetEvent wait = eveWait;
+            if (wait != null)
             {
-                eveWait.Set();
+                wait.Set();
             }
         }
         #endregion
