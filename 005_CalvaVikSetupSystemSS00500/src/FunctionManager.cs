@@ -348,7 +348,7 @@ namespace CalvaVik.SetupSystem.SS00500
 					}
 
 					// ファイル区分の判定を行う
-					if (str.IndexOf("FILE_KBN:") < 0)
+					if (str == null || str.IndexOf("FILE_KBN:") < 0)
 					{
 						LogManager.WriteErrorLog("FILE_KBN NotFound");
 						MessageManager.Show("MSG_W035", this.mApplicationTitle);
@@ -2488,9 +2488,9 @@ namespace CalvaVik.SetupSystem.SS00500
 				funcForm.Init();
 
 				// 起動準備に失敗し、まだ破棄されていなければ破棄する
-				if (!funcForm.PrepareLoad() && !funcForm.IsDisposed)
+				if (!funcForm.PrepareLoad())
 				{
-					funcForm.Dispose();
+					if (!funcForm.IsDisposed) funcForm.Dispose();
 					return false;
 				}
 
