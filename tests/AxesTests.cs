@@ -110,5 +110,48 @@ namespace CalvaVik.SetupSystem.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void NetworkAxisDroppedWithoutNetworkSupportLeavesItsFilesOffTheAxisBefore()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "axes-project-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            bool networkSupport = ApplicationSettingsManager.Instance.NetworkSupport;
+            try
+            {
+                var project = new ProjectManager();
+                var serial = new AxisManager("1");
+                serial.ConnectType = AxisManager.ConnectDeviceType.Serial;
+                serial.COMPort = "COM1";
+                serial.Baudrate = ApplicationSettingsManager.Instance.DefaultBaudrate;
+                project.AxisInfo.Add(serial.AxisNo, serial);
+                var network = new AxisManager("2");
+                network.ConnectType = AxisManager.ConnectDeviceType.Network;
+                network.NetworkConnect = "127.0.0.1";
+                network.NetworkPort = "60000";
+                project.AxisInfo.Add(network.AxisNo, network);
+                foreach (var a in new[] { serial, network })
+                {
+                    string dataDir = project.GetTempFilePath(SystemConstant.FILE_KBN.Parameter, a.AxisNo);
+                    Directory.CreateDirectory(dataDir);
+                    File.WriteAllText(Path.Combine(dataDir, "gain" + a.AxisNo + ".ap1"), "FILE_KBN:Parameter");
+                    a.DataFile.Add(new DataFileInfo(SystemConstant.FILE_KBN.Parameter, "gain" + a.AxisNo + ".ap1", a.AxisNo));
+                }
+                string file = Path.Combine(folder, "mixed.prj");
+                project.Save(file, true);
+
+                // ネットワーク非対応で開くと軸 2 は読み飛ばされ、そのファイルを軸 1 へ付けない
+                ApplicationSettingsManager.Instance.NetworkSupport = false;
+                var reopened = new ProjectManager(file);
+                Assert.False(reopened.AxisInfo.ContainsKey("2"));
+                DataFileInfo kept = Assert.Single(reopened.AxisInfo["1"].DataFile.GetAllFiles());
+                Assert.Equal("gain1.ap1", kept.FILE_NAME);
+            }
+            finally
+            {
+                ApplicationSettingsManager.Instance.NetworkSupport = networkSupport;
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

@@ -1723,12 +1723,13 @@ namespace CalvaVik.SetupSystem.SS00091
             else if (strType == AXIS_VAL_TYPE_NETWORK)
             {
                 // With network support off, the axis is dropped without being added, yet the load
-                // still counts as valid. File elements under that axis then go to whatever
-                // collection was current before, or fail if none was set, and the next save leaves
-                // the axis out of the file.
+                // still counts as valid. File elements under that axis go to the dropped axis's
+                // own collection and are discarded with it, and the next save leaves the axis out
+                // of the file.
                 if (!ApplicationSettingsManager.Instance.NetworkSupport)
                 {
                     // ネットワーク非対応の場合は何もしない
+                    this.currentDataFile = ait.DataFile;
                     return true;
                 }
 
