@@ -399,11 +399,11 @@ namespace CalvaVik.SetupSystem.SS00052
                 }
                 catch
                 {
-                    // Before the exception leaves this worker, another worker is queued so that
-                    // items still in the queue are delivered. The rethrow ends only this worker's
-                    // loop.
+                    // Another worker is queued so that items still in the queue are delivered.
+                    // The exception is not passed on to the thread pool, and only this worker's
+                    // loop ends.
                     System.Threading.ThreadPool.QueueUserWorkItem(this.processNotifier);
-                    throw;
+                    break;
                 }
             }
         }
