@@ -273,7 +273,10 @@ namespace CalvaVik.SetupSystem.SS00052
         {
             List<DeviceInfo> cpy;
 
-            cpy = this.mDeviceList;
+            lock (((ICollection)this.mDeviceList).SyncRoot)
+            {
+                cpy = new List<DeviceInfo>(this.mDeviceList);
+            }
 
             foreach (DeviceInfo info in cpy)
             {
