@@ -421,12 +421,12 @@ namespace CalvaVik.SetupSystem.SS00052
                 // Pipes are queried by index over the current alternate setting's endpoints. An
                 // index whose query fails is left out rather than failing the whole load.
                 var numEndpoints = this.mInterfaceDesc.Value.bNumEndpoints;
-                var interfaceNumber = this.mInterfaceDesc.Value.bInterfaceNumber;
+                var alternateSettingNo = this.mAlternateSettinNo.Value;
 
                 for (int epIndex = 0; epIndex < numEndpoints; epIndex++)
                 {
                     WINUSB_PIPE_INFORMATION pipeInfo;
-                    if (this.QueryPipe(interfaceNumber, (byte)epIndex, out pipeInfo))
+                    if (this.QueryPipe(alternateSettingNo, (byte)epIndex, out pipeInfo))
                     {
                         this.mInterfacePipes.Add(pipeInfo);
                     }
