@@ -55,8 +55,8 @@ namespace CalvaVik.SetupSystem.SS00051.Services
 
         public bool CheckRecvServiceData(byte[] bytServiceData)
         {
-            // The reply must carry no data after the code.
-            if ((bytServiceData == null) || (bytServiceData.Length != 0)) return false;
+            // The reply must carry at least the status byte (two hex characters) after the code.
+            if ((bytServiceData == null) || (bytServiceData.Length < 2)) return false;
             return true;
         }
 
