@@ -25,8 +25,9 @@ namespace CalvaVik.SetupSystem.SS00051.Services
 
         public bool CheckRecvServiceData(byte[] bytServiceData)
         {
-            // 2 + 16 × 4 = 66. The reply must be exactly this length.
-            int itemCount = 2 + 16 * 4;     // データ種：2byte + データ数2byte + 最近接座標1項目ごとの値（16バイト）×４項目数
+            // 16 × 4 = 64: the 32 bytes that data type 02 × data count 0x10 ask for, as hex
+            // characters, with no echo of the type or count. The reply must be exactly this length.
+            int itemCount = FieldSize_MaxDataSize;     // 最近接座標1項目ごとの値（16バイト）×４項目数
             if (bytServiceData == null || itemCount != bytServiceData.Length) return false;
 
             return true;
