@@ -254,6 +254,12 @@ namespace CalvaVik.SetupSystem.SS02050
         private void MessageBoxSS04000_FormClosing(object sender,
             FormClosingEventArgs e)
         {
+            this.StopTestOperation();
+            if (timer != null)
+            {
+                timer.Dispose();
+                timer = null;
+            }
             this.DisposeWindow();
         }
 
