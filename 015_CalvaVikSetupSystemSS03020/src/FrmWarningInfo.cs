@@ -549,7 +549,7 @@ namespace CalvaVik.SetupSystem.SS03020
             }
 
             // メインスレッドに更新要求を発行します
-            this.Invoke(new MethodInvoker(() => { this.updateWarningStatus(); }));
+            this.BeginInvoke(new MethodInvoker(() => { this.updateWarningStatus(); }));
 
             return true;
         }
