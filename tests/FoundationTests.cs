@@ -25,5 +25,24 @@ namespace CalvaVik.SetupSystem.Tests
             string line = CsvUtils.CreateCsvLine(true, values);
             Assert.Equal(values, CsvUtils.SplitCsvValue(line));
         }
+
+        // 設定ファイル（configuration 以下）にまだ無い値を保存すると、その要素ができて読み返せる
+        [Fact]
+        public void SavingAMissingParameterAddsItToTheFile()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                System.IO.File.WriteAllText(file, "<configuration><error-log><file><iswrite>false</iswrite></file></error-log></configuration>");
+                Welverix.Framework.Common.AppParamsManager.SaveParameter(file, "error-log/file/pathname", "error.log");
+                var read = Welverix.Framework.Common.AppParamsManager.ReadAllParameters(file);
+                Assert.Equal("error.log", read["error-log/file/pathname"]);
+                Assert.Equal("false", read["error-log/file/iswrite"]);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }

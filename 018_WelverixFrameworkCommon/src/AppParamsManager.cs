@@ -152,9 +152,21 @@ namespace Welverix.Framework.Common
 
 			if(theNode == null)
 			{
-				// A new element made here is never attached to the document, so a missing path is
-				// never saved.
-				theNode = doc.CreateElement(strPath);
+				// Missing elements along the path are created under the configuration root.
+				theNode = doc.SelectSingleNode(AppParamsManager.NODEPATH_SEPARATOR + TOP_NODE_NAME);
+				foreach(string strName in nodePath.Split(AppParamsManager.NODEPATH_SEPARATOR.ToCharArray()))
+				{
+					if(strName.Length == 0)
+					{
+						continue;
+					}
+					XmlNode childNode = theNode.SelectSingleNode(strName);
+					if(childNode == null)
+					{
+						childNode = theNode.AppendChild(doc.CreateElement(strName));
+					}
+					theNode = childNode;
+				}
 			}
 			theNode.InnerText = strvalue;
 		}
