@@ -118,9 +118,9 @@ namespace Welverix.Framework.Common
 			// Literal question marks are removed first so that only marks produced by the
 			// conversion below are counted.
 			string strTest = target.Replace("?", "");
-			// Unicode bytes are decoded with the system default code page; characters it cannot
+			// The text is round-tripped through the system default code page; characters it cannot
 			// represent come back as "?", which the next line detects.
-			strTest = Encoding.Default.GetString(Encoding.Unicode.GetBytes(strTest));
+			strTest = Encoding.Default.GetString(Encoding.Default.GetBytes(strTest));
 			return strTest.IndexOf("?") >= 0;
 		}
 
