@@ -21,17 +21,23 @@ namespace Welverix.Framework.Common
 		}
 
 		/// <summary>
-		/// The serialization constructors still call CreateDataSet after base, so the tables must
-		/// not already exist from the serialized data or Tables.Add throws on the duplicate name.
+		/// The serialization constructors call CreateDataSet after base only when the serialized
+		/// data did not already restore the tables, so Tables.Add never meets a duplicate name.
 		/// </summary>
 		public DataSetDBMS_SYS(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
-			CreateDataSet();
+			if (Tables.Count == 0)
+			{
+				CreateDataSet();
+			}
 		}
 
 		public DataSetDBMS_SYS(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context, bool ConstructShema) : base(info, context, ConstructShema)
 		{
-			CreateDataSet();
+			if (Tables.Count == 0)
+			{
+				CreateDataSet();
+			}
 		}
 
         #endregion
