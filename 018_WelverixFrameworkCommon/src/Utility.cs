@@ -92,9 +92,9 @@ namespace Welverix.Framework.Common
 			StreamWriter writer = null;
 			try
 			{
-				// The append flag is false, so each call overwrites the file and only the latest
-				// error is kept.
-				writer = new StreamWriter(strLogFileName, false, Encoding.Default);
+				// The append flag is true, so each call adds to the file and earlier errors are
+				// kept.
+				writer = new StreamWriter(strLogFileName, true, Encoding.Default);
 				writer.WriteLine(DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
 				writer.WriteLine(ex.ToString());
 				if(strDatas != null)
