@@ -1263,11 +1263,12 @@ namespace Welverix.Framework.Controls.Windows
                 {
                     if (!CheckUtil.IsNull(iExtText.ExtTitleLabel))
                     {
-                        // Unlike the other type checks, this call passes no field name, even when
-                        // a title label exists.
+                        // As in the other type checks, this call passes the field name from the
+                        // title label.
                         MessageManager.ShowMessageBox(
                             MessageManager.MSG_SYSTEM_DIVISION,
-                            "W019");
+                            "W019",
+                            iExtText.ExtTitleLabel.Text);
                     }
                     else
                     {
