@@ -459,7 +459,7 @@ namespace Welverix.Framework.Controls.Windows
 					try
 					{
 						rowCurrent = null;
-						if (CurrentRow != null)
+						if (CurrentRow != null && CurrentRow.DataBoundItem != null)
 						{
 							rowCurrent = ((DataRowView)(CurrentRow.DataBoundItem)).Row;
 						}
@@ -798,7 +798,7 @@ namespace Welverix.Framework.Controls.Windows
 				sortString = " Desc";
 			}
 			System.Data.DataRow selectRow = null;
-			if (this.CurrentRow != null)
+			if (this.CurrentRow != null && this.CurrentRow.Index < viewDataSource.Count)
 			{
 				selectRow = viewDataSource[this.CurrentRow.Index].Row;
 			}
@@ -1485,7 +1485,7 @@ namespace Welverix.Framework.Controls.Windows
 			}
 			foreach (DataGridViewRow viewrow in this.Rows)
 			{
-				if (((DataRowView)viewrow.DataBoundItem).Row == row)
+				if (viewrow.DataBoundItem != null && ((DataRowView)viewrow.DataBoundItem).Row == row)
 				{
 					CurrentCell = viewrow.Cells[0];
 					return;
