@@ -83,10 +83,10 @@ namespace Welverix.Framework.Controls.Windows
             }
             set
             {
-                // Accepts null or a cell type to which ExtDataGridViewTextComboBoxCell can be
-                // assigned; any other cell type throws, so the casts in the setters below succeed.
+                // Accepts null or a cell that is an ExtDataGridViewTextComboBoxCell or derives
+                // from it; any other cell type throws, so the casts in the setters below succeed.
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(ExtDataGridViewTextComboBoxCell)))
+                    !typeof(ExtDataGridViewTextComboBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Cell type is not based upon the DataGridViewTextComboBoxCell.");
                 }
@@ -362,10 +362,18 @@ namespace Welverix.Framework.Controls.Windows
             // copied by hand below.
             col = (ExtDataGridViewTextComboBoxColumn)base.Clone();
 
-            // Only the text bind settings are copied; FilterColumn, DataSource, members, width,
-            // item count and sort flag keep their defaults on the clone.
+            // The text bind settings, FilterColumn, DataSource, members, width, item count and
+            // sort flag are copied to the clone. The cloned template cell does not carry them, so
+            // they are set through the properties, which also pass them to the template.
             col.ExtTextBindDivision = this.strTextBindDiv;
             col.ExtTextBindCode = this.strTextBindCode;
+            col.FilterColumn = this.strFilterColumn;
+            col.DataSource = this.objDataSource;
+            col.DisplayMember = this.strDisplayMember;
+            col.ValueMember = this.strValueMember;
+            col.DropDownWidth = this.iDropDownWidth;
+            col.MaxDropDownItems = this.iMaxDropDownItems;
+            col.ExtSortOn = this.isExtSortOn;
 
             return col;
         }
