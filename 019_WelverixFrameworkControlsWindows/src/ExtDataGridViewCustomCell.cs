@@ -411,12 +411,13 @@ namespace Welverix.Framework.Controls.Windows
 		#region Clone
 		public override object Clone()
 		{
-			// Clone builds a new column instead of calling base.Clone, so only the three relation
-			// settings are copied; ExtSortOn and other column settings return to their defaults.
-			ExtDataGridViewCodeNameColumn clone = new ExtDataGridViewCodeNameColumn();
+			// Clone calls base.Clone for the column settings, then copies the three relation
+			// settings and ExtSortOn.
+			ExtDataGridViewCodeNameColumn clone = (ExtDataGridViewCodeNameColumn)base.Clone();
 			clone.Relation = this.strRelation;
 			clone.ParentColumnName = this.strParentColumnName;
 			clone.ChildColumnName = this.strChildColumnName;
+			clone.ExtSortOn = this.ExtSortOn;
 			return clone;
 		}
 		#endregion
