@@ -128,17 +128,20 @@ namespace Welverix.Framework.Controls.Windows
                 string strFilterVal = "";
                 if (this.objDataSource != null) {
                     if (this.objDataSource is DataTable) {
-                        // A DataTable source is only read for the filter value and is not
-                        // filtered, so the list still shows every row; rowIndex must lie within
-                        // the table or the indexer throws.
-                        strFilterVal = NullEmpty(((DataTable)this.objDataSource).Rows[rowIndex][this.strFilterColumn]);
+                        // A DataTable source is read and filtered through its default view only when
+                        // a filter column is named and rowIndex lies within the table.
+                        if (this.strFilterColumn.Length > 0 && rowIndex < ((DataTable)this.objDataSource).Rows.Count) {
+                            strFilterVal = NullEmpty(((DataTable)this.objDataSource).Rows[rowIndex][this.strFilterColumn]);
+                            ((DataTable)this.objDataSource).DefaultView.RowFilter = this.strFilterColumn + " = '" + strFilterVal.Replace("'", "''") + "'";
+                        }
                     }
                     if (this.objDataSource is DataView) {
                         // Reading and filtering happen only when a filter column is named; with an
                         // empty name the value stays empty and the cell edits as plain text.
                         if (this.strFilterColumn.Length > 0) {
-                            // The value is read from the view before the filter is applied, so
-                            // rowIndex refers to the view as it was before this edit.
+                            // Any earlier filter is cleared and the value is read before the new
+                            // filter is applied, so rowIndex refers to the unfiltered view.
+                            ((DataView)this.objDataSource).RowFilter = "";
                             strFilterVal = NullEmpty(((DataView)this.objDataSource)[rowIndex][this.strFilterColumn]);
                             ((DataView)this.objDataSource).RowFilter = this.strFilterColumn + " = '" + strFilterVal.Replace("'", "''") + "'";
                         }
@@ -149,15 +152,14 @@ namespace Welverix.Framework.Controls.Windows
                 if (strFilterVal.Length < 1) {
                     ctl.DropDownStyle = ComboBoxStyle.Simple;
                     ctl.DataSource = null;
-                    // The cast assumes the cell holds a string or null; any other value type
-                    // throws here.
-                    ctl.Text = (string)this.Value;
+                    // Null and DBNull show as empty text; other values use their string form.
+                    ctl.Text = NullEmpty(this.Value);
                 } else {
                     ctl.DropDownStyle = ComboBoxStyle.DropDownList;
                     ctl.DataSource = this.objDataSource;
                     ctl.DisplayMember = this.strDisplayMember;
                     ctl.ValueMember = this.strValueMember;
-                    ctl.SelectedValue = (string)this.Value;
+                    ctl.SelectedValue = this.Value;
                     ctl.MaxDropDownItems = this.iMaxDropDownItems;
                     // A width of zero or less falls back to the editor's own width.
                     ctl.DropDownWidth = iDropDownWidth > 0 ? iDropDownWidth : ctl.Width;
