@@ -228,8 +228,8 @@ namespace Welverix.Framework.Controls.Windows
                 // ExtRefFromDate.
                 if (CheckUtil.HasSize(this.Text) == true && CheckUtil.HasSize(this.edtprRefFromDate.Text) == true)
                 {
-                    // Compares the full DateTime values held by the two pickers.
-                    if (Value.CompareTo(this.edtprRefFromDate.Value) < 0)
+                    // Compares only the date parts of the values held by the two pickers.
+                    if (Value.Date.CompareTo(this.edtprRefFromDate.Value.Date) < 0)
                     {
                         if (CheckUtil.IsNull(lblTitleLabel) == false)
                         {
