@@ -378,13 +378,17 @@ namespace Welverix.Framework.Controls.Windows {
 				if (dr == DialogResult.Cancel) {
 					//Cancelで遷移をキャンセルする
 					return;
-				} else if (dr == DialogResult.No) {
-					// Only the No answer calls Save on the unsaved forms. Any other answer goes
-					// straight to the closing loop.
+				} else {
+					// Yes calls Save on the unsaved forms. No marks them as saved so that they are
+					// closed without saving.
 					foreach (System.Windows.Forms.Form frm in arrWindowList) {
 						if (frm is ISaveForm) {
 							if (!((ISaveForm)frm).Saved) {
-								((ISaveForm)frm).Save();
+								if (dr == DialogResult.Yes) {
+									((ISaveForm)frm).Save();
+								} else {
+									((ISaveForm)frm).Saved = true;
+								}
 							}
 						}
 					}
@@ -623,7 +627,9 @@ namespace Welverix.Framework.Controls.Windows {
 
 			//フォームクローズのイベントをフック
 			frm.FormClosed += new FormClosedEventHandler(WindowClosed);
-			frm.Show();
+			if (OpenType != 2) {
+				frm.Show();
+			}
 				
 			//ウィンドウリストにフォームを登録
 			arrWindowList.Add(frm);
