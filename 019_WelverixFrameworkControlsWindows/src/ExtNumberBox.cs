@@ -572,8 +572,9 @@ namespace Welverix.Framework.Controls.Windows {
         /// <para>値を0にします。</para>
         /// </summary>
         public void Clear() {
-            numBase.Value = 0;
-            // ClearText runs after the value is set to 0 so it has the last word on the display.
+            this.Value = 0;
+            // ClearText runs after the value is set to 0, or to the nearest limit when 0 is out
+            // of range, so it has the last word on the display.
             // Any formatted text written by the value change is replaced, with a blank when
             // ShowDefault is on.
             ClearText();
