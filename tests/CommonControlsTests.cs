@@ -136,5 +136,26 @@ namespace CalvaVik.SetupSystem.Tests
                 WebManager.Instance.Close_WebPage();
             }
         }
+
+        // 文字色の変更：選択中の範囲の一部に色を付けても、選択を戻したあとにその色が残る
+        [Fact]
+        public void RichTextColourStaysWhenTheSelectionCoversIt()
+        {
+            using (var form = new Form())
+            {
+                var box = new Welverix.Framework.Controls.Windows.ExtRichTextBox();
+                form.Controls.Add(box);
+                form.Show();
+                box.Text = "abc def";
+                box.Select(0, 7);
+                box.ChangeForeColor(System.Drawing.Color.Red, 0, 3);
+                Assert.Equal(0, box.SelectionStart);
+                Assert.Equal(7, box.SelectionLength);
+                box.Select(1, 1);
+                Assert.Equal(System.Drawing.Color.Red, box.SelectionColor);
+                box.Select(5, 1);
+                Assert.NotEqual(System.Drawing.Color.Red, box.SelectionColor);
+            }
+        }
     }
 }

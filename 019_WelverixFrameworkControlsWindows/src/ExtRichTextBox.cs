@@ -355,8 +355,8 @@ namespace Welverix.Framework.Controls.Windows
 
             // 現在の設定を復元
             this.Select(selectionStart, selectionLength);
-            // Puts back the font that applied to the user's selection before the call.
-            this.SelectionFont = fontCurrent;
+            // Puts back the typing font at the caret when nothing was selected before the call.
+            if (selectionLength == 0) this.SelectionFont = fontCurrent;
         }
 
         /// <summary>
@@ -375,7 +375,7 @@ namespace Welverix.Framework.Controls.Windows
 
             // 現在の設定を復元
             this.Select(selectionStart, selectionLength);
-            this.SelectionColor = colorCurrent;
+            if (selectionLength == 0) this.SelectionColor = colorCurrent;
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace Welverix.Framework.Controls.Windows
 
             // 現在の設定を復元
             this.Select(selectionStart, selectionLength);
-            this.SelectionBackColor = colorCurrent;
+            if (selectionLength == 0) this.SelectionBackColor = colorCurrent;
         }
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace Welverix.Framework.Controls.Windows
                     start = this.Text.IndexOf(str, start);
 
                     // 開始位置が見つからない場合
-                    if (start < 0) break;
+                    if (start < 0 || str.Length == 0) break;
 
                     // 文字の表示情報変更
                     ChangeFont(font, start, str.Length);
@@ -463,7 +463,7 @@ namespace Welverix.Framework.Controls.Windows
                     start = this.Text.IndexOf(str, start);
 
                     // 開始位置が見つからない場合
-                    if (start < 0) break;
+                    if (start < 0 || str.Length == 0) break;
 
                     // 文字の表示情報変更
                     ChangeForeColor(color, start, str.Length);
@@ -510,7 +510,7 @@ namespace Welverix.Framework.Controls.Windows
                     start = this.Text.IndexOf(str, start);
 
                     // 開始位置が見つからない場合
-                    if (start < 0) break;
+                    if (start < 0 || str.Length == 0) break;
 
                     // 文字の表示情報変更
                     ChangeBackColor(color, start, str.Length);
