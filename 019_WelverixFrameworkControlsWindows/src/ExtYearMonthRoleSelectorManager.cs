@@ -196,9 +196,11 @@ namespace Welverix.Framework.Controls.Windows
 					this.Height = addSelector.Height;
 				}
 			}
-			// Reads addSelector after the loop, so this relies on at least one year having been
-			// laid out.
-			this.Height = addSelector.Height;
+			// Reads addSelector after the loop when at least one year has been laid out.
+			if (addSelector != null)
+			{
+				this.Height = addSelector.Height;
+			}
 			// Adds back the one pixel taken from the last selector so its right border is not
 			// clipped.
 			this.Width = left + 1;
