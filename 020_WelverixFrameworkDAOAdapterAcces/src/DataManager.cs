@@ -1056,6 +1056,18 @@ namespace Welverix.Framework.DAO.AdapterAccess
 					// carries on. Those rows are the ones returned by GetErrors in the callers.
 					adp.ContinueUpdateOnError = isErrorContinue;
 					iCnt = iCnt + adp.Update(tblCommit);
+					// Row errors are recorded on the copy, so they are carried back to the
+					// matching rows of the original table, in the same order as GetChanges.
+					if(isErrorContinue && tblCommit.HasErrors)
+					{
+						int j = 0;
+						foreach(DataRow row in tblUpdate.Rows)
+						{
+							if(row.RowState != state || j >= tblCommit.Rows.Count) continue;
+							if(tblCommit.Rows[j].HasErrors) row.RowError = tblCommit.Rows[j].RowError;
+							j++;
+						}
+					}
 				}
 
 				if(blBegin)
