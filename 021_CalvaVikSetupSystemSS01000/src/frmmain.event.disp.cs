@@ -188,7 +188,7 @@ namespace CalvaVik.SetupSystem.SS01000 {
             // reflect the current state. Old items are cleared first to avoid duplicates.
             dTopMenu_ProjectAmpInfo.DropDownItems.Clear();
 
-            if (0 < mFunctionManager.ProjectManager.AxisInfo.Count) {
+            if (mFunctionManager.ProjectManager != null && 0 < mFunctionManager.ProjectManager.AxisInfo.Count) {
                 dTopMenu_ProjectAmpInfo.Enabled = true;
                 foreach (AxisManager axis in mFunctionManager.ProjectManager.AxisInfo.Values) {
                     ToolStripMenuItem menuItem = new ToolStripMenuItem();

@@ -658,7 +658,8 @@ namespace CalvaVik.SetupSystem.SS01000
             this.dTopMenu_ProjectAmpInfo.DropDownItems.Clear();
             // The submenu is rebuilt on every opening, so the list of axes and their connected
             // icons always reflect the current state. With no axes, the menu item is disabled.
-            if (0 < mFunctionManager.ProjectManager.AxisInfo.Count)
+            if (mFunctionManager.ProjectManager != null &&
+                0 < mFunctionManager.ProjectManager.AxisInfo.Count)
             {
                 dTopMenu_ProjectAmpInfo.Enabled = true;
 
