@@ -166,7 +166,7 @@ namespace CalvaVik.SetupSystem.SS01000
             chooseAxisExec(ChooseAxis.Only,
                 axis => axis.IsConnected &&
                     !axis.IsSpecialAmp &&
-                    axis.SupportFunctionStatus.AnalogAddManualOffsetAdjustment &&
+                    axis.SupportFunctionStatus.AnalogAutoOffsetAdjustment &&
                     axis.IsSupportIntegrateCommonOffsetAdjust,
                 axisNo => mFunctionManager.Exec_AdjustmentCommonOffset(
                     axisNo, adjForm => {

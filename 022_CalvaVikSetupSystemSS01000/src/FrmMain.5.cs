@@ -459,9 +459,9 @@ namespace CalvaVik.SetupSystem.SS01000
         /// </summary>
         private void dTopMenu_FuncAdjustCommonOffset_Click(object sender, EventArgs e)
         {
-            // The integrated item is gated on the AnalogAddManualOffsetAdjustment support flag,
-            // the same flag the T-COMP items use.
-            chooseAxisExec(ChooseAxis.Only, axis => (axis.IsConnected && !axis.IsSpecialAmp && axis.SupportFunctionStatus.AnalogAddManualOffsetAdjustment && axis.IsSupportIntegrateCommonOffsetAdjust),
+            // The integrated item is gated on the AnalogAutoOffsetAdjustment support flag,
+            // the same flag that enables this menu item.
+            chooseAxisExec(ChooseAxis.Only, axis => (axis.IsConnected && !axis.IsSpecialAmp && axis.SupportFunctionStatus.AnalogAutoOffsetAdjustment && axis.IsSupportIntegrateCommonOffsetAdjust),
                 axisNo => mFunctionManager.Exec_AdjustmentCommonOffset(axisNo, adjForm =>
                 {
                     // The function name and monitor name both use the same resource string, so the
