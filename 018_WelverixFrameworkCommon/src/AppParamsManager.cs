@@ -130,9 +130,9 @@ namespace Welverix.Framework.Common
 				}
 				else
 				{
-					// A leaf is keyed by its parent's path, so <a><b>x</b></a> becomes "a/b" =
-					// "x"; an empty element adds no entry.
-					hashParams[nodePath] = node.InnerText;
+					// A text leaf is keyed by its parent's path, so <a><b>x</b></a> becomes "a/b" =
+					// "x"; an empty element is stored under its own path.
+					hashParams[node is XmlElement ? nodePath + strSep + node.Name : nodePath] = node.InnerText;
 				}
 			}
 		}

@@ -107,12 +107,19 @@ namespace CalvaVik.SetupSystem.SS00001
 
             try
             {
-                // Save errors are swallowed, so the caller gets no sign that the file was left
-                // unchanged.
+                // Save errors are passed on to the caller after the file is marked hidden again.
                 xmlDD.Save(strFileName);
             }
             catch
             {
+                try
+                {
+                    finfo.Attributes = FileAttributes.Hidden | FileAttributes.Archive;
+                }
+                catch
+                {
+                }
+                throw;
             }
 
             try
@@ -128,7 +135,7 @@ namespace CalvaVik.SetupSystem.SS00001
         /// <summary>
         /// Recurses into each element that has children, adding its name to the path. A text node
         /// has no children, so its text is stored under its parent element's path. That is why the
-        /// key is nodePath and not the node's own name.
+        /// key is nodePath and not the node's own name. An empty element is stored under its own path.
         /// </summary>
         private static void LoadNodeToHash(Dictionary<string, string> hashParams, XmlNodeList nodeList, string nodePath)
         {
@@ -151,7 +158,7 @@ namespace CalvaVik.SetupSystem.SS00001
                 {
                     // Duplicate sibling paths overwrite each other, so the last one in document
                     // order wins.
-                    hashParams[nodePath] = node.InnerText;
+                    hashParams[node is XmlElement ? nodePath + separator + node.Name : nodePath] = node.InnerText;
                 }
             }
         }
