@@ -206,7 +206,18 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions
                     var srcType = type.GetGenericArguments()[0];
                     // Converts to the underlying type, e.g. int for int?; the boxed value then
                     // unboxes into T.
-                    result = (T)Convert.ChangeType(value, srcType);
+                    if (srcType.IsEnum)
+                    {
+                        result = (T)Enum.Parse(srcType, value);
+                    }
+                    else if (srcType == typeof(bool))
+                    {
+                        result = (T)(object)ParseValue<bool>(value);
+                    }
+                    else
+                    {
+                        result = (T)Convert.ChangeType(value, srcType);
+                    }
                 }
             }
             else
