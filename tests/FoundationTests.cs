@@ -44,5 +44,14 @@ namespace CalvaVik.SetupSystem.Tests
                 System.IO.File.Delete(file);
             }
         }
+
+        [Fact]
+        public void ImageLargerThanItsAreaAndOfTheSameShapeIsShrunkToFitInside()
+        {
+            // 24x24 のアイコンを 16x16 の枠へ: 縦横の比が同じでも枠に収まるように縮める
+            var area = new System.Drawing.Rectangle(10, 20, 16, 16);
+            Assert.Equal(area, SS00001.Extensions.RectangleExtension.GetInboundCenter(area, 24, 24));
+            Assert.Equal(area, SS00001.Extensions.RectangleExtension.GetAlignedInbound(area, 24, 24, System.Drawing.ContentAlignment.MiddleCenter));
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
             // Scales only when the placed size is larger than the base on the tighter axis;
             // smaller sizes are centred without enlargement. Example: base 100x50, place 200x50
             // gives rateW 0.5 and rateH 1, so the result is 100x25.
-            if (rateW < 1 && rateW < rateH) {
+            if (rateW < 1 && rateW <= rateH) {
                 // 親枠の横幅に合わせる（縦横比は固定したまま）
                 w = (int)Math.Truncate((w * rateW));
                 h = (int)Math.Truncate((h * rateW));
@@ -113,7 +113,7 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
             // 親枠の大きさより指定されたサイズが大きい場合、親枠に収まるように大きさの刷新を行う。
             double rateW = (double)baseRect.Width / placeWidth;
             double rateH = (double)baseRect.Height / placeHeight;
-            if (rateW < 1 && rateW < rateH) {
+            if (rateW < 1 && rateW <= rateH) {
                 // 親枠の横幅に合わせる（縦横比は固定したまま）
                 w = (int)Math.Truncate((w * rateW));
                 h = (int)Math.Truncate((h * rateW));
