@@ -35,12 +35,12 @@ namespace CalvaVik.SetupSystem.SS00001.Extensions {
                     fragments.Add(current.Name.LocalName);
                 }
                 else {
-                    // The index is 0-based, while XPath positions start at 1, so the path does not
-                    // match standard XPath evaluation.
-                    fragments.Add(string.Concat(current.Name.LocalName, "[", index, "]"));
+                    // The index is 0-based, while XPath positions start at 1, so it is shifted by one
+                    // to match standard XPath evaluation.
+                    fragments.Add(string.Concat(current.Name.LocalName, "[", index + 1, "]"));
                 }
                 // The path is built upward from the element to the root and then reversed; for
-                // example root/item with two items gives /root/item[1] for the second one.
+                // example root/item with two items gives /root/item[2] for the second one.
                 current = current.Parent;
             } while (current != null);
             fragments.Reverse();
