@@ -420,10 +420,12 @@ namespace CalvaVik.SetupSystem.SS00001
             List<Action<TSource>> handlers;
             lock (this.syncObject)
             {
-                // The live list is enumerated outside the lock. A handler that adds or removes
-                // handlers for the same property while it runs makes the foreach throw
-                // InvalidOperationException.
-                this.propHandlers.TryGetValue(propertyName, out handlers);
+                // The list is copied under the lock, so a handler that adds or removes handlers
+                // for the same property while it runs does not disturb the loop.
+                if (this.propHandlers.TryGetValue(propertyName, out handlers))
+                {
+                    handlers = new List<Action<TSource>>(handlers);
+                }
             }
 
             if (handlers != null)
