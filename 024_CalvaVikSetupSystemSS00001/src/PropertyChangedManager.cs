@@ -72,7 +72,7 @@ namespace CalvaVik.SetupSystem.SS00001
                     foreach (PropertyChangedBinder<TSource> binder in this.manageObjects.Values)
                     {
                         // The flag is pushed to every existing binder. Binders created later by
-                        // AddObject start with handling on regardless of this value.
+                        // AddObject take this value when they are added.
                         binder.HandleChanged = value;
                     }
 
@@ -115,9 +115,10 @@ namespace CalvaVik.SetupSystem.SS00001
             {
                 if (!this.manageObjects.TryGetValue(dataSource, out binder))
                 {
-                    // The new binder subscribes to the object immediately, with HandleChanged
-                    // true.
+                    // The new binder subscribes to the object immediately, and takes the
+                    // manager's HandleChanged value.
                     binder = new PropertyChangedBinder<TSource>(dataSource);
+                    binder.HandleChanged = this.handleChanged;
                     this.manageObjects[dataSource] = binder;
                 }
             }
