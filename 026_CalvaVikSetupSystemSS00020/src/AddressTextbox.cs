@@ -254,8 +254,7 @@ namespace CalvaVik.SetupSystem.SS00020
                 #region Bitmap
                 case EditMode.Bitmap:
                     // Only the digits 0 and 1 are accepted. The minimum is checked once the input
-                    // is at least as long as MinValue, and the maximum only while the input is no
-                    // longer than MaxValue.
+                    // is at least as long as MinValue, and the maximum whenever MaxValue is set.
                     if (System.Text.RegularExpressions.Regex.IsMatch(str, @"[^01]")) return true;
                     ulong iBitmap = this.ConvertBitmap(str);
                     //最小値チェック
@@ -269,7 +268,7 @@ namespace CalvaVik.SetupSystem.SS00020
                         }
                     }
                     //最大値チェック
-                    if (this.strMaxValue != null && this.strMaxValue.Length >= str.Length)
+                    if (this.strMaxValue != null && this.strMaxValue.Length > 0)
                     {
                         ulong iMaxBitmap = this.ConvertBitmap(this.strMaxValue);
                         if (iMaxBitmap < iBitmap)
