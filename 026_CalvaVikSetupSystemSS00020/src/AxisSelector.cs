@@ -414,9 +414,8 @@ namespace CalvaVik.SetupSystem.SS00020
 			// when the selected item really changes.
 			selectChangeHoldItem = selectedItem;
 
-			// Setting Selected on each item fires axisItem_SelectedChanged; for the newly selected
-			// item this re-enters selectItem, which ends with no change because the new item is
-			// already selected.
+			// Setting Selected on each item fires axisItem_SelectedChanged, which does not
+			// re-enter selectItem while selectItemChanging is set.
 			foreach (var axisItem in Items)
 				axisItem.Selected = (ReferenceEquals(axisItem, selectItem));
 
@@ -598,6 +597,12 @@ namespace CalvaVik.SetupSystem.SS00020
 				dItemContainer.SuspendLayout();
 
 				detachItem(e.Item);
+
+				if (ReferenceEquals(e.Item, selectedItem))
+				{
+					selectedItem = null;
+					raiseSelectItemChangedEvent();
+				}
 			}
 			finally
 			{
@@ -619,6 +624,10 @@ namespace CalvaVik.SetupSystem.SS00020
 				{
 					detachItem(axisItem);
 				}
+
+				// No SelectedItemChanged here: a caller that rebuilds the tiles (FrmMain's
+				// resetAxisSelector) selects the current axis again right after.
+				selectedItem = null;
 			}
 			finally
 			{
@@ -644,7 +653,8 @@ namespace CalvaVik.SetupSystem.SS00020
 
 			if (item.Selected)
 			{
-				selectItem(item, false);
+				if (!selectItemChanging)
+					selectItem(item, false);
 			}
 			else
 			{
