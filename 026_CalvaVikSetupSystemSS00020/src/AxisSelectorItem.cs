@@ -344,9 +344,9 @@ namespace CalvaVik.SetupSystem.SS00020 {
           if (handler != null) {
              var mousePos = new Point(e.Location.X, e.Location.Y);
              Point sPos = senderCtrl.PointToScreen(mousePos);
-             this.PointToClient(sPos);
+             Point cPos = this.PointToClient(sPos);
 
-             var mouseArgs = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+             var mouseArgs = new MouseEventArgs(e.Button, e.Clicks, cPos.X, cPos.Y, e.Delta);
              handler(this, mouseArgs);
           }
        }
