@@ -12,9 +12,13 @@ namespace CalvaVik.SetupSystem.SS00020
 		private static readonly Size DefaultFaceSize = new Size(100, 20);
 		private static readonly Color DefaultBaseColor = Color.White;
 
-		public Size Size { get; set; }
+		private Size faceSize;
 
-		public Color BaseColor { get; set; }
+		public Size Size { get { return faceSize; } set { faceSize = value; updateFaceImage(); } }
+
+		private Color faceBaseColor;
+
+		public Color BaseColor { get { return faceBaseColor; } set { faceBaseColor = value; updateFaceImage(); } }
 
 		public StatusInfo<Image> StatusImage { get; private set; }
 
@@ -225,9 +229,9 @@ namespace CalvaVik.SetupSystem.SS00020
 				{
 					using (var colorBrush = new SolidBrush(BaseColor))
 						imgGrp.FillRectangle(colorBrush, 0, 0, buildImage.Width, buildImage.Height);
-				}
 
-				draw(StatusImage[baseStatus], StatusColor[baseStatus]);
+					draw(StatusImage[baseStatus], StatusColor[baseStatus]);
+				}
 
 				foreach (var coat in coats.Reverse())
 				{
