@@ -17,6 +17,7 @@ namespace CalvaVik.SetupSystem.SS00020
             // Each node gets its own face-info object here. The private setter means it is never
             // replaced, so callers change it in place instead of assigning a new one.
             this.FaceInfo = new ButtonTreeFaceInfo();
+            this.Enabled = true;
         }
 
         #region プロパティ
