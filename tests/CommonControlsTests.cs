@@ -97,6 +97,56 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        // 16進表示で16進文字列を入れると、10進の値もその値になる（古い16進の値に戻らない）
+        [Fact]
+        public void DecimalHexaInputInHexDisplayTakesTheNewHexText()
+        {
+            using (var input = new ExtDecimalHexaInput())
+            {
+                input.DataType = DataType.Short;
+                input.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Hexa;
+                input.TextX = "04D2";
+                Assert.Equal("04D2", input.TextX);
+                Assert.Equal(1234m, input.Value);
+            }
+        }
+
+        // 数値欄のスピンボタンを押すと UpDownClick が押す前の値とともに届く（トレース/スクロールのレンジ送りが使う）
+        [Fact]
+        public void DecimalHexaInputRaisesUpDownClick()
+        {
+            using (var input = new ExtDecimalHexaInput())
+            {
+                input.DataType = DataType.Short;
+                input.Value = 5;
+                Welverix.Framework.Controls.Windows.ExtUpDownEventArgs seen = null;
+                input.UpDownClick += (s, a) => seen = a;
+                var box = (ExtUnknownNumberBox)input.Controls.Find("numData", true).First();
+                box.UpButton();
+                Assert.NotNull(seen);
+                Assert.Equal(Welverix.Framework.Controls.Windows.UpDownButton.Up, seen.Button);
+                Assert.Equal(5m, seen.BeforeValue);
+                Assert.Equal(6m, input.Value);
+            }
+        }
+
+        // ビット入力欄（ビットマップのパラメータ編集）：上限より桁の多い入力でも、上限を超える値は受け付けない
+        [Fact]
+        public void AddressTextboxBitmapRejectsValueAboveMaxValue()
+        {
+            using (var box = new AddressTextbox())
+            {
+                box.TextEditMode = AddressTextbox.EditMode.Bitmap;
+                box.MaxLength = 16;
+                box.MinValue = "00000000";
+                box.MaxValue = "11111111";
+                box.Text = "0000000010000000";
+                Assert.Equal("0000000010000000", box.Text);
+                box.Text = "0000000100000000";
+                Assert.NotEqual("0000000100000000", box.Text);
+            }
+        }
+
         // 数値欄：5 桁の値が入力欄に収まり、スピンボタンの下に隠れない
         [Fact]
         public void DecimalHexaInputShowsTheWholeValueBesideTheSpinButtons()

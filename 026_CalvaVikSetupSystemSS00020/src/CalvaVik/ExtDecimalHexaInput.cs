@@ -248,6 +248,7 @@ namespace CalvaVik
                             hexData.Text = MinValueHex;
                         else
                             hexData.Text = value;
+                        ConvertHexaToDecimal(value);
                     }
                 }
 
@@ -891,6 +892,7 @@ namespace CalvaVik
             0,
             0});
                     this.numData.ValueChanged += new System.EventHandler(this.numData_ValueChanged);
+                    this.numData.UpDownClick += this.numData_UpDownClick;
                     this.numData.Validated += new System.EventHandler(this.Data_Validated);
                     // 
                     // ExtDecimalHexaInput

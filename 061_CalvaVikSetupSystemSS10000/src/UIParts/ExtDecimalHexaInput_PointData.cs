@@ -284,6 +284,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                 {
                     this.hexData.Text = this.MinValueHex;
                 }
+                this.ConvertHexaToDecimal(value);
             }
         }
 
