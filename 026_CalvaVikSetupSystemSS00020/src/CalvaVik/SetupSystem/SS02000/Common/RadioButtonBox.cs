@@ -614,6 +614,11 @@ namespace CalvaVik.SetupSystem.SS02000.Common
                     this.Controls.Add(controls.ImageControl);
                 }
 
+                if (this.propSelectedItem != null)
+                {
+                    this.propSelectedIndex = this.Items.IndexOf(this.propSelectedItem);
+                }
+
                 resetItemIndexes();
                 this.PerformSemiAutoSize();
             }
@@ -656,6 +661,11 @@ namespace CalvaVik.SetupSystem.SS02000.Common
 
                 controls.RadioButton.CheckedChanged -= new EventHandler(radioButton_CheckedChanged);
                 controls.RadioButton.Dispose();
+
+                if (this.propSelectedItem != null)
+                {
+                    this.propSelectedIndex = this.Items.IndexOf(this.propSelectedItem);
+                }
 
                 this.resetItemIndexes();
                 this.PerformSemiAutoSize();
