@@ -272,7 +272,7 @@ namespace CalvaVik.SetupSystem.SS00020
                                 drawPosition.Width -= column.Padding.Horizontal;
                                 drawPosition.Height -= column.Padding.Vertical;
 
-                                string itemContent = dataProp.GetValue(item).ToString();
+                                string itemContent = Convert.ToString(dataProp.GetValue(item));
                                 e.Graphics.DrawString(itemContent,
                                                       e.Font,
                                                       drawBrush,
@@ -314,7 +314,7 @@ namespace CalvaVik.SetupSystem.SS00020
                 PropertyDescriptor property = descriptors[this.DisplayMember];
                 if (property != null)
                 {
-                    itemDisplayMemberValue = property.GetValue(item).ToString();
+                    itemDisplayMemberValue = Convert.ToString(property.GetValue(item));
                 }
             }
 
