@@ -57,15 +57,15 @@ namespace CalvaVik.SetupSystem.SS00020
                     PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
                 }
 
-                // Value must hold a CheckState when ThreeState is set, and a bool otherwise.
+                // Value holds a CheckState when ThreeState is set, and a bool otherwise; any other value, such as null, is drawn unchecked.
                 CheckBoxState cbstate = CheckBoxState.UncheckedDisabled;
                 if (ThreeState)
                 {
-                    if ((CheckState)Value == CheckState.Checked)
+                    if (value is CheckState && (CheckState)value == CheckState.Checked)
                     {
                         cbstate = CheckBoxState.CheckedDisabled;
                     }
-                    else if ((CheckState)Value == CheckState.Unchecked)
+                    else if (!(value is CheckState) || (CheckState)value == CheckState.Unchecked)
                     {
                         cbstate = CheckBoxState.UncheckedDisabled;
                     }
@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS00020
                 }
                 else
                 {
-                    if ((Boolean)Value)
+                    if (value is Boolean && (Boolean)value)
                     {
                         cbstate = CheckBoxState.CheckedDisabled;
                     }
