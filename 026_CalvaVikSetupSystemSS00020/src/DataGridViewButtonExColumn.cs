@@ -34,7 +34,7 @@ namespace CalvaVik.SetupSystem.SS00020 {
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts) {
             // The Enabled flag counts only for an unshared cell, one whose RowIndex is above -1. A
             // read-only row greys the button in every case.
-            if ((this.RowIndex > -1 && !this.isEnable) || this.OwningRow.ReadOnly == true) {
+            if ((this.RowIndex > -1 && !this.isEnable) || (this.OwningRow.GetState(rowIndex) & DataGridViewElementStates.ReadOnly) != 0) {
                 if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background) {
                     using (SolidBrush cellBackground = new SolidBrush(cellStyle.BackColor)) {
                         graphics.FillRectangle(cellBackground, cellBounds);
@@ -53,8 +53,8 @@ namespace CalvaVik.SetupSystem.SS00020 {
                 ButtonRenderer.DrawButton(graphics, buttonArea, System.Windows.Forms.VisualStyles.PushButtonState.Disabled);
                 // Only string values get a caption. It is drawn in GrayText to match the disabled
                 // button.
-                if (this.FormattedValue is String) {
-                    TextRenderer.DrawText(graphics, (string)this.FormattedValue, this.DataGridView.Font, buttonArea, SystemColors.GrayText, this.FromCellStyle(cellStyle));
+                if (formattedValue is String) {
+                    TextRenderer.DrawText(graphics, (string)formattedValue, this.DataGridView.Font, buttonArea, SystemColors.GrayText, this.FromCellStyle(cellStyle));
                 }
             } else {
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);

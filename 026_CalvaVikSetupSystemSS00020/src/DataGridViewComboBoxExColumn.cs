@@ -6,7 +6,7 @@ namespace CalvaVik.SetupSystem.SS00020 {
 
     /// <summary>
     /// Combo box cell drawn greyed and made read-only when disabled. EnabledValue defaults to
-    /// false, so an unshared cell stays disabled until Enabled is set true.
+    /// false, so a cell, shared or not, stays disabled until Enabled is set true.
     /// </summary>
     public class DataGridViewComboBoxExCell : DataGridViewComboBoxCell {
         private Size arrowSize;
@@ -34,10 +34,10 @@ namespace CalvaVik.SetupSystem.SS00020 {
             DataGridViewCellStyle cellStyle,
             DataGridViewAdvancedBorderStyle advancedBorderStyle,
             DataGridViewPaintParts paintParts) {
-            if ((this.RowIndex > -1 && this.EnabledValue == false) || this.OwningRow.ReadOnly == true) {
-                // ReadOnly is rewritten on every paint. Editability follows Enabled and the row
+            if ((rowIndex > -1 && this.EnabledValue == false) || (this.OwningRow.GetState(rowIndex) & DataGridViewElementStates.ReadOnly) != 0) {
+                // ReadOnly is rewritten on every paint of an unshared row. Editability follows Enabled and the row
                 // state, and any ReadOnly set elsewhere is replaced at the next paint.
-                this.ReadOnly = true;
+                if (this.RowIndex > -1) this.ReadOnly = true;
                 if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background) {
                     using (SolidBrush cellBackground = new SolidBrush(cellStyle.BackColor)) {
                         graphics.FillRectangle(cellBackground, cellBounds);
@@ -58,16 +58,16 @@ namespace CalvaVik.SetupSystem.SS00020 {
                     Rectangle buttonArea = new Rectangle(cellBounds.X + cellBounds.Width - arrowSize.Width - 2, cellBounds.Y + 2, arrowSize.Width - 1, arrowSize.Height - 2);
                     ControlPaint.DrawComboButton(graphics, buttonArea, ButtonState.Inactive);
                 }
-                if (this.FormattedValue is String) {
+                if (formattedValue is String) {
                     // The text starts 1 px in from the left and spans the full cell width, under
                     // the button as well.
                     Rectangle buttonAdjustment = cellBounds;
                     buttonAdjustment.X += 1;
 
-                    TextRenderer.DrawText(graphics, (string)this.FormattedValue, this.DataGridView.Font, buttonAdjustment, SystemColors.GrayText, this.FromCellStyle(cellStyle));
+                    TextRenderer.DrawText(graphics, (string)formattedValue, this.DataGridView.Font, buttonAdjustment, SystemColors.GrayText, this.FromCellStyle(cellStyle));
                 }
             } else {
-                this.ReadOnly = false;
+                if (this.RowIndex > -1) this.ReadOnly = false;
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
             }
         }
