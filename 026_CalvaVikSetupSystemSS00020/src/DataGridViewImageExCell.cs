@@ -83,10 +83,10 @@ namespace CalvaVik.SetupSystem.SS00020
 				}
 
 				// 値が画像か
-				if (this.Value is Image)
+				if (value is Image)
 				{
 					// 画像サイズ
-					Size imagesize = ((Image)this.Value).Size;
+					Size imagesize = ((Image)value).Size;
 					// 描画先座標
 					Rectangle destination = new Rectangle();
 					// Centres the image at its own size, without scaling, then shifts it one pixel
@@ -97,9 +97,9 @@ namespace CalvaVik.SetupSystem.SS00020
 					destination.Width = imagesize.Width;
 					destination.Height = imagesize.Height;
 					// セルの値を前景描画
-					graphics.DrawImage((Image)this.Value, destination);
+					graphics.DrawImage((Image)value, destination);
 					// Returning skips base.Paint, which would draw the image a second time. When
-					// Value is not an Image, only the background and border are drawn.
+					// value is not an Image, only the background and border are drawn.
 					return;//前景描画しているのでbase.Paintはしない
 				}
 			}
