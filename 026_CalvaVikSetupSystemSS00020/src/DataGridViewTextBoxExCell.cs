@@ -30,6 +30,17 @@ namespace CalvaVik.SetupSystem.SS00020
 				iNumberBase = column.NumberBase;
 			}
 		}
+
+		/// <summary>
+		/// 複製処理
+		/// </summary>
+		public override object Clone()
+		{
+			DataGridViewTextBoxExCell cell = (DataGridViewTextBoxExCell)base.Clone();
+			cell.EnabledValue = this.EnabledValue;
+			cell.iNumberBase = this.iNumberBase;
+			return cell;
+		}
 		#endregion
 
 		#region フォールド プロパティ
@@ -126,11 +137,11 @@ namespace CalvaVik.SetupSystem.SS00020
 				}
 
 				// 表示用テキストがテキストか
-				if (this.FormattedValue is String)
+				if (formattedValue is String)
 				{
 					// グレーアウト色でテキストを描画
 					TextRenderer.DrawText(graphics,
-											(String)this.FormattedValue,
+											(String)formattedValue,
 											this.DataGridView.Font,
 											cellBounds,
 											SystemColors.GrayText,
@@ -148,7 +159,13 @@ namespace CalvaVik.SetupSystem.SS00020
 				if (iNumberBase!=0)
 				{
 					//テキストボックスからNumberBaseが指定する進数の文字列に変換
-					value = Convert.ToString(Convert.ToInt64(value), iNumberBase);
+					try
+					{
+						formattedValue = Convert.ToString(Convert.ToInt64(value), iNumberBase);
+					}
+					catch (FormatException) { }
+					catch (InvalidCastException) { }
+					catch (OverflowException) { }
 				}
 				// 呼び出し元で備わっている機能で描画
 				base.Paint(	graphics,

@@ -44,11 +44,13 @@ namespace CalvaVik.SetupSystem.SS00020
 					case 16:
 						{
 							iNumberBase = value;
+							((DataGridViewTextBoxExCell)this.CellTemplate).NumberBase = value;
 							return;
 						}
 					default:
 						{
 							iNumberBase = 0;
+							((DataGridViewTextBoxExCell)this.CellTemplate).NumberBase = 0;
 							return;
 						}
 				}
