@@ -35,7 +35,7 @@ namespace CalvaVik.SetupSystem.SS00020
         /// <remarks>デフォルトはfalseです。</remarks>
         [Category("DirectableMenuStrip"),
             Description("ClickTrough動作を行うか否かを設定します。ClickTrough動作が有効な場合、クリックでアクティブ化される際にボタン押下動作を行いません。"),
-            DefaultValue(true)]
+            DefaultValue(false)]
         public virtual bool ClickThrough
         {
             get;
