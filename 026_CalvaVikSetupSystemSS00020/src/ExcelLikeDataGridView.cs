@@ -9,7 +9,7 @@ namespace CalvaVik.SetupSystem.SS00020
         {
             // Alt+Enter while a multiline text box is editing inserts a line break at the caret,
             // replacing any selection, and is consumed instead of ending the edit.
-            if ((keyData & (Keys.Enter | Keys.Alt)) == (Keys.Enter | Keys.Alt))
+            if ((keyData & Keys.KeyCode) == Keys.Enter && (keyData & Keys.Alt) == Keys.Alt)
             {
                 if (this.EditingControl is TextBox && (this.EditingControl as TextBox).Multiline)
                 {
