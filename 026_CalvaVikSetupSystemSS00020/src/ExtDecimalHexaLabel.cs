@@ -62,8 +62,6 @@ namespace CalvaVik.SetupSystem.SS00020
             ContextMenuStrip = menuRightClick;
             
             menuRightClick.Opening += new System.ComponentModel.CancelEventHandler(menuRightClick_Opening);
-            tsmDecimal.Click += new EventHandler(tsmDispChange_Click);
-            tsmHex.Click += new EventHandler(tsmDispChange_Click);
         }
 
         /// <summary>
