@@ -25,6 +25,33 @@ namespace CalvaVik.SetupSystem.SS00020
         }
 
         /// <summary>
+        /// アップダウン ボタンが押された後に発生します。
+        /// </summary>
+        public event EventHandler<Welverix.Framework.Controls.Windows.ExtUpDownEventArgs> UpDownClick;
+
+        /// <summary>
+        /// 上ボタンを押した場合のイベント処理。
+        /// </summary>
+        public override void UpButton()
+        {
+            var args = new Welverix.Framework.Controls.Windows.ExtUpDownEventArgs(Welverix.Framework.Controls.Windows.UpDownButton.Up);
+            args.BeforeValue = this.Value;
+            base.UpButton();
+            if (this.UpDownClick != null) this.UpDownClick(this, args);
+        }
+
+        /// <summary>
+        /// 下ボタンを押した場合のイベント処理。
+        /// </summary>
+        public override void DownButton()
+        {
+            var args = new Welverix.Framework.Controls.Windows.ExtUpDownEventArgs(Welverix.Framework.Controls.Windows.UpDownButton.Down);
+            args.BeforeValue = this.Value;
+            base.DownButton();
+            if (this.UpDownClick != null) this.UpDownClick(this, args);
+        }
+
+        /// <summary>
         /// 入力開始時
         /// </summary>
         /// <param name="e"></param>
@@ -88,6 +115,11 @@ namespace CalvaVik.SetupSystem.SS00020
                     {
                         //最大値
                         this.Value = this.Maximum;
+                    }
+                    else if (dRound == this.Value)
+                    {
+                        //丸めた値と等しい場合は、そのまま通知
+                        base.OnValueChanged(e);
                     }
                     else
                     {
