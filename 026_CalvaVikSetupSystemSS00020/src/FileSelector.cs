@@ -198,20 +198,26 @@ namespace CalvaVik.SetupSystem.SS00020
 
             using (fileDialog)
             {
-                fileDialog.CheckFileExists = true;
+                fileDialog.CheckFileExists = (this.IsSaving == false);
                 fileDialog.CheckPathExists = true;
                 fileDialog.DefaultExt = this.mDefaultExt;
                 fileDialog.RestoreDirectory = true;
                 fileDialog.AddExtension = true;
-                fileDialog.CheckFileExists = true;
+                fileDialog.CheckFileExists = (this.IsSaving == false);
                 fileDialog.DereferenceLinks = true;
                 fileDialog.ValidateNames = true;
 
                 // Opens in the folder of the current file. A typed path with invalid characters
-                // makes GetDirectoryName throw here.
+                // leaves the initial folder unset.
                 if (false == string.IsNullOrEmpty(this.mFilePath))
                 {
-                    fileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(this.mFilePath);
+                    try
+                    {
+                        fileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(this.mFilePath);
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                 }
                 if (0 < mFilters.Count)
                 {
