@@ -71,7 +71,7 @@ namespace CalvaVik.SetupSystem.SS00020
             PropertyDescriptor imageMemberProp = props[this.ImageMember];
 
             // A value that is not an Image draws no icon, but the text is still drawn.
-            Image image = imageMemberProp.GetValue(item) as Image;
+            Image image = (imageMemberProp != null) ? imageMemberProp.GetValue(item) as Image : null;
             if (null != image)
             {
                 Rectangle imageRect = e.Bounds;
