@@ -881,7 +881,7 @@ namespace CalvaVik.SetupSystem.SS00020
 						, (offsetPos, imageExtent) =>
 							{
 								textArea								= drawArea;
-								textArea.X								= offsetPos;
+								textArea.X								+= offsetPos;
 								textArea.Width							= textExtent.Width;
 
 								imageArea								= drawArea;
@@ -899,7 +899,7 @@ namespace CalvaVik.SetupSystem.SS00020
 						, (offsetPos, imageExtent) =>
 							{
 								imageArea								= drawArea;
-								imageArea.Y								= offsetPos;
+								imageArea.Y								+= offsetPos;
 								imageArea.Height						= imageExtent;
 
 								textArea								= drawArea;
@@ -917,7 +917,7 @@ namespace CalvaVik.SetupSystem.SS00020
 						, (offsetPos, imageExtent) =>
 							{
 								textArea								= drawArea;
-								textArea.Y								= offsetPos;
+								textArea.Y								+= offsetPos;
 								textArea.Height							= textExtent.Height;
 
 								imageArea								= drawArea;
