@@ -468,7 +468,15 @@ namespace CalvaVik.SetupSystem.SS00050 {
       this.waitBuffer.Set();
 
       // 単体用のシグナルを待つ
-      request.AutoResetEv.WaitOne();
+      while (!request.AutoResetEv.WaitOne(10, false)) {
+        Thread worker = this.thSend;
+        if (this.isComportClose && (worker == null || !worker.IsAlive)) {
+          if (!request.AutoResetEv.WaitOne(0, false)) {
+            request.Result = CommunicationResult.DisconnectAxisError;
+          }
+          return;
+        }
+      }
     }
     #endregion
 
