@@ -13,6 +13,8 @@ namespace CalvaVik.SetupSystem.SS00050
     {
         private List<ComAmp> detectedAmps;
 
+        private ScanProgress currentProgress;
+
         /// <summary>
         /// インスタンス生成
         /// </summary>
@@ -67,6 +69,7 @@ namespace CalvaVik.SetupSystem.SS00050
             ScanProgress progress = new ScanProgress();
             progress.MaxScanCount = this.getMaxScanCount();
             this.detectedAmps.Clear();
+            this.currentProgress = progress;
 
             this.RunWorkerAsync();
 
@@ -104,7 +107,7 @@ namespace CalvaVik.SetupSystem.SS00050
 
         private void comPortScan()
         {
-            ScanProgress progress = new ScanProgress();
+            ScanProgress progress = this.currentProgress;
             progress.MaxScanCount = this.getMaxScanCount();
 
             foreach (ScanPort port in this.ScanPorts)
