@@ -150,5 +150,28 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ConnectingAConnectedAxisAgainIsRefusedWithAMessageAndTheAxisStaysUsable()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var manager = new CommunicationThreadManager();
+                try
+                {
+                    manager.ConnectAxis("127.0.0.1", amp.Port.ToString(), 1);
+                    Assert.Throws<SetupApplicationException>(() => manager.ConnectAxis("127.0.0.1", amp.Port.ToString(), 1));
+                    Assert.True(manager.IsOnlineAxis(1));
+                    var read = new RequestProcess(1);
+                    read.SendService.Add(AddressParameterReadService.CreateSendServiceString(0x1000, 2, 1));
+                    manager.EntryRequestProcess(read);
+                    Assert.Equal(CommunicationResult.Success, read.Result);
+                }
+                finally
+                {
+                    manager.Dispose();
+                }
+            }
+        }
     }
 }

@@ -155,12 +155,16 @@ namespace CalvaVik.SetupSystem.SS00050
             // ignored. Only the first caller on a port sets its speed.
             COMPortThread commThread = getManagedCOMPortThread(portName);
 
+            if (commThread != null && isAxisManaged(axis))
+            {
+                throw new SetupApplicationException(MessageManager.GetMessage("MSG_00050_W011"));
+            }
+
             if (commThread == null)
             {
                 // A new port cannot take an axis number that another thread already serves,
-                // because the dictionary is keyed by axis alone. The same check is skipped when
-                // the port thread already exists, so addAxisCommunication below throws
-                // ArgumentException from Dictionary.Add for a duplicate axis on the same port.
+                // because the dictionary is keyed by axis alone. The same check is made above
+                // when the port thread already exists.
                 if (isAxisManaged(axis))
                 {
                     throw new SetupApplicationException(MessageManager.GetMessage("MSG_00050_W011"));
@@ -243,6 +247,11 @@ namespace CalvaVik.SetupSystem.SS00050
             // already open is reused.
             UsbThread commThread = getManagedUsbThread(devicePath);
 
+            if (commThread != null && isAxisManaged(axis))
+            {
+                throw new SetupApplicationException(MessageManager.GetMessage("MSG_00050_W011"));
+            }
+
             if (commThread == null)
             {
                 if (isAxisManaged(axis))
@@ -312,6 +321,11 @@ namespace CalvaVik.SetupSystem.SS00050
             // Network threads are matched on the exact address string, which is case-sensitive,
             // and on the port. Two spellings of one host would open two threads.
             NetworkThread commThread = getManagedNetworkThread(ipAddress, port);
+
+            if (commThread != null && isAxisManaged(axis))
+            {
+                throw new SetupApplicationException(MessageManager.GetMessage("MSG_01020_W005"));
+            }
 
             if (commThread == null)
             {
