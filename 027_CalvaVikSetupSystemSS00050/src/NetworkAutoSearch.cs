@@ -15,6 +15,7 @@ namespace CalvaVik.SetupSystem.SS00050
     public class NetworkAutoSearch : BackgroundWorker
     {
         private List<NetworkAmpInfo> detectedAmps;
+        private NetworkSearchProgress scanProgress;
         public CommunicationThreadManager commMngr { get; set; }
         private List<IgnoreNetworkAmp> ignoreNetworkAmps;
         public string startAddress { get; set; }
@@ -70,6 +71,7 @@ namespace CalvaVik.SetupSystem.SS00050
             NetworkSearchProgress progress = new NetworkSearchProgress();
             progress.MaxSearchCount = this.getMaxSearchCount();
             detectedAmps.Clear();
+            this.scanProgress = progress;
 
             this.RunWorkerAsync();
 
@@ -121,7 +123,7 @@ namespace CalvaVik.SetupSystem.SS00050
             uint end = NetworkUtil.cnvIPv4AddressToUInt32(this.endAddress);
             int portCount = this.endPort - this.startPort + 1;
 
-            NetworkSearchProgress progress = new NetworkSearchProgress();
+            NetworkSearchProgress progress = this.scanProgress;
             progress.MaxSearchCount = this.getMaxSearchCount();
 
 
