@@ -137,7 +137,23 @@ namespace CalvaVik.SetupSystem.SS00050
 			mSendBuff.EntrySendRequest(request);
 
 			mEntryBuff.Set();
-			request.AutoResetEv.WaitOne();
+			while(!request.AutoResetEv.WaitOne(NOP_POLL_INTERVAL, false))
+			{
+				if((mCommThread.ThreadState & ThreadState.Stopped) != 0)
+				{
+					releaseQueuedRequests();
+				}
+			}
+		}
+
+		private void releaseQueuedRequests()
+		{
+			RequestProcess queued;
+			while((queued = mSendBuff.GetNextRequest()) != null)
+			{
+				queued.Result = CommunicationResult.None;
+				queued.AutoResetEv.Set();
+			}
 		}
 		internal void EntryRoughRequest(RequestProcess request)
 		{
@@ -209,6 +225,7 @@ namespace CalvaVik.SetupSystem.SS00050
 					}
 
 					sendRequest();
+					if (bDisconnect) mSendBuff.RefleshLastConnection(mCurrentRequest.Axis, DateTime.Now);
 					// Stopping mid-send reports the request as disconnected and leaves the loop.
 					if(!mContinueThread)
 					{
@@ -251,6 +268,8 @@ namespace CalvaVik.SetupSystem.SS00050
 					mCurrentRequest.AutoResetEv.Set();
 					mCurrentRequest = null;
 				}
+
+				releaseQueuedRequests();
 
 				mTcpClient.Close();
 			}
