@@ -195,7 +195,23 @@ namespace CalvaVik.SetupSystem.SS00050
             mEntryBuff.Set();
             // Blocks the caller until the communication thread sets the request's event, with its
             // Result filled in.
-            request.AutoResetEv.WaitOne();
+            while (!request.AutoResetEv.WaitOne(NOP_POLL_INTERVAL, false))
+            {
+                if ((mCommThread.ThreadState & ThreadState.Stopped) != 0)
+                {
+                    releaseQueuedRequests();
+                }
+            }
+        }
+
+        private void releaseQueuedRequests()
+        {
+            RequestProcess queued;
+            while ((queued = mSendBuff.GetNextRequest()) != null)
+            {
+                queued.Result = CommunicationResult.None;
+                queued.AutoResetEv.Set();
+            }
         }
         #endregion
 
@@ -364,6 +380,8 @@ namespace CalvaVik.SetupSystem.SS00050
                     mCurrentRequest.AutoResetEv.Set();
                     mCurrentRequest = null;
                 }
+
+                releaseQueuedRequests();
             }
         }
 
@@ -564,6 +582,7 @@ namespace CalvaVik.SetupSystem.SS00050
 
                 sendRequest();
                 result = true;
+                mSendBuff.RefleshLastConnection(mCurrentRequest.Axis, DateTime.Now);
 
                 if (mCurrentRequest.Result != CommunicationResult.Success)
                 {
