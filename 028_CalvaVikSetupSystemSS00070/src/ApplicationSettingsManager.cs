@@ -1576,8 +1576,9 @@ namespace CalvaVik.SetupSystem.SS00070 {
                 this.MonitorSaveFilePath = string.Empty;
                 if(!string.IsNullOrEmpty(monitorSaveMode)) {
                     string key = monitorSaveMode.Trim();
-                    if(!string.IsNullOrEmpty(key)) {
-                        this.MonitorSaveMode = byte.Parse(key);
+                    byte parsedMonitorSaveMode;
+                    if(!string.IsNullOrEmpty(key) && byte.TryParse(key, out parsedMonitorSaveMode)) {
+                        this.MonitorSaveMode = parsedMonitorSaveMode;
                     }
                 }
                 if(!string.IsNullOrEmpty(monitorSavePath)) {
@@ -1588,6 +1589,15 @@ namespace CalvaVik.SetupSystem.SS00070 {
                 }
 
             } catch {
+                if(this.MonitorSaveFilePath == null) {
+                    this.MonitorSaveFilePath = string.Empty;
+                }
+                if(string.IsNullOrEmpty(DataManager.DatabasePath)) {
+                    //Assign default.
+                    AppSettingsReader reader = new AppSettingsReader();
+                    string configPath = (string)reader.GetValue(Key_AppConf_DatabaseFileName, typeof(string));
+                    DataManager.DatabasePath = Path.Combine(Application.StartupPath, configPath);
+                }
             } finally {
                 System.Threading.Thread.CurrentThread.CurrentCulture = prevCultureInfo;
             }
