@@ -196,7 +196,7 @@ namespace CalvaVik.SetupSystem.SS00080
                 Row = appAddrRow;
 
                 Address = appAddrRow.Address;
-                DataType = appAddrRow.DataTypeCode;
+                DataType = appAddrRow.IsDataTypeCodeNull() ? null : appAddrRow.DataTypeCode;
                 // byte.Parse throws FormatException or OverflowException unless DataLen is an
                 // integer text from 0 to 255. The same applies to PointUnderLen below.
                 DataLen = byte.Parse(appAddrRow.DataLen);
