@@ -98,6 +98,10 @@ namespace CalvaVik.SetupSystem.SS00081{
             //変換
             Length = Convert.ToByte(row.DataLen);
             //判定
+            if( GetNowValue(row).Length == 0 )
+            {
+                return false;
+            }
             Decimal dNow = HexToDecimal(GetNowValue(row),0);
             // Limits are stored as hex text and are parsed with the same width and sign as the
             // current value.

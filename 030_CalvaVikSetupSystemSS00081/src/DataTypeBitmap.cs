@@ -31,6 +31,10 @@ namespace CalvaVik.SetupSystem.SS00081{
             //変換
             Length = Convert.ToByte(row.DataLen);
             //判定
+            if( GetNowValue(row).Length == 0 )
+            {
+                return false;
+            }
             Decimal dNow= HexToDecimal(GetNowValue(row),0);
             Decimal dLowLimit = HexToDecimal(row.LimitLower,0);
             Decimal dUpperLimit = HexToDecimal(row.LimitUpper,0);

@@ -41,6 +41,10 @@ namespace CalvaVik.SetupSystem.SS00081{
             //変換
             Length = Convert.ToByte(row.DataLen);
             //判定
+            if( GetNowValue(row).Length == 0 )
+            {
+                return false;
+            }
             Decimal dNow= HexToDecimal(GetNowValue(row),row.PointUnderLen);
             // Limits for this type are stored as decimal text and not as hex, so they are compared
             // with the already scaled current value.

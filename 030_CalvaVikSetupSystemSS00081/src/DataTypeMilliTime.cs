@@ -44,6 +44,7 @@ namespace CalvaVik.SetupSystem.SS00081
             // it.
             Length = Convert.ToByte(row.DataLen);
             string val = GetNowValue(row);
+            if (val.Length == 0) return false;
             decimal num = (decimal)(ulong)HexToDecimal(val, 0);
             // LimitLower and LimitUpper are stored as decimal strings, not hex; ulong.Parse throws
             // on anything else.

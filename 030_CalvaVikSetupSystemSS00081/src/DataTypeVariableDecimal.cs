@@ -50,6 +50,10 @@ namespace CalvaVik.SetupSystem.SS00081
             //2016/03/31 状態フラグ = 120 ユーザ用関数の拡張パラメータ設定を修正するのでrowよりDataLenを取得処理Add Start
             Length = Convert.ToByte(row.DataLen);
             //2016/03/31 状態フラグ = 120 ユーザ用関数の拡張パラメータ設定を修正するのでrowよりDataLenを取得処理Add end
+            if( GetNowValue(row).Length == 0 )
+            {
+                return false;
+            }
             decimal val = HexToDecimal(GetNowValue(row), row.PointUnderLen);
 
             decimal limitLower = new decimal();     //下限 
