@@ -842,9 +842,10 @@ namespace CalvaVik.SetupSystem.SS00081
                                 // The value is left-padded to exactly len*2 digits. For example,
                                 // with len 2, "1A" is stored as "001A".
                                 dsrow[dsParam.TBL_ParameterInfo.NowValueColumn] = val.PadLeft(len * 2, '0');
-                                // Special-amp key rows are created with area 2, which matches the
-                                // key-parameter filter used by Save.
+                                // Special-amp key rows are created with area 2 and a dummy address,
+                                // which matches the key-parameter filter used by Save.
                                 dsrow[dsParam.TBL_ParameterInfo.AreaKbnColumn] = 2;
+                                dsrow[dsParam.TBL_ParameterInfo.DummyAddressColumn] = add;
                                 if (enableSafetyData)
                                     storeTimeAndVersion(dsrow, fields, line);
                                 dsParam.TBL_ParameterInfo.Rows.Add(dsrow);
