@@ -153,5 +153,21 @@ namespace CalvaVik.SetupSystem.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AxisRemovedFromTheListNoLongerReportsItsChangesThroughIt()
+        {
+            var list = new AxisList();
+            int changes = 0;
+            list.ProjectDataChanged += (sender, e) => { if (e.Action == ProjectDataChangedEventArgs.DataChangedAction.Change) changes++; };
+            var axis = new AxisManager("1");
+            list.Add("1", axis);
+            axis.AxisName = "X";
+            Assert.Equal(1, changes);
+
+            list.Remove("1");
+            axis.AxisName = "Y";
+            Assert.Equal(1, changes);
+        }
     }
 }

@@ -36,8 +36,13 @@ namespace CalvaVik.SetupSystem.SS00090
 				value.ProjectDataChanged += value_ProjectDataChanged;
 				value.AxisDataFileChanged -= value_DataFileChanged;
 				value.AxisDataFileChanged += value_DataFileChanged;
-				// Replacing an existing key still raises Add, not Change, and the old axis keeps
-				// its handlers attached.
+				// Replacing an existing key still raises Add, not Change; the old axis is detached.
+				AxisManager old;
+				if (base.TryGetValue(key, out old) && old != value)
+				{
+					old.ProjectDataChanged -= value_ProjectDataChanged;
+					old.AxisDataFileChanged -= value_DataFileChanged;
+				}
 				base[key] = value;
 				ProjectDataChangedEventArgs e = new ProjectDataChangedEventArgs(value,
 					ProjectDataChangedEventArgs.DataChangedAction.Add);
@@ -82,8 +87,13 @@ namespace CalvaVik.SetupSystem.SS00090
 		}
 		new public void Clear()
 		{
+			foreach (AxisManager item in this.Values)
+			{
+				item.ProjectDataChanged -= value_ProjectDataChanged;
+				item.AxisDataFileChanged -= value_DataFileChanged;
+			}
 			base.Clear();
-			// Clear carries a null axis, and the removed axes stay subscribed to this list.
+			// Clear carries a null axis.
 			ProjectDataChangedEventArgs e = new ProjectDataChangedEventArgs(null,
 				ProjectDataChangedEventArgs.DataChangedAction.Clear);
 			OnProjectDataChanged(e);
@@ -94,6 +104,8 @@ namespace CalvaVik.SetupSystem.SS00090
 			// key throws here before anything is removed.
 			ProjectDataChangedEventArgs e = new ProjectDataChangedEventArgs(base[key],
 				ProjectDataChangedEventArgs.DataChangedAction.Remove);
+			e.Axis.ProjectDataChanged -= value_ProjectDataChanged;
+			e.Axis.AxisDataFileChanged -= value_DataFileChanged;
 			base.Remove(key);
 			OnProjectDataChanged(e);
 		}
@@ -101,6 +113,8 @@ namespace CalvaVik.SetupSystem.SS00090
 		{
 			ProjectDataChangedEventArgs e = new ProjectDataChangedEventArgs(Values[index],
 				ProjectDataChangedEventArgs.DataChangedAction.Remove);
+			e.Axis.ProjectDataChanged -= value_ProjectDataChanged;
+			e.Axis.AxisDataFileChanged -= value_DataFileChanged;
 			base.RemoveAt(index);
 			OnProjectDataChanged(e);
 		}
