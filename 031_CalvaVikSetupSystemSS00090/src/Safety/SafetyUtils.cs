@@ -127,6 +127,10 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				// send call has its own retries.
 				if (!sendParameterSafety(axisNo, sendService))
 				{
+					AxisUtils.LoggedCommandRequest(new RequestProcess(axisNo)
+					{
+						SendService = { SafetyMemoryWriteDecisionService.MakeFinish(false) }
+					});
 					throw new SafetyParameterWriteException("E1");
 				}
 
@@ -135,6 +139,10 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				sendService.Value = writeValueSecond;
 				if (!sendParameterSafety(axisNo, sendService))
 				{
+					AxisUtils.LoggedCommandRequest(new RequestProcess(axisNo)
+					{
+						SendService = { SafetyMemoryWriteDecisionService.MakeFinish(false) }
+					});
 					throw new SafetyParameterWriteException("E2");
 				}
 
@@ -155,6 +163,10 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				else
 				{
 					// リトライしない方がいいエラー
+					AxisUtils.LoggedCommandRequest(new RequestProcess(axisNo)
+					{
+						SendService = { SafetyMemoryWriteDecisionService.MakeFinish(false) }
+					});
 					throw new SafetyParameterWriteException("E3");
 				}
 
@@ -265,6 +277,10 @@ namespace CalvaVik.SetupSystem.SS00090.Safety
 				else
 				{
 					// リトライしない方がいいエラー（エラー中断）
+					AxisUtils.LoggedCommandRequest(new RequestProcess(axisNo)
+					{
+						SendService = { SafetyMemoryWriteDecisionService.MakeFinish(false) }
+					});
 					throw new SafetyParameterWriteException("E4");
 				}
 			}
