@@ -275,12 +275,11 @@ namespace CalvaVik.SetupSystem.SS00100.Control
         [Description("名称表示エリアの表示・非表示を設定")]
         public Boolean NameVisible
         {
-            // Both name controls are shown or hidden together, whatever LinkEnabled chose. A later
-            // LinkEnabled assignment sets their visibility again.
+            // Only the name control that LinkEnabled chose is shown.
             set
             {
-                dNameLink.Visible = value;
-                dNameLabel.Visible = value;
+                dNameLink.Visible = value && LinkEnabled;
+                dNameLabel.Visible = value && !LinkEnabled;
             }
         }
 
@@ -325,12 +324,12 @@ namespace CalvaVik.SetupSystem.SS00100.Control
             set
             {
                 // After the decimal places change, the next line re-reads the inner editor's step
-                // into propValueIncrement, so the step the editor now holds replaces the one kept
-                // here.
+                // into propValueIncrement when not read-only, so the step the editor now holds
+                // replaces the one kept here.
                 dNumberEdit.DecimalPlaces = value;
 
                 // 以下は、2012/07/04にBug対応のため、追加処理
-                propValueIncrement = dNumberEdit.Increment;
+                if (!ReadOnly) propValueIncrement = dNumberEdit.Increment;
                 // The read-only rule is applied again, so a read-only control still ends with a
                 // step of 0 in the inner editor.
                 dNumberEdit.Increment = (ReadOnly) ? 0 : propValueIncrement;
