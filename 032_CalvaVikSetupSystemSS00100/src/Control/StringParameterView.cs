@@ -179,8 +179,8 @@ namespace CalvaVik.SetupSystem.SS00100.Control
         {
             set
             {
-                dNameLink.Visible = value;
-                dNameLabel.Visible = value;
+                dNameLink.Visible = value && LinkEnabled;
+                dNameLabel.Visible = value && !LinkEnabled;
             }
         }
 

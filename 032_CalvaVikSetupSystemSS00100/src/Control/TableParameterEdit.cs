@@ -243,11 +243,10 @@ namespace CalvaVik.SetupSystem.SS00100.Control
         [Description("名称表示エリアの表示・非表示を設定")]
         public bool NameVisible
         {
-            // Shows or hides both controls regardless of LinkEnabled. A later LinkEnabled
-            // assignment makes one of them visible again.
+            // Only the name control that LinkEnabled chose is shown.
             set {
-                this.dNameLink.Visible = value;
-                this.dNameLabel.Visible = value;
+                this.dNameLink.Visible = value && LinkEnabled;
+                this.dNameLabel.Visible = value && !LinkEnabled;
             }
         }
         /// <summary>
