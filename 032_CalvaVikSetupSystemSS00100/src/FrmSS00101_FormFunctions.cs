@@ -713,8 +713,8 @@ namespace CalvaVik.SetupSystem.SS00100
             int index = 1;
             if (files.Length > 0)
             {
-                // Walks back from the end of the returned list and stops at the first name whose
-                // middle part parses as an integer. Names that don't parse are skipped, and so are
+                // Walks back through the whole returned list and keeps the highest middle part
+                // that parses as an integer, plus one. Names that don't parse are skipped, and so are
                 // names too short for Substring, because that throws too. If nothing matches or
                 // parses, the index stays at 1.
                 for (int n = files.Length - 1; n >= 0; n--)
@@ -724,15 +724,14 @@ namespace CalvaVik.SetupSystem.SS00100
                         // The middle part starts after the 8 date characters and ends before the
                         // extension. For example, a middle of "012" parses to 12, so the next
                         // index is 13.
-                        index = int.Parse(
+                        index = Math.Max(index, int.Parse(
                             files[n].Name.Substring(8,//日付部分
-                            files[n].Name.Length - 8 - ext.Length)) + 1;
+                            files[n].Name.Length - 8 - ext.Length)) + 1);
                     }
                     catch
                     {
                         continue;
                     }
-                    break;
                 }
             }
             // Indexes below 1000 are zero-padded to three digits, so 13 becomes "013". From 1000
