@@ -103,23 +103,32 @@ namespace CalvaVik.SetupSystem.SS00100.Utils
 
 			// Dictionary.Add throws on a duplicate key before the Param reaches the monitor, so
 			// the two collections stay in step.
-			this.keyBridge.Add(key, param);
-			this.dParamMonitor.Parameters.Add(param);
+			lock (this.keyBridge)
+			{
+				this.keyBridge.Add(key, param);
+				this.dParamMonitor.Parameters.Add(param);
+			}
 		}
 
 		public void Remove(TKey key)
 		{
 			// A key never added yields null here, and removing it is then a no-op.
-			ParameterMonitor.Param param = this.keyBridge.GetValue(key);
-			if (null != param)
-				dParamMonitor.Parameters.Remove(param);
-			this.keyBridge.Remove(key);
+			lock (this.keyBridge)
+			{
+				ParameterMonitor.Param param = this.keyBridge.GetValue(key);
+				if (null != param)
+					dParamMonitor.Parameters.Remove(param);
+				this.keyBridge.Remove(key);
+			}
 		}
 
 		public void Clear()
 		{
-			dParamMonitor.Parameters.Clear();
-			this.keyBridge.Clear();
+			lock (this.keyBridge)
+			{
+				dParamMonitor.Parameters.Clear();
+				this.keyBridge.Clear();
+			}
 		}
 
 		public void Start()
@@ -165,7 +174,10 @@ namespace CalvaVik.SetupSystem.SS00100.Utils
 
 			// Every registered key is looked up in the read data; two keys with an equal Param
 			// both get the same hex value.
-			Dictionary<TKey, ParamValue> valueParsedReceiveData = this.keyBridge.ToDictionary(
+			KeyValuePair<TKey, ParameterMonitor.Param>[] entries;
+			lock (this.keyBridge)
+				entries = this.keyBridge.ToArray();
+			Dictionary<TKey, ParamValue> valueParsedReceiveData = entries.ToDictionary(
 				entry => entry.Key,
 				entry =>
 				{
