@@ -1168,7 +1168,9 @@ namespace CalvaVik.SetupSystem.SS00140 {
                     {
                         lastRow = e.Current;
                         memMap[i] = lastRow;
-                        e.MoveNext();
+                        while (e.MoveNext() && e.Current.Address <= i)
+                        {
+                        }
 
                         continue;
                     }
