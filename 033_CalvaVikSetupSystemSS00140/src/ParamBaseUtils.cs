@@ -87,10 +87,12 @@ namespace CalvaVik.SetupSystem.SS00140
                     {
                         // フォームを閉じる
                         waitingForm.Close();
+                        if (a.Error != null)
+                            MessageBox.Show(a.Error.Message, "アンプメモリダンプ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     };
                     // DoWork runs on a worker thread; any exception here (parse, IOException, file
                     // access) surfaces only through RunWorkerCompleted, which closes the wait form
-                    // without inspecting the error.
+                    // and shows the error.
                     bgWorker.DoWork += (s, a) =>
                     {
                         // それぞれの戻り値は分割して読む
