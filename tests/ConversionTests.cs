@@ -105,6 +105,19 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void AConditionChosenConversionLeavesTheMapRowForTheSecondPass()
+        {
+            var conv = LoadedMap();
+            var map = (DSConversion.TBL_050_ConversionMapRow)conv.TBL_050_ConversionMap.Select("Address = 6")[0];
+            byte type = map.ConversionType;
+            object id = map["ConditionID"];
+            // 5 条件で変換方法 4（優先 2 の変換方法 1 へ）。保留の 2 回目も同じ行から条件を選び直す
+            Assert.Equal("0008", ConvertOffline(conv, null, 6)[6]);
+            Assert.Equal(type, map.ConversionType);
+            Assert.Equal(id, map["ConditionID"]);
+        }
+
+        [Fact]
         public void AMissingConditionSourceAddressOrMatchingRuleGivesNoValueAndItsFailedCause()
         {
             var conv = LoadedMap();

@@ -239,19 +239,37 @@ namespace CalvaVik.SetupSystem.SS00200.ConversionType
                 iCondition = conversionRow.ChainingConditionID;
             }
 
-            // This changes the shared map row: a missing chaining ID becomes -1, and the chosen
-            // converter then looks up its rules under that ID.
+            // This changes the shared map row for the duration of the chained conversion: a missing
+            // chaining ID becomes -1, and the chosen converter then looks up its rules under that ID.
+            bool idWasNull = this.condition.IsConditionIDNull();
+            int oldConditionID = idWasNull ? -1 : this.condition.ConditionID;
+            byte oldConversionType = this.condition.ConversionType;
             this.condition.ConditionID = iCondition;
             this.condition.ConversionType = conversionRow.ConversionType;
 
-            ConversionManager converMng = new ConversionManager(Collector,
-                this.condition, this.destRow, this.dsSrc, this.dsDest, this.dsConditions, this.axisMng);
-            Dictionary<byte, ConversionBase> conversionDic = converMng.CreateConversionDictionary();
+            try
+            {
+                ConversionManager converMng = new ConversionManager(Collector,
+                    this.condition, this.destRow, this.dsSrc, this.dsDest, this.dsConditions, this.axisMng);
+                Dictionary<byte, ConversionBase> conversionDic = converMng.CreateConversionDictionary();
 
-            // Passing this.condition lets a chained rule select another decide-condition, so rule
-            // chains can repeat to any depth.
-            ConversionBase conv = conversionDic[this.condition.ConversionType];
-            return conv.ParamConvert(ref state);
+                // Passing this.condition lets a chained rule select another decide-condition, so rule
+                // chains can repeat to any depth.
+                ConversionBase conv = conversionDic[this.condition.ConversionType];
+                return conv.ParamConvert(ref state);
+            }
+            finally
+            {
+                if (idWasNull)
+                {
+                    this.condition["ConditionID"] = DBNull.Value;
+                }
+                else
+                {
+                    this.condition.ConditionID = oldConditionID;
+                }
+                this.condition.ConversionType = oldConversionType;
+            }
         }
 
     }

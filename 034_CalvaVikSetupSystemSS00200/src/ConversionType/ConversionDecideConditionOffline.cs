@@ -186,18 +186,29 @@ namespace CalvaVik.SetupSystem.SS00200.ConversionType
             if (!conversionRow.IsChainingConditionIDNull())
                 iChainingConditionID = conversionRow.ChainingConditionID;
             //最終マッピング情報作成
+            // The shared map row holds the chained ID and type only for this conversion.
+            object oldConditionID = condition["ConditionID"];
+            byte oldConversionType = condition.ConversionType;
             condition.ConditionID = iChainingConditionID;
             condition.ConversionType = conversionRow.ConversionType;
 
-            ConversionManager convManager = new ConversionManager(Collector, condition, destRow, dsSrc, dsDest, dsConditions, null);
-            Dictionary<byte, ConversionBase> convDic = convManager.CreateConversionDictionary();
-            // Throws if the chosen type has no entry; ParamConvert turns that into
-            // ConversionConditionError.
-            ConversionBase conv = convDic[condition.ConversionType];
+            try
+            {
+                ConversionManager convManager = new ConversionManager(Collector, condition, destRow, dsSrc, dsDest, dsConditions, null);
+                Dictionary<byte, ConversionBase> convDic = convManager.CreateConversionDictionary();
+                // Throws if the chosen type has no entry; ParamConvert turns that into
+                // ConversionConditionError.
+                ConversionBase conv = convDic[condition.ConversionType];
 
-            string convertedData = conv.ParamConvert(ref state);
+                string convertedData = conv.ParamConvert(ref state);
 
-            return convertedData;
+                return convertedData;
+            }
+            finally
+            {
+                condition["ConditionID"] = oldConditionID;
+                condition.ConversionType = oldConversionType;
+            }
         }
     }
 }
