@@ -38,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS01002
                 // non-null, connected axis. The list monitor stays visible when disabled; the
                 // other two buttons are hidden.
                 this.dLbMonitor.Enabled = connect && axMng.IsSpecialAmp == false && axMng.NeedAddress_Monitor;
-                this.dLbMonitorIO.Enabled = connect && axMng.IsSpecialAmp == false && axMng.SupportFunctionStatus.MonitorIO;
+                this.dLbMonitorIO.Enabled = connect && axMng.IsSpecialAmp == false && axMng.NeedAddress_MonitorIO && axMng.SupportFunctionStatus.MonitorIO;
                 this.dLbStatusHistory.Enabled = connect && axMng.IsSpecialAmp == false && axMng.NeedAddress_StatusHistory && axMng.IsSupportStatusHistory && axMng.SupportFunctionStatus.StatusHistory;
                 // Enabled must be set above these lines because visibility copies it. The
                 // separator follows the status history button.
