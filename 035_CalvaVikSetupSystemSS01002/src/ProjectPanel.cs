@@ -181,8 +181,9 @@ namespace CalvaVik.SetupSystem.SS01002
         /// <param name="e"></param>
         private void txtProjectName_Leave(object sender, EventArgs e)
         {
-            // Requires FunctionManager.ProjectManager to be non-null. Edits reach the project only
+            // Does nothing when FunctionManager.ProjectManager is null. Edits reach the project only
             // when focus leaves the box, not on each keystroke.
+            if (null == FunctionManager.ProjectManager) return;
             FunctionManager.ProjectManager.ProjectName = ProjectName;
         }
 
@@ -193,6 +194,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// <param name="e"></param>
         private void txtCreateUser_Leave(object sender, EventArgs e)
         {
+            if (null == FunctionManager.ProjectManager) return;
             FunctionManager.ProjectManager.CreateUser = CreateUser;
         }
 
@@ -203,6 +205,7 @@ namespace CalvaVik.SetupSystem.SS01002
         /// <param name="e"></param>
         private void txtContents_Leave(object sender, EventArgs e)
         {
+            if (null == FunctionManager.ProjectManager) return;
             FunctionManager.ProjectManager.Contents = Contents;
         }
 
