@@ -556,6 +556,7 @@ namespace CalvaVik.SetupSystem.SS01040
 
             // 操作レベル名称／操作レベル値一覧を作成
             byte authority = (byte)dOpLevelAuthoritySelect.SelectedValue;
+            lastSelectedAuthority = authority;
             opLevelItems = asMgr.OperationLevelList.GetDisplayOperationLevel(authority);
 
             // 操作レベル名称／操作レベル値コンボボックスを更新
