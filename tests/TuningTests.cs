@@ -331,6 +331,11 @@ namespace CalvaVik.SetupSystem.Tests
                     Assert.True(dialogs.Count == 1, string.Join(" | ", dialogs));
                     view.Close();
                 }
+                // 同じファイル管理でもう一度読んでも、共振抑制フィルタはファイルの分だけ（前の読み込みに足されない）
+                var loaded = new SS01050.Data.TuningConditionFileManager();
+                loaded.Load(path, ApplicationSettingsManager.Instance.ApplicationEncoding);
+                loaded.Load(path, ApplicationSettingsManager.Instance.ApplicationEncoding);
+                Assert.Equal(500m, Assert.Single(loaded.TuningCondition.SpecMechResonance).FilterValue);
             }
             finally
             {

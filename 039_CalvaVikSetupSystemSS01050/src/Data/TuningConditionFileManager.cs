@@ -161,8 +161,8 @@ namespace CalvaVik.SetupSystem.SS01050.Data
                 // Clears the previous load so that values absent from this file do not survive
                 // from an earlier one.
                 resetProperties();
-                // An existing TuningCondition is reused, so its resonance list is added to rather
-                // than replaced by the loaded entries.
+                // An existing TuningCondition is reused; its resonance list is replaced by the
+                // loaded entries.
                 if (TuningCondition == null)
                 {
                     TuningCondition = new TuningCommonInfo();
@@ -1120,7 +1120,8 @@ namespace CalvaVik.SetupSystem.SS01050.Data
                 // The completion check runs before the resonance entries are stored, so an
                 // incomplete section adds nothing to the list.
                 base.Leave(nextSection);
-                // The entries are appended to whatever the list already holds.
+                // The entries replace whatever the list already holds.
+                storeInfo.SpecMechResonance.Clear();
                 storeInfo.SpecMechResonance.AddRange(loadResoParams.Values);
             }
 
