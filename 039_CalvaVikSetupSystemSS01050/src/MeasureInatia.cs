@@ -848,7 +848,7 @@ namespace CalvaVik.SetupSystem.SS01050
 			// off follows only after the stop is accepted.
 			this.updateOperationControlState(false);
 			if (this.runningOperation != null) {
-				this.requestStopAndServoOff();
+				this.stopMeasure(true);
 			} else {
 				this.requestServoOff();
 			}
