@@ -1381,11 +1381,11 @@ namespace CalvaVik.SetupSystem.SS01050
 
         /// <summary>
         /// During Selecting, SelectedTab is still the page being left, not the page being entered.
-        /// Every check below tests that outgoing page.
+        /// Every check below tests the page being entered, taken from e.TabPage.
         /// </summary>
         private void dBasicTuningModeTab_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            var page = dBasicTuningModeTab.SelectedTab;
+            var page = e.TabPage;
 
             // 編集モードの表示を切り替える
             changeViewTabPage(page);
