@@ -664,7 +664,7 @@ namespace CalvaVik.SetupSystem.SS01050
             // A running move is stopped first, and the servo is turned off once the stop is
             // acknowledged.
             if (runningOperation != null)
-                requestStopAndServoOff();
+                stopMeasure(true);
             else
                 requestServoOff();
         }
