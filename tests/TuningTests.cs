@@ -342,5 +342,31 @@ namespace CalvaVik.SetupSystem.Tests
                 File.Delete(path);
             }
         }
+
+        /// <summary>周波数特性チューニングの条件（テーブル型）: 選んだ項目の値（16 進の "11"）がそのまま 17 として読み戻される</summary>
+        [Fact]
+        public void FreqResTableConditionReadsBackTheChosenItemAsHex()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 105/000 アップロードデータ種類（0x2050）: テーブル型、選択肢 01, 02, 11
+                    var row = axis.ParameterTable.DSParameter.SelectRow(0x2050);
+                    var items = new SS00080.DSTableItemManager(axis.TBL010Amp[0].PatternCode, axis.AmpId, ApplicationSettingsManager.Instance.DbLanguageCode);
+                    using (var ctrl = new SS01061.ConditionSetting.CtrlTuningConditionEdit())
+                    {
+                        ctrl.InitControl(axis, row, items);
+                        ctrl.Value = 0x11;
+                        Assert.Equal(17m, ctrl.Value);
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

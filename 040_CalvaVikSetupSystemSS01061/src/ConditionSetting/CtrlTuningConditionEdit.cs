@@ -38,7 +38,7 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
                 }
                 else
                 {
-                    val = Convert.ToDecimal( this.rdoTableItem.SelectedItem.Value);
+                    val = Convert.ToInt32( Convert.ToString( this.rdoTableItem.SelectedItem.Value), 16);
                 }
                 return val;
             }

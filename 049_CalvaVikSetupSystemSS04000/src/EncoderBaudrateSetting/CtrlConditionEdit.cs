@@ -26,7 +26,7 @@ namespace CalvaVik.SetupSystem.SS04000.EncoderBaudrateSetting
             {
                 // Call only after an item is selected; with no selection SelectedItem is null and
                 // this throws.
-                return Convert.ToDecimal(this.rdoTableItem.SelectedItem.Value);
+                return Convert.ToInt32(Convert.ToString(this.rdoTableItem.SelectedItem.Value), 16);
             }
             private set
             {
