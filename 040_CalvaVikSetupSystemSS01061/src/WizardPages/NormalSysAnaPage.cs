@@ -422,6 +422,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
         private bool endMeasurement()
         {
             endCommunication();
+            resumeDriveRecorderOnExit();
 
             return true;
         }
@@ -488,17 +489,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             endCommunication();
 
             //ドライブレコーダ再開
-            if (supportDrvRec && suspendResult != AxisUtils.DriveRecorderSuspendResult.NoSupport)
-            {
-                try
-                {
-                    AxisUtils.ResumeDriveRecorder(container.AxisNo);
-                }
-                catch
-                {
-                    // ドライブレコーダ再開は失敗しても制御を継続する。
-                }
-            }
+            resumeDriveRecorderOnExit();
 
             using (FrmNmlAnalyzing frmAnalyzing = new FrmNmlAnalyzing(container.MeasureInfo))
             {
@@ -558,6 +549,25 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             thAnalyze.Start();
 
             return;
+        }
+
+        /// <summary>
+        /// ドライブレコーダ再開（中断１回につき１回だけ）
+        /// </summary>
+        private void resumeDriveRecorderOnExit()
+        {
+            if (supportDrvRec && suspendResult != AxisUtils.DriveRecorderSuspendResult.NoSupport)
+            {
+                try
+                {
+                    AxisUtils.ResumeDriveRecorder(container.AxisNo);
+                }
+                catch
+                {
+                    // ドライブレコーダ再開は失敗しても制御を継続する。
+                }
+                suspendResult = AxisUtils.DriveRecorderSuspendResult.NoSupport;
+            }
         }
 
         #region readLoopMonitor
