@@ -349,8 +349,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                             bool ret = AxisUtils.WriteParameterValue(
                                 this.AxisNo, row, value);
                             // A failed write stops the loop, so parameters after the failing one
-                            // are not written. The error is logged and shown, but the method still
-                            // returns true and the wizard moves on.
+                            // are not written. The error is logged and shown, and leaving the page
+                            // is refused.
                             if (!ret)
                                 throw new Exception(string.Format(
                                     "Parameter change error. Address=0x{0:X6}", row.Address));
@@ -368,8 +368,11 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                     Resources.Msg_ErrParamInit,
                     this.ParentForm.Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                WizardHost.NavigateExit_Error();
+                return false;
             }
-            // Leaving is never blocked, even after a write error.
+            // Leaving is allowed once every write has succeeded.
             return true;
         }
 
