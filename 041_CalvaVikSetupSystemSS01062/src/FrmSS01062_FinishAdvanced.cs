@@ -320,6 +320,9 @@ namespace CalvaVik.SetupSystem.SS01062
 		/// <returns>true : 作成に成功, false : 作成に失敗</returns>
 		private bool createChangeList()
 		{
+			// 前回表示した内容を消去する
+			this.CompareDataTable.Clear();
+
 			// 周波数応答チューニング
 			if (!this.createChangeList_FreqResTuning()) return false;
 
