@@ -228,7 +228,7 @@ namespace CalvaVik.SetupSystem.SS02000
                     case "81":
                         // For numeric types, the current-data-type column chooses the editor: "10"
                         // gives a decimal box and "16" gives a hex box.
-                        if (rowEdit[dsParam.TBL_ParameterInfo.NowDataTypeColumn] != null)
+                        if (rowEdit[dsParam.TBL_ParameterInfo.NowDataTypeColumn] != DBNull.Value)
                         {
                             switch ((string)rowEdit[dsParam.TBL_ParameterInfo.NowDataTypeColumn])
                             {
@@ -238,6 +238,19 @@ namespace CalvaVik.SetupSystem.SS02000
                                 case "16":
                                     ctrlEdit = new CtrlParameterEditHex();
                                     break;
+                            }
+                        }
+                        else
+                        {
+                            // With no current data type, the display the data type defaults to
+                            // is used: hex for "03" and "04", decimal otherwise.
+                            if (rowEdit.DataTypeCode == "03" || rowEdit.DataTypeCode == "04")
+                            {
+                                ctrlEdit = new CtrlParameterEditHex();
+                            }
+                            else
+                            {
+                                ctrlEdit = new CtrlParameterEditNumberBox();
                             }
                         }
                         break;
