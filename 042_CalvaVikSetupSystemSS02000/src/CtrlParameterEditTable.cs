@@ -161,7 +161,7 @@ namespace  CalvaVik.SetupSystem.SS02000
                 tRow[0][TBL_001.InputValueColumn] = tRow[0][TBL_001.StandardValueColumn];
                 // 現在値表示用文字の変更
                 tRow[0][TBL_001.InputValueDisplayStringColumn] =
-                    tRow[0][TBL_001.StandardValueColumn] + ":" + tRow[0][TBL_001.StandardValueColumn];
+                    tRow[0][TBL_001.StandardValueDisplayStringColumn];
 
                 // このメソッド内で入力値を変更したアドレス(キー)と入力値(値)を格納する
                 changeTable[childRow[dsChildTableLimit.ChildAddress.addressColumn]] = tRow[0][TBL_001.StandardValueColumn];

@@ -240,9 +240,9 @@ namespace CalvaVik.SetupSystem.SS02000
                 
                 { //とりあえず、未設定の場合の規定値を子パラメータの規定値にする
                     // This reset stands when no init row for this address follows. Its display
-                    // text repeats the standard value on both sides of ':'.
+                    // text is the standard value's display string.
                     rowsRangeChild[0].InputValue = rowsRangeChild[0].StandardValue;
-                    rowsRangeChild[0].InputValueDisplayString = rowsRangeChild[0].StandardValue + ":" + rowsRangeChild[0].StandardValue;
+                    rowsRangeChild[0][tbl_para.InputValueDisplayStringColumn] = rowsRangeChild[0][tbl_para.StandardValueDisplayStringColumn];
                     childValues[rowChildAddress.address] = rowsRangeChild[0].StandardValue;
                 }
 
