@@ -1352,7 +1352,7 @@ namespace CalvaVik.SetupSystem.SS02000
 					// 0x0400 cover up to, but not including, 0x0418.
 					int addrEnd = addrStart + motorFile.DSMotorFile.TBL_MotorFile.Count * MotorParamSize;
 					string motorFilter = String.Format(
-						"({0} NOT IS NULL) and ({1} <= {2}) and ({2} < {3})"
+						"({0} IS NOT NULL) and ({1} <= {2}) and ({2} < {3})"
 						, paramInfoT.ParameterCodeColumn.ColumnName
 						, paramInfoT.AddressColumn.ColumnName
 						, addrStart, addrEnd

@@ -50,7 +50,7 @@ namespace CalvaVik.SetupSystem.SS02000
             int endAddress = startAddress + motorFile.DSMotorFile.TBL_MotorFile.Count * 2;
             // Rows without a parameter code are left out. The address ordering is what lets
             // makeServiceString merge neighbouring addresses into one request.
-            string selectExpr = ampInfoTable.ParameterCodeColumn.ColumnName + " NOT IS NULL " +
+            string selectExpr = ampInfoTable.ParameterCodeColumn.ColumnName + " IS NOT NULL " +
                 " AND " + startAddress + "<=" + ampInfoTable.AddressColumn.ColumnName +
                 " AND " + ampInfoTable.AddressColumn.ColumnName + "<" + endAddress;
             DataRow[] readAddressRows = ampInfoTable.Select(selectExpr,

@@ -162,7 +162,7 @@ namespace CalvaVik.SetupSystem.SS02000
                             // 120 coded rows gives a MaxValue of 420.
                             progress.MaxValue = totalLinecount;
                             //<workflow id="SS02000_WF031">アンプに設置されているパラメータとメモリとが同じかを確認、を行うため。つまりデータだけ更新。</workflow>
-                            progress.MaxValue += table.DSParameter.TBL_ParameterInfo.Select(table.DSParameter.TBL_ParameterInfo.ParameterCodeColumn.ColumnName + " NOT IS NULL ").Length;
+                            progress.MaxValue += table.DSParameter.TBL_ParameterInfo.Select(table.DSParameter.TBL_ParameterInfo.ParameterCodeColumn.ColumnName + " IS NOT NULL ").Length;
 
                             progress.Value = lineOffset;
                             // Only the lines after the header block are passed as the count, so

@@ -1236,7 +1236,7 @@ namespace CalvaVik.SetupSystem.SS03010
 						// have a parameter code. It starts at the count already read by
 						// LoadFileInfo.
 						mf.MaxValue = totalParamCount;
-						mf.MaxValue += pa.DSParameter.TBL_ParameterInfo.Select(pa.DSParameter.TBL_ParameterInfo.ParameterCodeColumn.ColumnName + " NOT IS NULL ").Length;
+						mf.MaxValue += pa.DSParameter.TBL_ParameterInfo.Select(pa.DSParameter.TBL_ParameterInfo.ParameterCodeColumn.ColumnName + " IS NOT NULL ").Length;
 						mf.Value = splitedParamCount;
 
 						// Only the lines after those already read by LoadFileInfo are loaded.
