@@ -310,7 +310,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 
             // The return value tells the caller whether to count this control toward its row panel
             // being shown.
-            return settingCtrl.Visible;
+            return visible;
         }
 
         /// <summary>
