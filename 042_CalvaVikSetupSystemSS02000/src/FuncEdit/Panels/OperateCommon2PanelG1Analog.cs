@@ -127,7 +127,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // Each call is evaluated even after one returns true, because every call also sets
                 // its own control's visibility and registers its refresh action.
                 groupVisible |= setCommonFuncEditParameter(AddrItem_DynamicBrake, dStopOp_ServoOffStop, ParamDispDataType_Decimal);
-                groupVisible |= setCommonFuncEditParameter(AddrItem_OverTravel, dStopOp_ServoOffStopTime, ParamDispDataType_Decimal);
+                groupVisible |= setCommonFuncEditParameter(AddrItem_SOFFStopTime, dStopOp_ServoOffStopTime, null);
                 dStopOp_ServoOffStopPanel.Visible = groupVisible;
                 if (groupVisible) {
                     height += dStopOp_ServoOffStopPanel.Height;
@@ -135,15 +135,15 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 
                 groupVisible = false;
                 groupVisible |= setCommonFuncEditParameter(AddrItem_ForceStop, dStopOp_ForceStop, ParamDispDataType_Decimal);
-                groupVisible |= setCommonFuncEditParameter(AddrItem_EmergencyStop, dStopOp_EmergencyStopTime, ParamDispDataType_Decimal);
-                groupVisible |= setCommonFuncEditParameter(AddrItem_SOFFStopTime, dStopOp_EmergencyStop, null);
+                groupVisible |= setCommonFuncEditParameter(AddrItem_EmergencyStop, dStopOp_EmergencyStop, ParamDispDataType_Decimal);
+                groupVisible |= setCommonFuncEditParameter(AddrItem_EmergencyStopTime, dStopOp_EmergencyStopTime, null);
                 dStopOp_ForceStopPanel.Visible = groupVisible;
                 if (groupVisible) {
                     height += dStopOp_ForceStopPanel.Height;
                 }
 
                 groupVisible = false;
-                groupVisible |= setCommonFuncEditParameter(AddrItem_EmergencyStopTime, dStopOp_OverTravel, null);
+                groupVisible |= setCommonFuncEditParameter(AddrItem_OverTravel, dStopOp_OverTravel, ParamDispDataType_Decimal);
                 dStopOp_OverTravelPanel.Visible = groupVisible;
                 if (groupVisible) {
                     height += dStopOp_OverTravelPanel.Height;
