@@ -197,7 +197,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         // Otherwise the control stays hidden.
         setResult = this.setCommonFuncEditParameter(AddrItem_DynamicBrake, this.dStopOp_ServoOffStop, ParamDispDataType_Decimal);
         if (setResult == true) { riseAnyName = true; }
-        setResult = this.setCommonFuncEditParameter(AddrItem_OverTravel, this.dStopOp_ServoOffStopTime, ParamDispDataType_Decimal);
+        setResult = this.setCommonFuncEditParameter(AddrItem_SOFFStopTime, this.dStopOp_ServoOffStopTime, null);
         if (setResult == true) { riseAnyName = true; }
         this.dStopOp_ServoOffStopPanel.Visible = riseAnyName;
         if (riseAnyName == true)
@@ -208,10 +208,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         riseAnyName = false;
         setResult = this.setCommonFuncEditParameter(AddrItem_ForceStop, this.dStopOp_ForceStop, ParamDispDataType_Decimal);
         if (setResult == true) { riseAnyName = true; }
-        setResult = this.setCommonFuncEditParameter(AddrItem_EmergencyStop, this.dStopOp_EmergencyStopTime, ParamDispDataType_Decimal);
+        setResult = this.setCommonFuncEditParameter(AddrItem_EmergencyStop, this.dStopOp_EmergencyStop, ParamDispDataType_Decimal);
         if (setResult == true) { riseAnyName = true; }
         // A null type skips the data-type check, so any type is accepted.
-        setResult = this.setCommonFuncEditParameter(AddrItem_SOFFStopTime, this.dStopOp_EmergencyStop, null);
+        setResult = this.setCommonFuncEditParameter(AddrItem_EmergencyStopTime, this.dStopOp_EmergencyStopTime, null);
         if (setResult == true) { riseAnyName = true; }
         this.dStopOp_ForceStopPanel.Visible = riseAnyName;
         if (riseAnyName == true)
@@ -220,7 +220,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
         }
 
         riseAnyName = false;
-        setResult = this.setCommonFuncEditParameter(AddrItem_EmergencyStopTime, this.dStopOp_OverTravel, null);
+        setResult = this.setCommonFuncEditParameter(AddrItem_OverTravel, this.dStopOp_OverTravel, ParamDispDataType_Decimal);
         if (setResult == true) { riseAnyName = true; }
         this.dStopOp_OverTravelPanel.Visible = riseAnyName;
         if (riseAnyName == true)
@@ -299,7 +299,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
       // The control is always hidden when no address was bound, so stale content from an earlier
       // device is not left visible.
       settingCtrl.Visible = rsult;
-      return settingCtrl.Visible;
+      return rsult;
     }
 
     /// <summary>コントロールの項目表示を行うための調整をする</summary>
