@@ -344,7 +344,14 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
                 // Rows are rebuilt on each refresh, so the old ones are removed first. This also
                 // removes the designer template row, which is kept only as a size and style
                 // source.
+                var oldRows = new Control[this.dPositioningDeviationContent.Controls.Count];
+                this.dPositioningDeviationContent.Controls.CopyTo(oldRows, 0);
                 this.dPositioningDeviationContent.Controls.Clear();
+                foreach (var oldRow in oldRows) {
+                    if (oldRow != this.dPositioningDeviationDmy) {
+                        oldRow.Dispose();
+                    }
+                }
 
                 bool set = false;
 
@@ -363,6 +370,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
                         // Each added row is brought to the front, so the rows' z-order follows the
                         // dictionary's enumeration order.
                         ctrlItem.BringToFront();
+                    } else {
+                        ctrlItem.Dispose();
                     }
                 }
             }
@@ -582,8 +591,8 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             settingCtrl.Visible = setOK;
 
             // Visible reads back false while any parent control is hidden, so the return value
-            // depends on the parents' state as well as on setOK.
-            return settingCtrl.Visible;
+            // comes from setOK alone.
+            return setOK;
         }
 
         /// <summary>
