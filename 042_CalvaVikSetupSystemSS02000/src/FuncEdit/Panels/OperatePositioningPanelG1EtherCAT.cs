@@ -322,7 +322,17 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // Rows are rebuilt from scratch on every refresh. Clearing also takes the
                 // design-time dummy out of the content panel; after that the dummy serves only as
                 // a template for size and style.
+                Control[] oldRows =
+                    new Control[ this.dPositioningDeviationContent.Controls.Count ];
+                this.dPositioningDeviationContent.Controls.CopyTo( oldRows , 0 );
                 this.dPositioningDeviationContent.Controls.Clear( );
+                foreach( Control oldRow in oldRows )
+                {
+                    if( oldRow != this.dPositioningDeviationDmy )
+                    {
+                        oldRow.Dispose( );
+                    }
+                }
 
                 Boolean isSetted = false;
                 CtrlParameterFuncEdit parameterCtrl;
@@ -345,6 +355,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                         // Each row is brought to the front of the z-order as it is added, so the
                         // order of the rows follows the order in which they were added.
                         parameterCtrl.BringToFront( );
+                    }
+                    else
+                    {
+                        parameterCtrl.Dispose( );
                     }
                 }
             }
@@ -657,7 +671,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // from an earlier axis does not stay visible.
             settingCtrl.Visible = visible;
 
-            return settingCtrl.Visible;
+            return visible;
         }
 
         /// <summary>Sets the column widths of an edit control by the kind
