@@ -348,12 +348,12 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                     result = true;
                 }
             }
-            // The return value is read back from Visible rather than taken from result. Callers
+            // The return value is taken from result rather than read back from Visible. Callers
             // use it both to show the row's panel and to add its height.
             settingCtrl.Visible = result;
             // In Windows Forms, the Visible getter also reflects whether the parent chain is
             // shown, not only the value just assigned.
-            return settingCtrl.Visible;
+            return result;
         }
         
         /// <summary>レイアウトを調整します。</summary>
