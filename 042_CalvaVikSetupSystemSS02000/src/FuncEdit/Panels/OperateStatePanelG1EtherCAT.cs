@@ -441,10 +441,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 }
             }
 
-            // The return value reads the control back, so a caller cannot tell a control that was
-            // never configured from one that has been hidden.
+            // The return value is the configured state, not the control read back, so a hidden
+            // parent does not make a configured control count as hidden.
             settingCtrl.Visible = isVisible;
-            return settingCtrl.Visible;
+            return isVisible;
         }
 
         /// <summary>
