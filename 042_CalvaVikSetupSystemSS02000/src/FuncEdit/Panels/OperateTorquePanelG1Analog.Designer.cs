@@ -173,7 +173,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             }
 
             settingCtrl.Visible = visible;
-            return settingCtrl.Visible;
+            return visible;
         }
 
         /// <summary>

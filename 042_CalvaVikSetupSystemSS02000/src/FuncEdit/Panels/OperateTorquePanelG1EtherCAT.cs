@@ -488,7 +488,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // when the current axis lacks the address or fails the type check.
             settingCtrl.Visible = visible;
 
-            return settingCtrl.Visible;
+            return visible;
         }
 
         /// <summary>
