@@ -254,7 +254,13 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			{
 				// Rows are rebuilt on every refresh. Clearing also removes the title label, which
 				// is re-added after the loop.
+				Control[] oldCtrls = new Control[dInternalVelocityCommandContent.Controls.Count];
+				dInternalVelocityCommandContent.Controls.CopyTo(oldCtrls, 0);
 				dInternalVelocityCommandContent.Controls.Clear();
+				foreach (Control oldCtrl in oldCtrls)
+				{
+					if (oldCtrl != dIntVelCmd_Title && oldCtrl != dIntVelCmdDmy) oldCtrl.Dispose();
+				}
 				Boolean flag = false;
 				CtrlParameterFuncEdit ctrl;
 				foreach (var pair in VisibleIntVelCmdCondition)
@@ -272,6 +278,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 						// order.
 						ctrl.BringToFront();
 						height += ctrl.Height;
+					}
+					else
+					{
+						ctrl.Dispose();
 					}
 				}
 				// The title is added last so it stays behind every row in z-order.
@@ -397,7 +407,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			// A control is hidden whenever its parameter is absent or of the wrong type, so a
 			// stale control from an earlier refresh never stays visible.
 			settingCtrl.Visible = visible;
-			return settingCtrl.Visible;
+			return visible;
 		}
 
 		/// <summary>
