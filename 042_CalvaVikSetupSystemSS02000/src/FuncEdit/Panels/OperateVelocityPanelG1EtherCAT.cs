@@ -248,7 +248,13 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             if (lNeedUpdate)
             {
                 //全て削除
+                Control[] lOldCtrls = new Control[dInternalVelocityCommandContent.Controls.Count];
+                dInternalVelocityCommandContent.Controls.CopyTo(lOldCtrls, 0);
                 dInternalVelocityCommandContent.Controls.Clear();
+                foreach (Control lOld in lOldCtrls)
+                {
+                    if (lOld != dIntVelCmd_Title && lOld != dIntVelCmdDmy) lOld.Dispose();
+                }
 
                 //ユーザパラメータ配置ループ
                 bool lSucceed = false;
@@ -270,6 +276,10 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                         // the order rows appear on screen.
                         lCtrl.BringToFront();
                         lContentHeight += lCtrl.Height;
+                    }
+                    else
+                    {
+                        lCtrl.Dispose();
                     }
                 }
 
@@ -388,7 +398,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             // does not match is hidden, and the caller adds its height only when this returns
             // true.
             settingCtrl.Visible = lResult;
-            return settingCtrl.Visible;
+            return lResult;
         }
 
         private void setWidthForOperatePositioningPanel(CtrlParameterFuncEdit settingCtrl)
