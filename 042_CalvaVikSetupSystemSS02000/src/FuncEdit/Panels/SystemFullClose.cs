@@ -249,9 +249,9 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 						RemoveRefreshAction(refActionEncoderSelectChainEN1);
 						RemoveRefreshAction(refActionEncoderSelectChainEN2);
 						string value = ValueSelector_EditValue(self.AttachData.ParamInfo);
-						// "00" shows the EN2 caption and binds the EN2 selector. Every other
+						// "01" shows the EN2 caption and binds the EN2 selector. Every other
 						// value, including unexpected ones, falls through to EN1.
-						if (value == EncoderConnect_EN1)
+						if (value == EncoderConnect_EN2)
 						{
 							dFullCloseEncoderConnectValue.Text = Properties.Resources.FuncEdit_FullClose_EN2;
 							RegistRefreshAction(refActionEncoderSelectEN2);
