@@ -217,6 +217,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 
                 // 外部エンコーダ形式
                 var actionExtEncTypeCode = DefaultRefreshActionInfo(tmpAddrInfo, null);
+                var typeCodeAddrInfo = tmpAddrInfo;
                 // This second action reuses the same address info as the type-code edit control
                 // above, so the sub-panel visibility follows every refresh of that parameter.
                 actionExtEncTypeCode.Update += (o) =>
@@ -227,10 +228,9 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                     {
                         var paramInfo = actionExtEncTypeCode.AttachData.ParamInfo;
                         var editValue = this.ValueSelector_EditValue(paramInfo);
-                        // tmpAddrInfo is captured by the lambda but reassigned further down, so
-                        // the parse runs against the last address info assigned, not necessarily
-                        // the type-code one.
-                        decimal value = AxisUtils.ParseNumericDataTypeValue(editValue, tmpAddrInfo);
+                        // The type-code address info is copied before tmpAddrInfo is reassigned
+                        // further down, so the parse always runs against the type-code one.
+                        decimal value = AxisUtils.ParseNumericDataTypeValue(editValue, typeCodeAddrInfo);
                         // The serial/pulse sub-panel shows only for type codes outside 0 to 2; for
                         // example 0, 1 or 2 hide it and 3 or -1 show it, so the multi-turn count,
                         // polarity and deviation coefficient controls stay hidden for those codes.

@@ -227,6 +227,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // This is a second action on the same address. It only toggles the sub-panel, and
                 // it is registered after the value action so the control is filled first.
                 RefreshActionInfo actionExtEncTypeCode = DefaultRefreshActionInfo(addrInfo);
+                ApplicationAddressInfoManager.AppAddrInfo typeCodeAddrInfo = addrInfo;
                 actionExtEncTypeCode.Update += (RefreshActionInfo o) =>
                 {
                     try
@@ -234,9 +235,9 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                         DSParameter.TBL_ParameterInfoRow paramInfo = actionExtEncTypeCode.AttachData.ParamInfo;
                         string editvalue = ValueSelector_EditValue(paramInfo);
                         // The type code control is hex (IsHexData), so the text is parsed through
-                        // addrInfo rather than as plain decimal text. A failed parse lands in the
-                        // catch below and hides the sub-panel.
-                        decimal dataValue = AxisUtils.ParseNumericDataTypeValue(editvalue, addrInfo);
+                        // the type code's address info rather than as plain decimal text. A failed
+                        // parse lands in the catch below and hides the sub-panel.
+                        decimal dataValue = AxisUtils.ParseNumericDataTypeValue(editvalue, typeCodeAddrInfo);
 
                         // タイプ機種が 0～2 の場合は非表示、それ以外の場合は表示
                         dFCEncSet_SerPlsEncPanel.Visible = !(0 <= dataValue && dataValue <= 2);
