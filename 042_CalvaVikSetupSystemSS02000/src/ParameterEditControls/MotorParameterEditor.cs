@@ -855,7 +855,13 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             //自動設定を終了させる
             stopAutoSetting();
             //失敗した場合にアンプに失敗を送信する
-            requestMotorSettings(SendType.SetNG);
+            try
+            {
+                requestMotorSettings(SendType.SetNG);
+            }
+            catch
+            {
+            }
             // 設定完了を送信したら必ず終了の状態を送信する
             startAutoSetting(SendType.Stop);
             //自動設定が失敗した時の動作
