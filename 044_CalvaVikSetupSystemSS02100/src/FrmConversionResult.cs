@@ -361,7 +361,10 @@ namespace CalvaVik.SetupSystem.SS02100
                     return;
                 }
 
-                conversionFileSave(path);
+                if (!conversionFileSave(path))
+                {
+                    return;
+                }
             }
             catch (Exception err)
             {
@@ -624,7 +627,8 @@ namespace CalvaVik.SetupSystem.SS02100
         /// 変換結果を保存する
         /// </summary>
         /// <param name="path">保存ファイルのパス</param>
-        private void conversionFileSave(string path)
+        /// <returns>false: the file could not be opened or saved</returns>
+        private bool conversionFileSave(string path)
         {
 			using (FrmProcessBar bar = new FrmProcessBar())
 			{
@@ -649,7 +653,7 @@ namespace CalvaVik.SetupSystem.SS02100
 				{
 					LogManager.WriteErrorLog(e);
 					MessageManager.Show("MSG_W031", this.Text);
-					return;
+					return false;
 				}
 
 				// Close runs even when Save fails, so the file handle is released before the early
@@ -664,7 +668,7 @@ namespace CalvaVik.SetupSystem.SS02100
 					{
 						LogManager.WriteErrorLog(e);
 						MessageManager.Show("MSG_W031", this.Text);
-						return;
+						return false;
 					}
 				}
 				finally
@@ -687,6 +691,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
 				bar.Value = bar.MaxValue;
 			}
+			return true;
         }
 
         /// <summary>
