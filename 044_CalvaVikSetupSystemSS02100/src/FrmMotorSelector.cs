@@ -129,6 +129,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 else if (this.trvMotor.SelectedNode == null)
                 {
                     this.SelectTopMotorNode(this.trvMotor.Nodes);
+                    this.btnOK.Enabled = this.trvMotor.SelectedNode != null;
                 }
             }
             catch (SetupApplicationException sex)
