@@ -295,5 +295,38 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AFileDroppedWhileTheConnectedAmplifierIsTheDestinationKeepsThatAmplifier()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                var project = new ProjectManager();
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                try
+                {
+                    string file = SaveAxisParameters(axis);
+                    var dest = new SS02100.ParameterConversionDest();
+                    using (var host = new Form())
+                    {
+                        host.Controls.Add(dest);
+                        host.Show();
+                        // 変換画面の OnLoad と同じ順で、変換先を接続中のアンプにする
+                        dest.ProjectManager = project;
+                        dest.Axis = axis;
+                        dest.initParameterConversionDest();
+                        Assert.Equal(FrmSS00101.OPEN_KBN.AMP, dest.DestSelectedType);
+                        // ファイルを落としたとき（OnDragDrop）と同じく、ファイル欄にパスが入る
+                        Field<SS00020.FileSelector>(dest, "dOffFIleSelector").FilePath = file;
+                        Assert.Same(axis, dest.Axis);
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

@@ -321,6 +321,12 @@ namespace CalvaVik.SetupSystem.SS02100
         /// <param name="e"></param>
         private void dOffFIleSelector_FilePathChanged(object sender, FileSelector.FilePathChangedArgs e)
         {
+            // The file is read when the data-file destination type is selected.
+            if (this.parameterSource == FrmSS00101.OPEN_KBN.AMP)
+            {
+                return;
+            }
+
             this.clrSelectedConvertDst();
 
             // ファイルパスを選択した場合のみ情報を読む
