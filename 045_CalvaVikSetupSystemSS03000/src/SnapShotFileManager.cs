@@ -347,6 +347,8 @@ namespace CalvaVik.SetupSystem.SS03000
         {
             this.FileInfo.Reset();
             this.Monitor.Reset();
+            this.detectedFileInfoSection = false;
+            this.detectedMonitor = false;
         }
 
     #endregion　//property instance management
