@@ -2087,6 +2087,8 @@ namespace CalvaVik.SetupSystem.SS03010
 
 			#endregion 通信処理
 
+			pollingErrorCount = 0;
+
 			//画面を更新する
 			if (dCurrentAlarmList.InvokeRequired)
 				dCurrentAlarmList.Invoke(new MethodInvoker(() => updateAlarmParamData(reqAlarmParam, reqAlarmHist, reqParamSnapshot)));
