@@ -1088,7 +1088,7 @@ namespace CalvaVik.SetupSystem.SS03040
 
             // Polling is paused so that history reads do not mix with the clear commands. It
             // resumes in finally, whether the clear succeeds or fails.
-            this.PauseMonitor();
+            this.Invoke((MethodInvoker)this.PauseMonitor);
             try {
 
                 var sendProgInfo = new StatusHistoryProgressInfo {
@@ -1107,7 +1107,7 @@ namespace CalvaVik.SetupSystem.SS03040
                 this.waitCompleteStatusHistoryClear(ms);
                 
             } finally {
-                this.ReStartMonitor();
+                this.Invoke((MethodInvoker)this.ReStartMonitor);
             }
 
             return true;
