@@ -210,7 +210,8 @@ namespace CalvaVik.SetupSystem.SS03050
         private void tabMonitorIO_Selecting(object sender, TabControlCancelEventArgs e)
         {
             // selectedTab is used here because SelectedTab still holds the old page during
-            // Selecting. It is updated only once both steps succeed.
+            // Selecting. It is set to the new page before the start step and restored if that
+            // step fails.
             if (!tabChange_SourceClose(selectedTab))
             {
                 // 元のページ終了で問題があったら、選択をキャンセルする
@@ -220,9 +221,12 @@ namespace CalvaVik.SetupSystem.SS03050
 
             // The source tab has already stopped the monitor. If this start fails, the selection
             // is cancelled and polling stays stopped.
+            TabPage previousTab = this.selectedTab;
+            this.selectedTab = e.TabPage;
             if (!tabChange_DestStart(e.TabPage))
             {
                 // 選択先の開始で問題があったら、選択をキャンセルする
+                this.selectedTab = previousTab;
                 e.Cancel = true;
                 return;
             }
@@ -255,9 +259,17 @@ namespace CalvaVik.SetupSystem.SS03050
             {
                 case MonitorOutputSignal.Operation.Dicide:
                     // 値を書き込んで読み直す
-                    writeOutputCondition(e.OutputSignalCondition);
+                    try
+                    {
+                        writeOutputCondition(e.OutputSignalCondition);
+                    }
+                    catch (System.IO.IOException ex)
+                    {
+                        LogManager.WriteErrorLog(ex);
+                        MessageManager.Show(this, "MSG_E000", this.Text);
+                    }
                     // The value is read back after writing, so the display shows what the drive
-                    // actually holds. A write that throws skips this read-back.
+                    // actually holds, even when a write has failed.
                     readOutputCondition();
                     break;
                 case MonitorOutputSignal.Operation.Cancel:
@@ -350,7 +362,15 @@ namespace CalvaVik.SetupSystem.SS03050
             {
                 case MonitorFunctionSettings.Operation.Dicide:
                     // 値を書き込んで読み直す
-                    writeFunctionCondition(e.FunctionInputSignal);
+                    try
+                    {
+                        writeFunctionCondition(e.FunctionInputSignal);
+                    }
+                    catch (System.IO.IOException ex)
+                    {
+                        LogManager.WriteErrorLog(ex);
+                        MessageManager.Show(this, "MSG_E000", this.Text);
+                    }
                     readFunctionCondition();
                     break;
                 case MonitorFunctionSettings.Operation.Cancel:
@@ -416,7 +436,7 @@ namespace CalvaVik.SetupSystem.SS03050
         {
             // Received data goes only to the visible tab's control, matching the addresses
             // createReadCommand chose for that tab.
-            if (tabMonitorIO.SelectedTab == this.tabMonitorInOutSignal)
+            if (this.selectedTab == this.tabMonitorInOutSignal)
             {
                 this.monitorIOSignal.UpdateDisplayData(rcvDatas);
             }
@@ -532,7 +552,7 @@ namespace CalvaVik.SetupSystem.SS03050
 
                 // Only the visible tab's addresses are polled. This must be rebuilt whenever the
                 // tab or the output mode changes.
-                if (this.tabMonitorIO.SelectedTab == this.tabMonitorInOutSignal)
+                if (this.selectedTab == this.tabMonitorInOutSignal)
                 {
                     // Input
                     foreach (AppAddrInfo item in info.InputSignalStatusInfos)
