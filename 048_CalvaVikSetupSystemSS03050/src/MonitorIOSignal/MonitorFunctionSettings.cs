@@ -239,8 +239,7 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal {
                 return true;
             }
             // The mode flips and the display refreshes before the event is raised, so handlers see
-            // the new mode. Setting Cancel only makes this return false and does not restore the
-            // mode.
+            // the new mode. Setting Cancel restores the mode and makes this return false.
             editMode = !editMode;
             refreshEditState();
 
@@ -251,6 +250,8 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal {
                 EditOperate(this, eventArg); 
                 if (eventArg.Cancel) {
                     //指示を取りやめたケース
+                    editMode = !editMode;
+                    refreshEditState();
                     return false;
                 }
             }

@@ -311,6 +311,8 @@ namespace CalvaVik.SetupSystem.SS03050.MonitorIOSignal {
                 EditOperateEventArgs e = new EditOperateEventArgs(operate, GetOutputStatusInfos());
                 EditOperate(this, e);
                 if (e.Cancel) {
+                    editMode = !editMode;
+                    refreshEditState();
                     return false;
                 }
             }
