@@ -1869,7 +1869,10 @@ namespace CalvaVik.SetupSystem.SS04000
                 case "07":
                 case "08":
                     // サーボオフする
+                    var posOpe = positioningWorking;
+                    resetRunningState();
                     requestServoOff();
+                    updateFormPositioningStopped(posOpe);
                     break;
                 default:
                     isNormal = false;
@@ -1934,10 +1937,11 @@ namespace CalvaVik.SetupSystem.SS04000
                     break;
                 case "07":
                 case "08":
-                    // A stop answered with "07" or "08" is followed by servo-off, and no
-                    // stopped-form update is done.
+                    // A stop answered with "07" or "08" ends the run and is followed by servo-off.
+                    var stoppedOpe = positioningWorking;
+                    resetRunningState();
                     requestServoOff();
-                    updateOperationControlsEnabled();
+                    updateFormPositioningStopped(stoppedOpe);
                     break;
             }
         }
