@@ -24,6 +24,11 @@ namespace CalvaVik.SetupSystem.SS04100
 		/// </summary>
 		private DSAmpInfo.TBL_500_SetupApplicationAddressRow _datarow = null;
 
+		/// <summary>
+		/// 調整結果表示有無
+		/// </summary>
+		private bool _success = true;
+
 		#endregion
 
 		#region 初期化
@@ -37,6 +42,7 @@ namespace CalvaVik.SetupSystem.SS04100
 			InitializeComponent();
 			// If success is false, the result group is hidden and the Load handler shrinks the
 			// dialog.
+			_success = success;
 			grpResult.Visible = success;
 		}
 
@@ -127,7 +133,7 @@ namespace CalvaVik.SetupSystem.SS04100
 		/// <param name="e"></param>
 		private void FrmResultMessage_Load(object sender, EventArgs e)
 		{
-			if (!grpResult.Visible)
+			if (!_success)
 			{
 				// Removes the hidden group's height so that no blank space is left above the
 				// button.
