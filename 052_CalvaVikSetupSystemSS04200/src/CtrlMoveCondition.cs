@@ -79,7 +79,7 @@ namespace CalvaVik.SetupSystem.SS04200
                 catch (Exception)
                 {
                     NumericClassBase n = NumericClassBase.CreateNumericClass(numValue.DataType);
-                    Value = n.ToHexa(Decimal.Parse(_row.StandardValue));
+                    numValue.TextX = n.ToHexa(Decimal.Parse(_row.StandardValue));
                 }
                 finally
                 {
