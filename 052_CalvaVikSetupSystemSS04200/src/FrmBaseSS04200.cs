@@ -558,6 +558,7 @@ namespace CalvaVik.SetupSystem.SS04200
             // pnlBase
             // 
             resources.ApplyResources(this.pnlBase, "pnlBase");
+            this.pnlBase.Controls.Add(this.lblMsg);
             // 
             // lblMsg
             // 
