@@ -1036,6 +1036,7 @@ namespace CalvaVik.SetupSystem.SS05000
 
             RangeItem[] selRange;
             int selRangeIndex;
+            isDetailView = false;
             if (rangeDefaultValue != null)
             {
                 // デフォルトレンジの周りのレンジだけを拾う
