@@ -1119,9 +1119,8 @@ namespace CalvaVik.SetupSystem.SS05000
 				// RefreshGraph, because assigning the same array again does nothing.
 				if( propDataHorzValues!=value ) {
 					propDataHorzValues = value;
-					// HorzMax is recomputed only here and in RefreshGraph. Setting DataVertValues
-					// does not recompute it, even though the number of usable points depends on
-					// both arrays.
+					// HorzMax is recomputed here, in the DataVertValues setter and in RefreshGraph,
+					// because the number of usable points depends on both arrays.
 					refreshDataInfo();	// データが切り替わる毎に、描画領域を再設定する
 					drawGraph();
 				}
@@ -1146,6 +1145,7 @@ namespace CalvaVik.SetupSystem.SS05000
 			{
 				if( propDataVertValues!=value ) {
 					propDataVertValues = value;
+					refreshDataInfo();	// データが切り替わる毎に、描画領域を再設定する
 					drawGraph();
 				}
 			}
@@ -2057,7 +2057,7 @@ namespace CalvaVik.SetupSystem.SS05000
 
 			Graphics drawer = graphBuffer.Graphics;
 
-			PointF[] drawPoints = new PointF[enableDataNum];
+			List<PointF> drawPoints = new List<PointF>( enableDataNum );
 
 			// X is Left + log10(f) * width / log10(HorzMax), so 1 Hz lands on the left edge.
 			// HorzMax is at least 10, so the divisor is at least 1. For example, with width 400
@@ -2066,13 +2066,20 @@ namespace CalvaVik.SetupSystem.SS05000
 			double voltOffset = GraphVertOffset;
 			double voltRate = GraphVertRange * GraphVertDivisions;
 			for( int i=0 ; i<enableDataNum ; i++ ) {
+				// Points below 1 Hz are skipped, as in the cursor code, because the log axis
+				// cannot place them.
+				if( horzValues[i]<FixedMinFreq ) {
+					continue;
+				}
 				double drawX = Math.Log10( horzValues[i] ) * freqRate;
 				// Full scale is GraphVertRange * GraphVertDivisions above GraphVertOffset. With
 				// offset 0, range 1000 and 10 divisions, full scale is 10000. A value of 2500 on a
 				// 200 px area then plots 50 px above the bottom.
 				double drawY = ( vertValues[i] - voltOffset) / voltRate*drawArea.Height;
-				drawPoints[i].X = drawArea.Left + (float)drawX;
-				drawPoints[i].Y = drawArea.Bottom - (float)drawY;
+				drawPoints.Add( new PointF( drawArea.Left + (float)drawX, drawArea.Bottom - (float)drawY ) );
+			}
+			if( drawPoints.Count<2 ) {
+				return;
 			}
 
 			Region defClip = drawer.Clip;
@@ -2084,7 +2091,7 @@ namespace CalvaVik.SetupSystem.SS05000
 
 				using( Pen drawPen = new Pen( DataColor ) ) {
 					drawPen.DashStyle = DataDashStyle;
-					drawer.DrawLines( drawPen, drawPoints );
+					drawer.DrawLines( drawPen, drawPoints.ToArray() );
 				}
 			}
 			finally {
