@@ -44,9 +44,9 @@ namespace CalvaVik.SetupSystem.SS05000
         {
             unitPrefix = string.Empty;
             double sign = Math.Sign(value);
-            double time = value;
-            // Negative inputs take this branch and, being below 1, are multiplied every pass
-            // without reaching 1.
+            double time = Math.Abs(value);
+            // Magnitudes below 1 take this branch and are multiplied each pass until they
+            // reach 1 or the prefixes run out.
             if (time < 1)
             {
                 for (int i = 0; i < SmallerUnitPrefixes.Length; i++)
@@ -109,7 +109,7 @@ namespace CalvaVik.SetupSystem.SS05000
         {
             exponent = 0;
             double sign = Math.Sign(value);
-            double time = value;
+            double time = Math.Abs(value);
             double previous = time;
             if (time < 1)
             {
