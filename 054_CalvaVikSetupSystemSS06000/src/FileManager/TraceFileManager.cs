@@ -2091,7 +2091,7 @@ namespace CalvaVik.SetupSystem.SS06000.FileManager
                     if (channel <= Channel.AnalogChannel_6)
                     {
                         DSTraceInfo.ChannelSelectRow tcRow = tblCHSel.SelectChannelSelectRow(channel);
-                        if (tcRow == null)
+                        if (tcRow == null || tcRow.IsValueNull())
                             continue;
 
                         listTmpLine.Add(string.Format(HEADER_Analog_CH, ((int)channel + 1)));
