@@ -268,6 +268,10 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 		/// </summary>
 		private System.Drawing.BufferedGraphics bg;
 		/// <summary>
+		/// バッファの描画先。
+		/// </summary>
+		private System.Drawing.Graphics bgTarget;
+		/// <summary>
 		/// バッファの管理者。
 		/// </summary>
 		private System.Drawing.BufferedGraphicsContext con;
@@ -1310,11 +1314,11 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 			// decimal.
 			if (this.hashCHProperty.Count > 0)
 			{
-				// The extent comes only from channel 1's newest run. TimeRangeMs is the time one
+				// The extent comes from the longest newest run among the channels. TimeRangeMs is the time one
 				// DIV_WIDTH division spans, and one spare division is added. Example: 1000 samples
 				// at 0.125 ms with 1 ms per division give (125 + 1) * 36 = 4536 px.
 				this.decAreaX =
-					(Math.Ceiling((decimal)(this.GetValues(1, 0).Length * this.dSamplingSycle / this.dTimeRangeMs)) + 1) *
+					(Math.Ceiling((decimal)(this.GetNowDataMaxCount() * this.dSamplingSycle / this.dTimeRangeMs)) + 1) *
 					DIV_WIDTH;
 			}
 			else
@@ -1522,7 +1526,16 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 		/// </summary>
 		private void InitBuffer()
 		{
+			if (this.bg != null)
+			{
+				this.bg.Dispose();
+			}
+			if (this.bgTarget != null)
+			{
+				this.bgTarget.Dispose();
+			}
 			Graphics gr = this.CreateGraphics();//画面のクリップとバッファを描画コントロールにあわせた大きさにする。
+			this.bgTarget = gr;
 			Point loc = new Point(0, -10);//本当は0,0だけれどおかしいことになった。
 			Size pSize = new Size(this.Width, this.Height + 20);//本当は0,0だけれどおかしいことになった。
 			Rectangle rect = new Rectangle(loc, pSize);
@@ -2768,6 +2781,16 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if (this.bg != null)
+				{
+					this.bg.Dispose();
+					this.bg = null;
+				}
+				if (this.bgTarget != null)
+				{
+					this.bgTarget.Dispose();
+					this.bgTarget = null;
 				}
 			}
 			base.Dispose(disposing);
