@@ -27,6 +27,8 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 		private BufferedGraphics bg;
 		/// <summary>コンテキストバッファ</summary>
 		private BufferedGraphicsContext con;
+		/// <summary>バッファ描画先のグラフィックス</summary>
+		private Graphics gTarget;
 
 		/// <summary>値が最大値時は、波形の上限値（グラフの上端）をＹ座標で取得する</summary>
 		private int iTopMergin=0;
@@ -207,7 +209,10 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 		private void InitBuffer()
 		{
 			// A buffer is allocated on every refresh so that it matches the current control size.
-			bg = con.Allocate(this.CreateGraphics(), new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
+			if (bg != null) bg.Dispose();
+			if (gTarget != null) gTarget.Dispose();
+			gTarget = this.CreateGraphics();
+			bg = con.Allocate(gTarget, new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
 			//バッファ描画エリアをデフォルト色で初期化（消しておく）
 			bg.Graphics.Clear(this.BackColor);
 		}
@@ -394,7 +399,6 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 				de(
 					this,
 					new ActiveChannelChangedEventArgs(channels[iClickChannelIndex].CHNo));
-				iClickChannelIndex = 0;
 			}
 			//重なりのないポイントはクリック厳禁
 			if (isLabelGraphOut[iClickChannelIndex])
@@ -529,7 +533,7 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 		{
 			// Where labels overlap, the first visible match in index order wins, which matches
 			// index 0 being drawn on top.
-			for (int i = 0; i < channels.Length; i++)
+			for (int i = 0; i < channels.Length && i < pLabelTopLeft.Length; i++)
 			{
 				//ビジブルの外
 
@@ -603,6 +607,11 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				if (bg != null) bg.Dispose();
+				if (gTarget != null) gTarget.Dispose();
 			}
 			base.Dispose(disposing);
 		}
