@@ -18,6 +18,7 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 
         BufferedGraphics bg = null;
         BufferedGraphicsContext con = null;
+        private Graphics gTarget = null;
 
         //フォントの文字高さの半分
         private decimal stringOffset = 0;
@@ -316,7 +317,10 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
         {
             // The buffer takes the current Width and Height, so a resize shows up at the next
             // refresh.
-            bg = con.Allocate(CreateGraphics(), new Rectangle(new Point(0, 0), new Size(Width, Height)));
+            if (bg != null) bg.Dispose();
+            if (gTarget != null) gTarget.Dispose();
+            gTarget = CreateGraphics();
+            bg = con.Allocate(gTarget, new Rectangle(new Point(0, 0), new Size(Width, Height)));
 
             //背景色でCLEAR(黒点滅対策)
             bg.Graphics.Clear(this.BackColor);

@@ -75,6 +75,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private double divWidth = 1;
 
         private BufferedGraphics bg;
+        private Graphics gTarget;
         private BufferedGraphicsContext con;
 
         private Dictionary<int, InfoGraphData> graphDatas = new Dictionary<int, InfoGraphData>();
@@ -1238,7 +1239,10 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         /// </summary>
         private void initBuffer()
         {
-            bg = con.Allocate(this.CreateGraphics(), new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
+            if (bg != null) bg.Dispose();
+            if (gTarget != null) gTarget.Dispose();
+            gTarget = this.CreateGraphics();
+            bg = con.Allocate(gTarget, new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
             bg.Graphics.Clear(this.BackColor);
         }
 

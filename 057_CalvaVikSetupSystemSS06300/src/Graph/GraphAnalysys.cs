@@ -23,6 +23,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         #region private
 
         System.Drawing.BufferedGraphics bg;
+        private Graphics gTarget;
         System.Drawing.BufferedGraphicsContext con;
 
         Pen penDashBack = new Pen(Color.LightGray);
@@ -474,7 +475,10 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         /// </summary>
         private void InitBuffer()
         {
-            bg = con.Allocate(this.CreateGraphics(), new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
+            if (bg != null) bg.Dispose();
+            if (gTarget != null) gTarget.Dispose();
+            gTarget = this.CreateGraphics();
+            bg = con.Allocate(gTarget, new Rectangle(new Point(0, 0), new Size(this.Width, this.Height)));
             bg.Graphics.Clear(this.BackColor);
         }
         /*********************************************************************************/

@@ -8,6 +8,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
 	{
 		// 物体
 		private BufferedGraphics bg;
+		private Graphics gTarget;
 		private BufferedGraphicsContext con;
 
         private double minVal;
@@ -87,7 +88,10 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private void initBuffer(){
             // The buffer rectangle starts Font.Size pixels left of the control and is widened by
             // the same amount.
-            this.bg = this.con.Allocate(this.CreateGraphics(),
+            if (this.bg != null) this.bg.Dispose();
+            if (this.gTarget != null) this.gTarget.Dispose();
+            this.gTarget = this.CreateGraphics();
+            this.bg = this.con.Allocate(this.gTarget,
                     new Rectangle(new Point((int)-this.Font.Size, 0), new Size((int)(this.Width + this.Font.Size), this.Height)));
             this.bg.Graphics.Clear(this.BackColor);
         }

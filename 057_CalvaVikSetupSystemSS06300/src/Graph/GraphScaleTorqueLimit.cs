@@ -12,6 +12,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private const double RATIOSCALE = 0.7;
         private Pen penLine = new Pen(Color.Black);
         private BufferedGraphics bg = null;
+        private Graphics gTarget;
         private BufferedGraphicsContext con = null;
         private GraphAnalysis ownerCtrl = null;
         private int scaleDivCount = 1;
@@ -154,7 +155,10 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private void initBuffer()
         {
             //ウィンドウのお絵描き領域の作成
-            this.bg = this.con.Allocate(this.CreateGraphics(), new Rectangle(new Point(0, 0),
+            if (this.bg != null) this.bg.Dispose();
+            if (this.gTarget != null) this.gTarget.Dispose();
+            this.gTarget = this.CreateGraphics();
+            this.bg = this.con.Allocate(this.gTarget, new Rectangle(new Point(0, 0),
                                                   new Size(this.Width, this.Height)));
             //バッファ初期化
             this.bg.Graphics.Clear(this.BackColor);
