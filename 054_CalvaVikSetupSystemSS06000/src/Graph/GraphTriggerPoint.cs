@@ -28,6 +28,10 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
         /// バッファリンググラフィックのコンテキスト
         /// </summary>
         private BufferedGraphicsContext con;
+        /// <summary>
+        /// バッファリンググラフィックの描画先
+        /// </summary>
+        private Graphics gTarget = null;
 
         /// <summary>
         /// サンプリング周期[ms]
@@ -165,8 +169,11 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
         private void InitBuffer()
         {
             //このコントローラのバッファを取得して、コントローラの背景色で描画初期化する
+            if (bg != null) { bg.Dispose(); }
+            if (gTarget != null) { gTarget.Dispose(); }
+            gTarget = this.CreateGraphics();
             bg = con.Allocate(
-                this.CreateGraphics(),
+                gTarget,
                 new Rectangle(
                     new Point(0-LABEL_WIDTH, (this.Height - 1) - LABEL_HEIGHT),
                     new Size(this.Width + LABEL_WIDTH * 2, LABEL_HEIGHT)));
