@@ -77,7 +77,7 @@ namespace CalvaVik.SetupSystem.SS06100.Ctrl
                 }
                 // The value is handed on only after visibility is settled, so it always reaches
                 // the child that will be read back by the getter.
-                if (pnlParameterInput.Controls[0].Visible)
+                if ((pnlParameterInput.Controls[0] is CtrlDigitalSettingSelect) == (btnAddress.ImageIndex == 0))
                 { (pnlParameterInput.Controls[0] as IParameterSettings).Parameter = value; }
                 else
                 { (pnlParameterInput.Controls[1] as IParameterSettings).Parameter = value; }
