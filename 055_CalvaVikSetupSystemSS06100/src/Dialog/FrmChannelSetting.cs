@@ -991,10 +991,7 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
                     else
                     {
                         // CH2はCH1が8バイトデータでない場合に入力可能
-                        if (!isInputOddChPair)
-                        {
-                            ctrlParam.Enabled = true;
-                        }
+                        ctrlParam.Enabled = !isInputOddChPair;
 
                         ((IParameterSettings)ctrlParam).IsPossible8Byte = false;
                     }
@@ -1758,15 +1755,18 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
             string str = string.Empty;
             byte pointUnderLen = 0;
             str = this.ReadParameter("020", ref pointUnderLen);
-            // If the base period cannot be read, the method returns here with the channel table
-            // empty and nothing else in clsTraceInfo changed.
+            // If the base period cannot be read, it is marked unknown and the other reads still
+            // run, so the channel table is filled.
             if (str.Length < 1)
             {
-                return;
+                clsTraceInfo.IsUnknownSamplingBase = true;
             }
-            // Only the base period is scaled by the point-under length of its tbl500 row. The
-            // other codes are read with 0 decimal places.
-            this.clsTraceInfo.SamplingStandard = Convert.ToDouble(ConvertUtil.ToNumber(str, pointUnderLen, false));
+            else
+            {
+                // Only the base period is scaled by the point-under length of its tbl500 row. The
+                // other codes are read with 0 decimal places.
+                this.clsTraceInfo.SamplingStandard = Convert.ToDouble(ConvertUtil.ToNumber(str, pointUnderLen, false));
+            }
 
             // トレースモード
             str = this.ReadParameter("010");
