@@ -298,8 +298,11 @@ namespace CalvaVik.SetupSystem.SS06100 {
 
 				// 過去波形の表示設定
 				foreach (DSTraceInfo.MeasureCommentRow measInfo in measureInfoTable) {
-					// Runs for every row in measureInfoTable. Index is cast to byte, so it is
-					// expected to be within 0 to 255.
+					if (measInfo.RowState == DataRowState.Deleted) {
+						continue;
+					}
+					// Runs for every row in measureInfoTable that is not deleted. Index is cast to
+					// byte, so it is expected to be within 0 to 255.
 					this.dGraph.SetHistoryVisible((byte)measInfo.Index, measInfo.MeasureVisible);
 				}
 			} finally {
