@@ -370,5 +370,40 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// 値カーソル：V2 が V1 より上（大きい値）なら、カーソル値の表の差（V2 - V1）は正。
+        /// </summary>
+        [Fact]
+        public void ValueCursorDifferenceIsV2MinusV1()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = new FrmOperationTrace())
+                    {
+                        frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                        frm.Axis = axis;
+                        frm.Show();
+                        Application.DoEvents();
+                        var graph = (SS06000.Graph.GraphTrace)Field(frm, "dGraph");
+                        // 縦座標は上ほど小さいので、V2 を V1 より 20 上に置く
+                        graph.V1Location = graph.V2Location + 20;
+                        Call(frm, "refreshValueCursorValue");
+                        var cursor = (SS06000.Cursor.MeasureCursorForm)Field(frm, "cursorForm");
+                        var values = cursor.CurrentMeasurementInfo.AnalogChValues.Where(v => v.V1Value != string.Empty && v.V2Value != string.Empty).ToList();
+                        Assert.NotEmpty(values);
+                        Assert.All(values, v => Assert.True(decimal.Parse(v.VDiffValue) > 0, v.V1Value + " / " + v.V2Value + " / " + v.VDiffValue));
+                        frm.Close();
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }

@@ -478,8 +478,8 @@ namespace CalvaVik.SetupSystem.SS06100 {
                     }
                     else if (v1Value != null && v2Value != null)
                     {
-                        // The difference is taken as V1 minus V2.
-                        var d = (decimal)v1Value - (decimal)v2Value;
+                        // The difference is taken as V2 minus V1.
+                        var d = (decimal)v2Value - (decimal)v1Value;
                         chValue.VDiffValue = formatChValue(chValue.Channel, d);
                     }
                     else
