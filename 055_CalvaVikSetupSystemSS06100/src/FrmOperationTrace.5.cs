@@ -684,7 +684,7 @@ namespace CalvaVik.SetupSystem.SS06100
                 var info = this.dMeasureDataList.HitTest(e.X, e.Y);
                 if (info.Type == DataGridViewHitTestType.Cell)
                 {
-                    this.dMeasureDataList[info.ColumnIndex, info.RowIndex].Selected = true;
+                    this.dMeasureDataList.CurrentCell = this.dMeasureDataList[info.ColumnIndex, info.RowIndex];
                 }
                 else
                 {

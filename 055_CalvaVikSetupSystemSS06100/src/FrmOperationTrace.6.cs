@@ -64,12 +64,12 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 return;
             }
 
-            if (this.dMeasureDataList == null) {
+            if (this.dMeasureDataList == null || this.dMeasureDataList.CurrentRow == null) {
                 e.Cancel = true;
                 return;
             }
 
-            // This assumes a current row exists. The grid is only null-checked above.
+            // A current row exists here. The grid and its current row are null-checked above.
             DataRowView row = (DataRowView)this.dMeasureDataList.Rows[this.dMeasureDataList.CurrentRow.Index].DataBoundItem;
             var rec = (DSTraceInfo.MeasureCommentRow)row.Row;
 
@@ -105,9 +105,9 @@ namespace CalvaVik.SetupSystem.SS06100 {
         /// 現在行の「コメント」の列を選択して編集を開始します。
         /// </summary>
         private void dMeasureInfoContextMenu_InputComment_Click(object sender, EventArgs e) {
-            // The comment cell must be selected before BeginEdit so that editing starts in that
-            // column.
-            this.dMeasureDataList.CurrentRow.Cells[this.dMeasureDataList_CommentColumn.Index].Selected = true;
+            // The comment cell must be made current before BeginEdit so that editing starts in
+            // that column.
+            this.dMeasureDataList.CurrentCell = this.dMeasureDataList.CurrentRow.Cells[this.dMeasureDataList_CommentColumn.Index];
             this.dMeasureDataList.BeginEdit(true);
         }
 
