@@ -393,13 +393,16 @@ namespace CalvaVik.SetupSystem.SS06100
             {
                 this.measureInfoTable.EndLoadData();
             }
-            // If the last row was deleted, the selection moves to the new last row. This indexes
-            // -1 if the grid is now empty.
+            // If the last row was deleted, the selection moves to the new last row. Nothing is
+            // selected if the grid is now empty.
             if (this.dMeasureDataList.Rows.Count <= selectRowIndex)
             {
                 selectRowIndex = this.dMeasureDataList.Rows.Count - 1;
             }
-            this.dMeasureDataList.Rows[selectRowIndex].Selected = true;
+            if (0 <= selectRowIndex)
+            {
+                this.dMeasureDataList.Rows[selectRowIndex].Selected = true;
+            }
             this.updateMeasHistSelector();
             this.updateMeasHistDeleteButton(this.traceThread != null);
             this.updateFFTRelationButton(this.traceThread != null);
