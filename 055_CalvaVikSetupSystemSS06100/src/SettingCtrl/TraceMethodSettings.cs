@@ -467,7 +467,10 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             }
 
             // 読み取り専用
-            this.readOnlyControls[this.dTraceModeSelect].Text = this.dTraceModeSelect.Text;
+            if (this.readOnlyControls != null)
+            {
+                this.readOnlyControls[this.dTraceModeSelect].Text = this.dTraceModeSelect.Text;
+            }
         }
 
         /// <summary>
@@ -622,6 +625,10 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
                 // 1000 points gives 500.
                 var traceableTime = samplingTime * bufferingPoints;
                 this.dTraceableTime.Text = traceableTime.ToString();
+            }
+            else
+            {
+                this.dTraceableTime.Text = string.Empty;
             }
         }
 
