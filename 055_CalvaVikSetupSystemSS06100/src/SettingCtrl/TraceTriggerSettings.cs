@@ -369,7 +369,8 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
             InitializeComponent();
 
             // Each Changed handler refreshes the controls and then raises the matching public
-            // event. The handlers index readOnlyControls, which exists only after OnLoad.
+            // event. Before OnLoad creates readOnlyControls, the refresh is skipped and OnLoad
+            // applies the stored values.
             propTriggerMode = new UnknowableValue<TriggerMode>();                             // トリガモード
             propTriggerMode.Changed += (s, e) => { updateTriggerMode(); };
 
@@ -929,8 +930,11 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
         {
             // Controls are refreshed before the event is raised, so subscribers see the updated
             // selector and enabled states.
-            updateComboBoxControl(dTriggerModeSelector, propTriggerMode);
-            updateTriggerDetailControlsState();
+            if (readOnlyControls != null)
+            {
+                updateComboBoxControl(dTriggerModeSelector, propTriggerMode);
+                updateTriggerDetailControlsState();
+            }
             raiseTriggerModeChanged();
         }
 
@@ -941,8 +945,11 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
         {
             // The channel decides whether the level is editable, so the detail state is
             // recomputed.
-            updateComboBoxControl(dTriggerChSelector, propTriggerCh);
-            updateTriggerDetailControlsState();
+            if (readOnlyControls != null)
+            {
+                updateComboBoxControl(dTriggerChSelector, propTriggerCh);
+                updateTriggerDetailControlsState();
+            }
             raiseTriggerChChanged();
         }
 
@@ -951,9 +958,12 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
         /// </summary>
         private void updateTriggerSlope()
         {
-            updateComboBoxControl(dTriggerSlopeSelector, propTriggerSlope);
-            // updateComboBoxControl writes only text. This call adds the icon to the slope label.
-            refreshReadOnlyTriggerSlope();
+            if (readOnlyControls != null)
+            {
+                updateComboBoxControl(dTriggerSlopeSelector, propTriggerSlope);
+                // updateComboBoxControl writes only text. This call adds the icon to the slope label.
+                refreshReadOnlyTriggerSlope();
+            }
             raiseTriggerSlopeChanged();
         }
 
@@ -971,7 +981,7 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
         /// </summary>
         private void updateTriggerLevel()
         {
-            updateTriggerLevelControl();
+            if (readOnlyControls != null) { updateTriggerLevelControl(); }
             raiseTriggerLevelChanged();
         }
 
@@ -982,7 +992,10 @@ namespace CalvaVik.SetupSystem.SS06100.SettingCtrl
         {
             // The read-only label shows the On or Off resource text, because a label has no check
             // state.
-            readOnlyControls[dContinuousAutoMode].Text = (dContinuousAutoMode.Checked ? Properties.Resources.TriggerAutoCyclicOn : Properties.Resources.TriggerAutoCyclicOff);
+            if (readOnlyControls != null)
+            {
+                readOnlyControls[dContinuousAutoMode].Text = (dContinuousAutoMode.Checked ? Properties.Resources.TriggerAutoCyclicOn : Properties.Resources.TriggerAutoCyclicOff);
+            }
             raiseContinuousAutoModeChanged();
         }
 
