@@ -63,12 +63,12 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
 
-            // Handlers are attached before DataSource is bound, so the binding itself already
-            // pulls the parameter once.
-            handleControlChanged(); //註冊事件
+            // Handlers are attached after DataSource is bound, so the binding itself does not
+            // pull the parameter.
             dDataTypeSelector.DisplayMember = CommonUtil.GetPropertyName<BitPositionItem>(item => item.Display);
             dDataTypeSelector.ValueMember = CommonUtil.GetPropertyName<BitPositionItem>(item => item.Value);
             dDataTypeSelector.DataSource = propBitPositionItems;
+            handleControlChanged(); //註冊事件
 
             dSelectAddress.Click += (s, arg) => { selectReferenceRamMap(); };
 
@@ -105,7 +105,7 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
                 if (propParameter.HasUnknown) {
                     dAddressInput.Text = string.Empty;
                     // With an unknown parameter the address is cleared and the selector is
-                    // flagged. The previous bit selection is left in place.
+                    // flagged, which also clears the previous bit selection.
                     dDataTypeSelector.IsError = true;
                 }
                 else {

@@ -80,13 +80,12 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // The handlers are attached before DataSource is bound, so the binding's own selection
-            // change is pulled into propParameter.
-            this.handleControlChanged();
-
+            // The handlers are attached after DataSource is bound, so the binding's own selection
+            // change is not pulled into propParameter.
             this.dDataTypeSelector.DisplayMember = CommonUtil.GetPropertyName<BitPositionItem>(item => item.Display);
             this.dDataTypeSelector.ValueMember = CommonUtil.GetPropertyName<BitPositionItem>(item => item.Value);
             this.dDataTypeSelector.DataSource = this.propBitPositionItems;
+            this.handleControlChanged();
 
             this.dSelectAddress.Click += (s, arg) =>
             {
