@@ -61,10 +61,10 @@ namespace CalvaVik.SetupSystem.SS06200.ChCtrl {
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
 
-            handleControlChanged();
             dParameterSelector.ValueMember = CommonUtil.GetPropertyName<DigitalParameterItem>(o => o.Value);
             dParameterSelector.DisplayMember = CommonUtil.GetPropertyName<DigitalParameterItem>(o => o.Display);
             dParameterSelector.DataSource = propParameterItems;
+            handleControlChanged();
 
 
             // Widens the drop-down to fit the bound item texts. It runs again whenever the list

@@ -56,12 +56,11 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.ChSettings {
         protected override void OnLoad(EventArgs e) {
             base.OnLoad(e);
 
-            handleControlChanged();
-
             /* Digital parameter selector */
             dParameterSelector.ValueMember = CommonUtil.GetPropertyName<DigitalParameterItem>(o => o.Value);
             dParameterSelector.DisplayMember = CommonUtil.GetPropertyName<DigitalParameterItem>(o => o.Display);
             dParameterSelector.DataSource = propParameterItems;
+            handleControlChanged();
             dParameterSelector.AdjustDropDownWidth();
             updateParameterControls();
         }
