@@ -139,7 +139,7 @@ namespace CalvaVik.SetupSystem.SS06200.ComManager {
             uint currentTime = WinmmTimer.GetTime();
             // Time since the expected tick; uint subtraction stays correct across the millisecond
             // counter wrapping.
-            uint delayedTime = currentTime - lastTime;
+            uint delayedTime = unchecked((int)(currentTime - lastTime)) < 0 ? 0 : currentTime - lastTime;
 
             // With interval 100 and LimitDelay 51, a tick handled 60 ms late is reported as
             // delayed with DelayedTime 60.
