@@ -72,9 +72,10 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             get
             {
                 ChannelParam cp = new ChannelParam();
-                // Reads whichever panel is visible. AxisNo always comes from this control and is
-                // null while no axis is selected.
-                if (pnlParameterInput.Controls[0].Visible)
+                // Reads the panel of the current mode (btnAddress.ImageIndex), since Visible reads
+                // false while this control or a parent is hidden. AxisNo always comes from this
+                // control and is null while no axis is selected.
+                if ((btnAddress.ImageIndex != 1) == (pnlParameterInput.Controls[0] is CtrlAnalogSettingSelect))
                 {
                     cp = ((IParameterSettings)pnlParameterInput.Controls[0]).Parameter;
                 }
@@ -89,7 +90,14 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             {
                 // Setting the axis first can raise Channel_AxisChanged before the panel values
                 // below are applied.
-                cmbAxisNo.SelectedValue = value.AxisNo;
+                if (value.AxisNo == null)
+                {
+                    cmbAxisNo.SelectedIndex = -1;
+                }
+                else
+                {
+                    cmbAxisNo.SelectedValue = value.AxisNo;
+                }
 
                 // "FF" marks an address parameter, and the address panel's getter sets it. It
                 // selects address mode only while btnAddress is visible; otherwise the select
@@ -126,7 +134,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 }
 
                 // 表示されている方(どちらか一方)を設定する
-                if (this.pnlParameterInput.Controls[0].Visible)
+                if ((this.btnAddress.ImageIndex != 1) == (this.pnlParameterInput.Controls[0] is CtrlAnalogSettingSelect))
                 {
                     ((IParameterSettings)pnlParameterInput.Controls[0]).Parameter = value;
                 }
