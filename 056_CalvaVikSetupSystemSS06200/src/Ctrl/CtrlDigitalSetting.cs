@@ -27,7 +27,8 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         private const int Image_Select = 1;
 
         /// <summary>
-        /// Starts empty and is not reassigned here, so any non-empty selection counts as a change.
+        /// Holds the last reported axis number; it starts empty, so the first non-empty selection
+        /// counts as a change.
         /// </summary>
         private String strOldAxisNo = "";
 
@@ -197,6 +198,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             {
                 this.Channel_AxisChanged(this, new AxisChangedEventArgs(this.strOldAxisNo, strNewAxisNo, this.channel));
             }
+            this.strOldAxisNo = strNewAxisNo;
         }
 
         #endregion
@@ -209,9 +211,9 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 ChannelParam prm;
 
                 prm = new ChannelParam();
-                // Visible reads false while this control or any parent is hidden, so before
-                // display this falls through to Controls[1].
-                if (this.pnlParameterInput.Controls[0].Visible == true)
+                // The button's ImageIndex decides the active input, since Visible reads false
+                // while this control or any parent is hidden.
+                if ((this.btnAddress.ImageIndex != Image_Select) == (this.pnlParameterInput.Controls[0] is CtrlDigitalSettingSelect))
                 {
                     prm = ((IParameterSettings)this.pnlParameterInput.Controls[0]).Parameter;
                 }
@@ -229,7 +231,14 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             {
                 // Selecting the axis first can raise Channel_AxisChanged before the input mode is
                 // set.
-                this.cmbAxisNo.SelectedValue = value.AxisNo;
+                if (value.AxisNo == null)
+                {
+                    this.cmbAxisNo.SelectedIndex = -1;
+                }
+                else
+                {
+                    this.cmbAxisNo.SelectedValue = value.AxisNo;
+                }
 
                 // "FF" selects address input only while the button is shown, as in maintenance
                 // mode. Value must not be null here.
@@ -266,7 +275,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
 
                 // Only the visible input receives the parameter; the hidden one keeps its old
                 // contents.
-                if (this.pnlParameterInput.Controls[0].Visible == true)
+                if ((this.btnAddress.ImageIndex != Image_Select) == (this.pnlParameterInput.Controls[0] is CtrlDigitalSettingSelect))
                 {
                     ((IParameterSettings)this.pnlParameterInput.Controls[0]).Parameter = value;
                 }
