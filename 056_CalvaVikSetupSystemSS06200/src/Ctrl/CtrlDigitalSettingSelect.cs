@@ -94,8 +94,11 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
             this.Init_CmbItem(tbl121);
 
             this.cmbParameter.Clear();
-            // Needs at least one row in tbl121; SelectedIndex 0 on an empty list throws.
-            this.cmbParameter.SelectedIndex = 0;
+            // An empty tbl121 (a channel with no axis) leaves nothing selected.
+            if (this.cmbParameter.Items.Count > 0)
+            {
+                this.cmbParameter.SelectedIndex = 0;
+            }
         }
         #endregion
         #region cmbParameterの初期化
@@ -106,6 +109,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         /// <param name="tbl121">負論理一覧</param>
         private void Init_CmbItem(DSAmpInfo.EXT_TBL_121_AmpTableItemValueDataTable tbl121)
         {
+            this.tblParameter.Rows.Clear();
             foreach (var row in tbl121)
             {
                 DataRow drAdd = this.tblParameter.NewRow();
@@ -116,13 +120,13 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
                 this.tblParameter.Rows.Add(drAdd);
             }
 
-            DataView dv = new DataView(tbl121);
+            DataView dv = new DataView(this.tblParameter);
 
             // The source is cleared first so the new member names are set without an active
             // binding; the view is bound last.
             this.cmbParameter.DataSource = null;
-            this.cmbParameter.DisplayMember = tbl121.TableValueNameStringColumn.ColumnName;
-            this.cmbParameter.ValueMember = tbl121.TableValueColumn.ColumnName;
+            this.cmbParameter.DisplayMember = colText.ColumnName;
+            this.cmbParameter.ValueMember = colVal.ColumnName;
             this.cmbParameter.DataSource = dv;
 
             return;
