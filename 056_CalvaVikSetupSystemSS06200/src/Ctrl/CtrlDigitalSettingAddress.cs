@@ -88,7 +88,7 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         public void ChangeDataTable(DSAmpInfo.EXT_TBL_121_AmpTableItemValueDataTable tbl121, AxisManager axis)
         {
             // The combo is rebound before InitInputValues so index 0 refers to the new table;
-            // tbl121 needs at least one row, since SelectedIndex 0 on an empty list throws.
+            // an empty tbl121 (a channel with no axis) leaves nothing selected.
             this.Init_CmbItemBit(tbl121);
             this.InitInputValues();
             this._axis = axis;
@@ -164,7 +164,10 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
         private void InitInputValues()
         {
             this.txtAddress.Text = string.Empty;
-            this.cmbBit.SelectedIndex = 0;
+            if (this.cmbBit.Items.Count > 0)
+            {
+                this.cmbBit.SelectedIndex = 0;
+            }
         }
 
     }

@@ -559,12 +559,21 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
                 // モニタ対象の情報を取得
                 ChannelSelectRow chsRow = this.tblChannelSelect.SelectChannelSelectRow((Channel)ch);
 
-                // Unlike the analog loop, this loop does not test AxisNo for DBNull before reading
-                // it.
-                EXT_TBL_121_AmpTableItemValueDataTable tbl121_ch = SS06000MDBMng.Get_ExtAmpTableItemValueTable(this.clsRefTables.GetTBL500(chsRow.AxisNo), this.clsRefTables.GetExtTBL121(chsRow.AxisNo)
-                    , "170", ClsGetApplicationCode.GetChannelApplicationCode((Channel)ch));
-                EXT_TBL_121_AmpTableItemValueDataTable tbl121_dataType = SS06000MDBMng.Get_ExtAmpTableItemValueTable(this.clsRefTables.GetTBL500(chsRow.AxisNo), this.clsRefTables.GetExtTBL121(chsRow.AxisNo)
-                    , "170", ClsGetApplicationCode.GetDataTypeApplicationCode((Channel)ch));
+                // Like the analog loop, a channel with no axis gets empty tables.
+                EXT_TBL_121_AmpTableItemValueDataTable tbl121_ch = null;
+                EXT_TBL_121_AmpTableItemValueDataTable tbl121_dataType = null;
+                if (chsRow[this.tblChannelSelect.AxisNoColumn] == DBNull.Value)
+                {
+                    tbl121_ch = new EXT_TBL_121_AmpTableItemValueDataTable();
+                    tbl121_dataType = new EXT_TBL_121_AmpTableItemValueDataTable();
+                }
+                else
+                {
+                    tbl121_ch = SS06000MDBMng.Get_ExtAmpTableItemValueTable(this.clsRefTables.GetTBL500(chsRow.AxisNo), this.clsRefTables.GetExtTBL121(chsRow.AxisNo)
+                        , "170", ClsGetApplicationCode.GetChannelApplicationCode((Channel)ch));
+                    tbl121_dataType = SS06000MDBMng.Get_ExtAmpTableItemValueTable(this.clsRefTables.GetTBL500(chsRow.AxisNo), this.clsRefTables.GetExtTBL121(chsRow.AxisNo)
+                        , "170", ClsGetApplicationCode.GetDataTypeApplicationCode((Channel)ch));
+                }
 
                 CtrlDigitalSetting c = new CtrlDigitalSetting((Channel)ch, table_id_text, tbl121_ch, tbl121_dataType, this.Axis);
                 ((IChannelSettings)c).ChannelColor = ApplicationSettingsManager.Instance.DigitalColors[ch - 128];
@@ -696,6 +705,10 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
             // 軸情報の軸No
             foreach (AxisInfoRow axisRow in this.tblAxisInfo)
             {
+                if (axisRow.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 // Every axis in use must still exist, be connected and support scroll tracing
                 // before anything is written.
                 if (!this.ProjectManager.AxisInfo.ContainsKey(axisRow.AxisNo))
@@ -818,6 +831,10 @@ namespace CalvaVik.SetupSystem.SS06200.Dialog
             for (int i = 0; i < this.tblAxisInfo.Rows.Count; i++)
             {
                 AxisInfoRow axisRow = (AxisInfoRow)this.tblAxisInfo.Rows[i];
+                if (axisRow.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 foreach (CtrlAnalogSetting item in this.ctlAnalog)
                 {
                     ChannelParam param = ((IParameterSettings)item).Parameter;
