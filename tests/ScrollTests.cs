@@ -595,5 +595,73 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// デジタル CH の信号選択欄：表示される前に渡された信号は、表示（一覧のバインド）の後も残り、変更も通知しない（先頭の項目に替わらない）。
+        /// </summary>
+        [Fact]
+        public void DigitalSignalGivenBeforeShownStays()
+        {
+            using (var frm = new Form())
+            {
+                var select = new SS06200.ChCtrl.DigitalChSettingSelect(Channel.DigitalChannel_1);
+                select.ParameterItems = new[] { new SS06200.ChCtrl.DigitalParameterItem(1, "SON:Servo ON"), new SS06200.ChCtrl.DigitalParameterItem(2, "INP:In position"), new SS06200.ChCtrl.DigitalParameterItem(3, "ALM:Alarm") };
+                var param = new SS06000.Util.ChannelParameter();
+                param.InitValues();
+                param.ParamType = SS06000.Util.ChannelParameter.SettingType.Select;
+                param.ParamID = 3;
+                select.Parameter = param;
+                int changed = 0;
+                select.ParameterChanged += (s, e) => changed++;
+                frm.Controls.Add(select);
+                frm.Show();
+                Application.DoEvents();
+                Assert.Equal(3, select.Parameter.ParamID);
+                Assert.Equal("ALM:Alarm", All(select).OfType<ComboBox>().Single().Text);
+                Assert.Equal(0, changed);
+            }
+        }
+
+        /// <summary>
+        /// 測定の一覧：行を右クリックしてメニューの「コメント入力」を選ぶと、その行のコメント欄が編集になる。
+        /// </summary>
+        [Fact]
+        public void CommentMenuEditsTheClickedRowsComment()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                ProjectManager project = ProjectWithAxis(amp);
+                try
+                {
+                    using (var frm = OpenOnAmp(project))
+                    try
+                    {
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(1000);
+                        Find<Button>(frm, "dGraphScrollExecute").PerformClick();
+                        Pump(200);
+                        var list = Find<DataGridView>(frm, "dMeasureDataList");
+                        int comment = list.Columns["dMeasureDataList_CommentColumn"].Index;
+                        Assert.True(list.Rows.Count > 0);
+                        System.Drawing.Rectangle cell = list.GetCellDisplayRectangle(0, list.Rows.Count - 1, false);
+                        Action<string, object> handler = (name, arg) => typeof(FrmOperationScroll).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(frm, new[] { list, arg });
+                        handler("dMeasureDataList_MouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0));
+                        handler("dMeasureInfoContextMenu_InputComment_Click", EventArgs.Empty);
+                        Assert.True(list.IsCurrentCellInEditMode);
+                        Assert.Equal(comment, list.CurrentCell.ColumnIndex);
+                        Assert.Equal(list.Rows.Count - 1, list.CurrentCell.RowIndex);
+                        list.CancelEdit();
+                    }
+                    finally
+                    {
+                        using (AnswerDialogs(null, DialogResult.No, null, frm)) { frm.Close(); }
+                    }
+                }
+                finally
+                {
+                    project.AxisInfo["1"].DisConnect();
+                }
+            }
+        }
     }
 }

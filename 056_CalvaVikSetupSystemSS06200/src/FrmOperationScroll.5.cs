@@ -91,7 +91,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 
 			if (info.Type == DataGridViewHitTestType.Cell)
 			{
-				dMeasureDataList[info.ColumnIndex, info.RowIndex].Selected = true;
+				dMeasureDataList.CurrentCell = dMeasureDataList[info.ColumnIndex, info.RowIndex];
 				return;
 			}
 
@@ -113,7 +113,7 @@ namespace CalvaVik.SetupSystem.SS06200 {
 
         private void dMeasureInfoContextMenu_InputComment_Click(Object sender, EventArgs e) {
             // 測定結果リストのコメントカラムにフォーカスを強制 --> 読み取り専用を解除
-            dMeasureDataList.CurrentRow.Cells[dMeasureDataList_CommentColumn.Index].Selected = true;
+            dMeasureDataList.CurrentCell = dMeasureDataList.CurrentRow.Cells[dMeasureDataList_CommentColumn.Index];
             // BeginEdit(true) selects the whole comment text for typing.
             dMeasureDataList.BeginEdit(true);
         }
