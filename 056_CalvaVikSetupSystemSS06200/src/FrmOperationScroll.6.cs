@@ -743,7 +743,7 @@ namespace CalvaVik.SetupSystem.SS06200
             {
                 // Any other failure is handled as an unexpected scrolling error, which stops
                 // scrolling and shows the exception.
-                this.scrollMeasurer_ScrollingError(this, new ScrollingErrorEventArgs(ScrollingErrorEventArgs.ErrorTypeEnum.Unexpected, ex));
+                this.BeginInvoke(new MethodInvoker(() => { this.scrollMeasurer_ScrollingError(this, new ScrollingErrorEventArgs(ScrollingErrorEventArgs.ErrorTypeEnum.Unexpected, ex)); }));
             }
         }
 
