@@ -116,12 +116,12 @@ namespace CalvaVik.SetupSystem.SS06200
                 return;
             }
             //
-            foreach (var axisMngr in axisList.Values)
+            foreach (var axisMngr in subscribedAxis)
             {
-                // Handlers are detached only from axes still in the list; an axis already removed
-                // from the list keeps its subscription.
+                // Handlers are detached from every axis that is still subscribed.
                 axisMngr.ConnectStateChanged -= axisMngr_ConnectStateChanged;
             }
+            subscribedAxis.Clear();
             axisList.ProjectDataChanged -= axisList_ProjectDataChanged;
             //
             scrollableAxis.Clear();
@@ -151,14 +151,24 @@ namespace CalvaVik.SetupSystem.SS06200
                     addManage(e.Axis);
                     break;
                 case ProjectDataChangedEventArgs.DataChangedAction.Remove:
-                    // A removed axis keeps its ConnectStateChanged subscription here; a later
-                    // connect on it can put it back in the set through addManage.
+                    // A removed axis loses its ConnectStateChanged subscription here, so a later
+                    // connect on it does not put it back in the set.
                     removeManage(e.Axis);
+                    if (e.Axis != null)
+                    {
+                        e.Axis.ConnectStateChanged -= axisMngr_ConnectStateChanged;
+                        subscribedAxis.Remove(e.Axis);
+                    }
                     break;
                 case ProjectDataChangedEventArgs.DataChangedAction.Clear:
-                    // Clear empties the scroll set but leaves every axis subscribed to
+                    // Clear empties the scroll set and unsubscribes every axis from
                     // ConnectStateChanged.
                     clearManage();
+                    foreach (var axisMngr in subscribedAxis)
+                    {
+                        axisMngr.ConnectStateChanged -= axisMngr_ConnectStateChanged;
+                    }
+                    subscribedAxis.Clear();
                     break;
                 default:
                     break;
@@ -209,6 +219,7 @@ namespace CalvaVik.SetupSystem.SS06200
             // axis re-added on an Add notification or a reconnect never fires the connect-state
             // handler twice.
             axisMngr.ConnectStateChanged += axisMngr_ConnectStateChanged;
+            subscribedAxis.Add(axisMngr);
             //
             if (axisMngr.IsConnected && !axisMngr.IsSpecialAmp && axisMngr.SupportFunctionStatus.DriveScroll)
             {
@@ -336,6 +347,11 @@ namespace CalvaVik.SetupSystem.SS06200
         ///     オペレーションスクロール対象のAxis
         /// </summary>
         private HashSet<AxisManager> scrollableAxis
+            = new HashSet<AxisManager>();
+        /// <summary>
+        ///     接続状態変更を購読中のAxis
+        /// </summary>
+        private HashSet<AxisManager> subscribedAxis
             = new HashSet<AxisManager>();
     }
 }
