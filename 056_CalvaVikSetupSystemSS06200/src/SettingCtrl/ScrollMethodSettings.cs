@@ -233,12 +233,14 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
         {
             dSamplingPeriod.TextChanged += (object s, EventArgs arg) =>
             {
-                this.IsSamplingPeriodUnknown = dSamplingPeriod.IsError;
-                if (!dSamplingPeriod.IsError)
+                bool isError = dSamplingPeriod.IsError;
+                decimal value = isError ? 0m : dSamplingPeriod.Value;
+                this.IsSamplingPeriodUnknown = isError;
+                if (!isError)
                 {
                     // The cast to ushort cannot overflow, because the box range of 1-15000 fits
                     // within 0-65535.
-                    SamplingPeriod = (ushort)dSamplingPeriod.Value;
+                    SamplingPeriod = (ushort)value;
                 }
             };
         }
