@@ -141,18 +141,8 @@ namespace CalvaVik.SetupSystem.SS00050
 			{
 				if((mCommThread.ThreadState & ThreadState.Stopped) != 0)
 				{
-					releaseQueuedRequests();
+					mSendBuff.ReleaseAllRequests();
 				}
-			}
-		}
-
-		private void releaseQueuedRequests()
-		{
-			RequestProcess queued;
-			while((queued = mSendBuff.GetNextRequest()) != null)
-			{
-				queued.Result = CommunicationResult.None;
-				queued.AutoResetEv.Set();
 			}
 		}
 		internal void EntryRoughRequest(RequestProcess request)
@@ -269,7 +259,7 @@ namespace CalvaVik.SetupSystem.SS00050
 					mCurrentRequest = null;
 				}
 
-				releaseQueuedRequests();
+				mSendBuff.ReleaseAllRequests();
 
 				mTcpClient.Close();
 			}

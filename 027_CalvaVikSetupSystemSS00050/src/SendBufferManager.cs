@@ -189,6 +189,18 @@ namespace CalvaVik.SetupSystem.SS00050
 			}
 		}
 
+		internal void ReleaseAllRequests()
+		{
+			// Signals every queued request with no result, so that callers blocked in WaitOne
+			// return once the communication thread has stopped.
+			RequestProcess request;
+			while((request = GetNextRequest()) != null)
+			{
+				request.Result = CommunicationResult.None;
+				request.AutoResetEv.Set();
+			}
+		}
+
 		internal RequestProcess GetNextRequest()
 		{
 			lock(objLockBuffer)

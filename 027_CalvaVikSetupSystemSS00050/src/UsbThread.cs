@@ -199,18 +199,8 @@ namespace CalvaVik.SetupSystem.SS00050
             {
                 if ((mCommThread.ThreadState & ThreadState.Stopped) != 0)
                 {
-                    releaseQueuedRequests();
+                    mSendBuff.ReleaseAllRequests();
                 }
-            }
-        }
-
-        private void releaseQueuedRequests()
-        {
-            RequestProcess queued;
-            while ((queued = mSendBuff.GetNextRequest()) != null)
-            {
-                queued.Result = CommunicationResult.None;
-                queued.AutoResetEv.Set();
             }
         }
         #endregion
@@ -381,7 +371,7 @@ namespace CalvaVik.SetupSystem.SS00050
                     mCurrentRequest = null;
                 }
 
-                releaseQueuedRequests();
+                mSendBuff.ReleaseAllRequests();
             }
         }
 

@@ -102,6 +102,20 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit
             ExecRefreshActionOnRegist = false;
         }
 
+        /// <summary>
+        /// 行を作り直す前に、コンテナのコントロールを全て外し、残すもの（デザイナのひな形など）以外を破棄する。
+        /// </summary>
+        protected static void ClearAndDisposeControls(Control container, params Control[] keep)
+        {
+            Control[] oldCtrls = new Control[container.Controls.Count];
+            container.Controls.CopyTo(oldCtrls, 0);
+            container.Controls.Clear();
+            foreach (Control oldCtrl in oldCtrls)
+            {
+                if (Array.IndexOf(keep, oldCtrl) < 0) oldCtrl.Dispose();
+            }
+        }
+
         private void execute(RefreshActionInfo action)
         {
             bool refreshing = IsRefreshing;

@@ -344,14 +344,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
                 // Rows are rebuilt on each refresh, so the old ones are removed first. This also
                 // removes the designer template row, which is kept only as a size and style
                 // source.
-                var oldRows = new Control[this.dPositioningDeviationContent.Controls.Count];
-                this.dPositioningDeviationContent.Controls.CopyTo(oldRows, 0);
-                this.dPositioningDeviationContent.Controls.Clear();
-                foreach (var oldRow in oldRows) {
-                    if (oldRow != this.dPositioningDeviationDmy) {
-                        oldRow.Dispose();
-                    }
-                }
+                ClearAndDisposeControls(this.dPositioningDeviationContent, this.dPositioningDeviationDmy);
 
                 bool set = false;
 

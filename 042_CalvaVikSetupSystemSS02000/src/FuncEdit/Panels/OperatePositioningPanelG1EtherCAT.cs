@@ -322,17 +322,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // Rows are rebuilt from scratch on every refresh. Clearing also takes the
                 // design-time dummy out of the content panel; after that the dummy serves only as
                 // a template for size and style.
-                Control[] oldRows =
-                    new Control[ this.dPositioningDeviationContent.Controls.Count ];
-                this.dPositioningDeviationContent.Controls.CopyTo( oldRows , 0 );
-                this.dPositioningDeviationContent.Controls.Clear( );
-                foreach( Control oldRow in oldRows )
-                {
-                    if( oldRow != this.dPositioningDeviationDmy )
-                    {
-                        oldRow.Dispose( );
-                    }
-                }
+                ClearAndDisposeControls( this.dPositioningDeviationContent, this.dPositioningDeviationDmy );
 
                 Boolean isSetted = false;
                 CtrlParameterFuncEdit parameterCtrl;

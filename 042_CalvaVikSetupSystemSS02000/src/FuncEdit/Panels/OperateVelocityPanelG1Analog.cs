@@ -254,13 +254,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 			{
 				// Rows are rebuilt on every refresh. Clearing also removes the title label, which
 				// is re-added after the loop.
-				Control[] oldCtrls = new Control[dInternalVelocityCommandContent.Controls.Count];
-				dInternalVelocityCommandContent.Controls.CopyTo(oldCtrls, 0);
-				dInternalVelocityCommandContent.Controls.Clear();
-				foreach (Control oldCtrl in oldCtrls)
-				{
-					if (oldCtrl != dIntVelCmd_Title && oldCtrl != dIntVelCmdDmy) oldCtrl.Dispose();
-				}
+				ClearAndDisposeControls(dInternalVelocityCommandContent, dIntVelCmd_Title, dIntVelCmdDmy);
 				Boolean flag = false;
 				CtrlParameterFuncEdit ctrl;
 				foreach (var pair in VisibleIntVelCmdCondition)

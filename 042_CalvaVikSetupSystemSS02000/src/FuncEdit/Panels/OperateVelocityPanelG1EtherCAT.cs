@@ -248,13 +248,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
             if (lNeedUpdate)
             {
                 //全て削除
-                Control[] lOldCtrls = new Control[dInternalVelocityCommandContent.Controls.Count];
-                dInternalVelocityCommandContent.Controls.CopyTo(lOldCtrls, 0);
-                dInternalVelocityCommandContent.Controls.Clear();
-                foreach (Control lOld in lOldCtrls)
-                {
-                    if (lOld != dIntVelCmd_Title && lOld != dIntVelCmdDmy) lOld.Dispose();
-                }
+                ClearAndDisposeControls(dInternalVelocityCommandContent, dIntVelCmd_Title, dIntVelCmdDmy);
 
                 //ユーザパラメータ配置ループ
                 bool lSucceed = false;

@@ -455,16 +455,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                     // Earlier monitor rows are removed before rebuilding, so repeated refreshes do
                     // not stack duplicates. This also removes the template control from the panel,
                     // but its height is still read for the size calculation.
-                    Control[] oldMonitorCtrls = new Control[this.dMotorEncoderCurrentContent.Controls.Count];
-                    this.dMotorEncoderCurrentContent.Controls.CopyTo(oldMonitorCtrls, 0);
-                    this.dMotorEncoderCurrentContent.Controls.Clear();
-                    foreach (Control oldCtrl in oldMonitorCtrls)
-                    {
-                        if (oldCtrl != this.ctrlCurrentSettingParamDmy)
-                        {
-                            oldCtrl.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls(this.dMotorEncoderCurrentContent, this.ctrlCurrentSettingParamDmy);
                     foreach (AppAddrItem addr in AddrItem_Monitors)
                     {
                         ApplicationAddressInfoManager.AppAddrInfo tmpAddrInfo = addrInfo.GetValue(addr);

@@ -428,14 +428,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
                     // This also takes the designer dummy row out of the content panel. The dummy
                     // stays useful only as a size and style template, so Count afterwards equals
                     // the number of monitors added.
-                    var oldMonitorCtrls = new Control[dMotorEncoderCurrentContent.Controls.Count];
-                    dMotorEncoderCurrentContent.Controls.CopyTo(oldMonitorCtrls, 0);
-                    dMotorEncoderCurrentContent.Controls.Clear();
-                    foreach (var oldCtrl in oldMonitorCtrls) {
-                        if (oldCtrl != ctrlCurrentSettingParamDmy) {
-                            oldCtrl.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls(dMotorEncoderCurrentContent, ctrlCurrentSettingParamDmy);
                     // The addresses are walked in list order and each new row is brought to the
                     // front. Missing addresses are skipped without leaving a gap.
                     foreach (var addrItem in AddrItem_Monitors) {

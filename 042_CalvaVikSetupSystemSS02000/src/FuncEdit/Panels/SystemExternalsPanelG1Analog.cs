@@ -353,16 +353,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                     // Pages are rebuilt on every refresh. Clearing also removes the designer
                     // placeholder dCtrlSet_Basic_Dmy, which afterwards serves only as a layout
                     // template through SetDesignDmyViewSetting.
-                    var oldPages = new Control[ dControllerSettingsBasicPanel.Controls.Count ];
-                    dControllerSettingsBasicPanel.Controls.CopyTo( oldPages, 0 );
-                    dControllerSettingsBasicPanel.Controls.Clear();
-                    foreach( var oldPage in oldPages )
-                    {
-                        if( oldPage != dCtrlSet_Basic_Dmy )
-                        {
-                            oldPage.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls( dControllerSettingsBasicPanel, dCtrlSet_Basic_Dmy );
                     // Pages are created in dictionary order, and items whose DataType does not
                     // match are skipped without leaving a gap.
                     foreach( var kvp in AddrItem_SettingsBasicGroup )
@@ -414,16 +405,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 {
                     // The general I/O pages are rebuilt the same way. The placeholder
                     // dCtrlSet_IO_Dmy is removed and kept only as the template.
-                    var oldPages = new Control[ dControllerSettingsIoPanel.Controls.Count ];
-                    dControllerSettingsIoPanel.Controls.CopyTo( oldPages, 0 );
-                    dControllerSettingsIoPanel.Controls.Clear();
-                    foreach( var oldPage in oldPages )
-                    {
-                        if( oldPage != dCtrlSet_IO_Dmy )
-                        {
-                            oldPage.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls( dControllerSettingsIoPanel, dCtrlSet_IO_Dmy );
                     foreach( var kvp in AddrItem_SettingsIoGroup )
                     {
                         var addrItem = kvp.Key;

@@ -446,14 +446,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
                 using (new LayoutSuspender(dControllerSettingsBasicPanel)) {
                     // Clearing also removes the designer placeholder control. That control is
                     // still used as the layout template passed to SetDesignDmyViewSetting.
-                    var oldPages = new Control[dControllerSettingsBasicPanel.Controls.Count];
-                    dControllerSettingsBasicPanel.Controls.CopyTo(oldPages, 0);
-                    dControllerSettingsBasicPanel.Controls.Clear();
-                    foreach (var oldPage in oldPages) {
-                        if (oldPage != dCtrlSet_Basic_Dmy) {
-                            oldPage.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls(dControllerSettingsBasicPanel, dCtrlSet_Basic_Dmy);
                     foreach (var pair in AddrItem_SettingsBasicGroup) {
                         var item = pair.Key;
                         var type = pair.Value;
@@ -501,14 +494,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels {
             if (isVisibleGroup) {
                 var appAddrInfo = ParameterEditInfo.AddressInfo;
                 using (new LayoutSuspender(dControllerSettingsBasicPanel)) {
-                    var oldPages = new Control[dControllerSettingsIoPanel.Controls.Count];
-                    dControllerSettingsIoPanel.Controls.CopyTo(oldPages, 0);
-                    dControllerSettingsIoPanel.Controls.Clear();
-                    foreach (var oldPage in oldPages) {
-                        if (oldPage != dCtrlSet_IO_Dmy) {
-                            oldPage.Dispose();
-                        }
-                    }
+                    ClearAndDisposeControls(dControllerSettingsIoPanel, dCtrlSet_IO_Dmy);
                     foreach (var pair in AddrItem_SettingsIoGroup) {
                         var item = pair.Key;
                         var type = pair.Value;
