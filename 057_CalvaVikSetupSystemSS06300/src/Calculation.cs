@@ -167,7 +167,7 @@ namespace CalvaVik.SetupSystem.SS06300
                     decimal range1 = deltaConduction.Key[1];
 
                     // Skips tuning bands that do not overlap the requested range.
-                    if (range1 < minF || range0 > maxF)
+                    if (range1 < minF || range0 >= maxF)
                         continue;
 
                     decimal minFreq = Math.Max(range0, minF);
