@@ -653,7 +653,7 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
                 if (isPause) { return true; }
 
                 Request reqop;
-                lock (requestSync)
+                lock (dataSync)
                 {
                     // Taking the pending request and clearing it together means each stored
                     // request is seen once; the taken value then stays in currentOperation and is
@@ -814,8 +814,8 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
         {
             isPause = false;
 
-            // Threads that still exist are reused; they are only rebuilt after termTestOperation
-            // has set both to null.
+            // Threads that still exist are reused; both are rebuilt after termTestOperation
+            // has set them to null.
             if (commThread != null && notifyThread != null)
             {
                 return;
@@ -834,13 +834,21 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
         void startComThread()
         {
             // Start notify first!! (To protect operation error.)
-            if (notifyThread != null && notifyThread.ThreadState != ThreadState.Running)
+            if (notifyThread != null && (notifyThread.ThreadState & ThreadState.Unstarted) != 0)
             {
                 notifyThread.Start();
             }
 
+            // A communication thread that ended on an error is replaced by a new one.
+            if (commThread != null && (commThread.ThreadState & ThreadState.Stopped) != 0)
+            {
+                commThread = new Thread(commandSendWork);
+                CommonUtil.SetCulture(commThread);
+                commThread.Name = "TestOperation Communication Thread";
+            }
+
             // Start command when event occured.
-            if (commThread != null && commThread.ThreadState != ThreadState.Running)
+            if (commThread != null && (commThread.ThreadState & ThreadState.Unstarted) != 0)
             {
                 commThread.Start();
             }
