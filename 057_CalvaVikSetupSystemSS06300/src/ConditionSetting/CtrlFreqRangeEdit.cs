@@ -270,8 +270,8 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             {
                 case "03":
                 case "04":
-                    LimitUpperU = decimal.Parse(upper.LimitUpper, System.Globalization.NumberStyles.HexNumber);
-                    LimitLowerU = decimal.Parse(upper.LimitLower, System.Globalization.NumberStyles.HexNumber);
+                    LimitUpperU = SetupSystem.SS00001.ConvertUtil.ToNumber(upper.LimitUpper, 0, upper.DataTypeCode == "03");
+                    LimitLowerU = SetupSystem.SS00001.ConvertUtil.ToNumber(upper.LimitLower, 0, upper.DataTypeCode == "03");
                     break;
 
                 default:
@@ -285,8 +285,8 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
             {
                 case "03":
                 case "04":
-                    LimitUpperL = decimal.Parse(lower.LimitUpper, System.Globalization.NumberStyles.HexNumber);
-                    LimitLowerL = decimal.Parse(lower.LimitLower, System.Globalization.NumberStyles.HexNumber);
+                    LimitUpperL = SetupSystem.SS00001.ConvertUtil.ToNumber(lower.LimitUpper, 0, lower.DataTypeCode == "03");
+                    LimitLowerL = SetupSystem.SS00001.ConvertUtil.ToNumber(lower.LimitLower, 0, lower.DataTypeCode == "03");
                     break;
 
                 default:
