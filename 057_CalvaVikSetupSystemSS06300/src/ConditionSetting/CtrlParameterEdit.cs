@@ -579,9 +579,9 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
         private void TableValueChanged(object sender, EventArgs e)
         {
             // A null selection leaves Value unchanged, but ValueChanged is still raised.
-            if (this.tblEdit.Value != null && this.Value != decimal.Parse((string)this.tblEdit.Value))
+            if (this.tblEdit.Value != null && this.Value != Convert.ToInt64((string)this.tblEdit.Value, 16))
             {
-                this.Value = decimal.Parse((string)this.tblEdit.Value);
+                this.Value = Convert.ToInt64((string)this.tblEdit.Value, 16);
             }
 
             if (this.valueChanged != null)
