@@ -35,6 +35,7 @@ namespace CalvaVik.SetupSystem.SS06300
         public void start()
         {
             thread = new Thread(new ThreadStart(ElapsedTimeEvent));
+            thread.IsBackground = true;
             CommonUtil.SetCulture(thread);
             // Set before Start so the first event reports a span near zero.
             dtStart = DateTime.Now;
@@ -58,9 +59,10 @@ namespace CalvaVik.SetupSystem.SS06300
             {
                 while (true)
                 {
-                    if (elapsedTimeHandler != null)
+                    EventHandler<ElapsedTimeEventArgs> handler = elapsedTimeHandler;
+                    if (handler != null)
                     {
-                        elapsedTimeHandler(this, new ElapsedTimeEventArgs(DateTime.Now - dtStart));
+                        handler(this, new ElapsedTimeEventArgs(DateTime.Now - dtStart));
                     }
                     // The interval is one second plus handler time, so ticks drift; the reported
                     // span still comes from DateTime.Now.
