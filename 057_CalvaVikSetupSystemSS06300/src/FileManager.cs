@@ -964,9 +964,8 @@ namespace CalvaVik.SetupSystem.SS06300
             sw.WriteLine(this.addDmyStr(minfo.CurrentCommandValue.ToString(), (vCount - 1)));              // %            ;累計トルク指令値
             sw.WriteLine(this.addDmyStr(minfo.LimitUpperFrequency.ToString(), (vCount - 1)));              // Hz           ;測定周波数上限値
             sw.WriteLine(this.addDmyStr(minfo.LimitLowerFrequency.ToString(), (vCount - 1)));              // Hz           ;測定周波数下限値
-            // The step exponent is written as two hex digits, but ReadExtensionTempFile1 parses it
-            // with Convert.ToByte as decimal. Values of 10 or more therefore do not read back the
-            // same.
+            // The step exponent is written as two hex digits, and ReadExtensionTempFile1 parses it
+            // back as hex.
             sw.WriteLine(this.addDmyStr(minfo.DeltaLogIndex.ToString("X2"), (vCount - 1)));                // -            ;刻み比指数
             sw.WriteLine(this.addDmyStr(Convert.ToByte(minfo.PreventionMisalignment).ToString(), (vCount - 1)));              // -            ;位相ズレ防止機能
             sw.WriteLine(this.addDmyStr(minfo.DeviationCounterOverflow.ToString(), (vCount - 1)));         // pulse        ;偏差カウンタオーバーフロー量
@@ -1344,13 +1343,12 @@ namespace CalvaVik.SetupSystem.SS06300
                 }
 
                 // The row is padded or truncated to exactly 11 fields. Missing trailing fields
-                // become "", so the byte.Parse of fields 7 and 9 throws on files that omit them.
-                // Fields 6 and 8 are defaulted to "0" when empty.
+                // become "". Fields 7 and 9 are defaulted to "0" when empty.
                 aData = this.strsResize(aData, 11);
                 for (int i = 0; i < aData.Length; i++)
                 {
                     aData[i] = aData[i].Trim();
-                    if (i == 6 || i == 8)
+                    if (i == 7 || i == 9)
                     {
                         if (aData[i].Length == 0)
                         {
@@ -1728,7 +1726,7 @@ namespace CalvaVik.SetupSystem.SS06300
             this.MeasInfo.LimitLowerFrequency = Convert.ToDecimal(aData[0]);          // Hz           ;測定周波数下限値
             aData = CsvUtils.SplitCsvValue(sr.ReadLine().Trim());
             line++;
-            this.MeasInfo.DeltaLogIndex = Convert.ToByte(aData[0]);                   // -            ;刻み比指数
+            this.MeasInfo.DeltaLogIndex = Convert.ToByte(aData[0], 16);               // -            ;刻み比指数
             aData = CsvUtils.SplitCsvValue(sr.ReadLine().Trim());
             line++;
             this.MeasInfo.PreventionMisalignment = Convert.ToInt32(aData[0]) == 0 ? false : true;     // -            ;位相ズレ防止機能
