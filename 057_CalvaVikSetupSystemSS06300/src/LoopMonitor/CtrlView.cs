@@ -287,6 +287,11 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
 
                 this.setValueExtParamter();
             }
+            catch (System.IO.IOException ex)
+            {
+                LogManager.WriteErrorLog(ex);
+                MessageManager.Show("MSG_09000_W001", this.Parent.TopLevelControl.Text);
+            }
             finally
             {
                 this.Cursor = Cursors.Default;
@@ -583,8 +588,7 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
                 {
                     // A failed transfer aborts the whole loop by throwing. Entries already
                     // appended to OpeLoopParameter and ReadValue fields already updated stay as
-                    // they are. The event handler has no catch, so the exception leaves it after
-                    // the cursor is restored.
+                    // they are. The event handler catches the exception and shows a warning.
                     throw new System.IO.IOException(string.Empty);
                 }
 
@@ -592,8 +596,8 @@ namespace CalvaVik.SetupSystem.SS06300.LoopMonitor
                 paramInfo.ReadValue = AddressParameterReadService.ParseRecieveValue(dataLen, proc.RecvService[0])[0];
 
                 InfoCtrlLoopParam.MonKind monKind = (paramInfo.IsAddressInput) ? InfoCtrlLoopParam.MonKind.Address : InfoCtrlLoopParam.MonKind.Param;
-                byte groupID = paramInfo.GroupID;
-                byte addressID = paramInfo.ID;
+                int groupID = (paramInfo.IsAddressInput) ? paramInfo.Address : paramInfo.GroupID;
+                byte addressID = (paramInfo.IsAddressInput) ? (byte)paramInfo.DataLengthType : paramInfo.ID;
 
                 // Every parameter is read and given a display text, but only those with IsView set
                 // are added to the measurement's parameter list. The list is appended to, not
