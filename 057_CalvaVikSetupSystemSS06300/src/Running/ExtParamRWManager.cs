@@ -83,6 +83,10 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             request.SendService.Add(AddressParameterWriteService.CreateSendServiceString(this.rowMeasFreq.Address.ToString("X6"), byte.Parse(this.rowMeasFreq.DataLen), writeFreq));
             AxisUtils.LoggedCommandRequest(request);
             CommunicationResult cResult = request.Result;
+            if (cResult != CommunicationResult.Success)
+            {
+                throw new IOException("Parameter write error.");
+            }
         }
 
         /// <summary>
