@@ -366,7 +366,8 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             // Axisイベント登録
             Axis.ConnectStateChanged += new EventHandler(Axis_ConnectStateChanged);
 
-            // These handlers are added when the window loads and removed only in measureAbort.
+            // These handlers are added when the window loads and removed in measureAbort or when
+            // the window is disposed.
             ComSysAnaContoroller.ResponseReceivedEvent += new EventHandler<SysanaContoroller.
                                         RequestResponseEventArgs>(ComSysAna_ResponseReceived);
             ComSysAnaContoroller.RequestErrorEvent += new EventHandler<SysanaContoroller.
@@ -869,6 +870,20 @@ namespace CalvaVik.SetupSystem.SS06300.Running
         /// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (Axis != null)
+                {
+                    Axis.ConnectStateChanged -= new EventHandler(Axis_ConnectStateChanged);
+                }
+                if (ComSysAnaContoroller != null)
+                {
+                    ComSysAnaContoroller.ResponseReceivedEvent -= new EventHandler
+                        <SysanaContoroller.RequestResponseEventArgs>(ComSysAna_ResponseReceived);
+                    ComSysAnaContoroller.RequestErrorEvent -= new EventHandler
+                                        <SysanaContoroller.RequestErrorEventArgs>(ComSysAna_RequestError);
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
