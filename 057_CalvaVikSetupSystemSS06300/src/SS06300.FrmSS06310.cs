@@ -1230,6 +1230,11 @@ namespace CalvaVik.SetupSystem.SS06300
 
         private void SetStatusLabel(string receivecode)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new SetStatusLabelHandler(this.SetStatusLabel), receivecode);
+                return;
+            }
             if (stateLabel.IsDisposed)
                 return;
 
