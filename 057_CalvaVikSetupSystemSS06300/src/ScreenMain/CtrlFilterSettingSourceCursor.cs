@@ -12,6 +12,8 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 
     public class CtrlFilterSettingSourceCursor : UserControlWithContainer
     {
+        // True while RefreshNotchFilterCursorControls loads the selected filter into the controls.
+        private bool isRefreshingCursorControls = false;
 
         /// <summary>
         /// One panel serves every notch filter. The combo box picks which filter it edits, and the
@@ -115,7 +117,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             // Edits made here go to the selected filter and to its own panel, so both panels show
             // the same current values.
             var selected = cmbTargetValue.SelectedItem as InfoNotchFilter;
-            if (selected == null)
+            if (selected == null || this.isRefreshingCursorControls)
                 return;
 
             //-- x3 -> source
@@ -146,6 +148,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             // Layout is resumed in finally, so an exception while rebinding does not leave the
             // panel with layout suspended.
             try {
+                this.isRefreshingCursorControls = true;
                 this.SuspendLayoutDescendant();
                 // 値コントロールにフィルタの情報を反映
                                     // 周波数
@@ -175,6 +178,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
                 selected.CurrentValueCharSelect = selected.Control.CurrentValueCharSelect;
                 this.ctrlCharSelect.CurrentValue = selected.CurrentValueCharSelect;
             } finally {
+                this.isRefreshingCursorControls = false;
                 this.ResumeLayoutDescendant();
             }
 
