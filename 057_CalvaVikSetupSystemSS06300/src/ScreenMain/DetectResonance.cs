@@ -271,10 +271,10 @@ public class DetectResonance
                             double freqReso = outFreq[resoIdx];
                             info.ResonanceIndex = resoIdx;
                             info.ResonanceFreq = freqReso;
-                            // Compares derivative values, not gains, at the two indices; a pair is
-                            // kept only if they differ by more than 2. The pair is dropped either
+                            // Compares the gains at the two indices; a pair is kept only if they
+                            // differ by more than 2. The pair is dropped either
                             // way, and the search restarts at the next dip.
-                            double deltaGain = diffList[info.ResonanceIndex].Value - diffList[info.AntiresonanceIndex].Value;
+                            double deltaGain = dataList.ElementAt(info.ResonanceIndex) - dataList.ElementAt(info.AntiresonanceIndex);
                             deltaGain = Math.Abs(deltaGain);
                             if (2 < deltaGain) //差が2%を超えていた場合のみ共振周波数としてみなす、それ以下の波形は摂動を拾ってしまっているとみなす
                             {
