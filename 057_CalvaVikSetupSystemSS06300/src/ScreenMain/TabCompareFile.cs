@@ -345,7 +345,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             if (e.Button == MouseButtons.Right) {
                 DataGridView.HitTestInfo info = this.dMeasureDataList.HitTest(e.X, e.Y);
                 if (info.Type == DataGridViewHitTestType.Cell) {
-                    this.dMeasureDataList[info.ColumnIndex, info.RowIndex].Selected = true;
+                    this.dMeasureDataList.CurrentCell = this.dMeasureDataList[info.ColumnIndex, info.RowIndex];
                 }
                 else {
                     // A right-click outside any cell sets this flag so the context menu that opens
@@ -373,7 +373,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             if (this.dMeasureDataList.Rows.Count <= 0 || e.RowIndex < 0 || e.ColumnIndex < 0) { return; }
 
             // Re-evaluates Delete so that it is disabled while the reference row is selected.
-            this.updateButtonEnabled();
+            this.BeginInvoke(new MethodInvoker(this.updateButtonEnabled));
         }
 
         /// <summary>
