@@ -586,7 +586,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
             Size textSize;
             // Measurement follows the renderer the label actually uses: TextRenderer for GDI,
             // Graphics for GDI+. Otherwise the height would not match the drawn text.
-            if( targetLabel.UseCompatibleTextRendering )
+            if( !targetLabel.UseCompatibleTextRendering )
             {
                 //GDIを使用したLabelと同じサイズ測定を行います。
                 var flags = TextFormatFlags.Default;
