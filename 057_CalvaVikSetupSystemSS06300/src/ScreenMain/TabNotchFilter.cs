@@ -221,7 +221,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 			this.container.AutoModelResoanceFreq = null;
 			if (this.container.AddrInfoModelAntiReso != null && this.container.AddrInfoModelResonance != null)
 			{
-				InfoResonanceData infoResonanceData = this.container.DetectedResonance.FirstOrDefault_GeMin_LeMax(this.container.AddrInfoModelResonance, this.container.AddrInfoModelResonance);
+				InfoResonanceData infoResonanceData = this.container.DetectedResonance.FirstOrDefault_GeMin_LeMax(this.container.AddrInfoModelResonance, this.container.AddrInfoModelAntiReso);
 				if (infoResonanceData != null)
 				{
 					this.container.AutoModelAntiResoFreq = new double?(infoResonanceData.AntiresonanceFreq);
