@@ -362,10 +362,8 @@ namespace CalvaVik.SetupSystem.SS06300
             // points-per-decade value.
             int dVal = 0;
 
-            // The test uses || and not &&. When row is non-null, DataTypeCode is never checked, so
-            // any data type goes on to the table lookup. When row is null, the right operand still
-            // reads row.DataTypeCode.
-            if (row != null || row.DataTypeCode == "10")
+            // Only a non-null row of the select-table data type goes on to the table lookup.
+            if (row != null && row.DataTypeCode == "10")
             {
                 //Variable false
                 if (value == (byte)DeltaLogIndex.DeltaLogForTuning)//4
@@ -403,8 +401,7 @@ namespace CalvaVik.SetupSystem.SS06300
             }
             else
             {
-                // A null row reaches this branch only if the condition above does not already
-                // fault on row.DataTypeCode.
+                // A null row or a row of any other data type reaches this branch.
                 throw new SetupApplicationException(MessageManager.GetMessage("MSG_E020"));
             }
 
