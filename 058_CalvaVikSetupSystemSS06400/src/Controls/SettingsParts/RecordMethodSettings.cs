@@ -384,7 +384,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts
 
             // The drop-down is not data-bound to its label, so the label text is copied here after
             // each selection change.
-            this.readOnlyControls[this.dTraceModeSelect].Text = this.dTraceModeSelect.Text;
+            if (this.readOnlyControls != null) { this.readOnlyControls[this.dTraceModeSelect].Text = this.dTraceModeSelect.Text; }
         }
         /// <summary>
         /// サンプリング分周(基本サンプリングタイムの倍数)の<see cref="Control"/>を更新します。
@@ -487,7 +487,7 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts
 
             // The traceable time also needs a known trace mode. The sampling time above is still
             // shown without one.
-            if (this.propTraceModeUnknown || this.propTraceMode == null) { return; }
+            if (this.propTraceModeUnknown || this.propTraceMode == null) { this.dTraceableTime.Text = string.Empty; return; }
 
             var points = this.propTraceMode.Value.GetBufferingPoints();
             // Example: a sampling time of 250 with 1000 buffering points gives a traceable time of
