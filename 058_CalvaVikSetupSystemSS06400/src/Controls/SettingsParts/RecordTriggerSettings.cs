@@ -325,6 +325,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts {
       refreshReadOnlyTriggerSlope();
     }
     private void refreshReadOnlyTriggerSlope() {
+      if (this.readOnlyControls == null) {
+        return;
+      }
       this.readOnlyControls[this.dTriggerSlopeSelector].Text = this.dTriggerSlopeSelector.Text;
       // In the error state only the text is shown, with no icon.
       if (this.dTriggerSlopeSelector.IsError) {
@@ -395,7 +398,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts {
           comboCtrl.SelectedValue = sourceValue.Body.Value;
         }
       }
-      this.readOnlyControls[comboCtrl].Text = comboCtrl.Text;
+      if (this.readOnlyControls != null) {
+        this.readOnlyControls[comboCtrl].Text = comboCtrl.Text;
+      }
     }
     private void updateTriggerPositionControl() {
       bool hasValue = true;
@@ -434,7 +439,9 @@ namespace CalvaVik.SetupSystem.SS06400.Controls.SettingsParts {
         // For example, with DecimalPlaces 2 and Value 1.5 the label reads "1.50".
         valueInfo = this.dTriggerLevelValue.Value.ToString("F" + this.dTriggerLevelValue.DecimalPlaces);
       }
-      this.readOnlyControls[this.dTriggerLevelValue].Text = valueInfo;
+      if (this.readOnlyControls != null) {
+        this.readOnlyControls[this.dTriggerLevelValue].Text = valueInfo;
+      }
     }
     private void updateTriggerDetailControlsState() {
       bool isEnabled = true;
