@@ -1628,8 +1628,11 @@ namespace CalvaVik.SetupSystem.SS06400
                 var range = cursorForm.CurrentMeasurementInfo.AnalogChValues[selectCh.Value];
                 // These are the formatted min and max strings from the cursor form. The values
                 // parsed here are the ones shown to the user.
-                var rangeMin = decimal.Parse(range.MinimumValue);
-                var rangeMax = decimal.Parse(range.MaximumValue);
+                // A text that is not a number, such as "(Over)", leaves that bound at zero.
+                decimal rangeMin;
+                decimal rangeMax;
+                decimal.TryParse(range.MinimumValue, out rangeMin);
+                decimal.TryParse(range.MaximumValue, out rangeMax);
                 // The stationary value is the nearest bound to zero when the whole section lies on
                 // one side of zero. For example, a min of 3 and max of 9 give 3, and a section
                 // that crosses zero gives 0.
