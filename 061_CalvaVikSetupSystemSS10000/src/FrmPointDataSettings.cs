@@ -750,6 +750,10 @@ namespace CalvaVik.SetupSystem.SS10000
             //ポイントデータをコントロールに設定、Eventハンドラをセットする
             initCtrlPointDataSetting();
 
+            // 変更判定用にパラメータ初期値を格納する
+            if (ParamBackup == null && PointData.ParameterSettingValue != null)
+                ParamBackup = new Dictionary<string, string>(PointData.ParameterSettingValue);
+
             //アンプステータス情報を表示に設定する
             setAmpStatusInfo();
 
@@ -855,6 +859,10 @@ namespace CalvaVik.SetupSystem.SS10000
                 {
                     // キャンセルの場合、ウィンドウを閉じない
                     e.Cancel = true;
+                    isClosed = false;
+                    if (OpenKBN == OPEN_KBN.AMP && Axis != null)
+                        Axis.ConnectStateChanged += this.axis_ConnectStateChanged;
+                    // The monitor is already running again: ToSave restarts it in its finally.
                     return;
                 }
             }
@@ -1671,7 +1679,20 @@ namespace CalvaVik.SetupSystem.SS10000
             if (page.Equals(tabPage_pointData))
             {
                 // ポイントデータチェックを確認
-                ToSave(CLOSEKIND.TabChange_Online);
+                try
+                {
+                    ToSave(CLOSEKIND.TabChange_Online);
+                }
+                catch (SetupApplicationException exc)
+                {
+                    MessageManager.Show(this, exc.Message, Text, (MessageManager.MessageType)4);
+                    return false;
+                }
+                catch (Exception exc)
+                {
+                    LogManager.WriteErrorLog(exc);
+                    return false;
+                }
             }
             else if (page.Equals(tabPage_testOperation)) 
             {
