@@ -363,9 +363,13 @@ namespace CalvaVik.SetupSystem.SS10000
             // Add value normal (HexString)
             foreach (var dbCode in parameterSettingsDbCodes)
             {
-                // Every code in parameterSettingsDbCodes is read by indexer here. If
-                // createParameterSetting skipped a code because it had no row, this lookup throws
-                // KeyNotFoundException.
+                // Codes that createParameterSetting skipped because they had no row are skipped
+                // here as well.
+                if (!ParameterSettingInfo.ContainsKey(dbCode))
+                {
+                    continue;
+                }
+
                 var hexVal = setInitValueFromAppAddrInfo(ParameterSettingInfo[dbCode]);
 
                 ParameterSettingValue.Add(dbCode, hexVal);
