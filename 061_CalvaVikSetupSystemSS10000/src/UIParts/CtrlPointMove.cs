@@ -774,6 +774,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         /// </summary>
         private void StartMonitor()
         {
+            this.MonitorThreadAbort();
             thMonitor = new Thread(new ThreadStart(Monitor));
             CommonUtil.SetCulture(thMonitor);
             thMonitor.Start();
@@ -1180,6 +1181,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
         /// </param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing) { this.StopMonitor(); }
             if (disposing && (components != null))
             {
                 components.Dispose();
