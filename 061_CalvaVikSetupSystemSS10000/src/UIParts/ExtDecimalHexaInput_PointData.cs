@@ -794,6 +794,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
                     if (this.Focused)
                         this.numData.Focus();
                     this.txtHexUnknown.Visible = false;
+                    this.hexData.Visible = true;
                 }
                 else
                 {
