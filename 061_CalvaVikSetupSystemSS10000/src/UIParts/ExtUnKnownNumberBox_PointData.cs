@@ -154,11 +154,10 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
 				// UnknownでないのにUnknown値を設定しない
 				//  (ただし、ツールチップ表示やDesignTime表示の際には、(Unknown)が渡されるので
 				//	条件を追加しました。)
-				base.Text = value;
 				// The inner box is updated only when no error is flagged or the value is
 				// "(Unknown)" itself, so a value written during the error state does not replace
-				// the "(Unknown)" display. base.Text still receives every value.
-				if (!this.isError || value.Equals("(Unknown)")) { if (this.txtUnknown != null) { this.txtUnknown.Text = value; } }
+				// the "(Unknown)" display. base.Text writes into the same box and follows the same rule.
+				if (!this.isError || value.Equals("(Unknown)")) { base.Text = value; if (this.txtUnknown != null) { this.txtUnknown.Text = value; } }
 			}
 		}
 
