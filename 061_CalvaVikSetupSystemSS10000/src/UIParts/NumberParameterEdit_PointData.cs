@@ -530,6 +530,7 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             defaultSettings.ValueAlign = dNumberEdit.TextAlign;
             defaultSettings.ValueDisplayType = dNumberEdit.DisplayType;
             defaultSettings.HexZeroPadding = dNumberEdit.HexaZeroPadding;
+            defaultSettings.ValueEnabled = dNumberEdit.Enabled;
             defaultSettings.ValueWidth = dValuePanel.Width;
             defaultSettings.UnitVisible = Default_UnitVisible;
             defaultSettings.UnitText = Default_UnitText;
