@@ -319,10 +319,10 @@ namespace CalvaVik.SetupSystem.SS06300
                 this.munParamValue1.DecimalPlaces = int.Parse(row.PointUnderLen);
             }
 
-            if (row.DataTypeCode.Equals("03") || row.DataTypeCode.Equals("03"))
+            if (row.DataTypeCode.Equals("03") || row.DataTypeCode.Equals("04"))
             {
-                this.munParamValue1.MinValue = decimal.Parse(row.LimitLower, System.Globalization.NumberStyles.HexNumber);
-                this.munParamValue1.MaxValue = decimal.Parse(row.LimitUpper, System.Globalization.NumberStyles.HexNumber);
+                this.munParamValue1.MinValue = ConvertUtil.ToNumber(row.LimitLower, 0, row.DataTypeCode.Equals("03"));
+                this.munParamValue1.MaxValue = ConvertUtil.ToNumber(row.LimitUpper, 0, row.DataTypeCode.Equals("03"));
             }
             else
             {
