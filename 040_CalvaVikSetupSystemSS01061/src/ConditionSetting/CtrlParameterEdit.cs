@@ -438,11 +438,11 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
 
         private void TableValueChanged(object sender, EventArgs e)
         {
-            // The list editor's value must be a decimal string. When it is null the stored value
-            // is kept, but ValueChanged is still raised.
-            if (this.tblEdit.Value != null && this.Value != decimal.Parse(( string )tblEdit.Value))
+            // The list editor's value is a hex string, as the Value setter writes it. When it is
+            // null the stored value is kept, but ValueChanged is still raised.
+            if (this.tblEdit.Value != null && this.Value != Convert.ToInt64(( string )tblEdit.Value, 16))
             {
-                this.Value = decimal.Parse(( string )tblEdit.Value);
+                this.Value = Convert.ToInt64(( string )tblEdit.Value, 16);
             }
 
             if (this.valueChanged != null) { this.valueChanged(this, EventArgs.Empty); }

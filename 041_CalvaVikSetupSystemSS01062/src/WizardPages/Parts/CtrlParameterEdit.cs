@@ -509,12 +509,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
         {
             if (this.tblEdit.Value != null)
             {
-                // tblEdit.Value must hold a decimal string; it is parsed with the current culture
-                // and throws if not numeric. A null selection skips the update but still raises
-                // ValueChanged.
-                if (this.Value != decimal.Parse((string)this.tblEdit.Value))
+                // tblEdit.Value holds a hex string, as the Value setter writes it. A null
+                // selection skips the update but still raises ValueChanged.
+                if (this.Value != Convert.ToInt64((string)this.tblEdit.Value, 16))
                 {
-                    this.Value = decimal.Parse((string)this.tblEdit.Value);
+                    this.Value = Convert.ToInt64((string)this.tblEdit.Value, 16);
                 }
             }
 
