@@ -707,6 +707,80 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 周波数特性チューニング用の刻み（1 Hz まで 3 点/decade、10 Hz まで 5 点、その上 40 点）で 1-10 Hz を測るとき、測定画面
+        /// （Running.FrmExtensions）と同じ歩み方で得る点は上限 10 Hz を超えない（40 点/decade の帯の 10.59 Hz を足さない）
+        /// </summary>
+        [Fact]
+        public void TuningResolutionStopsAtTheUpperFrequency()
+        {
+            var calc = new Calculation(1, 10, SysAna.DeltaLogIndex.DeltaLogForTuning, 0);
+            var freqs = new List<double>();
+            for (int x = calc.X_MIN, used; x <= calc.X_MAX; x = used + 1)
+            {
+                freqs.Add(calc.CalcMeasFrequencyFx(x, out used));
+            }
+            Assert.Equal(10.0, freqs.Max(), 6);
+            Assert.Equal(6, freqs.Count);     // 1 Hz と 1.58, 2.51, 3.98, 6.31, 10 Hz
+        }
+
+        /// <summary>
+        /// 拡張測定の条件設定の周波数範囲: アンプの上下限の行が 16 進のデータ型（04）でも、上下限を 16 進として読み込む
+        /// </summary>
+        [Fact]
+        public void FrequencyRangeTakesHexLimitsOfAHexDataType()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var axis = TestHost.Connect(amp);
+                try
+                {
+                    var upper = axis.TBL500SetupApplicationAddress.SelectRow("180", "122");
+                    var lower = axis.TBL500SetupApplicationAddress.SelectRow("180", "123");
+                    foreach (var row in new[] { upper, lower })
+                    {
+                        row.DataTypeCode = "04";
+                        row.PointUnderLen = "0";
+                        row.LimitLower = "000A";
+                        row.LimitUpper = "1388";
+                    }
+                    using (var range = new CtrlFreqRangeEdit())
+                    {
+                        range.SetParamterInfo(axis, upper, lower);
+                        Assert.Equal(new[] { 10m, 5000m, 10m, 5000m }, new[] { range.LimitLowerU, range.LimitUpperU, range.LimitLowerL, range.LimitUpperL });
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>軸の行に可変小数点の欄（末尾 4 欄）が無い解析ファイルも読め、モジュールバージョンはそのまま、桁数は 0 になる</summary>
+        [Fact]
+        public void AnalysisFileWithoutVariableDecimalFieldsReadsBack()
+        {
+            string path = SaveFirstOrder(100, "00960001");
+            try
+            {
+                var encoding = ApplicationSettingsManager.Instance.ApplicationEncoding;
+                var lines = File.ReadAllLines(path, encoding).ToList();
+                int axisRow = lines.IndexOf("[AxisInfo]") + 1;
+                lines[axisRow] = string.Join(",", lines[axisRow].Split(',').Take(7));
+                File.WriteAllLines(path, lines, encoding);
+                var reread = new FileManager();
+                reread.ReadFileInfo(path);
+                Assert.Equal("0100", reread.ModuleVersion);
+                Assert.Equal(0, reread.VariableDecimal1Point);
+                Assert.Equal(3, reread.MeasInfo.ResultData.Count);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Theory]
         [InlineData(SysAna.MeasType.Normal, 0)]
         [InlineData(SysAna.MeasType.ExtOpen, 1)]
