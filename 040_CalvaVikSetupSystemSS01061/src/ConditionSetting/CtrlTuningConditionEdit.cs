@@ -196,9 +196,9 @@ namespace CalvaVik.SetupSystem.SS01061.ConditionSetting
             layoutSize.Height -= targetLabel.Padding.Vertical;
             Size naturalSize;
 
-            if (targetLabel.UseCompatibleTextRendering)
+            if (!targetLabel.UseCompatibleTextRendering)
             {
-                // GDI+レンダリング
+                // GDIレンダリング
                 TextFormatFlags flags = TextFormatFlags.Default;
 
                 flags |= TextFormatFlags.NoPadding;
