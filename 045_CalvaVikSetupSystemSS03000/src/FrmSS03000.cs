@@ -441,12 +441,12 @@ namespace CalvaVik.SetupSystem.SS03000
 				DataGridView.HitTestInfo hit;   // マウスポインタの位置にあるオブジェクトに関する情報を返す
 				hit = ((DataGridView)sender).HitTest(e.X, e.Y);
 				
-				// A right click on a cell selects it, so the context menu acts on that row. A
+				// A right click on a cell makes it current, so the context menu acts on that row. A
 				// right click anywhere else sets the flag that cancels the menu in the Opening
 				// handler.
 				if (hit.Type == DataGridViewHitTestType.Cell)
 				{
-					((DataGridView)sender)[hit.ColumnIndex, hit.RowIndex].Selected = true;
+					((DataGridView)sender).CurrentCell = ((DataGridView)sender)[hit.ColumnIndex, hit.RowIndex];
 				}
 				else
 				{

@@ -187,7 +187,7 @@ namespace CalvaVik.SetupSystem.SS03000{
         DataGridView.HitTestInfo hti = ((DataGridView)sender).HitTest(e.X, e.Y);
         if (hti.Type.Equals(DataGridViewHitTestType.Cell))
         {
-          ((DataGridView)sender)[hti.ColumnIndex, hti.RowIndex].Selected = true;
+          ((DataGridView)sender).CurrentCell = ((DataGridView)sender)[hti.ColumnIndex, hti.RowIndex];
         }
         else
         {

@@ -226,7 +226,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
         }
 
         /// <summary>
-        /// A right-click on a cell marks that cell selected and allows the menu. A click anywhere
+        /// A right-click on a cell makes that cell current and allows the menu. A click anywhere
         /// else sets the flag that makes Opening cancel the menu.
         /// </summary>
         private void DataGridView_MouseDown(object sender, MouseEventArgs e)
@@ -235,7 +235,7 @@ namespace CalvaVik.SetupSystem.SS02000.ParameterEditControls
             var hitTest = DataGridView.HitTest(e.X, e.Y);
             if (hitTest.Type == DataGridViewHitTestType.Cell)
             {
-                DataGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
+                DataGridView.CurrentCell = DataGridView[hitTest.ColumnIndex, hitTest.RowIndex];
                 mContectMenuCancel = false;
             }
             else
