@@ -125,8 +125,11 @@ namespace CalvaVik.SetupSystem.SS06100
             Array.Copy(rawdatas, start, rangeResults, 0, rangeResults.Length);
 
             // ＦＦＴメイン画面の呼び出し
-            var min = decimal.Parse(this.cursorForm.CurrentMeasurementInfo.AnalogChValues[channel.Value].MinimumValue);
-            var max = decimal.Parse(this.cursorForm.CurrentMeasurementInfo.AnalogChValues[channel.Value].MaximumValue);
+            // A text that is not a number, such as "(Over)", leaves that bound at zero.
+            decimal min;
+            decimal max;
+            decimal.TryParse(this.cursorForm.CurrentMeasurementInfo.AnalogChValues[channel.Value].MinimumValue, out min);
+            decimal.TryParse(this.cursorForm.CurrentMeasurementInfo.AnalogChValues[channel.Value].MaximumValue, out max);
 
             var iZero = (decimal)0;
 
