@@ -201,5 +201,36 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.False(valid(lateTrigger));
             Assert.Null(lateTrigger.TriggerIndex);
         }
+
+        /// <summary>記録モードが不明な条件に戻すと（保存失敗で表示を戻すときなど）、選んでいたモードのトレース可能時間は消える</summary>
+        [Fact]
+        public void AnUnknownRecordModeShowsNoTraceableTime()
+        {
+            var ds = new DSAmpInfo();
+            ds.LoadTBL_500_SetupApplicationAddress("0096", "0001", 0, null, 0, null);
+            var tbl500 = ds.TBL_500_SetupApplicationAddress;
+            var tbl121 = SS06000MDBMng.Get_ExtAmpTableItemValueTable("00960001", new short[] { 5812, 5813, 5814, 5820, 5826, 5840, 5846 });
+            var list = new DSAmpInfo();
+            list.LoadEXT_TBL_400_AddressList_AnalogChannelSelPrm("190", "020", "191", "00960001", tbl500, 0, null, 0, null);
+            var condition = Condition(TraceMode.Buffering256P);
+            condition.RecordMode = null;
+            using (var form = new Form())
+            {
+                // FrmRecordSetting と同じく GroupingRecordSettings を置いて、表示してから条件を渡す
+                var settings = new SS06400.Controls.SettingsPanel.GroupingRecordSettings { Dock = DockStyle.Fill };
+                form.Controls.Add(settings);
+                form.Show();
+                settings.SetControlData(tbl500, list.EXT_TBL_400_AddressList_ChannelSelPrm, tbl121, null, condition, null, null);
+                settings.EditMode = true;
+                var traceable = settings.Controls.Find("dTraceableTime", true).First();
+                Assert.Equal(string.Empty, traceable.Text);
+
+                ((ComboBox)settings.Controls.Find("dTraceModeSelect", true).First()).SelectedIndex = 1;
+                Assert.NotEqual(string.Empty, traceable.Text);
+
+                settings.ResetDisplay();
+                Assert.Equal(string.Empty, traceable.Text);
+            }
+        }
     }
 }
