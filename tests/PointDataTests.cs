@@ -708,5 +708,84 @@ namespace CalvaVik.SetupSystem.Tests
             File.Delete(path);
             Assert.Equal(new[] { "MessageBoxForm", "wizard New False True" }, shown);
         }
+        /// <summary>
+        /// オンライン: パラメータ設定（ユーザ分周）を変えて確定し、閉じると、変更をアンプに反映するかを尋ねる
+        /// </summary>
+        [Fact]
+        public void ClosingAfterAParameterSettingEditAsksToWriteItToTheAmplifier()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (AnswerDialogs(shown))
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        Assert.False(frm.IsDisposed, string.Join(" | ", shown));
+                        var group = Find<ParameterEditGroup_PointData>(frm, "grpParameter");
+                        Find<Button>(group, "dOpEdit").PerformClick();
+                        PointDataUtil.SetEditControlValue(group[PointDataOf(frm).ParameterSettingInfo["004"]], 3);
+                        Find<Button>(group, "dOpEdit").PerformClick();
+                        Assert.Equal(3, CalvaVik.SetupSystem.SS00090.AxisUtils.ParseParameterHexValue(
+                            PointDataOf(frm).ParameterSettingValue["004"], PointDataOf(frm).ParameterSettingInfo["004"]));
+                        int asked = shown.Count;
+                        frm.Close();
+                        Assert.True(shown.Count > asked, string.Join(" | ", shown));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+        /// <summary>
+        /// オンライン: 編集後に閉じて確認をキャンセルすると画面は開いたままで、アンプ状態の表示は更新され続ける
+        /// </summary>
+        [Fact]
+        public void CancellingTheCloseQuestionKeepsTheAmplifierStatusUpdating()
+        {
+            bool cancelled = false;
+            var answer = DialogResult.Cancel;
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        cancelled = true;
+                        f.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    using (var frm = OpenSettings(axis, null))
+                    {
+                        var status = Find<CalvaVik.SetupSystem.SS00100.Control.ParameterEditGroup>(frm, "ampStatusGroup")[0];
+                        Assert.True(PumpUntil(() => PointDataUtil.GetEditControlValue(status).HasValue));
+                        var read = PointDataUtil.GetEditControlValue(status);
+                        EditPosition(PointDataOf(frm), 3, -1234);
+                        frm.Close();
+                        Assert.True(cancelled);
+                        Assert.False(frm.IsDisposed);
+                        // 状態表示を書き換えておくと、モニタが次の受信で読んだ値に戻す
+                        PointDataUtil.SetEditControlValue(status, 77);
+                        Assert.True(PumpUntil(() => PointDataUtil.GetEditControlValue(status) == read), status.GetType().Name + " " + read);
+                        answer = DialogResult.No;
+                        frm.Close();
+                        Assert.True(frm.IsDisposed || !frm.Visible);
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
