@@ -720,6 +720,7 @@ namespace CalvaVik
                             if (Focused)
                                 numData.Focus();
                             txtHexUnknown.Visible = false;
+                            hexData.Visible = true;
                         }
                         else
                         {
