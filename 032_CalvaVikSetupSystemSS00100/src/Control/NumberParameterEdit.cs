@@ -659,6 +659,7 @@ namespace CalvaVik.SetupSystem.SS00100.Control
             defaultSettings.ValueAlign = dNumberEdit.TextAlign;
             defaultSettings.ValueDisplayType = dNumberEdit.DisplayType;
             defaultSettings.HexZeroPadding = dNumberEdit.HexaZeroPadding;
+            defaultSettings.ValueEnabled = dNumberEdit.Enabled;
             defaultSettings.ValueWidth = dValuePanel.Width;
 
 
