@@ -130,6 +130,52 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        // 16進表示で範囲外の値（(Unknown) 表示）のあと、10進表示に切り替えて値が戻り、16進表示に戻すと16進の欄が見える
+        [Fact]
+        public void DecimalHexaInputShowsTheHexBoxAgainAfterTheErrorClearsInDecimalDisplay()
+        {
+            using (var input = new ExtDecimalHexaInput())
+            {
+                input.DataType = DataType.Byte;
+                input.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Hexa;
+                input.Value = 300;
+                Assert.True(input.IsError);
+                input.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Decimal;
+                Assert.False(input.IsError);
+                input.DisplayType = ExtDecimalHexaInput.DecimalHexaType.Hexa;
+                Assert.True(input.Controls.Find("hexData", true).Single().Visible);
+            }
+        }
+
+        // ポイントデータの入力欄も同じ
+        [Fact]
+        public void PointDataDecimalHexaInputShowsTheHexBoxAgainAfterTheErrorClearsInDecimalDisplay()
+        {
+            using (var input = new SS10000.UIParts.ExtDecimalHexaInput_PointData())
+            {
+                input.DataType = DataType.Byte;
+                input.DisplayType = SS10000.UIParts.ExtDecimalHexaInput_PointData.DecimalHexaType.Hexa;
+                input.Value = 300;
+                Assert.True(input.IsError);
+                input.DisplayType = SS10000.UIParts.ExtDecimalHexaInput_PointData.DecimalHexaType.Decimal;
+                Assert.False(input.IsError);
+                input.DisplayType = SS10000.UIParts.ExtDecimalHexaInput_PointData.DecimalHexaType.Hexa;
+                Assert.True(input.Controls.Find("hexData", true).Single().Visible);
+            }
+        }
+
+        // ポイントデータの数値欄は (Unknown) 表示中に数値の文字列を書いても (Unknown) のまま
+        [Fact]
+        public void PointDataUnknownNumberBoxKeepsUnknownWhenTextIsWrittenDuringTheError()
+        {
+            using (var box = new SS10000.UIParts.ExtUnKnownNumberBox_PointData())
+            {
+                box.IsError = true;
+                box.Text = "5";
+                Assert.Equal("(Unknown)", box.Text);
+            }
+        }
+
         // ビット入力欄（ビットマップのパラメータ編集）：上限より桁の多い入力でも、上限を超える値は受け付けない
         [Fact]
         public void AddressTextboxBitmapRejectsValueAboveMaxValue()
