@@ -388,7 +388,17 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             decimal ff = Convert.ToDecimal(calcMng.CalcMeasFrequencyFx(measureX, out OutX));
 
             //周波数の設定
-            extComManager.WriteFrequencyFx(ff);
+            try
+            {
+                extComManager.WriteFrequencyFx(ff);
+            }
+            catch (IOException exception)
+            {
+                LogManager.WriteErrorLog(exception);
+                MessageManager.Show("MSG_06300_W200", this.Text);
+                asyncDisposeWindow(DialogResult.Cancel);
+                return;
+            }
 
             //最初に戻す
             measureX = OutX;

@@ -403,7 +403,17 @@ namespace CalvaVik.SetupSystem.SS06300.Running
             decimal freqFx = Convert.ToDecimal(calcMng.CalcMeasFrequencyFx(measureX, out measurePoint));
 
             // 測定周波数を書き込む
-            extComManager.WriteFrequencyFx(freqFx);
+            try
+            {
+                extComManager.WriteFrequencyFx(freqFx);
+            }
+            catch (System.IO.IOException exception)
+            {
+                LogManager.WriteErrorLog(exception);
+                MessageManager.Show("MSG_06300_W200", Text);
+                asyncDisposeWindow(DialogResult.Cancel);
+                return;
+            }
             // This must stay after WriteFrequencyFx and before the action request. The "05"
             // response handler increments measureX from this value, and completeConvert compares
             // the result with X_MAX to decide whether another point follows.
