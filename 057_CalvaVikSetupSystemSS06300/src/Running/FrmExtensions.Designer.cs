@@ -13,6 +13,18 @@ namespace CalvaVik.SetupSystem.SS06300.Running
         /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (Axis != null)
+                {
+                    Axis.ConnectStateChanged -= Axis_ConnectStateChanged;
+                }
+                if (ComSysAnaContoroller != null)
+                {
+                    ComSysAnaContoroller.ResponseReceivedEvent -= ComSysAna_ResponseReceived;
+                    ComSysAnaContoroller.RequestErrorEvent -= ComSysAna_RequestError;
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
