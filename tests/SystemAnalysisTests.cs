@@ -508,7 +508,7 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>遮断 fc の一次遅れを測った解析ファイルを、FrmSystemAnalysis の保存（SaveDataFile）と同じ FileManager で書く</summary>
-        private static string SaveFirstOrder(double fc, string ampId)
+        private static string SaveFirstOrder(double fc, string ampId, List<MeasureResultData> result = null)
         {
             string path = Path.Combine(Path.GetTempPath(), "sysana_" + Guid.NewGuid().ToString("N") + ".csv");
             // 画面が軸から FileManager に入れる項目（FrmSystemAnalysis の AMP 起動時と同じ）
@@ -527,6 +527,7 @@ namespace CalvaVik.SetupSystem.Tests
             fm.WindowWidth = 1024;     // 開いた画面はこの大きさになる
             fm.WindowHeight = 768;
             fm.MeasInfo = FirstOrderMeasurement(fc);
+            if (result != null) fm.MeasInfo.ResultData = result;     // 一次遅れの代わりに与えた応答
             fm.Date = DateTime.Now.ToString();
             fm.MeasureDate = DateTime.Now;
             fm.MeasureComment = "first order";
@@ -555,6 +556,51 @@ namespace CalvaVik.SetupSystem.Tests
             }
             finally
             {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// 機械共振検出: 10-1000 Hz の 160 点で、±0.4 dB のさざ波の上に約 100 Hz の反共振（-12 dB）と約 215 Hz の共振（+12 dB）が
+        /// ある解析ファイルを開くと、検出される共振は後者の組だけ（ゲイン差 2 dB 以下のさざ波の組は摂動とみなして捨てる）
+        /// </summary>
+        [Fact]
+        public void OpenedAnalysisDetectsTheResonancePairButNotTheRipple()
+        {
+            var result = new List<MeasureResultData>();
+            for (int i = 0; i < 160; i++)
+            {
+                double gain = 0.4 * Math.Sin(2 * Math.PI * i / 40) - 12 * Math.Exp(-Math.Pow((i - 80) / 5.0, 2)) + 12 * Math.Exp(-Math.Pow((i - 105) / 5.0, 2));
+                result.Add(new MeasureResultData(10 * Math.Pow(10, 2.0 * i / 159), gain, 0, gain, 0, null));
+            }
+            string path = SaveFirstOrder(100, "00960001", result);
+            var messages = new List<string>();
+            var frm = new FrmSystemAnalysis();
+            frm.OpenKBN = FrmSS00101.OPEN_KBN.FILE;
+            frm.FilePath = path;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                Open(frm, new ProjectManager());
+                DetectResonance detected = Field<ContainerSystemAnalysis>(frm, "container").DetectedResonance;
+                Assert.True(detected.Count == 1, detected.Count + " | " + string.Join(" | ", messages));
+                Assert.InRange(detected.Value(0).AntiresonanceFreq, 95, 105);
+                Assert.InRange(detected.Value(0).ResonanceFreq, 200, 225);
+            }
+            finally
+            {
+                if (!frm.IsDisposed) frm.Close();     // 閉じるときの保存確認もタイマーが答える
+                timer.Dispose();
                 File.Delete(path);
             }
         }
