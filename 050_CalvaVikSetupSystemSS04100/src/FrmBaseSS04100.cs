@@ -1283,6 +1283,11 @@ namespace CalvaVik.SetupSystem.SS04100
         /// <param name="receivecode">サーボ応答信号</param>
         private void SetStatusLabel(string receivecode)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.SetStatusLabel(receivecode); }));
+                return;
+            }
             string scode = string.Empty;
             if (receivecode != null)
             {
