@@ -180,8 +180,6 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
 
         private object dataSync = new object();
 
-        private object requestSync = new object();
-
         private ManualResetEvent threadStopRequireEvent = new ManualResetEvent(false);
         private AutoResetEvent requireSysanaEvent = new AutoResetEvent(false);
         private AutoResetEvent requireNotifyEvent = new AutoResetEvent(false);
