@@ -1,257 +1,190 @@
-using System;
-using System.Collections.Generic;
-using System.Collections;
-using CalvaVik.SetupSystem.SS00000;
+using System.IO;
+using CalvaVik.SetupSystem.SS00002;
+using SystemConstant = CalvaVik.SetupSystem.SS00000.SystemConstant;
 
 namespace CalvaVik.SetupSystem.SS00090
 {
     /// <summary>
-    /// このファイルが変更された場合に発生するイベントの型。
+    /// Holds one project data file: its data kind, its file name and the axis number it belongs to.
+    /// Renaming it through FILE_NAME raises DataFileChanged.
     /// </summary>
-    /// <param name="sender">このイベントの発生元。</param>
-    /// <param name="e">操作の詳細を含むイベント データ。</param>
-    public delegate void DataFileChangedEventHandler(object sender, DataFileChangedEventArgs e);
-
-
-    /// <summary>
-    /// ファイルコレクションクラスです。
-    /// </summary>
-    public class DataFileCollection : CollectionBase
+    public class DataFileInfo
     {
         /// <summary>
-        /// 1つ以上のファイルが変更ときに発生するイベントです。
+        /// ファイルのデータ種類
         /// </summary>
-        public event DataFileChangedEventHandler AnyDataFileChanged;
+        private SystemConstant.FILE_KBN filekbnValue;
 
         /// <summary>
-        /// 各ファイルに変更がありました。
+        /// ファイル名
         /// </summary>
-        /// <param name="sender">送信者</param>
-        /// <param name="e">イベント データ。</param>
-        private void datafileChanged(Object sender, DataFileChangedEventArgs e)
-        {
-            // 自身の変更イベントを発生させる
-            this.OnDataFileChanged(e);
-        }
+        private string filenameValue;
 
         /// <summary>
-        /// ファイルを追加します。
+        /// （プロジェクト表現用の）軸番号
         /// </summary>
-        public void Add(DataFileInfo datafile)
-        {
-            // 追加
-            this.List.Add(datafile);
+        private string strAxis;
 
-            // イベント発生先
-            datafile.DataFileChanged += this.datafileChanged;
-
-            // 自身の変更イベントを発生させる
-            DataFileChangedEventArgs eventArgs = new DataFileChangedEventArgs(
-                DataFileChangedEventArgs.ChangedTypes.Add, null, datafile.FilePath);
-            // Subscribing happens before the event is raised, so a handler that runs during the
-            // event already sees the file wired up.
-            this.OnDataFileChanged(eventArgs);
-        }
+        #region イベント
 
         /// <summary>
-        /// ファイルを削除します。
+        /// データ変更通知
         /// </summary>
-        public void Remove(DataFileInfo datafile)
-        {
-            // 削除
-            this.List.Remove(datafile);
+        public event DataFileChangedEventHandler DataFileChanged;
 
-            // イベント発生先
-            datafile.DataFileChanged -= this.datafileChanged;
-
-            // 自身の変更イベントを発生させる
-            DataFileChangedEventArgs eventArgs = new DataFileChangedEventArgs(
-                DataFileChangedEventArgs.ChangedTypes.Delete, datafile.FilePath, null);
-            this.OnDataFileChanged(eventArgs);
-        }
+        #endregion
 
         /// <summary>
-        /// 指定されたファイルを削除します。
+        /// 新しいインスタンスを生成します。
         /// </summary>
-        /// <param name="filekbn">ファイル区分。</param>
-        /// <param name="filename">ファイル名。</param>
-        /// <param name="axis">軸番号。</param>
-        public void Remove(SystemConstant.FILE_KBN filekbn, string filename, string axis)
-        {
-            // A null axis is treated as empty, which means the Axis of each stored file must not
-            // be null.
-            if (axis == null)
-            {
-                axis = string.Empty;
-            }
-            // Only the first match is removed. Breaking out right after the removal also avoids
-            // changing the list while it is being enumerated.
-            foreach (DataFileInfo d in this.List)
-            {
-                if (d.FILE_KBN == filekbn && d.FILE_NAME.Equals(filename) && d.Axis.Equals(axis))
-                {
-                    this.Remove(d);
-                    break;
-                }
-            }
-        }
-
-        /// <summary>
-        /// 全ファイルのリストを返します。
-        /// </summary>
-        /// <returns>ファイルリスト</returns>
-        /// <remarks>ファイル区分とファイル名で並び変えられた状態で返却されます。</remarks>
-        public DataFileInfo[] GetAllFiles()
-        {
-            ArrayList aryRtn = new ArrayList();
-
-            foreach (DataFileInfo d in this.List)
-            {
-                aryRtn.Add(d);
-            }
-
-            // The result is ordered by file type, then by file name. This is a copy, so sorting it
-            // does not reorder the collection.
-            aryRtn.Sort(new ComparerDataFileInfo());
-
-            return (DataFileInfo[])aryRtn.ToArray(typeof(DataFileInfo));
-        }
-
-        /// <summary>
-        /// 指定されたファイル区分のファイルのリストを返します。
-        /// </summary>
-        /// <param name="filekbn">ファイル区分。</param>
-        /// <returns>ファイルリスト</returns>
-        /// <remarks>ファイル名順で並び変えられた状態で返却されます。</remarks>
-        public DataFileInfo[] GetFiles(SystemConstant.FILE_KBN filekbn)
-        {
-            ArrayList aryRtn = new ArrayList();
-
-            foreach (DataFileInfo d in this.List)
-            {
-                if (d.FILE_KBN == filekbn)
-                {
-                    aryRtn.Add(d);
-                }
-            }
-
-            // The sort uses only the file name, with a culture-sensitive comparison.
-            aryRtn.Sort(new ComparerFILE_NAME());
-
-            return (DataFileInfo[])aryRtn.ToArray(typeof(DataFileInfo));
-        }
-
-        /// <summary>
-        /// 指定されたファイルを返します。
-        /// </summary>
-        /// <param name="filekbn">ファイル区分。</param>
+        /// <param name="filekbn">ファイルのデータ種類</param>
         /// <param name="filename">ファイル名</param>
-        /// <param name="axis">軸番号。</param>
-        /// <returns>ファイル情報</returns>
-        public DataFileInfo GetFile(SystemConstant.FILE_KBN filekbn, string filename, string axis)
+        /// <param name="axis">（null可能）通信可能な場合は通信must軸Noを指定する。非対応の場合は空の文字列を指定する</param>
+        public DataFileInfo( SystemConstant.FILE_KBN filekbn, string filename, string axis )
         {
+            this.filekbnValue = filekbn;
+            this.filenameValue = filename;
+            // A null axis is stored as an empty string, so strAxis is never null after
+            // construction and later code can test its Length directly.
             if (axis == null)
             {
-                axis = string.Empty;
-            }
-            foreach (DataFileInfo d in this.List)
-            {
-                if (d.FILE_KBN == filekbn && d.FILE_NAME.Equals(filename) && d.Axis.Equals(axis))
-                {
-                    return d;
-                }
-            }
-
-            return null;
-        }
-
-        /// <summary>
-        /// 指定されたファイルが存在するか調べます。
-        /// </summary>
-        /// <param name="datafile">ファイル。</param>
-        /// <returns>true:存在する。　false:存在しない。</returns>
-        public bool ContainsFile(DataFileInfo datafile)
-        {
-            // Matching is by type, name and axis, not by reference, so a different object with the
-            // same values counts as present.
-            return ContainsFile(datafile.FILE_KBN, datafile.FILE_NAME, datafile.Axis);
-        }
-
-        /// <summary>
-        /// 指定されたファイルが存在するか調べます。
-        /// </summary>
-        /// <param name="filekbn">ファイル区分。</param>
-        /// <param name="filename">ファイル名</param>
-        /// <param name="axis">軸番号。</param>
-        /// <returns>true:存在する。　false:存在しない。</returns>
-        public bool ContainsFile(SystemConstant.FILE_KBN filekbn, string filename, string axis)
-        {
-            if (axis == null)
-            {
-                axis = string.Empty;
-            }
-
-            foreach (DataFileInfo d in this.List)
-            {
-                if (d.FILE_KBN == filekbn && d.FILE_NAME.Equals(filename) && d.Axis.Equals(axis))
-                {
-                    return true;
-                }
-            }
-
-            return false;
-        }
-
-        /// <summary>
-        /// このファイルが変更された場合に発生するイベントです。
-        /// </summary>
-        /// <param name="e">操作の詳細が含まれます。</param>
-        public void OnDataFileChanged(DataFileChangedEventArgs e)
-        {
-            if (this.AnyDataFileChanged != null)
-            {
-                // 発生したイベントを伝達
-                this.AnyDataFileChanged(this, e);
-            }
-        }
-
-    }
-
-    /// <summary>
-    /// ファイル名称の比較を行うクラスです。
-    /// </summary>
-    internal class ComparerFILE_NAME : IComparer
-    {
-        public int Compare(Object x, Object y)
-        {
-            DataFileInfo d1 = (DataFileInfo)x;
-            DataFileInfo d2 = (DataFileInfo)y;
-
-            return String.Compare(d1.FILE_NAME, d2.FILE_NAME);
-        }
-    }
-
-    /// <summary>
-    /// ファイル情報を比較クラスです。
-    /// </summary>
-    internal class ComparerDataFileInfo : IComparer
-    {
-        public int Compare(Object x, Object y)
-        {
-            DataFileInfo d1 = (DataFileInfo)x;
-            DataFileInfo d2 = (DataFileInfo)y;
-
-            // Subtracting the enum values orders the types by their numeric value. This cannot
-            // overflow for small enum values.
-            int ret = (int)d1.FILE_KBN - (int)d2.FILE_KBN;
-            if (ret == 0)
-            {
-                return String.Compare(d1.FILE_NAME, d2.FILE_NAME);
+                this.strAxis = string.Empty;
             }
             else
             {
-                return ret;
+                this.strAxis = axis;
             }
         }
+
+        /// <summary>
+        /// 軸番号を公開します。
+        /// </summary>
+        /// <remarks> 
+        /// 単一軸対応の場合は対応軸番号を、
+        /// 通信可能な場合は接続軸番号を、
+        /// 通信非対応の場合は空の文字列を公開します。 
+        /// </remarks> 
+        public string Axis
+        {
+            get
+            {
+                return strAxis;
+            }
+        }
+
+        /// <summary>
+        /// ファイルのデータ種類を公開します。
+        /// </summary>
+        public SystemConstant.FILE_KBN FILE_KBN
+        {
+            get
+            {
+                return filekbnValue;
+            }
+        }
+
+        /// <summary>
+        /// ファイル名を公開します。
+        /// </summary>
+        public string FILE_NAME
+        {
+            get
+            {
+                return filenameValue;
+            }
+            set
+            {
+                if ( filenameValue != value )
+                {
+                    // The old path is read before the field changes and the new path after it, so
+                    // the event carries both. Assigning the same name raises no event.
+                    string pbeforefilename = FilePath;
+
+                    filenameValue = value;
+
+                    string pafterfilename = FilePath;
+                    DataFileChangedEventArgs pdataFileChangedEventArgs = new DataFileChangedEventArgs(
+                        DataFileChangedEventArgs.ChangedTypes.Rename, pbeforefilename, pafterfilename );
+
+                    OnProjectDataChanged( pdataFileChangedEventArgs );
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// ユーザに公開するファイル名表示文字列を公開
+        /// </summary>
+        public string FileDisplayName
+        {
+            get
+            {
+                FileInfo fileInfomation = new FileInfo( filenameValue );
+
+                // Drops the extension from the bare file name. For example, "dir\data.prm" has
+                // Name "data.prm" and Extension ".prm", which gives "data".
+                return fileInfomation.Name.Substring( 0, fileInfomation.Name.Length - fileInfomation.Extension.Length );
+            }
+        }
+
+        /// <summary>
+        /// ユーザに公開するファイル名の表示文字列を公開（軸情報付き）
+        /// </summary>
+        public string FileDisplayAxisName
+        {
+            get
+            {
+                FileInfo pfileInfo = new FileInfo( filenameValue );
+
+                // 軸Noの識別文字作成
+                string  pdispShaftNo = string.Empty;
+                if ( (strAxis != null) && (strAxis.Length > 0) )
+                {
+                    // Axis "1" with file "data.prm" displays as "(#1)data". An empty axis adds no
+                    // prefix.
+                    pdispShaftNo = "(#" + this.strAxis + ")";
+                }
+
+                // 表示ファイル名を公開
+                return pdispShaftNo + pfileInfo.Name.Substring( 0, pfileInfo.Name.Length - pfileInfo.Extension.Length );
+            }
+        }
+    
+        /// <summary>
+        /// ファイルへのパスを公開。
+        /// </summary>
+        public string FilePath
+        {
+            get
+            {
+                if ( strAxis == null )
+                {
+                    return this.filekbnValue.ToString() + @"\" + this.filenameValue;
+                }
+                else
+                {
+                    // The path is data kind, then axis, then file name. For example, axis "2" and
+                    // "a.prm" give "<kind>\2\a.prm".
+                    return this.filekbnValue.ToString() + @"\" + this.strAxis + @"\" + this.filenameValue;
+                }
+            }
+        }
+
+        #region イベント発行
+
+        /// <summary>
+        /// プロジェクトデータ変更通知
+        /// </summary>
+        /// <param name="e">イベント引数</param>
+        protected void OnProjectDataChanged( DataFileChangedEventArgs e )
+        {
+            // With no subscribers the event is null, so nothing is raised.
+            if ( DataFileChanged != null )
+            {
+                DataFileChanged( this, e );
+            }
+        }
+
+        #endregion
     }
 }
