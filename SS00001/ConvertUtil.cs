@@ -176,7 +176,7 @@ namespace CalvaVik.SetupSystem.SS00001
         public static string ToBinary(string hex)
         {
             string retVal = string.Empty;
-            UInt64 tmp = UInt64.Parse(hex, System.Globalization.NumberStyles.HexNumber);
+            UInt64 bits = UInt64.Parse(hex, System.Globalization.NumberStyles.HexNumber);
             UInt64 bit  = 0;
 
             // The top bit is chosen from the hex length, so the output is padded to 8, 16, 32 or
@@ -200,7 +200,7 @@ namespace CalvaVik.SetupSystem.SS00001
 
             do
             {
-                if ((tmp & bit) == bit)
+                if ((bits & bit) == bit)
                 {
                     retVal += "1";
                 }
@@ -254,27 +254,27 @@ namespace CalvaVik.SetupSystem.SS00001
             // Scales by 10^decimalPlace, then the integer cast truncates the fraction. A value
             // outside the target type's range throws OverflowException. Any size other than 1, 2
             // or 4 is treated as 8 bytes.
-            decimal tmp = decimal.Multiply(value, (decimal)Math.Pow(10, decimalPlace));
+            decimal scaledValue = decimal.Multiply(value, (decimal)Math.Pow(10, decimalPlace));
             if (sign)
             {
                 switch (size)
                 {
                     // Signed negatives use two's complement hex at full width, for example -1 in
                     // size 2 gives "FFFF". The result is the ASCII bytes of the hex text.
-                    case 1: return ToBytes(((sbyte)tmp).ToString("X" + size * 2));
-                    case 2: return ToBytes(((Int16)tmp).ToString("X" + size * 2));
-                    case 4: return ToBytes(((Int32)tmp).ToString("X" + size * 2));
-                    default: return ToBytes(((Int64)tmp).ToString("X" + size * 2));
+                    case 1: return ToBytes(((sbyte)scaledValue).ToString("X" + size * 2));
+                    case 2: return ToBytes(((Int16)scaledValue).ToString("X" + size * 2));
+                    case 4: return ToBytes(((Int32)scaledValue).ToString("X" + size * 2));
+                    default: return ToBytes(((Int64)scaledValue).ToString("X" + size * 2));
                 }
             }
             else
             {
                 switch (size)
                 {
-                    case 1: return ToBytes(((byte)tmp).ToString("X" + size * 2));
-                    case 2: return ToBytes(((UInt16)tmp).ToString("X" + size * 2));
-                    case 4: return ToBytes(((UInt32)tmp).ToString("X" + size * 2));
-                    default: return ToBytes(((UInt64)tmp).ToString("X" + size * 2));
+                    case 1: return ToBytes(((byte)scaledValue).ToString("X" + size * 2));
+                    case 2: return ToBytes(((UInt16)scaledValue).ToString("X" + size * 2));
+                    case 4: return ToBytes(((UInt32)scaledValue).ToString("X" + size * 2));
+                    default: return ToBytes(((UInt64)scaledValue).ToString("X" + size * 2));
                 }
             }
         }
@@ -301,8 +301,8 @@ namespace CalvaVik.SetupSystem.SS00001
             switch (hex.Length)
             {
                 case 8:
-                    int tmp32 = Int32.Parse(hex, System.Globalization.NumberStyles.AllowHexSpecifier);
-                    byte[] fourByte = BitConverter.GetBytes(tmp32);
+                    int singleBits = Int32.Parse(hex, System.Globalization.NumberStyles.AllowHexSpecifier);
+                    byte[] fourByte = BitConverter.GetBytes(singleBits);
                     float single = BitConverter.ToSingle(fourByte, 0);
                     try
                     {
@@ -314,8 +314,8 @@ namespace CalvaVik.SetupSystem.SS00001
                     }
                     return retVal;
                 case 16:
-                    long tmp64 = Int64.Parse(hex, System.Globalization.NumberStyles.AllowHexSpecifier);
-                    double dbl = BitConverter.Int64BitsToDouble(tmp64);
+                    long doubleBits = Int64.Parse(hex, System.Globalization.NumberStyles.AllowHexSpecifier);
+                    double dbl = BitConverter.Int64BitsToDouble(doubleBits);
                     try
                     {
                         retVal = Convert.ToDecimal(dbl);

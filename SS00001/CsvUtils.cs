@@ -146,14 +146,14 @@ namespace CalvaVik.SetupSystem.SS00001
         {
             string result = csvtext;
 
-            bool flag = false;
-            flag = originaltext.Contains(DoubleQuotion) ? true : flag;
-            flag = originaltext.Contains(Comma) ? true : flag;
-            flag = originaltext.StartsWith(Tab) || originaltext.EndsWith(Tab) ? true : flag;
-            flag = originaltext.StartsWith(Space) || originaltext.EndsWith(Space) ? true : flag;
-            flag = (originaltext.Contains(LineFeet) || originaltext.Contains(CarriageReturn)) ? true : flag;
+            bool needsQuotes = false;
+            needsQuotes = originaltext.Contains(DoubleQuotion) ? true : needsQuotes;
+            needsQuotes = originaltext.Contains(Comma) ? true : needsQuotes;
+            needsQuotes = originaltext.StartsWith(Tab) || originaltext.EndsWith(Tab) ? true : needsQuotes;
+            needsQuotes = originaltext.StartsWith(Space) || originaltext.EndsWith(Space) ? true : needsQuotes;
+            needsQuotes = (originaltext.Contains(LineFeet) || originaltext.Contains(CarriageReturn)) ? true : needsQuotes;
 
-            if (flag)
+            if (needsQuotes)
             {
                 result = DoubleQuotion + result + DoubleQuotion;
             }

@@ -79,16 +79,14 @@ namespace CalvaVik.SetupSystem.SS00001 {
         }
 
         public bool Remove(TKey key) {
-            var removed = this.dictionary.Remove(key);
-            return removed;
+            return this.dictionary.Remove(key);
         }
 
         public bool RemoveValue(TKey key, TValue value) {
             List<TValue> values;
             if (!this.dictionary.TryGetValue(key, out values)) { return false; }
             // Removes one occurrence. An emptied list stays, so ContainsKey remains true.
-            var removed = values.Remove(value);
-            return removed;
+            return values.Remove(value);
         }
 
         public void Clear() {
@@ -119,21 +117,18 @@ namespace CalvaVik.SetupSystem.SS00001 {
         }
 
         public bool ContainsKey(TKey key) {
-            var contain = this.dictionary.ContainsKey(key);
-            return contain;
+            return this.dictionary.ContainsKey(key);
         }
 
         public bool ContainsValue(TKey key, TValue value) {
             List<TValue> values;
             if (!this.TryGetList(key, out values)) { return false; }
 
-            var contain = values.Contains(value);
-            return contain;
+            return values.Contains(value);
         }
 
         public bool TryGetList(TKey key, out List<TValue> value) {
-            var findValue = this.dictionary.TryGetValue(key, out value);
-            return findValue;
+            return this.dictionary.TryGetValue(key, out value);
         }
 
         bool IDictionary<TKey, List<TValue>>.TryGetValue(TKey key, out List<TValue> value) {
@@ -142,8 +137,7 @@ namespace CalvaVik.SetupSystem.SS00001 {
 
         bool ICollection<KeyValuePair<TKey, List<TValue>>>.Contains(KeyValuePair<TKey, List<TValue>> item) {
             // Matches by list reference, not by list contents.
-            var contain = this.dictionary.Contains(item);
-            return contain;
+            return this.dictionary.Contains(item);
         }
 
         void ICollection<KeyValuePair<TKey, List<TValue>>>.CopyTo(KeyValuePair<TKey, List<TValue>>[] array, int arrayIndex) {

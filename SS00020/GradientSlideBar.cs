@@ -272,7 +272,7 @@ namespace CalvaVik.SetupSystem.SS00020
                     // map to the same value raise nothing.
                     this.Value = this.MinValue;
                 }
-                else if ((decimal)this.MaxValue < mousePos)
+                else if (this.MaxValue < mousePos)
                 {
                     this.Value = this.MaxValue;
                 }

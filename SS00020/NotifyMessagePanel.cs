@@ -122,9 +122,9 @@ namespace CalvaVik.SetupSystem.SS00020 {
             this.AutoSize = false;
             // Keep the label's measured size when its AutoSize is dropped. Anchored on all sides,
             // the label then shrinks with the panel and shows an ellipsis.
-            var tmp = dNotifyMessage.Size;
+            var measuredSize = dNotifyMessage.Size;
             dNotifyMessage.AutoSize = false;
-            dNotifyMessage.Size = tmp;
+            dNotifyMessage.Size = measuredSize;
             dNotifyMessage.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
             dNotifyMessage.AutoEllipsis = true;
             //範囲補正

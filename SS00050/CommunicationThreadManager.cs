@@ -897,13 +897,13 @@ namespace CalvaVik.SetupSystem.SS00050
                     string sendservice;
 
                     // アドレス+データの作成
-                    int wkaddress = ampStateData[searchindex].servoAddress;
+                    int address = ampStateData[searchindex].servoAddress;
                     // The addresses are sent as 6-digit hex. For example, address 0x1234 becomes
                     // "001234". One data item is read from each address.
-                    sendservice = SS00051.Services.AddressParameterReadService.CreateSendServiceString(wkaddress.ToString("X6"), count, 1);
+                    sendservice = SS00051.Services.AddressParameterReadService.CreateSendServiceString(address.ToString("X6"), count, 1);
                     request.SendService.Add(sendservice);
-                    wkaddress = ampStateData[searchindex].alarmCodeAddress;
-                    sendservice = SS00051.Services.AddressParameterReadService.CreateSendServiceString(wkaddress.ToString("X6"), count, 1);
+                    address = ampStateData[searchindex].alarmCodeAddress;
+                    sendservice = SS00051.Services.AddressParameterReadService.CreateSendServiceString(address.ToString("X6"), count, 1);
                     request.SendService.Add(sendservice);
 
                     // データ送受信
@@ -913,13 +913,11 @@ namespace CalvaVik.SetupSystem.SS00050
                     if (request.Result == CommunicationResult.Success)
                     {
                         string[] recdatas;
-                        string tempdata;
 
                         // サーボオン状態
                         recdatas = SS00051.Services.AddressParameterReadService.ParseRecieveValue(count, request.RecvService[0]);
-                        tempdata = recdatas[0];
                         // Any value other than "00" counts as servo on.
-                        servo = tempdata != "00";
+                        servo = recdatas[0] != "00";
 
                         // アラームコード
                         recdatas = SS00051.Services.AddressParameterReadService.ParseRecieveValue(count, request.RecvService[1]);

@@ -53,12 +53,12 @@ namespace CalvaVik.SetupSystem.SS00050 {
       // チェックする文字列をセットする
       command[command.Length - 2] = 0x03;
       // BCCの作成
-      byte b = 0;
+      byte bcc = 0;
       // BCC is XOR from axis through ETX, leaving out STX.
       for (int i = 1; i <= command.Length - 2; i++) {
-        b = (byte)(b ^ command[i]);
+        bcc = (byte)(bcc ^ command[i]);
       }
-      command[command.Length - 1] = b;
+      command[command.Length - 1] = bcc;
 
       return command;
     }
@@ -272,12 +272,12 @@ namespace CalvaVik.SetupSystem.SS00050 {
     /// <returns></returns>
     private static CommunicationResult CheckBccField(byte[] command) {
       // BCC計算
-      byte b = 0x00;
+      byte bcc = 0x00;
       for (int index = 1; index <= command.Length - 2; index++) {
-        b = (byte)(b ^ command[index]);
+        bcc = (byte)(bcc ^ command[index]);
       }
       // 比較
-      if (b != command[command.Length - 1]) {
+      if (bcc != command[command.Length - 1]) {
         return CommunicationResult.CheckSumError;
       }
       return CommunicationResult.None;

@@ -217,7 +217,7 @@ namespace CalvaVik.SetupSystem.SS00050
 
 				  // ﾌｧｰﾑｳｪｱの初期化で内部エリアの軸データが0となるｳｨﾝﾄﾞｳｽ版が存在
 				  var validAxisList = from axis in connectedAxis
-										  where( axis >= (byte)USBAMP_ENABLE_AXIS_MIN && axis <= (byte)USBAMP_ENABLE_AXIS_MAX)
+										  where( axis >= USBAMP_ENABLE_AXIS_MIN && axis <= USBAMP_ENABLE_AXIS_MAX)
 										  select axis;
               
 				  // Duplicate axis numbers are reported once.

@@ -937,7 +937,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
             this.CompareParameterClasses = new List<string>();
             this.ParameterClassList = new ParameterClassCollection();
 
-            this.ScrollSamplingTime = 200; //200ms.
+            this.ScrollSamplingTime = Default_ScrollSamplingTime; //200ms.
 
 
             this.StartupOpenPrevProject = Default_UserConf_StartupOpenPrevProject;
@@ -1401,10 +1401,10 @@ namespace CalvaVik.SetupSystem.SS00070 {
                 #region ネットワーク通信機能用の設定項目の読み込み
                 {
                     // ネットワーク自動サーチインターフェース
-                    string baseKey ="SearchConditionNetwork/";
+                    string baseKey = Key_SetupConf_SearchConditionNetwork + "/";
                     string key=string.Empty;
                     string value=string.Empty;
-                    key = baseKey + "Interface";
+                    key = baseKey + Key_SetupConf_NetworkAutoSearch_Interface;
                     value = getConfigValue(userConfigs, key);
                     IPAddress ip = null;
                     try {
@@ -1417,7 +1417,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
                     }
                     this.AutoSearchUsedIPAddress = value;
                     //  ネットワーク自動サーチ開始IPアドレス
-                    key = baseKey + "TargetIPStart";
+                    key = baseKey + Key_SetupConf_NetworkAutoSearch_TargetIPStart;
                     value = getConfigValue(userConfigs, key);
                     try {
                         IPAddress minIPv4 = IPAddress.Parse(value);
@@ -1427,7 +1427,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
                     }
 
                     // ネットワーク自動サーチ終了IPアドレス
-                    key = baseKey + "TargetIPEnd";
+                    key = baseKey + Key_SetupConf_NetworkAutoSearch_TargetIPEnd;
                     value = getConfigValue(userConfigs, key);
                     try {
                         IPAddress maxIPv4 = IPAddress.Parse(value);
@@ -1445,7 +1445,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
                     }
 
                     // ネットワーク自動サーチ開始ポート番号
-                    key = baseKey + "TargetPortStart";
+                    key = baseKey + Key_SetupConf_NetworkAutoSearch_TargetPortStart;
                     value = getConfigValue(userConfigs, key);
                     try {
                         this.AutoSearchStartPort = ushort.Parse(value);
@@ -1455,7 +1455,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
                     value = this.AutoSearchStartPort.ToString();
 
                     // ネットワーク自動サーチ終了ポート番号
-                    key = baseKey + "TargetPortEnd";
+                    key = baseKey + Key_SetupConf_NetworkAutoSearch_TargetPortEnd;
                     value = getConfigValue(userConfigs, key);
                     try {
                         this.AutoSearchEndPort = ushort.Parse(value);

@@ -190,13 +190,13 @@ namespace CalvaVik.SetupSystem.SS00070
             // The flags are merged into a single mask. For example, GeneralParameter and
             // MotorParameter give 1|4 = 5. With no arguments the mask is 0 and the result is
             // empty.
-            int flg1 = 0;
+            int mask = 0;
             for (int index = 0; index < flg.Length; ++index)
             {
-                flg1 |= (int)flg[index];
+                mask |= (int)flg[index];
             }
 
-            return this.GetParameterClassArray(flg1);
+            return this.GetParameterClassArray(mask);
         }
     }
 }

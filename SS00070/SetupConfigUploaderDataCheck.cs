@@ -42,10 +42,10 @@ namespace CalvaVik.SetupSystem.SS00070 {
         public static SetupConfigUploaderDataCheck Create(Dictionary<string, string> setupConfigs) {
             // Contains is a substring test, so the marker may appear anywhere in the key, not only
             // in the first segment.
-            var caclonecondisions = setupConfigs.Where(item => item.Key.Contains(Key_UploaderDataCheck)).ToDictionary(item => item.Key, item => item.Value);
+            var uploaderConfigs = setupConfigs.Where(item => item.Key.Contains(Key_UploaderDataCheck)).ToDictionary(item => item.Key, item => item.Value);
             var result = new SetupConfigUploaderDataCheck();
             result.Condisions = new List<CheckGroup>();
-            CheckGroupList(result, caclonecondisions);
+            CheckGroupList(result, uploaderConfigs);
             return result;
         }
 
@@ -71,8 +71,8 @@ namespace CalvaVik.SetupSystem.SS00070 {
                                 // in the same system share identical file lists.
                                 var targetconfigs = getTargetGroupConfigs(configs, targetkey);
 
-                                var caclonefiles = CheckFileList(targetconfigs, systemName, mainid);
-                                info.Condisions.Add(caclonefiles);
+                                var checkGroup = CheckFileList(targetconfigs, systemName, mainid);
+                                info.Condisions.Add(checkGroup);
                             }
                         }
                     }
@@ -82,8 +82,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
 
         private static Dictionary<string, string> getTargetGroupConfigs(Dictionary<string, string> configs, string key) {
             // Excludes the ID list entry so it is not taken for a file or value entry.
-            var caclonefiles = configs.Where(item => item.Key.Contains(key)).Where(item=> !item.Key.Contains(Key_AMPMAINIDLIST)).ToDictionary(item => item.Key, item => item.Value);
-            return caclonefiles;
+            return configs.Where(item => item.Key.Contains(key)).Where(item=> !item.Key.Contains(Key_AMPMAINIDLIST)).ToDictionary(item => item.Key, item => item.Value);
         }
 
         /// <summary>
@@ -118,8 +117,7 @@ namespace CalvaVik.SetupSystem.SS00070 {
         }
 
         private static Dictionary<string, string> getTargetFileConfigs(Dictionary<string, string> configs, string key) {
-            var caclonefiles = configs.Where(item => item.Key.Contains(key)).Where(item => !item.Key.Contains(Key_FileId)).ToDictionary(item => item.Key, item => item.Value);
-            return caclonefiles;
+            return configs.Where(item => item.Key.Contains(key)).Where(item => !item.Key.Contains(Key_FileId)).ToDictionary(item => item.Key, item => item.Value);
         }
 
         /// <summary>
@@ -134,10 +132,10 @@ namespace CalvaVik.SetupSystem.SS00070 {
                 var keyParts = item.Key.Split(ConfigNodeSeparator[0]);
                 // Exactly four segments; deeper keys are ignored.
                 if (keyParts.Length == 4) {
-                    var aa = item.Value.Split(',');
-                    if (aa.Length == 2) {
-                        var addr = aa[0].Trim();
-                        var values = aa[1].Split(' ');
+                    var addrAndValues = item.Value.Split(',');
+                    if (addrAndValues.Length == 2) {
+                        var addr = addrAndValues[0].Trim();
+                        var values = addrAndValues[1].Split(' ');
                         // Splitting on a single space means any extra space yields empty parts, so
                         // the entry is dropped.
                         if (values.Length == 4) {

@@ -429,7 +429,7 @@ namespace CalvaVik.SetupSystem.SS00081
             // Example: Value 10, MaxValue 100 gives ceil(90 / 6) = 15 per completed section.
             // Because of the rounding, the sum of increments can pass MaxValue, and the final
             // assignment after the loop snaps the bar to MaxValue.
-            Int32 jushin = (Int32)Math.Ceiling(((Double)(bar.MaxValue - bar.Value)) / ((Double)SECTION_ITEM.MAX));
+            Int32 progressStep = (Int32)Math.Ceiling(((Double)(bar.MaxValue - bar.Value)) / ((Double)SECTION_ITEM.MAX));
             this.detected_FileInfo_Date = false;
             this.detected_CompareInfo_AmpID = false;
             this.detected_CompareInfo_SoftVersion = false;
@@ -450,7 +450,7 @@ namespace CalvaVik.SetupSystem.SS00081
 
             // セクション項目を初期値に
             SECTION_ITEM nowSection = SECTION_ITEM.INIT;
-            CultureInfo tempCI = Thread.CurrentThread.CurrentCulture;
+            CultureInfo savedCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 // Dates and numbers are parsed under the invariant culture so that the result does
@@ -490,7 +490,7 @@ namespace CalvaVik.SetupSystem.SS00081
                             case SECTION_ITEM.FILEINFO:
                                 if (load_FileInfo(strFields, line))
                                 {
-                                    bar.Value += jushin;
+                                    bar.Value += progressStep;
                                     nowSection = SECTION_ITEM.COMPAREINFO;
                                 }
                                 break;
@@ -498,7 +498,7 @@ namespace CalvaVik.SetupSystem.SS00081
                             case SECTION_ITEM.COMPAREINFO:
                                 if (load_CompareInfo(strFields, line))
                                 {
-                                    bar.Value += jushin;
+                                    bar.Value += progressStep;
                                     nowSection = SECTION_ITEM.COMPAREDATA;
                                 }
                                 break;
@@ -506,7 +506,7 @@ namespace CalvaVik.SetupSystem.SS00081
                             case SECTION_ITEM.COMPAREDATA:
                                 if (this.load_CompareData(strFields, line))
                                 {
-                                    bar.Value += jushin;
+                                    bar.Value += progressStep;
                                     nowSection = SECTION_ITEM.SYSTEMINFO;
                                 }
                                 break;
@@ -514,7 +514,7 @@ namespace CalvaVik.SetupSystem.SS00081
                             case SECTION_ITEM.SYSTEMINFO:
                                 if (this.load_SystemInfo(strFields, line))
                                 {
-                                    bar.Value += jushin;
+                                    bar.Value += progressStep;
                                     nowSection = SECTION_ITEM.PARAMETERINFO;
                                 }
                                 break;
@@ -522,7 +522,7 @@ namespace CalvaVik.SetupSystem.SS00081
                             case SECTION_ITEM.PARAMETERINFO:
                                 if (this.load_ParameterInfo(strFields, line))
                                 {
-                                    bar.Value += jushin;
+                                    bar.Value += progressStep;
                                     nowSection = SECTION_ITEM.DETAILDATA;
                                 }
                                 break;
@@ -540,7 +540,7 @@ namespace CalvaVik.SetupSystem.SS00081
             finally
             {
                 // カルチャを元に戻す
-                Thread.CurrentThread.CurrentCulture = tempCI;
+                Thread.CurrentThread.CurrentCulture = savedCulture;
             }
 
             // ロード完了チェック
@@ -565,24 +565,24 @@ namespace CalvaVik.SetupSystem.SS00081
                 return strFields;
             }
 
-            String[] temp = sr.ReadFields();
-            if (temp == null
-                || temp.Length < 1)
+            String[] rawFields = sr.ReadFields();
+            if (rawFields == null
+                || rawFields.Length < 1)
             {
                 return strFields;
             }
 
-            List<string> l = new List<string>();
+            List<string> fields = new List<string>();
 
-            foreach (string s in temp)
+            foreach (string s in rawFields)
             {
                 // Each field is trimmed here even though TrimWhiteSpace is off on the parser.
                 // Trimming happens before CsvUtils decoding, so whitespace that decoding would
                 // produce stays in the value.
-                l.Add(CsvUtils.DecodeCsvValue(s.Trim()));
+                fields.Add(CsvUtils.DecodeCsvValue(s.Trim()));
             }
 
-            strFields = l.ToArray();
+            strFields = fields.ToArray();
 
             return strFields;
         }
@@ -885,12 +885,12 @@ namespace CalvaVik.SetupSystem.SS00081
                     this.chkArrayLenght(strFields, 3, line);
 
                     // 比較フラグ
-                    Boolean temp_ParamCompare = this.chgNumStringToBool(
+                    Boolean paramCompare = this.chgNumStringToBool(
                         strFields[2],
                         line);
 
-                    ParameterCompareLogFileClassInfo temp = new ParameterCompareLogFileClassInfo(strFields[0], strFields[1], temp_ParamCompare);
-                    this.ParameterInfo_ParamInfo.Add(temp);
+                    ParameterCompareLogFileClassInfo classInfo = new ParameterCompareLogFileClassInfo(strFields[0], strFields[1], paramCompare);
+                    this.ParameterInfo_ParamInfo.Add(classInfo);
 
                     this.detected_ParameterInfo_ParamInfo = true;
                     break;
@@ -1070,9 +1070,9 @@ namespace CalvaVik.SetupSystem.SS00081
         {
             // Same progress split as on load: ceil((MaxValue - Value) / 6). Five sections advance
             // by this step, and the last one sets the bar straight to MaxValue.
-            Int32 jushin = (Int32)Math.Ceiling(((Double)(bar.MaxValue - bar.Value)) / ((Double)SECTION_ITEM.MAX));
+            Int32 progressStep = (Int32)Math.Ceiling(((Double)(bar.MaxValue - bar.Value)) / ((Double)SECTION_ITEM.MAX));
 
-            CultureInfo tempCI = Thread.CurrentThread.CurrentCulture;
+            CultureInfo savedCulture = Thread.CurrentThread.CurrentCulture;
             try
             {
                 // Dates are written under the invariant culture so that load, which also runs
@@ -1082,22 +1082,22 @@ namespace CalvaVik.SetupSystem.SS00081
                 // Load requires this marker to be the first record of the file.
                 this.sw.WriteLine("FILE_KBN:" + SystemConstant.FILE_KBN.ParameterCompareResult.ToString());
                 this.save_FileInfo();
-                bar.Value += jushin;
+                bar.Value += progressStep;
                 this.save_CompareInfo();
-                bar.Value += jushin;
+                bar.Value += progressStep;
                 this.save_CompareData();
-                bar.Value += jushin;
+                bar.Value += progressStep;
                 this.save_SystemInfo();
-                bar.Value += jushin;
+                bar.Value += progressStep;
                 this.save_ParameterInfo();
-                bar.Value += jushin;
+                bar.Value += progressStep;
                 this.save_DetailData();
                 bar.Value = bar.MaxValue;
             }
             finally
             {
                 // カルチャを元に戻す
-                Thread.CurrentThread.CurrentCulture = tempCI;
+                Thread.CurrentThread.CurrentCulture = savedCulture;
             }
         }
 

@@ -542,13 +542,13 @@ namespace CalvaVik.SetupSystem.SS00091
                 {
                     string directory = Path.Combine(mng.TempFolder, FOLDERNAME_TEMP_PROJECT);
                     if (!Directory.Exists(directory)) { Directory.CreateDirectory(directory); }
-                    FileInfo temppath = new FileInfo(xmlpath);
+                    FileInfo projectFile = new FileInfo(xmlpath);
                     // The copy does not overwrite, so it throws if the folder still contains a
                     // file with this name. That failure is reported as MSG_00091_W001.
-                    temppath.CopyTo(Path.Combine(directory, temppath.Name));
-                    if (Directory.Exists(Path.Combine(temppath.DirectoryName, "DATA")))
+                    projectFile.CopyTo(Path.Combine(directory, projectFile.Name));
+                    if (Directory.Exists(Path.Combine(projectFile.DirectoryName, "DATA")))
                     {
-                        DirectoryEx.CopyTo(Path.Combine(temppath.DirectoryName, "DATA"), Path.Combine(directory, "DATA"), true);
+                        DirectoryEx.CopyTo(Path.Combine(projectFile.DirectoryName, "DATA"), Path.Combine(directory, "DATA"), true);
                     }
                 }
                 catch (Exception ex)

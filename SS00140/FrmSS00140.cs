@@ -679,11 +679,11 @@ namespace CalvaVik.SetupSystem.SS00140 {
 		/// <param name="datalen">読み出したパラメーターサイズ</param>
 		private void SetDataRowReadValue(System.Collections.ArrayList saverow , RequestProcess req, byte datalen)
 		{
-			// The parsed values start at index 1, so row i takes ret[i + 1].
-			string[] ret = AddressParameterReadService.ParseRecieveData( datalen , req.RecvService[0] );
+			// The parsed values start at index 1, so row i takes values[i + 1].
+			string[] values = AddressParameterReadService.ParseRecieveData( datalen , req.RecvService[0] );
 			for(int i = 0 ; i < saverow.Count ; i++ )
 			{
-				((DataRow)saverow[i])[ "NowValue" ] = ret[ i + 1 ];
+				((DataRow)saverow[i])[ "NowValue" ] = values[ i + 1 ];
 			}
 		}
 		#endregion ファイルへ転送

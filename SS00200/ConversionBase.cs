@@ -107,7 +107,7 @@ namespace CalvaVik.SetupSystem.SS00200
 
             List<DSParameter.TBL_ParameterInfoRow> paramList = new List<DSParameter.TBL_ParameterInfoRow>();
 
-            int tempAdd = startAddress;
+            int nextAddress = startAddress;
 
             try
             {
@@ -121,7 +121,7 @@ namespace CalvaVik.SetupSystem.SS00200
                     // at 108 opens a new batch.
                     if (startLen != ampParam.DataLen ||
                         paramList.Count == MAX_READ_COUNT ||
-                        tempAdd != ampParam.Address)
+                        nextAddress != ampParam.Address)
                     {
                         // Flush before resetting the start values, because ReadAmpValues reads
                         // from the old startAddress and startLen.
@@ -133,7 +133,7 @@ namespace CalvaVik.SetupSystem.SS00200
                     paramList.Add(ampParam);
                     // Expected next address is this address plus its byte length, for example 100
                     // + 2 = 102.
-                    tempAdd = ampParam.Address + byte.Parse(ampParam.DataLen);
+                    nextAddress = ampParam.Address + byte.Parse(ampParam.DataLen);
                 }
 
                 // The loop only flushes when a row breaks the batch, so the last batch is still

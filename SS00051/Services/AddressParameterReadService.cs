@@ -27,7 +27,7 @@ namespace CalvaVik.SetupSystem.SS00051.Services {
         public static string CreateSendServiceString(string address, byte len, byte count) {
             // For example, address "1A", len 2, count 3 gives "8100001A0203". Address strings
             // longer than 6 are not trimmed.
-            return SERVICE_CODE + address.PadLeft(6, '0') + len.ToString("X2") + count.ToString("X2");
+            return SERVICE_CODE + address.PadLeft(FieldSize_Req_Address, '0') + len.ToString("X2") + count.ToString("X2");
         }
 
         public static string[] ParseSendData(string data) {

@@ -121,10 +121,10 @@ namespace CalvaVik.SetupSystem.SS00051.Services
         {
             // The status is the two hex digits after the code, e.g. "E501" gives Failed. A byte
             // that is not in StatusCode is cast through unchanged.
-            string ret = responseData.Substring(2, 2);
-            Byte temp = Byte.Parse(ret, System.Globalization.NumberStyles.HexNumber);
+            string statusHex = responseData.Substring(2, 2);
+            Byte statusByte = Byte.Parse(statusHex, System.Globalization.NumberStyles.HexNumber);
 
-            return (StatusCode)temp;
+            return (StatusCode)statusByte;
         }
 
         public static ReadData ParseRecieveData(string data, Operation type)

@@ -50,10 +50,10 @@ namespace CalvaVik.SetupSystem.SS00051.Services
         {
             // Everything after the code is parsed as one byte, so a value above FF throws
             // OverflowException.
-            string ret = responseData.Substring(2);
-			Byte temp = Byte.Parse(ret, NumberStyles.HexNumber);
+            string statusHex = responseData.Substring(2);
+			Byte statusByte = Byte.Parse(statusHex, NumberStyles.HexNumber);
 
-			return (DataStatus)temp;
+			return (DataStatus)statusByte;
         }
 
     }

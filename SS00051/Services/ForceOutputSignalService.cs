@@ -61,10 +61,10 @@ namespace CalvaVik.SetupSystem.SS00051.Services
         {
             // A byte not listed in StatusCode, e.g. 0x01, is returned as an unnamed value rather
             // than rejected.
-            string ret = responseData.Substring(2);
-			Byte temp = Byte.Parse(ret, NumberStyles.HexNumber);
+            string statusHex = responseData.Substring(2);
+			Byte statusByte = Byte.Parse(statusHex, NumberStyles.HexNumber);
 
-            return (StatusCode)temp;
+            return (StatusCode)statusByte;
         }
     }
 }

@@ -117,8 +117,7 @@ namespace CalvaVik.SetupSystem.SS00100.Utils
 			pollParam.Commands = this.makeRequestCommands();
 
 			RequestProcess pollReq = new RequestProcess(pollParam.AxisNo, pollParam.Priority);
-			bool write = this.monitorWork(pollParam, pollReq);
-			return write;
+			return this.monitorWork(pollParam, pollReq);
 		}
 
 		public void Start()

@@ -110,22 +110,22 @@ namespace CalvaVik.SetupSystem.SS00200.ConversionType.Calc
                 byte bitPosition = Byte.Parse(condition.Operand.Trim(), System.Globalization.NumberStyles.None);
 
                 //ビットシフトのみ先にデリゲート
-                UInt64 tmp = 0;
+                UInt64 shiftedValue = 0;
                 if (sign)
                 {
                     // ここでキャストするのは16進数の変換でオーバーフローが起きないようにするため
-                    long tmpSign = StringToInt(row.NowValue, row.DataLen);
-                    tmpSign = calcSign(tmpSign, bitPosition);
+                    long signedValue = StringToInt(row.NowValue, row.DataLen);
+                    signedValue = calcSign(signedValue, bitPosition);
                     // A negative signed result keeps its two's complement bits when cast, so the
                     // mask can trim them to width.
-                    tmp = (UInt64)tmpSign;
+                    shiftedValue = (UInt64)signedValue;
                 }
                 else
                 {
-                    UInt64 tmpUnsign = StringToUnsignedInt(row.NowValue, row.DataLen);
-                    tmp = calcUnsign(tmpUnsign, bitPosition);//ビットシフト演算
+                    UInt64 unsignedValue = StringToUnsignedInt(row.NowValue, row.DataLen);
+                    shiftedValue = calcUnsign(unsignedValue, bitPosition);//ビットシフト演算
                 }
-                result = Mask(tmp, row, condition, dataType, dataLen, underPoint);//OR演算・AND演算・代入
+                result = Mask(shiftedValue, row, condition, dataType, dataLen, underPoint);//OR演算・AND演算・代入
             }
             catch
             {
@@ -152,9 +152,9 @@ namespace CalvaVik.SetupSystem.SS00200.ConversionType.Calc
                 ulong mask = ulong.Parse(condition.Mask, System.Globalization.NumberStyles.HexNumber);
                 // Masking is done on raw bits, so the result is always encoded as unsigned with no
                 // decimal places.
-                decimal tmpDecimal = value & mask;
+                decimal maskedValue = value & mask;
 
-                result = DecimalToHexStr(tmpDecimal, dataLen, 0, false);
+                result = DecimalToHexStr(maskedValue, dataLen, 0, false);
             }
             catch
             {

@@ -287,14 +287,14 @@ namespace Welverix.Framework.Controls.Windows {
                 // Rounds before the range check, so the clamp compares the value as it will be
                 // stored. Math.Round on decimal rounds halves to even: with two places 0.125
                 // becomes 0.12, and with none 2.5 becomes 2.
-                decimal work = Math.Round(value, numBase.DecimalPlaces);
+                decimal roundedValue = Math.Round(value, numBase.DecimalPlaces);
                 // Out-of-range input is clamped to MaxValue or MinValue, never rejected.
-                switch (CheckNumericRange(work)) {
+                switch (CheckNumericRange(roundedValue)) {
                     case 1:
                         numBase.Value = this.MaxValue;
                         break;
                     case 0:
-                        numBase.Value = work;
+                        numBase.Value = roundedValue;
                         break;
                     case -1:
                         numBase.Value = this.MinValue;
@@ -789,11 +789,12 @@ namespace Welverix.Framework.Controls.Windows {
         /// <returns>フォーマット後の表示値</returns>
         private string GetValueText() {
             // 整数部の#書式を作る
-            decimal work = Math.Truncate(numBase.Value);
+            decimal integerPart = Math.Truncate(numBase.Value);
             // Builds a custom format pattern with one '#' for each integer digit except the last,
             // which is always '0'. Example: Value 12345.6, DecimalPlaces 2, ThousandsSeparator on.
-            // work is 12345, "####0" becomes "##,##0" and then "##,##0.00", giving "12,345.60".
-            string sharp = new string('#', work.ToString().Length - 1);
+            // integerPart is 12345, "####0" becomes "##,##0" and then "##,##0.00", giving
+            // "12,345.60".
+            string sharp = new string('#', integerPart.ToString().Length - 1);
             // Keeps a zero integer digit visible, so 0.5 with two decimals shows "0.50" rather
             // than ".50".
             sharp += '0';	// 0は必ず表示する
@@ -801,7 +802,7 @@ namespace Welverix.Framework.Controls.Windows {
                 // Inserts a comma every three placeholders, counting from the right. For a
                 // seven-digit integer part, "######0" gets commas at 4 and then at 1, giving
                 // "#,###,##0".
-                for (int i = (work.ToString().Length - 3); i > 0; i -= 3) {
+                for (int i = (integerPart.ToString().Length - 3); i > 0; i -= 3) {
                     sharp = sharp.Insert(i, ",");
                 }
             }
@@ -833,14 +834,14 @@ namespace Welverix.Framework.Controls.Windows {
 
         #region フォーカス取得時
         protected override void OnEnter(EventArgs e) {
-            Form wkForm = this.FindForm();
-            if (wkForm is ExtForm &&
-                ((ExtForm)wkForm).ExtIsActiveTextBackColorChange &&
+            Form form = this.FindForm();
+            if (form is ExtForm &&
+                ((ExtForm)form).ExtIsActiveTextBackColorChange &&
                 !this.ReadOnly) {
                 // Saves the text box color before the form's highlight color replaces it. OnLeave
                 // puts it back under the same conditions.
                 this.clrBackColorTemp = this.txtBase.BackColor;
-                this.txtBase.BackColor = ((ExtForm)wkForm).ExtActiveTextBackColor;
+                this.txtBase.BackColor = ((ExtForm)form).ExtActiveTextBackColor;
             }
             base.OnEnter(e);
         }
@@ -848,9 +849,9 @@ namespace Welverix.Framework.Controls.Windows {
 
         #region フォーカス喪失時
         protected override void OnLeave(EventArgs e) {
-            Form wkForm = this.FindForm();
-            if (wkForm is ExtForm &&
-                ((ExtForm)wkForm).ExtIsActiveTextBackColorChange &&
+            Form form = this.FindForm();
+            if (form is ExtForm &&
+                ((ExtForm)form).ExtIsActiveTextBackColorChange &&
                 !this.ReadOnly) {
                 this.txtBase.BackColor = this.clrBackColorTemp;
             }

@@ -65,43 +65,43 @@ namespace Welverix.Framework.Controls.Windows
             {
                 // Example: "Ctrl+Shift+F5" gives Control|Shift and the leftover "F5" is parsed as
                 // Keys.F5.
-                string tmpStr = value;
-                Keys tmpKey = Keys.None;
+                string keyText = value;
+                Keys keys = Keys.None;
                 
                 // Modifier names are matched as substrings and removed from the text, so the same
                 // word inside a key name would also be taken as a modifier.
-                if(tmpStr.IndexOf(ShowtCutKeyBaseType.Ctrl.ToString()) >= 0)
+                if(keyText.IndexOf(ShowtCutKeyBaseType.Ctrl.ToString()) >= 0)
                 {
-                    tmpKey = tmpKey | Keys.Control;
-                    tmpStr = tmpStr.Replace(ShowtCutKeyBaseType.Ctrl.ToString(), "");
+                    keys = keys | Keys.Control;
+                    keyText = keyText.Replace(ShowtCutKeyBaseType.Ctrl.ToString(), "");
                 }
                 
-                if(tmpStr.IndexOf(ShowtCutKeyBaseType.Shift.ToString()) >= 0)
+                if(keyText.IndexOf(ShowtCutKeyBaseType.Shift.ToString()) >= 0)
                 {
-                    tmpKey = tmpKey | Keys.Shift;
-                    tmpStr = tmpStr.Replace(ShowtCutKeyBaseType.Shift.ToString(), "");
+                    keys = keys | Keys.Shift;
+                    keyText = keyText.Replace(ShowtCutKeyBaseType.Shift.ToString(), "");
                 }
                 
-                if(tmpStr.IndexOf(ShowtCutKeyBaseType.Alt.ToString()) >= 0)
+                if(keyText.IndexOf(ShowtCutKeyBaseType.Alt.ToString()) >= 0)
                 {
-                    tmpKey = tmpKey | Keys.Alt;
-                    tmpStr = tmpStr.Replace(ShowtCutKeyBaseType.Alt.ToString(), "");
+                    keys = keys | Keys.Alt;
+                    keyText = keyText.Replace(ShowtCutKeyBaseType.Alt.ToString(), "");
                 }
                 
                 // The plus signs and spaces are removed only after the modifiers have been
                 // stripped; what remains must be exactly one Keys name.
-                tmpStr = tmpStr.Replace("+", "").Trim();
+                keyText = keyText.Replace("+", "").Trim();
                 // A string of only modifiers, or an empty string, leaves just the modifier flags,
                 // which may be Keys.None.
-                if (tmpStr.Length > 0)
+                if (keyText.Length > 0)
                 {
                     // Enum.Parse throws ArgumentException for an unknown key name, and a null
                     // value throws earlier at IndexOf.
-                    tmpKey = tmpKey | (Keys)Enum.Parse(typeof(Keys), tmpStr);
+                    keys = keys | (Keys)Enum.Parse(typeof(Keys), keyText);
                 }
                 // Assigning ShortcutKeys can throw for combinations ToolStripMenuItem does not
                 // accept, for example a letter with no modifier.
-                this.ShortcutKeys = tmpKey;
+                this.ShortcutKeys = keys;
                 this.ShowShortcutKeys = true;
             }
         }

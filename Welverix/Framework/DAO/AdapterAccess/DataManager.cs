@@ -1206,14 +1206,14 @@ namespace Welverix.Framework.DAO.AdapterAccess
 			// Expressions that reference Parent( or Child( are cleared before GetChanges and
 			// restored afterwards, because while they are in place the changed rows are not picked
 			// up. Only such columns are touched; the others keep their expression throughout.
-			string[] str = new string[tbl.Columns.Count];
+			string[] savedExpressions = new string[tbl.Columns.Count];
 			for(int i=0 ; i < tbl.Columns.Count ; i++)
 			{
 				if(tbl.Columns[i].Expression != null
 					&& (tbl.Columns[i].Expression.IndexOf("Parent(") >= 0 || tbl.Columns[i].Expression.IndexOf("Child(") >= 0)
 				  )
 				{
-					str[i] = tbl.Columns[i].Expression;
+					savedExpressions[i] = tbl.Columns[i].Expression;
 					tbl.Columns[i].Expression = "";
 				}
 			}
@@ -1233,9 +1233,9 @@ namespace Welverix.Framework.DAO.AdapterAccess
 			{
 				// Only the slots filled above hold a saved expression; every other slot stays null
 				// and is skipped, so plain expression columns are never rewritten.
-				if(str[i] != null && str[i].Length > 0)
+				if(savedExpressions[i] != null && savedExpressions[i].Length > 0)
 				{
-					tbl.Columns[i].Expression = str[i];
+					tbl.Columns[i].Expression = savedExpressions[i];
 				}
 			}
 			return updDataTbl;
