@@ -300,8 +300,8 @@ namespace CalvaVik.SetupSystem.SS01020
 			// 割り当て済みのアドレス・ポートは探さない
 			foreach (AxisManager axis in this.AxisList.Values.Where(a => a.ConnectType == AxisManager.ConnectDeviceType.Network))
 			{
-				int p;
-				if (int.TryParse(axis.NetworkPort, out p)) { mSearch.addIgnoreNetworkAmp(axis.NetworkConnect, p); }
+				int port;
+				if (int.TryParse(axis.NetworkPort, out port)) { mSearch.addIgnoreNetworkAmp(axis.NetworkConnect, port); }
 			}
 			mSearch.ProgressChanged += (s, a) => { dSearchProgress.Value = Math.Max(0, Math.Min(100, a.ProgressPercentage)); };
 			mSearch.RunWorkerCompleted += (s, a) =>

@@ -543,15 +543,15 @@ namespace CalvaVik.SetupSystem.SS01050
 			var ampMainID = this.Axis.TBL010Amp[0].AmpMainID;
 			var ampSubID = this.Axis.TBL010Amp[0].AmpSubID;
 			var tableNo = short.Parse(endAlarmAddrRow.MasterCode);
-			var temp = new DSAmpInfo();
-			temp.LoadTBL_121_AmpTableItemValue(ampMainID, ampSubID, tableNo);
+			var ampInfo = new DSAmpInfo();
+			ampInfo.LoadTBL_121_AmpTableItemValue(ampMainID, ampSubID, tableNo);
 			// At least two rows are required because OnLoad reads row index 1.
-			if (temp.EXT_TBL_121_AmpTableItemValue.Count < 2) {
+			if (ampInfo.EXT_TBL_121_AmpTableItemValue.Count < 2) {
 				var message = MessageManager.GetMessage(MsgID_ErrorIllegalDatabaseContent);
 				throw new SetupApplicationException(message);
 			}
 			this.endAlarmAddrInfo = new AppAddrInfo(endAlarmAddrRow);
-			this.endAlarmTable = temp.EXT_TBL_121_AmpTableItemValue;
+			this.endAlarmTable = ampInfo.EXT_TBL_121_AmpTableItemValue;
 		}
 
 		/// <summary> 慣性モーメント推定値の監視パラメータを初期化する。</summary>

@@ -282,8 +282,7 @@ namespace CalvaVik.SetupSystem.SS01050
 		{
 			// Focus moves to the panel only if the focused control passes validation, so a click
 			// on a label cannot leave an invalid entry.
-			var v = Validate(true);
-			if (v) {
+			if (Validate(true)) {
 				dConditionPanel.Focus();
 			}
 		}

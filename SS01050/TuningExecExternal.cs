@@ -1177,7 +1177,7 @@ namespace CalvaVik.SetupSystem.SS01050
                 {
                     var paramValue = dBasTuneSettingGroup.GetValue(addrInfo);
                     var storeResult = AxisUtils.WriteParameterValue(
-                        AxisNo, addrInfo, (Decimal)paramValue);
+                        AxisNo, addrInfo, paramValue);
 
                     if (!storeResult)
                     {

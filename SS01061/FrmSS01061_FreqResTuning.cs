@@ -312,8 +312,7 @@ namespace CalvaVik.SetupSystem.SS01061
             // moveWizardPage refuses the move.
             this.destPage = (PageIndex)nextIndex;
             var movePage = this.pageList[nextIndex];
-            var retVal =  this.moveWizardPage(movePage, Navigate.Next);
-            return retVal;
+            return this.moveWizardPage(movePage, Navigate.Next);
         }
 
         /// <summary>

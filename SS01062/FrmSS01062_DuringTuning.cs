@@ -82,8 +82,8 @@ namespace CalvaVik.SetupSystem.SS01062
 
             Icon = CommonImages.ApplicationIcon;
 
-            string tmpAxis = ApplicationResourceManager.GetString("SS00000_001", Axis.AxisNo);
-            Text = Properties.Resources.Title_PositionTuningDialog + "(" + tmpAxis + ")";
+            string axisLabel = ApplicationResourceManager.GetString("SS00000_001", Axis.AxisNo);
+            Text = Properties.Resources.Title_PositionTuningDialog + "(" + axisLabel + ")";
             try
             {
                 // If the page refuses to enter, the dialog goes back instead of showing the tuning
@@ -161,9 +161,9 @@ namespace CalvaVik.SetupSystem.SS01062
         /// </summary>
         public override bool PrepareLoad()
         {
-            string tmpAxis = ApplicationResourceManager.GetString("SS00000_001", Axis.AxisNo);
+            string axisLabel = ApplicationResourceManager.GetString("SS00000_001", Axis.AxisNo);
             // The title is built here as well because this runs before OnLoad sets Text.
-            string strTitle = Properties.Resources.Title_PositionTuningDialog + "(" + tmpAxis + ")";
+            string strTitle = Properties.Resources.Title_PositionTuningDialog + "(" + axisLabel + ")";
             bool success = false;
             try
             {

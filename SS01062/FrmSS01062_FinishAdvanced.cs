@@ -493,15 +493,15 @@ namespace CalvaVik.SetupSystem.SS01062
 							}
 
 							// 調整前の値
-							string b = SS01061.WizardPages.RecommendedPage.FromValStrToDisplayText(p1Rows[0].NowValue, row, Axis);
-							r[nmCol_Before] = b;
+							string beforeDispVal = SS01061.WizardPages.RecommendedPage.FromValStrToDisplayText(p1Rows[0].NowValue, row, Axis);
+							r[nmCol_Before] = beforeDispVal;
 
 							// 調整後の値
 							string strVal = AxisUtils.ReadParameter(this.axisNo, row.Address, byte.Parse(row.DataLen));
 							// Same rule as in the position pass: one failed read aborts the list.
 							if (string.IsNullOrEmpty(strVal)) throw new Exception(Properties.Resources.Msg_ErrParamInit);
-							string a = SS01061.WizardPages.RecommendedPage.FromValStrToDisplayText(strVal, row, Axis);
-							r[nmCol_After] = a;
+							string nowDispVal = SS01061.WizardPages.RecommendedPage.FromValStrToDisplayText(strVal, row, Axis);
+							r[nmCol_After] = nowDispVal;
 
 							// 単位
 							r[nmCol_Unit] = (row.IsUnitNull() ? string.Empty : row.Unit);

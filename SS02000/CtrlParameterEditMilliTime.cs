@@ -105,17 +105,17 @@ namespace CalvaVik.SetupSystem.SS02000
                 defaultVal = ulong.Parse(rowEdit.StandardValue); //範囲外の場合は規定値を表示
             }
 
-            ulong tmp = defaultVal;
+            ulong remaining = defaultVal;
 
             // This reverses the sum in CheckEdit. For example, 3723004 splits into 4 ms, 3 s, 2
             // min and 1 h.
-            var milliSecond = tmp % 1000;
-            tmp = tmp / 1000;
-            var second = tmp % 60;
-            tmp = tmp / 60;
-            var minute = tmp % 60;
-            tmp = tmp / 60;
-            var hour = tmp;
+            var milliSecond = remaining % 1000;
+            remaining = remaining / 1000;
+            var second = remaining % 60;
+            remaining = remaining / 60;
+            var minute = remaining % 60;
+            remaining = remaining / 60;
+            var hour = remaining;
 
             // Minimum and Maximum are set before Value in each box, so the split parts are checked
             // against these ranges and not the designer defaults.

@@ -41,14 +41,14 @@ namespace CalvaVik.SetupSystem.SS02000
             FileInfo[] files = directory.GetFiles("*." + fileExt);
             foreach (FileInfo file in files)
             {
-                string[] temp = MotorFileManager.GetMotorInfo(file.FullName);
+                string[] motorInfo = MotorFileManager.GetMotorInfo(file.FullName);
                 // Files whose info does not split into exactly a class code and a motor code are
                 // skipped rather than treated as errors.
-                if (temp.Length == 2)
+                if (motorInfo.Length == 2)
                 {
                     // The comparison is ordinal and case-sensitive, so the codes must match the
                     // file contents exactly.
-                    if (temp[0].Equals(strMotClsCode) && temp[1].Equals(strMotCode))
+                    if (motorInfo[0].Equals(strMotClsCode) && motorInfo[1].Equals(strMotCode))
                     {
                         return file.FullName;
                     }
@@ -60,8 +60,8 @@ namespace CalvaVik.SetupSystem.SS02000
             {
                 // The search is depth-first in the order GetDirectories returns, and the first
                 // matching file found is returned.
-                string temp = FindMotorFile(unitFolder, strMotClsCode, strMotCode, fileExt);
-                if (temp != null) return temp;
+                string foundPath = FindMotorFile(unitFolder, strMotClsCode, strMotCode, fileExt);
+                if (foundPath != null) return foundPath;
             }
             return null;
         }

@@ -228,7 +228,7 @@ namespace CalvaVik.SetupSystem.SS03010 {
                 string flag = historyBuffHex.Substring(pos + G1_AlarmHistTimeSize * 2, AlarmHistorySize * 2 - G1_AlarmHistTimeSize * 2);
                 // The offsets count characters within the flag area. Chars 14-15 are its last
                 // byte, then 12, 10 and 8 step backwards one byte each.
-                byte code = (byte)  byte.Parse(flag.Substring(14, 2), System.Globalization.NumberStyles.HexNumber); // アラームコード
+                byte code =         byte.Parse(flag.Substring(14, 2), System.Globalization.NumberStyles.HexNumber); // アラームコード
                 byte type =         ParseAlarmStatus(flag.Substring(12, 2));                                        // アラーム状態
                 // Parsed signed, so values 80-FF count as negative steps.
                 sbyte step =       sbyte.Parse(flag.Substring(10, 2), System.Globalization.NumberStyles.HexNumber);  // ３Byte目: 履歴更新ステップ
@@ -289,8 +289,7 @@ namespace CalvaVik.SetupSystem.SS03010 {
         private string formatHistTime(string histTimeHex) {
             // Called with no decimal places and no master code, so only the 8-byte time value is
             // formatted.
-            string ret = histTimeType.GetParameterDiplayString(histTimeHex, 0, string.Empty);
-            return ret;
+            return histTimeType.GetParameterDiplayString(histTimeHex, 0, string.Empty);
         }
     }
 }

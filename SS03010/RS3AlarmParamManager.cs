@@ -241,8 +241,7 @@ namespace CalvaVik.SetupSystem.SS03010
         /// </summary>
         private string formatHistTime(string histTimeHex)
         {
-            string time = this.histTimeType.GetParameterDiplayString(histTimeHex, 0, string.Empty);
-            return time;
+            return this.histTimeType.GetParameterDiplayString(histTimeHex, 0, string.Empty);
         }
     }
 }

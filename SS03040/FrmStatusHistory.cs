@@ -406,7 +406,7 @@ namespace CalvaVik.SetupSystem.SS03040
                 // selects the matching reply. Changing one list without the other pairs values
                 // with the wrong parameter.
                 int i = PollingParameters.IndexOf(paramType);
-                string str = AddressParameterReadService.GetValueString((string)req.RecvService[i]);
+                string str = AddressParameterReadService.GetValueString(req.RecvService[i]);
 
                 ApplicationAddressInfoManager.AppAddrInfo appAddrInfo = this.ParmManager[paramType];
                 decimal value = AxisUtils.ParseParameterHexValue(str, appAddrInfo);
@@ -1125,7 +1125,7 @@ namespace CalvaVik.SetupSystem.SS03040
             }
 
             var rcvCode =
-                (StatusHistoryClearService.StatusCode)StatusHistoryClearService.ParseStatus((string)req.RecvService[0]);
+                StatusHistoryClearService.ParseStatus(req.RecvService[0]);
             // Any reply other than Ack fails the clear. The code is shown as two hex digits in the
             // message.
             if (rcvCode != StatusHistoryClearService.StatusCode.Execute) {
@@ -1168,8 +1168,7 @@ namespace CalvaVik.SetupSystem.SS03040
                     }
 
                     StatusHistoryClearService.StatusCode rcvCode =
-                        (StatusHistoryClearService.StatusCode) StatusHistoryClearService.ParseStatus(
-                            (string) req.RecvService[0]);
+                        StatusHistoryClearService.ParseStatus(req.RecvService[0]);
                     // Busy means keep waiting, Complete ends the wait, and any other code fails
                     // with that code shown in the message.
                     if (rcvCode != StatusHistoryClearService.StatusCode.Execute) {

@@ -353,26 +353,26 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             {
                 int i = 0;
 
-				string work = string.Empty;
+				string hexValue = string.Empty;
 
                 // サンプリング時間
-				work = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mBaseSampling.row.DataLen), pc.RecvService[i])[1];
-				TuningInfo.mBaseSampling.value = AxisUtils.ParseParameterHexValue(work, TuningInfo.mBaseSampling.row);
+				hexValue = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mBaseSampling.row.DataLen), pc.RecvService[i])[1];
+				TuningInfo.mBaseSampling.value = AxisUtils.ParseParameterHexValue(hexValue, TuningInfo.mBaseSampling.row);
                 i++;
 
                 // トルク制限
-				work = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mTorqueLimit.row.DataLen), pc.RecvService[i])[1];
-				TuningInfo.mTorqueLimit.value = AxisUtils.ParseParameterHexValue(work, TuningInfo.mTorqueLimit.row);
+				hexValue = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mTorqueLimit.row.DataLen), pc.RecvService[i])[1];
+				TuningInfo.mTorqueLimit.value = AxisUtils.ParseParameterHexValue(hexValue, TuningInfo.mTorqueLimit.row);
                 i++;
 
                 // 境界値負荷時カウンタ
-				work = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mDevCounterOverflow.row.DataLen), pc.RecvService[i])[1];
-				TuningInfo.mDevCounterOverflow.value = AxisUtils.ParseParameterHexValue(work, TuningInfo.mDevCounterOverflow.row);
+				hexValue = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mDevCounterOverflow.row.DataLen), pc.RecvService[i])[1];
+				TuningInfo.mDevCounterOverflow.value = AxisUtils.ParseParameterHexValue(hexValue, TuningInfo.mDevCounterOverflow.row);
                 i++;
 
                 // 警報レべル
-				work = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mDevWarningLevel.row.DataLen), pc.RecvService[i])[1];
-				TuningInfo.mDevWarningLevel.value = AxisUtils.ParseParameterHexValue(work, TuningInfo.mDevWarningLevel.row);
+				hexValue = AddressParameterReadService.ParseRecieveData(Byte.Parse(TuningInfo.mDevWarningLevel.row.DataLen), pc.RecvService[i])[1];
+				TuningInfo.mDevWarningLevel.value = AxisUtils.ParseParameterHexValue(hexValue, TuningInfo.mDevWarningLevel.row);
                 i++;
             }
 
@@ -399,8 +399,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
 
                 if (pc.Result == CommunicationResult.Success)
                 {
-                    var work = AddressParameterReadService.ParseRecieveData(Byte.Parse(prm.DataLen), pc.RecvService[0])[1];
-                    di.value = AxisUtils.ParseParameterHexValue(work, prm);
+                    var hexValue = AddressParameterReadService.ParseRecieveData(Byte.Parse(prm.DataLen), pc.RecvService[0])[1];
+                    di.value = AxisUtils.ParseParameterHexValue(hexValue, prm);
                 }
             }
 
@@ -443,8 +443,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             }
 
             // 保存
-            bool ret = ATuningUtility.TransferAmpToAp1(filePath, this.Axis, this.WizardHost);
-            return ret;
+            return ATuningUtility.TransferAmpToAp1(filePath, this.Axis, this.WizardHost);
         }
 
         /// <summary>

@@ -218,8 +218,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             // the frequency limits, resolution and misalignment values there.
             container.MeasureInfo.SamplingCycle = (double)TuningInfo.mBaseSampling.value;
             container.MeasureInfo.Torque = TuningInfo.mTorqueLimit.value;
-            container.MeasureInfo.LimitUpperFrequency = (decimal)TuningInfo.mFrequencyUpper.value;
-            container.MeasureInfo.LimitLowerFrequency = (decimal)TuningInfo.mFrequencyLower.value;
+            container.MeasureInfo.LimitUpperFrequency = TuningInfo.mFrequencyUpper.value;
+            container.MeasureInfo.LimitLowerFrequency = TuningInfo.mFrequencyLower.value;
             container.MeasureInfo.DeltaLogIndex = (Byte)TuningInfo.mFrequencyResolution.value;
             container.MeasureInfo.PreventionMisalignment = Convert.ToBoolean(TuningInfo.mMisalignmentPrevention.value);
             container.MeasureInfo.DeviationCounterOverflow = (UInt32)TuningInfo.mDevCounterOverflow.value;

@@ -362,8 +362,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 default:
                     {
                         endCommunication();
-                        string str1 = SysanaContoroller.GetResponseErrorString(rtn);
-                        MessageManager.Show("MSG_06300_W201", MsgTitle, str1);
+                        string errorText = SysanaContoroller.GetResponseErrorString(rtn);
+                        MessageManager.Show("MSG_06300_W201", MsgTitle, errorText);
                         return false;
                     }
             }
@@ -379,8 +379,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
                 default:
                     {
                         endCommunication();
-                        string str2 = SysanaContoroller.GetResponseErrorString(rtn);
-                        MessageManager.Show("MSG_06300_W201", MsgTitle, str2);
+                        string errorText = SysanaContoroller.GetResponseErrorString(rtn);
+                        MessageManager.Show("MSG_06300_W201", MsgTitle, errorText);
                         return false;
                     }
             }
@@ -1161,7 +1161,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             if (sysanaSetting.Complete != 1)
             {
                 // 再測定なら再実行
-                TuningInfo.mFrequencyRange.value = (decimal)sysanaSetting.FrequencyRange;
+                TuningInfo.mFrequencyRange.value = sysanaSetting.FrequencyRange;
                 this.mMeasurementCount++;
                 dTopCaption.Text = string.Format(Resources.TopCaption_Normal, (this.mMeasurementCount + 1));
 

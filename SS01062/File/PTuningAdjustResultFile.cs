@@ -74,23 +74,23 @@ namespace CalvaVik.SetupSystem.SS01062.File
 
             try
             {
-                int ii = 0;
-                string[] wa = CsvUtils.SplitCsvValue(line);
+                int fieldIndex = 0;
+                string[] fields = CsvUtils.SplitCsvValue(line);
 
                 // Fixed column order: count, next step, next count, completion, error, final flag,
                 // then numAdjParam adjustment values, one value per measurement, and the rest as
                 // other data. A short row throws IndexOutOfRangeException, which is caught below.
-                ptd.NumberOfMeasurements = parseInt(wa[ii++]);         // 実行回数
-                ptd.NextStep = parseInt(wa[ii++]);                     // 次の状態
-                ptd.NextExecutionCount = parseInt(wa[ii++]);           // 次の実行回数
-                ptd.CompletionFlag = parseStatusCompletionFlag(wa[ii++]);    // 完了フラグ
-                ptd.ErrorFlag = parseInt(wa[ii++]);                    // エラーフラグ
-                ptd.IsFinalData = parseBool(wa[ii++]);  // 最終データか
+                ptd.NumberOfMeasurements = parseInt(fields[fieldIndex++]);         // 実行回数
+                ptd.NextStep = parseInt(fields[fieldIndex++]);                     // 次の状態
+                ptd.NextExecutionCount = parseInt(fields[fieldIndex++]);           // 次の実行回数
+                ptd.CompletionFlag = parseStatusCompletionFlag(fields[fieldIndex++]);    // 完了フラグ
+                ptd.ErrorFlag = parseInt(fields[fieldIndex++]);                    // エラーフラグ
+                ptd.IsFinalData = parseBool(fields[fieldIndex++]);  // 最終データか
 
                 // 調整パラメータ数ループ：外乱周波数
                 for (int i = 0; i < numAdjParam; i++)
                 {
-                    ptd.AdjustParameter.Add(parseDecimal(wa[ii++]));
+                    ptd.AdjustParameter.Add(parseDecimal(fields[fieldIndex++]));
                 }
 
                 // 計測数分ループ：計測値
@@ -98,22 +98,22 @@ namespace CalvaVik.SetupSystem.SS01062.File
                 {
                     // The number of measurement columns comes from the entries already in
                     // MeasureData, not from the file; the text is stored without being parsed.
-                    measure.ValueString = wa[ii++];
+                    measure.ValueString = fields[fieldIndex++];
                 }
                                 
                 // 残り項目の値が格納されていた場合は其れを読み出し
-                for (int i = ii, endi = wa.Length; i < endi; i++)
+                for (int i = fieldIndex, endi = fields.Length; i < endi; i++)
                 {
                     // double.Parseが正常に変換できない文字列文字の場合は０を与える
-                    if (wa[i].CompareTo(NotANumber) == 0 || wa[i].CompareTo(Infinity) == 0)
+                    if (fields[i].CompareTo(NotANumber) == 0 || fields[i].CompareTo(Infinity) == 0)
                     {
                         ptd.OtherData.Add(0);
                     }
                     else
                     {
-                        ptd.OtherData.Add(parseDouble(wa[i]));
+                        ptd.OtherData.Add(parseDouble(fields[i]));
                     }                    
-                    ii++;
+                    fieldIndex++;
                 }
             }
             catch (Exception e)

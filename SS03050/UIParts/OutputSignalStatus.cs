@@ -61,8 +61,8 @@ namespace CalvaVik.SetupSystem.SS03050.UIParts {
 					if (tblConcition != null) {
 						// decimal.ToInt32 truncates toward zero, and the result is written as at
 						// least two upper-case hex digits: 10 gives "0A", 300 gives "12C".
-						int wkInt = decimal.ToInt32(value.Value);
-						tblConcition.Value = wkInt.ToString("X2");
+						int intValue = decimal.ToInt32(value.Value);
+						tblConcition.Value = intValue.ToString("X2");
 					}
 				}
 			}
@@ -73,10 +73,10 @@ namespace CalvaVik.SetupSystem.SS03050.UIParts {
 			get { return status; }
 			set {
 				status = value;
-				string wkStatus = status ? Properties.Resources.StatusEnabled : Properties.Resources.StatusDisabled;
-				Color wkColor = status ? Color.LawnGreen : Color.White;
-				lblStatus.Text = wkStatus;
-				lblStatus.BackColor = wkColor;
+				string statusText = status ? Properties.Resources.StatusEnabled : Properties.Resources.StatusDisabled;
+				Color statusColor = status ? Color.LawnGreen : Color.White;
+				lblStatus.Text = statusText;
+				lblStatus.BackColor = statusColor;
 			}
 		}
         #endregion

@@ -376,9 +376,9 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
             {
                 // 範囲/オフセット値 の小数点以下桁数設定
                 this.isInitting = true;
-                dhiRange.DecimalPlaces = (int)iPointUnderLen;
-                dhiOffset.DecimalPlaces = (int)iPointUnderLen;
-                setMinMax_RangeOffset(type, (int)iPointUnderLen);
+                dhiRange.DecimalPlaces = iPointUnderLen;
+                dhiOffset.DecimalPlaces = iPointUnderLen;
+                setMinMax_RangeOffset(type, iPointUnderLen);
             }
             finally
             {

@@ -918,9 +918,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 			// graphDivCount divisions. For example, 1 × 2 × 1100 = 2200, and 2200 / 11 = 200 per
 			// division.
 			var range = tuningInfo.TraceCondition.SamplingStandard * tuningInfo.TraceCondition.SamplingCycle * tuningInfo.TraceCondition.TraceMode.GetBufferingPoints();
-			var timeRangeForDiv = range / (double)graphDivCount;
-
-			return timeRangeForDiv;
+			return range / (double)graphDivCount;
 		}
 
 		/// <summary>
@@ -957,7 +955,7 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Parts
 				var ranges = SS06000Util.GetRanges(divTime);
 				foreach (var range in Enumerable.Reverse(ranges))
 				{
-					var time = (double)range;
+					var time = range;
 					string disp;
 					// Values below 1000 are shown as "ms" and the rest as "sec". For example, 2000
 					// is shown as "2sec". Time keeps only the integer part.

@@ -297,8 +297,8 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                     continue;
                 }
                 byte traceNo = analogCh.GetNo();
-                Channel capableMaxAnalogCannel = TuningInfo.TraceCondition.TraceMode.GetMaxEnableAnalogCh();
-                if (((int)capableMaxAnalogCannel) >= ((int)analogCh))
+                Channel capableMaxAnalogChannel = TuningInfo.TraceCondition.TraceMode.GetMaxEnableAnalogCh();
+                if (((int)capableMaxAnalogChannel) >= ((int)analogCh))
                 {
                     ChannelProperty prop = TuningInfo.AnalogGraphProperties[traceNo - 1];
                     string strData;

@@ -1152,11 +1152,11 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                 case ExecDatas.ExecState.SaveTraceDataFile:
 
                     // トレースデータファイル保存処理
-                    string temp = FileManagerPTuning.GetTemporaryFolderPath();
+                    string tempFolder = FileManagerPTuning.GetTemporaryFolderPath();
                     // traceFileNameNumber is the 1-based trial number. It names the trace file and
                     // must match the trial number the analysis module writes into its output rows.
                     string fileName = string.Format(Resources.Name_File_Input3, traceFileNameNumber);
-                    traceFilePath = Path.Combine(temp, fileName);
+                    traceFilePath = Path.Combine(tempFolder, fileName);
                     result = ctrlGraph.SaveDataFile_csv(traceFilePath, analogData, digitalData);
                     if (result.Result != TuningResultInfo.ResultKind.OK)
                     {
@@ -1208,12 +1208,12 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
                     // 1回目の解析時のみ、保存を指示したトレース生データを取得して格納する。
                     if (traceFileNameNumber == 1)
                     {
-                        IList<TraceRawData> xx = ctrlGraph.GetSavingTraceRawData(1);
+                        IList<TraceRawData> savingTraceData = ctrlGraph.GetSavingTraceRawData(1);
                         // While the saved raw data is not yet available, the state is left
                         // unchanged, so this case is retried on the next tick.
-                        if (xx == null)
+                        if (savingTraceData == null)
                             break;
-                        tuningInfo.SavingTraceData = xx;
+                        tuningInfo.SavingTraceData = savingTraceData;
                     }
 
                     exe.WriteLock(() => exe.execState = ExecDatas.ExecState.FinishExecuteAnalysis);
@@ -1504,9 +1504,9 @@ namespace CalvaVik.SetupSystem.SS01062.WizardPages.Sequence
             if (settingInfo.SamplingTimeFlag == 0 || settingInfo.HorizontalPositionFlag == 0)
             {
                 //tempフォルダ内のファイルを探す
-                string temp = CalvaVik.SetupSystem.SS01062.File.FileManagerPTuning.GetTemporaryFolderPath();
+                string tempFolder = CalvaVik.SetupSystem.SS01062.File.FileManagerPTuning.GetTemporaryFolderPath();
                 string fileName = Resources.Name_File_Trace_Setting;
-                string path = Path.Combine(temp, fileName);
+                string path = Path.Combine(tempFolder, fileName);
                 try
                 {
                     using (StreamReader sr = new StreamReader(path, Encoding.UTF8))

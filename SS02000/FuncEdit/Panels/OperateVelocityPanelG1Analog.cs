@@ -156,11 +156,11 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
 		private void commonFuncEditLinkClicked(Object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// controlCommon 的 Label 按下时显示参数信息
-			var cc = (Control)sender;
+			var ctrl = (Control)sender;
 			// The sender is the link label inside an edit control, and two levels up is the
 			// CtrlParameterFuncEdit whose Tag was set to its AppAddrInfo in initEditControl. If
 			// that nesting changes, info comes back null and the click silently does nothing.
-			var info = cc.Parent.Parent.Tag as AppAddrInfo;
+			var info = ctrl.Parent.Parent.Tag as AppAddrInfo;
 			if (info != null)
 			{
 				TBL_ParameterInfoRow tbl = GetParamInfo(info);

@@ -151,9 +151,7 @@ namespace CalvaVik.SetupSystem.SS02000.FuncEdit.Panels
                 // The panel's result is the full-close group's visibility, so this returns false
                 // both when the group is hidden and when it is shown but nothing could be read.
                 UnUpdate |= refreshGroupFullClose();
-                bool Success = UnUpdate;
-
-                return Success;
+                return UnUpdate;
             }
         }
 
