@@ -2116,13 +2116,13 @@ namespace CalvaVik.SetupSystem.SS04000
                     fileMngr.InformationReaded += (s, e) =>
                     {
                         // アンプIDの先頭 4 桁が接続中の軸と一致しないファイルは読み込まない
-                        var ampIdAt0 = fileMngr.AmpID ?? "";
+                        var fileAmpId = fileMngr.AmpID ?? "";
                         // Only the first four characters of the amplifier IDs are compared. A
                         // cancelled read shows the W502 message.
-                        var head = ampIdAt0.Substring(0, 4);
-                        var current = Axis.AmpId.Substring(0, 4);
+                        var fileAmpIdHead = fileAmpId.Substring(0, 4);
+                        var axisAmpIdHead = Axis.AmpId.Substring(0, 4);
 
-                        e.Cancel = (head != current);
+                        e.Cancel = (fileAmpIdHead != axisAmpIdHead);
                         if (e.Cancel)
                         {
                             e.CancelMessage = GetMessage("MSG_W502");

@@ -239,8 +239,8 @@ namespace CalvaVik.SetupSystem.SS04000
                     {
                         // Index 2 of the parsed response holds the result code. Any code but "00"
                         // goes back to the confirmation step.
-                        string code = RequestTestOperation(SendType.AllEnd)[2];
-                        switch (code)
+                        string endCode = RequestTestOperation(SendType.AllEnd)[2];
+                        switch (endCode)
                         {
                             // 終了要求 成功
                             case "00":
@@ -254,8 +254,8 @@ namespace CalvaVik.SetupSystem.SS04000
 
                     }
 
-                    string retNro = RequestTestOperation(SendType.Ready)[2];
-                    switch (retNro)
+                    string readyCode = RequestTestOperation(SendType.Ready)[2];
+                    switch (readyCode)
                     {
                         case "00":
                             break;
@@ -274,8 +274,8 @@ namespace CalvaVik.SetupSystem.SS04000
                     }
 
                     // 起動
-                    string code2 = RequestTestOperation(SendType.Action)[2];
-                    switch (code2)
+                    string actionCode = RequestTestOperation(SendType.Action)[2];
+                    switch (actionCode)
                     {
                         //処理実行中
                         case "00":
@@ -292,11 +292,11 @@ namespace CalvaVik.SetupSystem.SS04000
                             // The add-on text is looked up by the result code, e.g. code "07"
                             // reads key "SS00000_107". If there is no entry, the generic message
                             // with the code is used.
-                            string addMsg = ApplicationResourceManager.GetString("SS00000_1" + code2);
+                            string addMsg = ApplicationResourceManager.GetString("SS00000_1" + actionCode);
 
                             if (addMsg == null)
                             {
-                                addMsg = MessageManager.GetMessage("MSG_04000_S003", code2);
+                                addMsg = MessageManager.GetMessage("MSG_04000_S003", actionCode);
                             }
 
                             MessageManager.Show("MSG_W063", Text, WindowName, addMsg);

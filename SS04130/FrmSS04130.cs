@@ -1158,10 +1158,10 @@ namespace CalvaVik.SetupSystem.SS04130
             // attempted.
             if (!cmbSaveParam.IsError)
             {
-                var request20 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
-                request20.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strSaveParamAddress, bySaveParamDatalen, cmbSaveParam.SelectedValue.ToString()));
-                Send(request20);
-                if (request20.Result != CommunicationResult.Success)
+                var saveParamRequest = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
+                saveParamRequest.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strSaveParamAddress, bySaveParamDatalen, cmbSaveParam.SelectedValue.ToString()));
+                Send(saveParamRequest);
+                if (saveParamRequest.Result != CommunicationResult.Success)
                 {
                     //送信エラー
                     MessageManager.Show("MSG_04130_W001", Text);
@@ -1176,10 +1176,10 @@ namespace CalvaVik.SetupSystem.SS04130
             // users should not be able to input out of range
             if (!edhiAutoTuningResponse.IsError)
             {
-                var request21 = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
-                request21.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strAutoTuningResponseAddress, byAutoTuningResponseDatalen, edhiAutoTuningResponse.TextX));
-                Send(request21);
-                if (request21.Result != CommunicationResult.Success)
+                var responseRequest = new RequestProcess(byte.Parse(Axis.AxisNo, NumberStyles.HexNumber));
+                responseRequest.SendService.Add(AddressParameterWriteService.CreateSendServiceString(strAutoTuningResponseAddress, byAutoTuningResponseDatalen, edhiAutoTuningResponse.TextX));
+                Send(responseRequest);
+                if (responseRequest.Result != CommunicationResult.Success)
                 {
                     //送信エラー
                     MessageManager.Show("MSG_04130_W001", Text);

@@ -795,7 +795,7 @@ namespace CalvaVik.SetupSystem.SS05000
             // アプリケーションがファイル種別を表現する文字列フィールド。
             string fileHeader = string.Concat
             (
-               "FILE_KBN:",
+               TopLevelSectionHeader,
                SS00000.SystemConstant.FILE_KBN.DFT.ToString()
             );
 
@@ -1178,7 +1178,7 @@ namespace CalvaVik.SetupSystem.SS05000
                 // 解析すべき文字列表現
                 string FileTypeDescription   = string.Concat
                 (
-                   "FILE_KBN:",
+                   TopLevelSectionHeader,
                    SS00000.SystemConstant.FILE_KBN.DFT.ToString()
                 );
                 

@@ -955,8 +955,7 @@ namespace CalvaVik.SetupSystem.SS05000
             var window = windowFuncInfos[d.WindowFunc].WindowFunction;
             var preProc = preProcessInfos[d.PreProc].PreProcesser;
             var freqData = window(d.SourceInfo.Values, preProc);
-            var f = dftCalculator;
-            var psdData = f.DFT(freqData);
+            var psdData = dftCalculator.DFT(freqData);
 
             var src = d.SourceInfo;
             // SamplingPeriod is held in milliseconds. For example, 0.125 ms gives dt = 0.000125 s
@@ -1101,11 +1100,11 @@ namespace CalvaVik.SetupSystem.SS05000
 
             // Outside detail view this is floor(minPsd / range). For example, min 120 with range
             // 50 gives 2, and min 10 gives 0.
-            double offsetDefV = isDetailView ? 0 : Math.Floor((double)minPsd / (double)rangeDefaultValue);
+            double offsetDefV = isDetailView ? 0 : Math.Floor(minPsd / (double)rangeDefaultValue);
             // The NumericUpDown maximum is set to MaxPSD. A larger Value would make the control
             // throw ArgumentOutOfRangeException, so floor(minPsd) is used instead, which never
             // exceeds MaxPSD.
-            graphInfo.OffsetValue = (double)offsetDefV >  graphInfo.MaxPSD ? Math.Floor(minPsd) : offsetDefV;
+            graphInfo.OffsetValue = offsetDefV >  graphInfo.MaxPSD ? Math.Floor(minPsd) : offsetDefV;
 
             // null, not an empty string, marks a source without unit. setGraphData tests for null
             // to choose the caption format without unit.
@@ -1802,13 +1801,11 @@ namespace CalvaVik.SetupSystem.SS05000
                     {
                         foreach (var psd in graphInfo.PSDValues)
                         {
-                            double d = (double)psd;
-                            dftFile.PsdData.Add(d);
+                            dftFile.PsdData.Add(psd);
                         }
                         foreach (var freq in graphInfo.FreqValues)
                         {
-                            double d = (double)freq;
-                            dftFile.FreqData.Add(d);
+                            dftFile.FreqData.Add(freq);
                         }
                     }
 

@@ -332,11 +332,10 @@ namespace CalvaVik.SetupSystem.SS06100 {
                                 {
                                     try
                                     {
-                                        var s2 = sampleD;
                                         // Each squared sample is weighted by the time per sample,
                                         // so the total approximates the integral of v squared over
                                         // the range.
-                                        var deltaPow2 = s2 * s2 * samplingCycle;
+                                        var deltaPow2 = sampleD * sampleD * samplingCycle;
                                         vSquareSum = vSquareSum + deltaPow2;
                                     }
                                     catch (OverflowException)

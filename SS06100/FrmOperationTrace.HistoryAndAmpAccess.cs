@@ -247,10 +247,10 @@ namespace CalvaVik.SetupSystem.SS06100 {
             //サンプリング周期
             {
                 try {
-                    var temp = readAmpParameter("025");
+                    var samplingCycleHex = readAmpParameter("025");
                     ushort sCycle;
                     // A reply that is not valid hex leaves the cycle unknown without throwing.
-                    if (ushort.TryParse(temp, System.Globalization.NumberStyles.HexNumber, null, out sCycle)) {
+                    if (ushort.TryParse(samplingCycleHex, System.Globalization.NumberStyles.HexNumber, null, out sCycle)) {
                         this.traceInfo.SamplingCycle = sCycle;
                         this.traceInfo.IsUnknownSamplingCycle = false;
                     }
@@ -438,10 +438,10 @@ namespace CalvaVik.SetupSystem.SS06100 {
                 // トリガ時刻 110h
                 {
                     try {
-                        var str = readAmpParameter("110");
+                        var triggerPointHex = readAmpParameter("110");
                         // ushort.Parse throws on a bad reply, which the catch below turns into an
                         // unknown trigger index.
-                        decimal triggerBufferPoint = ushort.Parse(str, System.Globalization.NumberStyles.HexNumber);
+                        decimal triggerBufferPoint = ushort.Parse(triggerPointHex, System.Globalization.NumberStyles.HexNumber);
                         int max = this.traceInfo.TraceMode.GetBufferingPoints();
 
                         // The max != 0 check guards the division below. A point beyond the buffer

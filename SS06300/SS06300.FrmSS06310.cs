@@ -1298,17 +1298,17 @@ namespace CalvaVik.SetupSystem.SS06300
 
         private void WriteEndAlarm()
         {
-            string tmp = null;
+            string value = null;
             if (rdoEndAlarm1.Checked)
             {
-                tmp = (string)rdoEndAlarm1.Tag;
+                value = (string)rdoEndAlarm1.Tag;
             }
             else
             {
-                tmp = (string)rdoEndAlarm2.Tag;
+                value = (string)rdoEndAlarm2.Tag;
             }
 
-            WriteParameter(strAddressEndAlarm, tmp, bLenEndAlarm);
+            WriteParameter(strAddressEndAlarm, value, bLenEndAlarm);
         }
 
         private void FrmSS06310_FormClosing(object sender, FormClosingEventArgs e)

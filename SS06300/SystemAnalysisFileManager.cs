@@ -743,8 +743,8 @@ namespace CalvaVik.SetupSystem.SS06300
 				// This path must match the one built in CreateTemporaryFile; here measure_cnt is
 				// used as given, so callers pass the already-decremented index.
 				string temporary1Path = PathEx.CombineAll(ApplicationSettingsManager.Instance.DataFolder,
-												"freqA",
-												String.Format("_sysan{0}1.csv", measure_cnt));
+												SS06300ConstVal.DIRECTORY_TEMPORATY_FREQA,
+												String.Format(SS06300ConstVal.FMT_TEMPORARY_FILE1_NAME_EXTENSION, measure_cnt));
 
 				using (StreamReader sr = OpenReader(temporary1Path, ApplicationSettingsManager.Instance.ApplicationEncoding))
 				{
@@ -754,8 +754,8 @@ namespace CalvaVik.SetupSystem.SS06300
 				// Temporary 2
 				sw.WriteLine(SECTION_TEMPORARY_FILE2);
 				string temporary2Path = PathEx.CombineAll(ApplicationSettingsManager.Instance.DataFolder,
-												"freqA",
-												String.Format("_sysan{0}2.csv", measure_cnt));
+												SS06300ConstVal.DIRECTORY_TEMPORATY_FREQA,
+												String.Format(SS06300ConstVal.FMT_TEMPORARY_FILE2_NAME_EXTENSION, measure_cnt));
 
 				using (StreamReader sr = OpenReader(temporary2Path, ApplicationSettingsManager.Instance.ApplicationEncoding))
 				{

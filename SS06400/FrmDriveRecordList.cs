@@ -237,12 +237,12 @@ namespace CalvaVik.SetupSystem.SS06400
 					int valueMeasures = this.processedRecordCount * ProgressWeight_RecordReadMeasure;
 					// A partly read record adds its fraction of the 50 measure units, so a rate of
 					// 0.5 adds 25.
-					if(0 < this.currentRecordRate) valueMeasures += (int)Math.Floor(this.currentRecordRate * 50);
+					if(0 < this.currentRecordRate) valueMeasures += (int)Math.Floor(this.currentRecordRate * ProgressWeight_RecordReadMeasure);
 					int partValue = valueConditions + valueValidate + valueMeasures;
 
 					// RecordCount must be the number of records actually being processed. It is
 					// reset after the area scan, so the units here cover only recorded areas.
-					int maxValue = (10 + 10 + 50) * RecordCount;
+					int maxValue = (ProgressWeight_RecordReadCondition + ProgressWeight_RecordValidateCondition + ProgressWeight_RecordReadMeasure) * RecordCount;
 					double partRate = (double)partValue / (double)maxValue;
 					int partPercent = (int)Math.Floor(partRate * 100.0);
 					// The cap keeps the reported value at or below 95 %, the value NotifyAnalyzing
@@ -1827,8 +1827,7 @@ namespace CalvaVik.SetupSystem.SS06400
 							if (!progAdapter.CancelRequired && 0 < logParsedOps.Count)
 							{
 								progAdapter.NotifyAnalyzing();
-								var array = logParsedOps.ToArray();
-								WaitHandle.WaitAll(array);
+								WaitHandle.WaitAll(logParsedOps.ToArray());
 							}
 
 							if (!progAdapter.CancelRequired)

@@ -634,9 +634,9 @@ namespace CalvaVik.SetupSystem.SS06400
                     var rTime = TIME_RANGE[idx];
                     // Values under 1000 are shown in ms, the rest in seconds. For example, 500
                     // gives "500ms" and 2000 gives "2sec".
-                    var tmp = rTime < 1000 ? rTime + "ms" : rTime / 1000 + "sec";
+                    var display = rTime < 1000 ? rTime + "ms" : rTime / 1000 + "sec";
                     var item = new TimeRangeItem() {
-                        Display = tmp,
+                        Display = display,
                         Time = rTime
                     };
                     timeRangeItems.Add(item);

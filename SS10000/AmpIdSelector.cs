@@ -55,9 +55,9 @@ namespace CalvaVik.SetupSystem.SS10000
           // A non-empty value needs at least eight characters, or Substring throws
           // ArgumentOutOfRangeException. Characters past the eighth stay in AmpId but are not
           // shown. For example, "12345678" displays as "1234 - 5678".
-          string tmp1 = AmpId.Substring(0, 4);
-          string tmp2 = AmpId.Substring(4, 4);
-          dAmpIdLbl.Text = tmp1 + " - " + tmp2;
+          string ampMainId = AmpId.Substring(0, 4);
+          string ampSubId = AmpId.Substring(4, 4);
+          dAmpIdLbl.Text = ampMainId + " - " + ampSubId;
         }
       }
       get
@@ -84,18 +84,18 @@ namespace CalvaVik.SetupSystem.SS10000
     private void dSelectButton_Click(object sender, EventArgs e)
     //============================================================
     {
-      using(var tmp = new FrmAmpIdSelector())
+      using(var dialog = new FrmAmpIdSelector())
       {
-        tmp.SelectedAmpID = this.SelectedAmpID;
-        var res = tmp.ShowDialog();
+        dialog.SelectedAmpID = this.SelectedAmpID;
+        var res = dialog.ShowDialog();
         
         if(res == System.Windows.Forms.DialogResult.OK)
         {
           // The old value is kept before the assignment so the event fires only on a real change.
           // Cancelling or confirming the same identifier raises nothing.
-          var condition = this.SelectedAmpID;
-          this.SelectedAmpID = tmp.SelectedAmpID;
-          if(condition != this.SelectedAmpID)
+          var oldAmpId = this.SelectedAmpID;
+          this.SelectedAmpID = dialog.SelectedAmpID;
+          if(oldAmpId != this.SelectedAmpID)
           {
             this.raiseAmpIdChanged();
           }

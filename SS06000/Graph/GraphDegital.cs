@@ -213,41 +213,41 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
 					{
 						// Both ends are clipped to the visible rows, so the vertical edge of a
 						// level change stays on screen even when one level is off-range.
-						float tKariY1 = 0;
+						float clampedLastY = 0;
 						if (lastY < 0)
 						{
-							tKariY1 = 0;
+							clampedLastY = 0;
 						}
 						else if (lastY >= this.Height)
 						{
-							tKariY1 = this.Height - 1;
+							clampedLastY = this.Height - 1;
 						}
 						else
 						{
-							tKariY1 = (float)lastY;
+							clampedLastY = (float)lastY;
 						}
 
-						float tKariY2 = 0;
+						float clampedY = 0;
 						if (y < 0)
 						{
-							tKariY2 = 0;
+							clampedY = 0;
 						}
 						else if (y >= this.Height)
 						{
-							tKariY2 = this.Height - 1;
+							clampedY = this.Height - 1;
 						}
 						else
 						{
-							tKariY2 = (float)y;
+							clampedY = (float)y;
 						}
 						//垂直点線は省略
 						if(lastY != y)
 						{
 							// A level change adds two points at the same x, which draws a vertical
 							// step instead of a slanted line.
-							lst.Add(new PointF((float)x, tKariY1));
+							lst.Add(new PointF((float)x, clampedLastY));
 						}
-						lst.Add(new PointF((float)x, tKariY2));
+						lst.Add(new PointF((float)x, clampedY));
 
 						if(!isDraw)//前の線を描いていなかったら、前の線を描く
 						{

@@ -161,7 +161,7 @@ namespace CalvaVik.SetupSystem.SS06000.Util
         return null;
       }
 
-      return rows[0] as DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow;
+      return rows[0];
     }
 
     /// <summary>
@@ -191,7 +191,7 @@ namespace CalvaVik.SetupSystem.SS06000.Util
         return null;
       }
 
-      return rows[0] as DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow;
+      return rows[0];
     }
 
     /// <summary>

@@ -802,19 +802,19 @@ namespace CalvaVik.SetupSystem.SS06100.Dialog
         {
             // Needs both a selected mode and a computed cycle; otherwise the previous time stays
             // shown.
-            if (((ComboBox)(this.cmbTraceMode)).SelectedIndex < 0 ||
+            if (this.cmbTraceMode.SelectedIndex < 0 ||
                 this.txtSamplingCycle.Text.Length < 1)
                 return;
 
             TraceMode traceMode = (TraceMode)Convert.ToByte(
-                (string)((ComboBox)(this.cmbTraceMode)).SelectedValue, 16);
+                (string)this.cmbTraceMode.SelectedValue, 16);
 
             double points = Convert.ToDouble(traceMode.GetBufferingPoints());
 
-            double cycle2 = Convert.ToDouble(this.txtSamplingCycle.Text);
+            double samplingCycle = Convert.ToDouble(this.txtSamplingCycle.Text);
 
             // トレース可能時間 = バッファ点数 * サンプリング周期
-            double sec = (points * cycle2);
+            double sec = (points * samplingCycle);
 
             // Time = buffer points × sampling cycle, e.g. 1000 points × 250 = 250000, in the unit
             // of the cycle.

@@ -1085,18 +1085,18 @@ namespace CalvaVik.SetupSystem.SS06200.Ctrl
 
             // Each list value is value × 10^multiplier, shifted right by iPointUnderLen digits.
             // For example, 50 with multiplier 3 and 2 point digits gives 50 × 1000 × 0.01 = 500.
-            double wkRow = (double)(value * Math.Pow(10, multiplier));    //計算。DBから来た値により、指数部を求める
+            double rangeValue = value * Math.Pow(10, multiplier);    //計算。DBから来た値により、指数部を求める
             if (iPointUnderLen != 0)
             {
-                wkRow *= (1 / (Math.Pow(10, iPointUnderLen)));          //計算。さらにDBから来た小数点以下の値を使って、求める
+                rangeValue *= (1 / (Math.Pow(10, iPointUnderLen)));          //計算。さらにDBから来た小数点以下の値を使って、求める
             }
 
             // colVal is a decimal column, so the double is converted on assignment. Every
             // comparison elsewhere uses this decimal value.
-            row[this.colVal] = wkRow;
-            // Per the existing comment, the text keeps exponent notation out of the list; colVal,
-            // not this text, is what is compared and selected.
-            row[this.colText] = CommonUtil.ToStringPow(wkRow, 15);    //指数表記じゃなくすため。(15桁で折り返し)
+            row[this.colVal] = rangeValue;
+            // The text keeps exponent notation out of the list; colVal, not this text, is what is
+            // compared and selected.
+            row[this.colText] = CommonUtil.ToStringPow(rangeValue, 15);    //指数表記じゃなくすため。(15桁で折り返し)
 
             this.tblDataRange.Rows.Add(row);
 

@@ -366,16 +366,16 @@ namespace CalvaVik.SetupSystem.SS06200.SettingCtrl
             // view mode, or when the panel is in edit mode with unapplied changes. Cancel needs
             // editing allowed and edit mode. Load only needs editing allowed. With no data and no
             // changes, all three are disabled.
-            bool cond1 = (this.axisInfoTable != null && this.axisTableManager != null && this.scrollInfo != null &&
+            bool hasData = (this.axisInfoTable != null && this.axisTableManager != null && this.scrollInfo != null &&
                         this.channelSelectTable != null && this.channelInfoTable != null);
-            bool cond2 = cond1 && this.enableEdit;
-            bool cond3 = this.dSettingMethodCtrl.EditMode;
+            bool canEdit = hasData && this.enableEdit;
+            bool isEditMode = this.dSettingMethodCtrl.EditMode;
             // 編集/適用：編集可能 and 非編集時，または 変更あり and 編集時
-            this.dSettingsEdit.Enabled = ((cond2 && (!cond3)) || (this.changed ? cond3 : false));
+            this.dSettingsEdit.Enabled = ((canEdit && (!isEditMode)) || (this.changed ? isEditMode : false));
             // 中止    ：編集可能 and 編集
-            this.dSettingsCancel.Enabled = (!cond2 ? false : cond3);
+            this.dSettingsCancel.Enabled = (!canEdit ? false : isEditMode);
             // 読込    ：編集可能
-            this.dLoadSettings.Enabled = (cond2);
+            this.dLoadSettings.Enabled = (canEdit);
         }
 
         /// <summary>内部設定，明示的な単位変更なので，changedの制御は行わない

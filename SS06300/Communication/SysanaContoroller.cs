@@ -761,7 +761,7 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
                                     // Each thread gets 500 ms to leave its loop before it is
                                     // aborted; the fields are set to null so createComThread
                                     // builds new threads on the next start.
-                                    if (commThread.Join(500) == false)
+                                    if (commThread.Join(ThreadTerminateTimeout) == false)
                                     {
                                         commThread.Abort();
                                     }
@@ -775,7 +775,7 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
                                 // notify thread
                                 if (notifyThread != null)
                                 {
-                                    if (notifyThread.Join(500) == false)
+                                    if (notifyThread.Join(ThreadTerminateTimeout) == false)
                                     {
                                         notifyThread.Abort();
                                     }

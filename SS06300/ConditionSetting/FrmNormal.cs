@@ -589,8 +589,8 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
           
           // 測定タイプに通常モードを書き込む
           if(this.mRowMeasMode != null) {
-            string work = ConvertUtil.ToHex((decimal)SysAna.ConvertMeasType(SysAna.MeasType.Normal), byte.Parse(this.mRowMeasMode.DataLen), false, 0);
-            if(!WriteParameter(this.mRowMeasMode.Address.ToString("X"), work, byte.Parse(this.mRowMeasMode.DataLen))) {
+            string measTypeHex = ConvertUtil.ToHex((decimal)SysAna.ConvertMeasType(SysAna.MeasType.Normal), byte.Parse(this.mRowMeasMode.DataLen), false, 0);
+            if(!WriteParameter(this.mRowMeasMode.Address.ToString("X"), measTypeHex, byte.Parse(this.mRowMeasMode.DataLen))) {
               return false;
             }
           }

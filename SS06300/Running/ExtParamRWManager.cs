@@ -103,16 +103,16 @@ namespace CalvaVik.SetupSystem.SS06300.Running
                 // 周波数Fx
                 decimal freq = this.readParameter(this.rowMeasFreq);
                 // 入力実部Re{X}
-                decimal inData = this.readParameter(this.rowInputReal);
+                decimal inReal = this.readParameter(this.rowInputReal);
                 // 入力虚部Im{X}
-                decimal inData2 = this.readParameter(this.rowInputImag);
+                decimal inImag = this.readParameter(this.rowInputImag);
                 // 出力実部Re{Y}
-                decimal outData = this.readParameter(this.rowOutputReal);
+                decimal outReal = this.readParameter(this.rowOutputReal);
                 // 出力虚部Im{Y}
-                decimal outData2 = this.readParameter(this.rowOutputImag);
+                decimal outImag = this.readParameter(this.rowOutputImag);
                 // The motion value is always zero for points built here.
                 decimal motionData = 0;
-                return new MeasureExtPointData(freq, inData, inData2, outData, outData2, motionData);
+                return new MeasureExtPointData(freq, inReal, inImag, outReal, outImag, motionData);
             }
             catch (Exception ex)
             {

@@ -155,13 +155,13 @@ namespace CalvaVik.SetupSystem.SS06300.Running
                 }
 
                 //加算値の作成
-                int tmp = _bufferingPointLength * (times-1) * 2; //今までの進捗が入る
+                int progressSoFar = _bufferingPointLength * (times-1) * 2; //今までの進捗が入る
                 // Reading is the second half of a pass. With 1024 points, 3 passes, pass 2, Read
                 // and value 100, the bar goes to 2048 + 1024 + 100 = 3172.
                 if(_mode == MODE_TYPE.Read)
-                    tmp += _bufferingPointLength;
+                    progressSoFar += _bufferingPointLength;
 
-                int now = value + tmp;
+                int now = value + progressSoFar;
                 // Stepping one higher and then back makes the bar draw the value at once instead
                 // of animating toward it. At the maximum, the extra step is skipped because Value
                 // may not exceed Maximum. A value outside the range throws and is swallowed below.

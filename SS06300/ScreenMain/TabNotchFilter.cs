@@ -99,7 +99,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 			{
 				return;
 			}
-			ApplicationSettingsManager instance = ApplicationSettingsManager.Instance;
+			ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
 			this.container.dGraph.CursorMoved += delegate(object s, EventArgs a)
 			{
 				this.refreshNotchFilterCursorValue();
@@ -111,7 +111,7 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 			this.dNotchFilterSrcSelCursor.Checked = true;
 			this.dNotchFilterSrcSelCursor.CheckedChanged += new EventHandler(this.dNotchFilterSourceSelect_CheckedChanged);
 			this.dNotchFilterSrcSelSpecify.CheckedChanged += new EventHandler(this.dNotchFilterSourceSelect_CheckedChanged);
-			bool sysAnaDetectResonance = instance.SysAnaDetectResonance;
+			bool sysAnaDetectResonance = settings.SysAnaDetectResonance;
 			// The load button is shown only when resonance detection is turned on in the
 			// application settings.
 			this.dNotchFilterSrcSpecifyLoadReso.Visible = sysAnaDetectResonance;
@@ -137,13 +137,13 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 			{
 				return;
 			}
-			bool flag = this.container.Tbl500.IsSupportG1();
+			bool isSupportG1 = this.container.Tbl500.IsSupportG1();
 			foreach (InfoNotchFilter current in this.container.InfosNotchFilterParam)
 			{
 				current.CurrentValueFreq = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoFreq);
 				// Depth and characteristic are read only when G1 is supported, because only then
 				// are those rows required to exist.
-				if (flag)
+				if (isSupportG1)
 				{
 					current.CurrentValueDepth = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoDepth);
 					current.CurrentValueCharSelect = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoCharSelect);
@@ -159,8 +159,8 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 
 		public void Proc_Displayed()
 		{
-			ApplicationSettingsManager instance = ApplicationSettingsManager.Instance;
-			if (instance.SysAnaDetectResonance && this.container.ExistInfoNotchFilterParam())
+			ApplicationSettingsManager settings = ApplicationSettingsManager.Instance;
+			if (settings.SysAnaDetectResonance && this.container.ExistInfoNotchFilterParam())
 			{
 				// Checking this raises CheckedChanged, which refreshes the source controls before
 				// the detected values are filled in.
@@ -193,9 +193,9 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 						int resonanceIndex = this.container.DetectedResonance.Value(num).ResonanceIndex;
 						num++;
 						AppAddrInfoEx paramInfoFreq = current.ParamInfoFreq;
-						decimal num2 = paramInfoFreq.MinimumValue;
-						decimal num3 = paramInfoFreq.MaximumValue;
-						if ((double)num2 <= resonanceFreq && resonanceFreq <= (double)num3)
+						decimal freqMin = paramInfoFreq.MinimumValue;
+						decimal freqMax = paramInfoFreq.MaximumValue;
+						if ((double)freqMin <= resonanceFreq && resonanceFreq <= (double)freqMax)
 						{
 							current.ResoFreq = new double?(resonanceFreq);
 							list.Add(new FreqMarker(resonanceIndex, TabNotchFilter.FreqMarkerColor_Resonance, DashStyle.Dash));
@@ -322,10 +322,10 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 				{
 					infoNotchFilter.ParamInfoCharSelect = new AppAddrInfoEx(array[0]);
 				}
-				bool flag = this.container.Tbl500.IsSupportG1();
+				bool isSupportG1 = this.container.Tbl500.IsSupportG1();
 				// When G1 is supported, a filter is kept only if its frequency, depth and
 				// characteristic rows all exist; otherwise the frequency row alone is enough.
-				if (!flag || (infoNotchFilter.ParamInfoFreq != null && infoNotchFilter.ParamInfoDepth != null && infoNotchFilter.ParamInfoCharSelect != null))
+				if (!isSupportG1 || (infoNotchFilter.ParamInfoFreq != null && infoNotchFilter.ParamInfoDepth != null && infoNotchFilter.ParamInfoCharSelect != null))
 				{
 					if (infoNotchFilter.ParamInfoFreq != null)
 					{
@@ -366,11 +366,11 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
 
 		private void loadNotchFilterParam()
 		{
-			bool flag = this.container.Tbl500.IsSupportG1();
+			bool isSupportG1 = this.container.Tbl500.IsSupportG1();
 			foreach (InfoNotchFilter current in this.container.InfosNotchFilterParam)
 			{
 				current.CurrentValueFreq = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoFreq);
-				if (flag)
+				if (isSupportG1)
 				{
 					current.CurrentValueDepth = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoDepth);
 					current.CurrentValueCharSelect = AxisUtils.ReadParameterValue(this.container.AxisNo, current.ParamInfoCharSelect);

@@ -308,27 +308,27 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages
                 return false;
             }
 
-            DataUploadService.ReadData tmp = DataUploadService.ParseRecieveData(
+            DataUploadService.ReadData readData = DataUploadService.ParseRecieveData(
                 proc.RecvService[count++],
                 DataUploadService.Operation.GetAddrMng);
-            if (tmp.Status != DataUploadService.StatusCode.Success)
+            if (readData.Status != DataUploadService.StatusCode.Success)
             {
-                string msgStatus = GetMessageErrStatus(tmp.Status);
+                string msgStatus = GetMessageErrStatus(readData.Status);
                 MessageManager.Show("MSG_W063", WizardHost.InitialTitle,
                     WizardHost.InitialTitle,
                     string.Format("({0})", msgStatus));
                 return false;
             }
-            CommonInfo.ManagementAddress = tmp.Option[0];
+            CommonInfo.ManagementAddress = readData.Option[0];
 
             foreach (UploadDataInfo info in CommonInfo.UploadDataInfos)
             {
-                tmp = DataUploadService.ParseRecieveData(
+                readData = DataUploadService.ParseRecieveData(
                 proc.RecvService[count++],
                 DataUploadService.Operation.GetAddrTgt);
-                if (tmp.Status != DataUploadService.StatusCode.Success)
+                if (readData.Status != DataUploadService.StatusCode.Success)
                 {
-                    string msgStatus = GetMessageErrStatus(tmp.Status);
+                    string msgStatus = GetMessageErrStatus(readData.Status);
                     MessageManager.Show("MSG_W063", WizardHost.InitialTitle,
                         WizardHost.InitialTitle,
                         string.Format("({0})", msgStatus));
@@ -336,7 +336,7 @@ namespace CalvaVik.SetupSystem.SS07000.WizardPages
                 }
                 // This replaces the 0 set on leaving. If a later item fails, earlier items keep
                 // their addresses and later ones stay 0.
-                info.Address = tmp.Option[0];
+                info.Address = readData.Option[0];
             }
 
 

@@ -37,10 +37,10 @@ namespace CalvaVik.SetupSystem.SS10000.UIParts
             dTestOperationGroup.SetBounds(3, 3, 330, 110);
             int x = 10;
             foreach (var item in new[] {
-                Tuple.Create((ButtonBase)chkJogHighMinus, "JOG High -"), Tuple.Create((ButtonBase)chkJogSlowMinus, "JOG Low -"),
-                Tuple.Create((ButtonBase)chkJogSlowPlus, "JOG Low +"), Tuple.Create((ButtonBase)chkJogHighPlus, "JOG High +") })
+                Tuple.Create(chkJogHighMinus, "JOG High -"), Tuple.Create(chkJogSlowMinus, "JOG Low -"),
+                Tuple.Create(chkJogSlowPlus, "JOG Low +"), Tuple.Create(chkJogHighPlus, "JOG High +") })
             {
-                ((CheckBox)item.Item1).Appearance = Appearance.Button;
+                item.Item1.Appearance = Appearance.Button;
                 item.Item1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 item.Item1.Text = item.Item2;
                 item.Item1.SetBounds(x, 20, 75, 25);
