@@ -1,6 +1,6 @@
 -- アンプ記述データベース（Database/AmpDescription.db3 の元）。ビルド時に sqlite3 で .db3 に変換する。
 -- 型は Access の型に合わせる: テキスト=TEXT, バイト型=TINYINT(Byte), 整数型=SMALLINT(Int16), 長整数型=INT(Int32)。
--- 他のパートの行は、このファイルの末尾に "-- <area>: rows for ..." の節として追加する。
+-- 末尾の行は "-- <area>: ..." の見出しの節に分ける。
 
 -- ===== スキーマ =====
 CREATE TABLE TBL_000_OperationLevel (OperationCode TEXT, OperationName TEXT, Authority TINYINT, DisplayNo TINYINT,
@@ -1361,7 +1361,7 @@ INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '01', 1, 'Ready');
 INSERT INTO TBL_901_DataName VALUES (1, '01', '', 3900, '02', 1, 'Test operation running');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3900, '00', 1, 'Amplifier status');
 -- サーボチューニング実行（外部・内部指令）が読む区分 301 のチューニング条件と区分 302 の調整パラメータ（F801-F809、パラメータコード 3901-3906）。
--- 302/080 は詳細調整パラメータのグループ表（TBL_022 の管理 ID）を Value に持つ。Value は TBL_500 の列（ここで足す。以降の TBL_500 の行は列名付きで）
+-- 302/080 は詳細調整パラメータのグループ表（TBL_022 の管理 ID）を Value に持つ。Value は TBL_500 の列（ptdata の節の ALTER TABLE で足した）
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '052', 63489, NULL);  -- チューニングモード 0 自動
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '301', '053', 63490, NULL);  -- 機械特性（位置制御の方式）0 ランダム
 INSERT INTO TBL_500_SetupApplicationAddress VALUES ('0096', '0001', '302', '020', 63491, NULL);  -- 剛性
@@ -1455,7 +1455,7 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3916, '00', 1, 'Resonance anal
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3917, '00', 1, 'Vibration analysis frequency');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3918, '00', 1, 'Position control');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3919, '00', 1, 'Tuning response');
--- tuning2: 慣性モーメント計測（039 MeasureInatia、ウィザードの負荷仕様ページから開く）が監視する 301/022 負荷慣性モーメント比の推定値
+-- tuning: 慣性モーメント計測（039 MeasureInatia、ウィザードの負荷仕様ページから開く）が監視する 301/022 負荷慣性モーメント比の推定値
 -- （F880、パラメータコード 3950。スタンドインの素のメモリ）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '301', '022', 63616);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 63616, 3950, 2, NULL, NULL, NULL);
@@ -1475,7 +1475,7 @@ INSERT INTO TBL_030_Parameter VALUES ('01', '', 3953, NULL, 2, '01', 0, '0', '30
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3951, '00', 1, 'Recommended position loop gain');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3952, '00', 1, 'Velocity feed forward (tracking)');
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 3953, '00', 1, 'Position loop gain (tracking)');
--- tune412: 周波数特性チューニング（040）の条件設定ページが読む区分 601 の 020-132（FD00-FD10、パラメータコード 4120-4128）、
+-- freqres: 周波数特性チューニング（040）の条件設定ページが読む区分 601 の 020-132（FD00-FD10、パラメータコード 4120-4128）、
 -- 推奨値導出チューニング（041）の調整対象 613/000-001（位置ループゲイン KP1・速度ループゲイン KVP1 のアドレス 0/2）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '601', '020', 64768);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '601', '025', 64770);
@@ -1632,7 +1632,7 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 64800, 4130, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 4130, NULL, 2, '02', 0, '0', '1000', '0', '%', 'FRASST', NULL, NULL, NULL, '0', NULL, NULL, NULL);
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 4130, '00', 1, 'Speed assist gain');
--- freqres2: 周波数特性チューニング（040）の推奨値ページが並べる区分 602 の調整パラメータ（解析ツールが書き換える KP1・KVP1・TVI1・TCFIL1、EEPROM 0-6）
+-- freqres: 周波数特性チューニング（040）の推奨値ページが並べる区分 602 の調整パラメータ（解析ツールが書き換える KP1・KVP1・TVI1・TCFIL1、EEPROM 0-6）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '000', 0);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '001', 2);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '602', '002', 4);
@@ -1644,7 +1644,7 @@ INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, A
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '171', 61700);
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '180', '172', 61704);
 
--- diagb: 警告の説明テーブル（145/200 -> 警告1 の説明、テーブル 1451。アドレスは警告バイト1の次の未使用 F121）
+-- diag: 警告の説明テーブル（145/200 -> 警告1 の説明、テーブル 1451。アドレスは警告バイト1の次の未使用 F121）
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0001', '145', '200', 61729);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0001', 61729, 222, 2, NULL, NULL, NULL);
 INSERT INTO TBL_030_Parameter VALUES ('01', '', 222, NULL, 1, '10', 0, '00', 'FF', '00', '', 'WRN1EX', '1451', NULL, NULL, '1', NULL, NULL, NULL);
@@ -1664,7 +1664,7 @@ INSERT INTO TBL_901_DataName VALUES (3, '01', '', 223, '00', 1, 'Overload warnin
 INSERT INTO TBL_901_DataName VALUES (3, '01', '', 224, '00', 1, 'Regeneration overload warning help');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 223, '00', 1, 'Lower the load on the motor: reduce the load inertia or friction, lengthen the acceleration and deceleration times, or lower the operating duty so that the motor rests between moves. Check that the brake is released and that the machine does not bind. If the load is right, use a motor and amplifier of a larger capacity.');
 INSERT INTO TBL_901_DataName VALUES (2, '01', '', 224, '00', 1, 'Lower the regenerated energy: lengthen the deceleration time, lower the top speed, or stop less often. Check the wiring and the value of the regeneration resistor. If the energy cannot be lowered, connect an external regeneration resistor of a larger capacity.');
--- diagb: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
+-- diag: スタンドインが記録するステータス履歴のイベント（410/003、テーブル 244）の記号
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '01');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '02');
 INSERT INTO TBL_121_AmpTableItemValue VALUES ('0096', '0001', 244, '03');
@@ -1687,7 +1687,7 @@ CREATE TEMP TABLE c AS SELECT * FROM TBL_400_AddressList WHERE AmpMainID = '0096
 CREATE TEMP TABLE c AS SELECT * FROM TBL_EXTLoopMonitorInfo WHERE AmpMainID = '0096' AND AmpSubID = '0001'; UPDATE c SET AmpSubID = '0002'; INSERT INTO TBL_EXTLoopMonitorInfo SELECT * FROM c; DROP TABLE c;
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address, Value) VALUES ('0096', '0002', '101', '001', NULL, '1');
 
--- safety2: 0096/0002 のパラメータのチェックサム（042 のパラメータ一覧が 110/500 を読んで表示し、ファイル保存で ParameterUtility.SetCheckSum が計算する）。
+-- safety: 0096/0002 のパラメータのチェックサム（042 のパラメータ一覧が 110/500 を読んで表示し、ファイル保存で ParameterUtility.SetCheckSum が計算する）。
 -- EEPROM の末尾 03FE の 2 bytes、16進表示・読み出し専用。スタンドインはパラメータ領域のほかのバイトの和の下位 16 ビットを置く
 INSERT INTO TBL_500_SetupApplicationAddress (AmpMainID, AmpSubID, AppDivision, AppCode, Address) VALUES ('0096', '0002', '110', '500', 1022);
 INSERT INTO TBL_100_MemoryMap VALUES ('0096', '0002', 1022, 1102, 1, NULL, NULL, NULL);

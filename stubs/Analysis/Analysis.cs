@@ -37,30 +37,30 @@ public class Analysis
         ? rows.Last().Skip(6).Take(Tuned.Length).Select(v => decimal.Parse(v, Inv)).ToArray()
         : Gains(File.ReadAllLines(Path.Combine(folder, input2)));
       int step = rows.Count > 0 ? int.Parse(rows.Last()[1]) : 1, exec = rows.Count > 0 ? int.Parse(rows.Last()[2]) : 1;
-      double[] m = Measure(File.ReadAllLines(Path.Combine(folder, input3)));
+      double[] measured = Measure(File.ReadAllLines(Path.Combine(folder, input3)));
 
       var lines = new List<string>();
       if (rows.Count == 0) lines.Add("Count,Step,Exec,Complete,Error,Final," + string.Join(",", Tuned) + ",Settling,Overshoot,Deviation");
       int trial = rows.Count + 1;
-      if (m == null)
+      if (measured == null)
       {
         lines.Add(Row(trial, step, exec, 0, 1, 0, gains, new[] { double.NaN, double.NaN, double.NaN }));
       }
       else
       {
-        bool over = m[1] > (mode == 0 ? 0.02 : 0.10) * m[3];
+        bool over = measured[1] > (mode == 0 ? 0.02 : 0.10) * measured[3];
         decimal factor = over ? 0.9m : 1.1m;
         decimal[] next = gains.Select(g => Math.Max(1, Math.Round(g * factor))).ToArray();
         bool stepEnds = over || exec >= Executions;
         bool done = stepEnds && step >= Steps;
         int nextStep = stepEnds && !done ? step + 1 : step, nextExec = stepEnds ? (done ? exec : 1) : exec + 1;
-        lines.Add(Row(trial, nextStep, nextExec, done ? 1 : 0, 0, 0, next, m));
+        lines.Add(Row(trial, nextStep, nextExec, done ? 1 : 0, 0, 0, next, measured));
         if (done)
         {
           // 最終行: 整定時間の最も短い試行（エラーの試行を除く）と、その試行で使ったゲイン
           var trials = rows.Where(r => r[4] == "0").Select(r => new { No = int.Parse(r[0]), Settle = double.Parse(r[6 + Tuned.Length], Inv), Row = r }).ToList();
           int best = trial;
-          double bestSettle = m[0];
+          double bestSettle = measured[0];
           decimal[] bestGains = gains;
           foreach (var t in trials)
           {
@@ -73,8 +73,8 @@ public class Analysis
                 : rows[t.No - 2].Skip(6).Take(Tuned.Length).Select(v => decimal.Parse(v, Inv)).ToArray();
             }
           }
-          double[] bm = best == trial ? m : rows[best - 1].Skip(6 + Tuned.Length).Take(3).Select(v => double.Parse(v, Inv)).ToArray();
-          lines.Add(Row(best, step, exec, 1, 0, 1, bestGains, bm));
+          double[] bestMeasured = best == trial ? measured : rows[best - 1].Skip(6 + Tuned.Length).Take(3).Select(v => double.Parse(v, Inv)).ToArray();
+          lines.Add(Row(best, step, exec, 1, 0, 1, bestGains, bestMeasured));
         }
       }
       File.AppendAllLines(outPath, lines);

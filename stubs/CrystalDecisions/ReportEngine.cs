@@ -136,8 +136,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             string inner = Source.Trim('{', '}');
             if (inner.StartsWith("?"))
             {
-                object value = report.GetParameterValue(inner.Substring(1));
-                return Convert.ToString(value, CultureInfo.CurrentCulture);
+                return Convert.ToString(report.GetParameterValue(inner.Substring(1)), CultureInfo.CurrentCulture);
             }
             int dot = inner.LastIndexOf('.');
             DataView view = report.FindTable(inner.Substring(0, dot));

@@ -53,35 +53,35 @@ namespace FreqResTool
       }
     }
 
-    private static int Normal(string[] a)
+    private static int Normal(string[] files)
     {
-      var m = new Measurement(a[2]);
+      var m = new Measurement(files[2]);
       double range = m.Head[2][0];
       double[][] pts = m.Rows.Skip(1).Where(r => Valid(r, 3)).ToArray();   // 先頭は点数の行
       if (pts.Length < 8)
       {
         if (range >= 3) { Console.Error.WriteLine("no usable response at frequency range 3"); return 2; }
-        File.Copy(a[0], a[3]);
-        File.WriteAllLines(a[4], new[] { "0", F(range + 1), "0", "0", "0", "0" });
+        File.Copy(files[0], files[3]);
+        File.WriteAllLines(files[4], new[] { "0", F(range + 1), "0", "0", "0", "0" });
         return 0;
       }
       double g0 = pts[0][1], peak = pts.Max(r => r[1]);
       double fc = (pts.FirstOrDefault(r => r[1] <= g0 - 3) ?? pts.Last())[0];
       double lower = Math.Max(10, Math.Ceiling(pts[0][0]));
       double upper = Math.Max(lower, Math.Min(5000, Math.Floor(pts.Where(r => r[1] >= peak - 40).Max(r => r[0]))));
-      WriteParameters(a[0], a[3], fc, 1);
-      File.WriteAllLines(a[4], new[] { "1", F(range), F(lower), F(upper), F(Resolution(lower, upper)), peak >= g0 + 3 ? "1" : "0" });
-      m.Write(a[5], pts.Where(r => r[0] >= lower && r[0] <= upper).Select(r => F(r[0], r[1], r[2])));
-      m.Write(a[6], pts.Select(r => F(r[0], g0 - 10 * Math.Log10(1 + Math.Pow(r[0] / fc, 2)), -Math.Atan(r[0] / fc) * 180 / Math.PI)));
+      WriteParameters(files[0], files[3], fc, 1);
+      File.WriteAllLines(files[4], new[] { "1", F(range), F(lower), F(upper), F(Resolution(lower, upper)), peak >= g0 + 3 ? "1" : "0" });
+      m.Write(files[5], pts.Where(r => r[0] >= lower && r[0] <= upper).Select(r => F(r[0], r[1], r[2])));
+      m.Write(files[6], pts.Select(r => F(r[0], g0 - 10 * Math.Log10(1 + Math.Pow(r[0] / fc, 2)), -Math.Atan(r[0] / fc) * 180 / Math.PI)));
       return 0;
     }
 
-    private static int Extension(string[] a)
+    private static int Extension(string[] files)
     {
-      var m = new Measurement(a[2]);
+      var m = new Measurement(files[2]);
       double[][] pts = m.Rows.Where(r => Valid(r, 5)).ToArray();
       if (pts.Length == 0) { Console.Error.WriteLine("no usable response"); return 2; }
-      var log = new List<string> { "parameters " + a[0], "settings " + a[1], "measurement " + a[2] + ", " + pts.Length + " points" };
+      var log = new List<string> { "parameters " + files[0], "settings " + files[1], "measurement " + files[2] + ", " + pts.Length + " points" };
       var summary = new List<string> { "k,crossover[Hz],phase margin[deg]" };
       double chosen = Candidates[0], chosenFc = 0;
       for (int c = 0; c < Candidates.Length; c++)
@@ -92,15 +92,15 @@ namespace FreqResTool
         summary.Add(F(k, cross[0], margin));
         if (c == 0) chosenFc = cross[0];
         if (margin >= 45) { chosen = k; chosenFc = cross[0]; }
-        m.Write(a[6 + c], pts.Select(r => Candidate(r, db)));
+        m.Write(files[6 + c], pts.Select(r => Candidate(r, db)));
       }
       summary.Add("chosen," + F(chosen));
       log.Add("chosen k = " + F(chosen) + ", crossover " + F(chosenFc) + " Hz");
-      WriteParameters(a[0], a[3], 0, chosen);
-      File.WriteAllLines(a[4], summary);
+      WriteParameters(files[0], files[3], 0, chosen);
+      File.WriteAllLines(files[4], summary);
       double lower = Math.Max(10, Math.Floor(chosenFc / 10)), upper = Math.Max(lower, Math.Min(5000, Math.Ceiling(chosenFc * 10)));
-      File.WriteAllLines(a[5], new[] { F(lower), F(upper), F(Resolution(lower, upper)), F(m.Head[9][0]) });
-      File.WriteAllLines(a[11], log);
+      File.WriteAllLines(files[5], new[] { F(lower), F(upper), F(Resolution(lower, upper)), F(m.Head[9][0]) });
+      File.WriteAllLines(files[11], log);
       return 0;
     }
 
@@ -160,17 +160,17 @@ namespace FreqResTool
     private sealed class Measurement
     {
       private readonly string[] lines;
-      private readonly int t2;
+      private readonly int resultsAt;
       public readonly double[][] Head, Rows;
 
       public Measurement(string path)
       {
         lines = File.ReadAllLines(path);
-        int t1 = Array.IndexOf(lines, "[TemporaryFile1]");
-        t2 = Array.IndexOf(lines, "[TemporaryFile2]");
-        if (t1 < 0 || t2 < t1) throw new InvalidDataException(path + ": not a system analysis file");
-        Head = lines.Skip(t1 + 1).Take(t2 - t1 - 1).Select(Parse).ToArray();
-        Rows = lines.Skip(t2 + 1).Where(l => l.Trim().Length > 0).Select(Parse).ToArray();
+        int conditionsAt = Array.IndexOf(lines, "[TemporaryFile1]");
+        resultsAt = Array.IndexOf(lines, "[TemporaryFile2]");
+        if (conditionsAt < 0 || resultsAt < conditionsAt) throw new InvalidDataException(path + ": not a system analysis file");
+        Head = lines.Skip(conditionsAt + 1).Take(resultsAt - conditionsAt - 1).Select(Parse).ToArray();
+        Rows = lines.Skip(resultsAt + 1).Where(l => l.Trim().Length > 0).Select(Parse).ToArray();
       }
 
       private static double[] Parse(string line)
@@ -181,7 +181,7 @@ namespace FreqResTool
       /// <summary>同じ見出し・条件で、結果行を rows に替えたファイルを書く</summary>
       public void Write(string path, IEnumerable<string> rows)
       {
-        File.WriteAllLines(path, lines.Take(t2 + 1).Concat(rows));
+        File.WriteAllLines(path, lines.Take(resultsAt + 1).Concat(rows));
       }
     }
   }
