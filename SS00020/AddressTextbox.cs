@@ -132,7 +132,7 @@ namespace CalvaVik.SetupSystem.SS00020
         [PermissionSetAttribute(SecurityAction.Demand, Name = "FullTrust")]
         protected override void WndProc(ref Message m)
         {
-            string strTemp = "";
+            string newText = "";
 
             switch (m.Msg)
             {
@@ -141,14 +141,14 @@ namespace CalvaVik.SetupSystem.SS00020
                 // unchecked. Other keys are swallowed if EnableString rejects the result.
                 case WM_CHAR:
                 case WM_IME_CHAR:
-                    // 入力文字列をstrTempに格納
-                    strTemp = this.Text.Substring(0, this.SelectionStart);
-                    strTemp += ((char)(int)m.WParam).ToString();
-                    strTemp += this.Text.Substring(this.SelectionStart + this.SelectionLength);
+                    // 入力文字列をnewTextに格納
+                    newText = this.Text.Substring(0, this.SelectionStart);
+                    newText += ((char)(int)m.WParam).ToString();
+                    newText += this.Text.Substring(this.SelectionStart + this.SelectionLength);
                     // 押された文字が制御コードなら処理を回す
                     if ((int)m.WParam <= ASCII_US || (int)m.WParam >= ASCII_DEL) break;
                     // チェック関数EnableStringを呼ぶ
-                    if (EnableString(strTemp)) return;
+                    if (EnableString(newText)) return;
                     break;
 
                 // A paste is judged as a whole on the resulting text and is dropped entirely if
@@ -159,11 +159,11 @@ namespace CalvaVik.SetupSystem.SS00020
                     if (idataobj.GetDataPresent(DataFormats.Text))
                     {
                         // 入力文字列を用意
-                        strTemp = this.Text.Substring(0, this.SelectionStart);
-                        strTemp += (string)idataobj.GetData(DataFormats.Text);
-                        strTemp += this.Text.Substring(this.SelectionStart + this.SelectionLength);
+                        newText = this.Text.Substring(0, this.SelectionStart);
+                        newText += (string)idataobj.GetData(DataFormats.Text);
+                        newText += this.Text.Substring(this.SelectionStart + this.SelectionLength);
                         // チェック関数EnableStringを呼ぶ
-                        if (EnableString(strTemp)) return;
+                        if (EnableString(newText)) return;
                     }
                     break;
             }

@@ -432,8 +432,8 @@ namespace CalvaVik.SetupSystem.SS00020
             if (this.BarDirection == Direction.Horizontal)
             {
                 var buffer = new System.Drawing.Drawing2D.ColorBlend();
-                buffer.Colors = Colors.Select(entery => entery.Color).ToArray();
-                buffer.Positions = Colors.Select(entery => entery.Position).ToArray();
+                buffer.Colors = Colors.Select(entry => entry.Color).ToArray();
+                buffer.Positions = Colors.Select(entry => entry.Position).ToArray();
                 // The two end colours are placeholders that the InterpolationColors assignment
                 // below replaces.
                 barBrush = new LinearGradientBrush(areaRect, Color.Empty, Color.Empty, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
@@ -445,10 +445,10 @@ namespace CalvaVik.SetupSystem.SS00020
                 // the bottom (see getValuePos). Positions are therefore mirrored and reversed to
                 // stay ascending: 0, 0.3, 1 becomes 0, 0.7, 1, with the colours swapped end for
                 // end.
-                var tmpColors = this.Colors.Select(entry => new { Position = 1 - entry.Position, Color = entry.Color }).Reverse().ToArray();
+                var mirroredColors = this.Colors.Select(entry => new { Position = 1 - entry.Position, Color = entry.Color }).Reverse().ToArray();
                 var buffer = new System.Drawing.Drawing2D.ColorBlend();
-                buffer.Colors = tmpColors.Select(entery => entery.Color).ToArray();
-                buffer.Positions = tmpColors.Select(entery => entery.Position).ToArray();
+                buffer.Colors = mirroredColors.Select(entry => entry.Color).ToArray();
+                buffer.Positions = mirroredColors.Select(entry => entry.Position).ToArray();
                 barBrush = new LinearGradientBrush(areaRect, Color.Empty, Color.Empty, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                 barBrush.InterpolationColors = buffer;
             }

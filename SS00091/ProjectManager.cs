@@ -1012,13 +1012,13 @@ namespace CalvaVik.SetupSystem.SS00091
                 }
 
                 // テンポラリフォルダにプロジェクトファイルを保存
-                string temp1st = this.strProjectFilePath;
-                if (temp1st.Length < 1)
+                string currentFilePath = this.strProjectFilePath;
+                if (currentFilePath.Length < 1)
                 {
-                    temp1st = filepath;
+                    currentFilePath = filepath;
                 }
 
-                FileInfo befoPath = new FileInfo(temp1st);
+                FileInfo befoPath = new FileInfo(currentFilePath);
                 FileInfo tempPath = new FileInfo(Path.Combine(temppath, befoPath.Name));
                 FileInfo afterPath = new FileInfo(filepath);
 
@@ -1433,8 +1433,8 @@ namespace CalvaVik.SetupSystem.SS00091
                         // 変換できる形式に加工
                         if (attri.Value.IndexOf(".") > 0)
                         {
-                            string[] tmpArray = (attri.Value).Split(' ', '.');
-                            attri.Value = tmpArray[2] + "/" + tmpArray[1] + "/" + tmpArray[0] + " " + tmpArray[3];
+                            string[] dateParts = (attri.Value).Split(' ', '.');
+                            attri.Value = dateParts[2] + "/" + dateParts[1] + "/" + dateParts[0] + " " + dateParts[3];
                         }
 
                         // DateTime.Parse uses the current culture, and Save writes the date with

@@ -190,30 +190,30 @@ namespace CalvaVik.SetupSystem.SS10000
             foreach (var onePointData in listPointData)
             {
                 // Every row needs at least 17 fields, index 0 to 16, or the indexing below throws.
-                DSPointData.TBL_PointDataValueRow work = (DSPointData.TBL_PointDataValueRow)pdValue.NewRow();
+                DSPointData.TBL_PointDataValueRow row = (DSPointData.TBL_PointDataValueRow)pdValue.NewRow();
 
-                work.No = i++;
-                work.Speed = PointDataUtil.HexExpressToHex(onePointData[1]);
-                work.Position = PointDataUtil.HexExpressToHex(onePointData[2]);
-                work.MoveMode = PointDataUtil.HexExpressToHex(onePointData[3]);
+                row.No = i++;
+                row.Speed = PointDataUtil.HexExpressToHex(onePointData[1]);
+                row.Position = PointDataUtil.HexExpressToHex(onePointData[2]);
+                row.MoveMode = PointDataUtil.HexExpressToHex(onePointData[3]);
                 // Runs right after MoveMode is set and before the options are set, because the
                 // manager works from this row's MoveMode.
-                pointData.updateMoveModeAssign(work);
-                work.Option0 = PointDataUtil.HexExpressToHex(onePointData[4]);
-                work.Option1 = PointDataUtil.HexExpressToHex(onePointData[5]);
-                work.Option2 = PointDataUtil.HexExpressToHex(onePointData[6]);
-                work.Option3 = PointDataUtil.HexExpressToHex(onePointData[7]);
-                work.Option4 = PointDataUtil.HexExpressToHex(onePointData[8]);
-                work.Option5 = PointDataUtil.HexExpressToHex(onePointData[9]);
-                work.Option6 = PointDataUtil.HexExpressToHex(onePointData[10]);
-                work.Option7 = PointDataUtil.HexExpressToHex(onePointData[11]);
-                work.Option8 = PointDataUtil.HexExpressToHex(onePointData[12]);
-                work.Option9 = PointDataUtil.HexExpressToHex(onePointData[13]);
-                work.Option10 = PointDataUtil.HexExpressToHex(onePointData[14]);
-                work.Option11 = PointDataUtil.HexExpressToHex(onePointData[15]);
-                work.Option12 = PointDataUtil.HexExpressToHex(onePointData[16]);
+                pointData.updateMoveModeAssign(row);
+                row.Option0 = PointDataUtil.HexExpressToHex(onePointData[4]);
+                row.Option1 = PointDataUtil.HexExpressToHex(onePointData[5]);
+                row.Option2 = PointDataUtil.HexExpressToHex(onePointData[6]);
+                row.Option3 = PointDataUtil.HexExpressToHex(onePointData[7]);
+                row.Option4 = PointDataUtil.HexExpressToHex(onePointData[8]);
+                row.Option5 = PointDataUtil.HexExpressToHex(onePointData[9]);
+                row.Option6 = PointDataUtil.HexExpressToHex(onePointData[10]);
+                row.Option7 = PointDataUtil.HexExpressToHex(onePointData[11]);
+                row.Option8 = PointDataUtil.HexExpressToHex(onePointData[12]);
+                row.Option9 = PointDataUtil.HexExpressToHex(onePointData[13]);
+                row.Option10 = PointDataUtil.HexExpressToHex(onePointData[14]);
+                row.Option11 = PointDataUtil.HexExpressToHex(onePointData[15]);
+                row.Option12 = PointDataUtil.HexExpressToHex(onePointData[16]);
 
-                pdValue.Rows.Add(work);
+                pdValue.Rows.Add(row);
             }
         }
 

@@ -72,12 +72,12 @@ namespace CalvaVik.SetupSystem.SS00051.Services {
             int rsntlen = response.Length - FieldSize_ServiceCode;
             // Trailing characters that do not fill a whole value are dropped here. The return code
             // is not included in the result.
-            string[] arryStrTmp = new string[rsntlen / unitsize];
-            for (int i = 0; i < arryStrTmp.Length; i++) {
+            string[] values = new string[rsntlen / unitsize];
+            for (int i = 0; i < values.Length; i++) {
                 int index = FieldSize_ServiceCode + (unitsize * i);
-                arryStrTmp[i] = response.Substring(index, unitsize);
+                values[i] = response.Substring(index, unitsize);
             }
-            return arryStrTmp;
+            return values;
         }
 
         public bool CheckRecvServiceData(byte[] serviceData) {

@@ -452,11 +452,11 @@ namespace CalvaVik.SetupSystem.SS00100.Control
 		{
 			NumberParameterEdit numEdit = null;
 
-			bool r = editControls.TryGetValue( addrInfo, out numEdit );
+			bool found = editControls.TryGetValue( addrInfo, out numEdit );
 
-			value = r ? numEdit.Value : 0;
+			value = found ? numEdit.Value : 0;
 
-			return r;
+			return found;
 		}
 
 		/// <summary>
@@ -468,9 +468,9 @@ namespace CalvaVik.SetupSystem.SS00100.Control
 		{
 			NumberParameterEdit numEdit = null;
 
-			bool r = editControls.TryGetValue( addrInfo, out numEdit );
+			bool found = editControls.TryGetValue( addrInfo, out numEdit );
 			
-			if ( !r ) 
+			if ( !found ) 
 			{
 				// A missing editor gives 0, which looks the same as a real 0; use TryGetValue to
 				// tell them apart.
@@ -491,14 +491,14 @@ namespace CalvaVik.SetupSystem.SS00100.Control
 		{
 			NumberParameterEdit numEdit = null;
 
-			bool r = editControls.TryGetValue( addrInfo, out numEdit );
+			bool found = editControls.TryGetValue( addrInfo, out numEdit );
 
-			if ( r ) 
+			if ( found ) 
 			{
 				numEdit.Value = value;
 			}
 
-			return r;
+			return found;
 		}
 
 		/// <summary>

@@ -49,9 +49,9 @@ namespace CalvaVik.SetupSystem.SS02100.UIParts
         }
 
         /// <summary>選択ボタンの有効・無効</summary>
-        public void setSelectEnable(bool sts)
+        public void setSelectEnable(bool enabled)
         {
-            this.dSelectButton.Enabled = sts;
+            this.dSelectButton.Enabled = enabled;
         }
 
         private void dSelectButton_Click(object sender, EventArgs e)

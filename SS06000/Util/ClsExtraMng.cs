@@ -23,8 +23,8 @@ namespace CalvaVik.SetupSystem.SS06000.Util
 
       //---
       string retAxisNo = null;
-      AxisManager wkAxis;
-      DSTraceInfo.AxisInfoRow wkRow;
+      AxisManager axis;
+      DSTraceInfo.AxisInfoRow row;
 
       //---
       System.Collections.Generic.IList<string> keys = _proj.AxisInfo.Keys;
@@ -35,24 +35,24 @@ namespace CalvaVik.SetupSystem.SS06000.Util
         if (_proj.AxisInfo[key].IsConnected && _proj.AxisInfo[key].SupportFunctionStatus.DriveScroll)
         {
           retAxisNo = key;
-          wkAxis = _proj.AxisInfo[key];
+          axis = _proj.AxisInfo[key];
 
-          wkRow = tblAxisInfo.NewAxisInfoRow();
+          row = tblAxisInfo.NewAxisInfoRow();
 
-          wkRow.AxisNo = wkAxis.AxisNo;
-          wkRow.AxisNM = wkAxis.AxisName;
-          wkRow.AmpID = wkAxis.AmpId;
-          wkRow.AmpType = wkAxis.AmpModel;
-          wkRow.MotorType = wkAxis.MotorModel;
-          wkRow.SoftVer = wkAxis.SoftwareVertion;
-          wkRow.ModuleVer = wkAxis.ModuleVersion;
+          row.AxisNo = axis.AxisNo;
+          row.AxisNM = axis.AxisName;
+          row.AmpID = axis.AmpId;
+          row.AmpType = axis.AmpModel;
+          row.MotorType = axis.MotorModel;
+          row.SoftVer = axis.SoftwareVertion;
+          row.ModuleVer = axis.ModuleVersion;
           //[Ver.52]軸情報表示項目追加 Fig追加 Unit変更
-          wkRow.Var1Figure = wkAxis.VariableDecimalPlace1;
-          wkRow.Var1Unit = wkAxis.VariableUnit1;
-          wkRow.Var2Figure = wkAxis.VariableDecimalPlace2;
-          wkRow.Var2Unit = wkAxis.VariableUnit2;
+          row.Var1Figure = axis.VariableDecimalPlace1;
+          row.Var1Unit = axis.VariableUnit1;
+          row.Var2Figure = axis.VariableDecimalPlace2;
+          row.Var2Unit = axis.VariableUnit2;
 
-          tblAxisInfo.AddAxisInfoRow(wkRow);
+          tblAxisInfo.AddAxisInfoRow(row);
           // Stops after the first match so the table holds at most one row.
           break;
         }
@@ -69,23 +69,23 @@ namespace CalvaVik.SetupSystem.SS06000.Util
     /// <param name="tblAxisInfo"></param>
     public static void AddAxisInfo(AxisManager axis, DSTraceInfo.AxisInfoDataTable tblAxisInfo)
     {
-      var wkRow = tblAxisInfo.NewAxisInfoRow();
-      wkRow.AxisNo = axis.AxisNo;						    //<- 軸番号 Segment.0.Delimiter.0.Delimiter + 軸番号
-      wkRow.AxisNM = axis.AxisName;                       //<- 軸名称 Segment.0.Delimiter.0.Delimiter + 軸名称
-      wkRow.AmpID = axis.AmpId;                           //<- AmpID
-      wkRow.AmpType = axis.AmpModel;                      //<- アンプ形式
-      wkRow.MotorType = axis.MotorModel;                  //<- モータ形式
-      wkRow.SoftVer = axis.SoftwareVertion;               //<- ソフトVer
-      wkRow.ModuleVer = axis.ModuleVersion;               //<- モジュールVer
+      var row = tblAxisInfo.NewAxisInfoRow();
+      row.AxisNo = axis.AxisNo;						    //<- 軸番号 Segment.0.Delimiter.0.Delimiter + 軸番号
+      row.AxisNM = axis.AxisName;                         //<- 軸名称 Segment.0.Delimiter.0.Delimiter + 軸名称
+      row.AmpID = axis.AmpId;                             //<- AmpID
+      row.AmpType = axis.AmpModel;                        //<- アンプ形式
+      row.MotorType = axis.MotorModel;                    //<- モータ形式
+      row.SoftVer = axis.SoftwareVertion;                 //<- ソフトVer
+      row.ModuleVer = axis.ModuleVersion;                 //<- モジュールVer
       //[Ver.52]軸情報表示項目追加 Fig追加
-      wkRow.Var1Figure = axis.VariableDecimalPlace1;      //<- 可変単位１小数点位置
-      wkRow.Var1Unit = axis.VariableUnit1;                //<- 可変単位１
-      wkRow.Var2Figure = axis.VariableDecimalPlace2;      //<- 可変単位２小数点位置
-      wkRow.Var2Unit = axis.VariableUnit2;                //<- 可変単位２
+      row.Var1Figure = axis.VariableDecimalPlace1;        //<- 可変単位１小数点位置
+      row.Var1Unit = axis.VariableUnit1;                  //<- 可変単位１
+      row.Var2Figure = axis.VariableDecimalPlace2;        //<- 可変単位２小数点位置
+      row.Var2Unit = axis.VariableUnit2;                  //<- 可変単位２
       // ExtType is set to empty here, while CreateEffectiveFirstAxisInfo does not set it.
-      wkRow.ExType = string.Empty;      //<-拡張情報
+      row.ExType = string.Empty;      //<-拡張情報
 
-      tblAxisInfo.AddAxisInfoRow(wkRow);
+      tblAxisInfo.AddAxisInfoRow(row);
     }
   }
 
@@ -319,12 +319,12 @@ namespace CalvaVik.SetupSystem.SS06000.Util
     {
       // kanriid is numeric, so it is placed without quotes; an empty value leaves out the
       // TableValue condition.
-      string wkFilter = "TableKanriID = " + kanriid;
+      string filter = "TableKanriID = " + kanriid;
       if (value.Length > 0)
       {   //改造２次 \700 改造指示 №431 対応
-        wkFilter += " And TableValue = '" + EscapeValue(value) + "'";
+        filter += " And TableValue = '" + EscapeValue(value) + "'";
       }
-      return wkFilter;
+      return filter;
     }
 
     /// <summary>

@@ -96,10 +96,10 @@ namespace CalvaVik.SetupSystem.SS06000.Util
     Get_ExtAmpTableItemValueRow(DSAmpInfo.TBL_500_SetupApplicationAddressDataTable tbl500, DSAmpInfo.EXT_TBL_121_AmpTableItemValueDataTable tblEXT121, string division, string code, string value)
     {
       // Throws when division and code have no entry in tbl500; see Get_TBL_121_KanriID.
-      short wkKanriID = Get_TBL_121_KanriID(tbl500, division, code);
+      short kanriId = Get_TBL_121_KanriID(tbl500, division, code);
       // An empty value matches every row of the management ID.
       DSAmpInfo.EXT_TBL_121_AmpTableItemValueRow[] rows 
-        = (DSAmpInfo.EXT_TBL_121_AmpTableItemValueRow[])tblEXT121.Select(SS06000FilterStr.Create_EXTAmpTableItemValueDataTable(wkKanriID, value));
+        = (DSAmpInfo.EXT_TBL_121_AmpTableItemValueRow[])tblEXT121.Select(SS06000FilterStr.Create_EXTAmpTableItemValueDataTable(kanriId, value));
 
       return rows;
     }
@@ -153,9 +153,9 @@ namespace CalvaVik.SetupSystem.SS06000.Util
     {
       // The filter matches on ParamID only, so with several amplifiers loaded the first match
       // wins; use the ampid overload to narrow it down.
-      string wkFilter = tblExt400.ParamIDColumn.ColumnName + " = " + paramid;
+      string filter = tblExt400.ParamIDColumn.ColumnName + " = " + paramid;
 
-      DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow[] rows = (DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow[])tblExt400.Select(wkFilter);
+      DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow[] rows = (DSAmpInfo.EXT_TBL_400_AddressList_ChannelSelPrmRow[])tblExt400.Select(filter);
       if (rows.Length < 1)
       {
         return null;

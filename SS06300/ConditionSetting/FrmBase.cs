@@ -695,9 +695,9 @@ namespace CalvaVik.SetupSystem.SS06300.ConditionSetting
                 {
                     // On is selected when the row's standard value matches the On tag. Otherwise
                     // Off is selected.
-                    bool flg = mRowEndAlarm.StandardValue.Equals(rdoEndAlarmOn.Tag);
-                    this.rdoEndAlarmOff.Checked = !flg;
-                    this.rdoEndAlarmOn.Checked = flg;
+                    bool isOn = mRowEndAlarm.StandardValue.Equals(rdoEndAlarmOn.Tag);
+                    this.rdoEndAlarmOff.Checked = !isOn;
+                    this.rdoEndAlarmOn.Checked = isOn;
                 }
 
                 // A single explicit write sends the initial choice, because the change handlers

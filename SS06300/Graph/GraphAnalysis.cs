@@ -819,8 +819,7 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
 
             // Keys are copied to a list first, because removing from a Dictionary while
             // enumerating it throws. Key 0 is kept, and there is no redraw here.
-            var tmp = otherDatas.ToList();
-            foreach (var data in tmp)
+            foreach (var data in otherDatas.ToList())
             {
                 this.graphDatas.Remove(data.Key);
             }
