@@ -813,20 +813,19 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
             isPause = false;
 
             // Threads that still exist are reused; both are rebuilt after termTestOperation
-            // has set them to null.
-            if (commThread != null && notifyThread != null)
+            // has set them to null. A communication thread that ended on an error is rebuilt too.
+            if (commThread == null || (commThread.ThreadState & ThreadState.Stopped) != 0)
             {
-                return;
+                commThread = new Thread(commandSendWork);
+                CommonUtil.SetCulture(commThread);
+                commThread.Name = "TestOperation Communication Thread";
             }
-
-            commThread = new Thread(commandSendWork);
-            notifyThread = new Thread(responseNotifierWork);
-
-            CommonUtil.SetCulture(notifyThread);
-            CommonUtil.SetCulture(commThread);
-
-            notifyThread.Name = "TestOperation Notify Thread";
-            commThread.Name = "TestOperation Communication Thread";
+            if (notifyThread == null)
+            {
+                notifyThread = new Thread(responseNotifierWork);
+                CommonUtil.SetCulture(notifyThread);
+                notifyThread.Name = "TestOperation Notify Thread";
+            }
         }
 
         void startComThread()
@@ -835,14 +834,6 @@ namespace CalvaVik.SetupSystem.SS06300.Communication
             if (notifyThread != null && (notifyThread.ThreadState & ThreadState.Unstarted) != 0)
             {
                 notifyThread.Start();
-            }
-
-            // A communication thread that ended on an error is replaced by a new one.
-            if (commThread != null && (commThread.ThreadState & ThreadState.Stopped) != 0)
-            {
-                commThread = new Thread(commandSendWork);
-                CommonUtil.SetCulture(commThread);
-                commThread.Name = "TestOperation Communication Thread";
             }
 
             // Start command when event occured.
