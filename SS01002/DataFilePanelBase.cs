@@ -293,7 +293,7 @@ namespace CalvaVik.SetupSystem.SS01002
 
             // Makes the Name cell current so that BeginEdit opens the editable column, not the
             // read-only axis or date column. BeginEdit(true) selects the whole text.
-            this.dManagedFileList[this.dManagedFile_NameColumn.Index, selectedRow.Index].Selected = true;
+            this.dManagedFileList.CurrentCell = this.dManagedFileList[this.dManagedFile_NameColumn.Index, selectedRow.Index];
             this.dManagedFileList.BeginEdit(true);
         }
 

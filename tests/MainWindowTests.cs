@@ -242,6 +242,20 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal(0, list.Rows.Count);
         }
 
+        /// <summary>軸の列にカーソルがあっても、右クリック メニューの名前の変更は名前のセルを編集にする</summary>
+        [Fact]
+        public void SnapshotPanelRenameFromTheAxisCellEditsTheName()
+        {
+            FunctionManager fm;
+            DataGridView list;
+            DataFilePanelBase panel = SnapshotPanelWithOneSnapshot(out fm, out list);
+            list.CurrentCell = list.Rows[0].Cells[0];
+
+            ClickFileMenu(panel, "dManagedFilesMenuItem_Rename");
+            Assert.True(list.IsCurrentCellInEditMode);
+            Assert.Equal(1, list.CurrentCell.ColumnIndex);
+        }
+
         /// <summary>データファイル ▸ ポイントデータ: プロジェクトのポイントデータファイルを挙げる</summary>
         [Fact]
         public void DataFileMenuListsThePointDataFiles()
