@@ -327,6 +327,55 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>
+        /// 推奨値ページ: 追加アンプ一覧にある ID の特別アンプでも、調整前と調整後の AP1 を読み込める（アンプ表は引かない）
+        /// </summary>
+        [Fact]
+        public void RecommendedPageLoadsTheFilesOfAnExtraAmplifier()
+        {
+            string temp = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, SS01061.Properties.Resources.Name_Directory_Temporary);
+            string before = Path.Combine(temp, SS01061.Properties.Resources.Name_File_BeforeTuning);
+            string after = Path.Combine(ApplicationSettingsManager.Instance.DataFolder, "freqA", SS01061.Properties.Resources.NameFreqExtOutputFile01);
+            var extraAmps = Field<List<string>>(ApplicationSettingsManager.Instance, "setupConfExtraAmpList");
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    // 特別アンプのパラメータファイル: 型式表に無いので、パラメータはアドレスの続いたメモリの並び
+                    string ap1 = "FILE_KBN:Parameter\r\n[FileInfo]\r\nAmpID=" + AmpStandIn.StandInAmplifier.AmpId + "\r\n[KeyParameter]\r\n[Parameter]\r\n"
+                        + "0x000000,0x02,0x0032\r\n0x000002,0x02,0x0064\r\n";
+                    Directory.CreateDirectory(temp);
+                    Directory.CreateDirectory(Path.GetDirectoryName(after));
+                    File.WriteAllText(before, ap1, System.Text.Encoding.Unicode);   // 調整前は UTF-16、解析ツールの出力は UTF-8
+                    File.WriteAllText(after, ap1);
+                    extraAmps.Add(AmpStandIn.StandInAmplifier.AmpId);
+                    axis.IsSpecialAmp = true;
+                    bool loaded;
+                    using (AnswerDialogs(DialogResult.OK))
+                    using (var wizard = new FrmSS01061_FreqResTuning())
+                    {
+                        wizard.Axis = axis;
+                        Assert.True(wizard.PrepareLoad());
+                        var page = new SS01061.WizardPages.RecommendedPage();
+                        page.PrepareLoad(wizard);
+                        loaded = (bool)page.GetType().GetMethod("loadRecommendedParamter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+                        // 表示しなかったウィザードも、閉じたときと同じく軸の状態変化の購読をやめる
+                        typeof(Form).GetMethod("OnFormClosed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wizard, new object[] { new FormClosedEventArgs(CloseReason.None) });
+                    }
+                    Assert.True(loaded, string.Join(" | ", dialogs));
+                    Assert.Empty(dialogs);
+                }
+                finally
+                {
+                    extraAmps.Remove(AmpStandIn.StandInAmplifier.AmpId);
+                    File.Delete(before);
+                    File.Delete(after);
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>040 の解析ツール（スタンドイン）を Application.StartupPath/freqA へ</summary>
         private static void PlaceConversionTools()
         {

@@ -553,8 +553,8 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             // parameter master data
             try
             {
-                // GetParameterDataSet reads TBL_010_Amp[0]. For amps on the extra list that table
-                // was never loaded, so this throws, and the error is reported as MSG_E021.
+                // GetParameterDataSet reads TBL_010_Amp[0] only when the axis is not a special amp;
+                // for amps on the extra list that table was never loaded.
                 dsParams = this.GetParameterDataSet(mng, ds);
             }
             catch (Exception exp)
@@ -588,6 +588,7 @@ namespace CalvaVik.SetupSystem.SS01061.WizardPages
             int eepromAddrFrom = 0;
             int eepromAddrTo = 0;
 
+            if (!this.Axis.IsSpecialAmp)
             {
                 DataRow row = dsAmp.TBL_010_Amp[0];
                 strPatternCode = (string)(row[dsAmp.TBL_010_Amp.PatternCodeColumn]);
