@@ -158,6 +158,12 @@ namespace CalvaVik.SetupSystem.SS06300
         private void initializeCalculationInfo(decimal minF, decimal maxF, SysAna.DeltaLogIndex dlIndex)
         {
             calculationInfos = new List<CalculationInfo>();
+            // A lower frequency of zero or less has no step on the log axis, so the range stays
+            // empty (X_MIN > X_MAX), which callers treat as an invalid range.
+            if (minF <= 0)
+            {
+                return;
+            }
             int minX, maxX;
             if (dlIndex == SysAna.DeltaLogIndex.DeltaLogForTuning)
             {
@@ -208,8 +214,8 @@ namespace CalvaVik.SetupSystem.SS06300
         private void calcXminmax(decimal minF, decimal maxF, int deltaLog, out int xmin, out int xmax)
         {
             // Multiplying by 10 undoes the division in calcMeasFrequency; for example, minF 2 with
-            // deltaLog 10 gives ceil(log10(20) * 10) = ceil(13.01) = 14, about 2.51 Hz. A zero
-            // minF gives log10(0) = -infinity, and the int cast of that is undefined.
+            // deltaLog 10 gives ceil(log10(20) * 10) = ceil(13.01) = 14, about 2.51 Hz. minF is
+            // above zero here, since log10(0) = -infinity has no int value.
             xmin = (int)Math.Ceiling(Math.Log10(Convert.ToDouble(minF * 10)) * deltaLog);
             xmax = (int)Math.Floor(Math.Log10(Convert.ToDouble(maxF * 10)) * deltaLog);
         }

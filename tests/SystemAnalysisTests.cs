@@ -771,6 +771,21 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 下限周波数 0（その値を持つアンプや条件ファイル）では対数軸上に始点が無く、どちらの刻みでも範囲は空（X_MIN > X_MAX）になり、
+        /// 測定時間の見積もりは 0 で終わる
+        /// </summary>
+        [Fact]
+        public void ZeroLowerFrequencyGivesAnEmptyRange()
+        {
+            foreach (var index in new[] { SysAna.DeltaLogIndex.DeltaLog10, SysAna.DeltaLogIndex.DeltaLogForTuning })
+            {
+                var calc = new Calculation(0, 10, index, index == SysAna.DeltaLogIndex.DeltaLog10 ? 10 : 0);
+                Assert.True(calc.X_MIN > calc.X_MAX);
+                Assert.Equal(0, calc.CalcMeasTime(10, 5, 10));
+            }
+        }
+
+        /// <summary>
         /// 拡張測定の条件設定の周波数範囲: アンプの上下限の行が 16 進のデータ型（04）でも、上下限を 16 進として読み込む
         /// </summary>
         [Fact]
