@@ -786,6 +786,39 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 測定前のパラメータ読み込み（TabSysAna.Monitor）: アンプとの通信が切れて設定の読み込みが失敗すると、失敗を返す（条件画面は
+        /// 古い測定情報で測定を始めない）
+        /// </summary>
+        [Fact]
+        public void MonitorReportsAFailedSettingsRead()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                var project = new ProjectManager();
+                var axis = TestHost.Connect(amp);
+                project.AxisInfo.Add(axis.AxisNo, axis);
+                var frm = new FrmSystemAnalysis();
+                frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                frm.Axis = axis;
+                try
+                {
+                    Open(frm, project);
+                    var tab = Field<TabSysAna>(frm, "dInfoTabSysAna");
+                    Field<ContainerSystemAnalysis>(frm, "container").MeasureInfo = new MeasureInfo { MeasType = SysAna.MeasType.ExtOpen };
+                    Assert.True(tab.Monitor());
+                    Assert.Equal(10m, Field<ContainerSystemAnalysis>(frm, "container").MeasureInfo.LimitLowerFrequency);
+                    amp.Stop();
+                    Assert.False(tab.Monitor());
+                }
+                finally
+                {
+                    frm.Close();
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        /// <summary>
         /// 拡張測定の条件設定の周波数範囲: アンプの上下限の行が 16 進のデータ型（04）でも、上下限を 16 進として読み込む
         /// </summary>
         [Fact]

@@ -145,22 +145,22 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
         /// モードに対応する情報を表示コントロールから読み込む。
         /// </summary>
         /// <param name="mInfo">計測情報。</param>
-        public void ReadParameter(MeasureInfo mInfo)
+        /// <returns>読込みに成功した場合は true、それ以外は false。</returns>
+        public bool ReadParameter(MeasureInfo mInfo)
         {
             // The mode already in mInfo picks which set of parameters is read. None, or any
-            // unlisted mode, reads nothing and leaves mInfo unchanged.
+            // unlisted mode, reads nothing, leaves mInfo unchanged and returns true.
             SysAna.MeasType mType = mInfo.MeasType;
             switch (mType)
             {
                 case SysAna.MeasType.Normal:
-                    this.readParameterNml(mInfo);
-                    break;
+                    return this.readParameterNml(mInfo);
                 case SysAna.MeasType.ExtOpen:
                 case SysAna.MeasType.ExtClose:
                 case SysAna.MeasType.CurrentLoop:
-                    this.readParameterExt(mInfo);
-                    break;
+                    return this.readParameterExt(mInfo);
             }
+            return true;
         }
 
         /// <summary>

@@ -192,10 +192,13 @@ namespace CalvaVik.SetupSystem.SS06300.ScreenMain
         public bool Monitor()
         {
             // SysAna系読み込み
-            this.ctrlSysanaSettings.ReadParameter(this.container.MeasureInfo);
+            if (!this.ctrlSysanaSettings.ReadParameter(this.container.MeasureInfo))
+            {
+                return false;
+            }
             // Monitor系読み込み
             this.ctrlMonitorView.ReadParameter(this.container.MeasureInfo);
-            // The body always returns true; exceptions from ReadParameter propagate to the caller.
+            // A failed SysAna read returns false above; exceptions from ReadParameter propagate to the caller.
             return true;
         }
 
