@@ -623,6 +623,20 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         /// <summary>
+        /// 一度に足す点と一点ずつ足す点が別のスレッドから同時に来ても、総点数はすべての点を数える。
+        /// </summary>
+        [Fact]
+        public void PointTotalCountsPointsAddedFromTwoThreadsAtOnce()
+        {
+            var ch = new ChannelProperty(1, System.Drawing.Color.Red, ushort.MaxValue, true, false, 4, 0, false);
+            var other = new Thread(() => { for (int i = 0; i < 30000; i++) ch.AddPoint(1m); });
+            other.Start();
+            for (int i = 0; i < 30000; i++) ch.AddPoints(new PointValues { 1m });
+            other.Join();
+            Assert.Equal(60000, ch.PointTotal);
+        }
+
+        /// <summary>
         /// 測定の一覧：行を右クリックしてメニューの「コメント入力」を選ぶと、その行のコメント欄が編集になる。
         /// </summary>
         [Fact]

@@ -308,12 +308,12 @@ namespace CalvaVik.SetupSystem.SS06000.Graph
                 //將失敗點數寫回
                 this.histFailedPoints[0] = newFailedCount;
                 this.usTotalFaildPoint += newFailedCount;
+                this.usTotalPoint += (ushort)arr.Count;
             }
             finally
             {
                 Monitor.Exit(objLock);
             }
-            this.usTotalPoint += (ushort)arr.Count;
         }
 
         /// <summary>
