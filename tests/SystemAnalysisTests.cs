@@ -915,6 +915,18 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void TorqueLimitScaleWithoutItsGraphShowsOnlyTheBackground()
+        {
+            // 親グラフを渡す前の分割数の変更と再描画は、背景を消すだけで落ちない
+            using (var scale = new SS06300.Graph.GraphScaleTorqueLimit())
+            {
+                scale.ScaleDivCount = 2;
+                scale.RefleshScale();
+                Assert.Equal(0d, scale.DivHeight);
+            }
+        }
+
+        [Fact]
         public void RunMessageShowsTheRetryCountAfterTheStep()
         {
             using (var frm = new FrmNmlRunMsg())

@@ -46,8 +46,8 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
                 if (scaleDivCount != value)
                 {
                     scaleDivCount = value;
-                    // calcDivHeight reads the parent graph, so ParentGraph must be set before this
-                    // value changes.
+                    // calcDivHeight reads the parent graph; without one, the scale height stays
+                    // until ParentGraph is set.
                     calcDivHeight();
                 }
             }
@@ -137,9 +137,9 @@ namespace CalvaVik.SetupSystem.SS06300.Graph
         private void calcDivHeight()
         {
             //全体割数取得
-            int count = ownerCtrl.OverLineGain + ownerCtrl.UnderLineGain;
-            // With no gain lines there is nothing to divide by, so the previous division, scale
-            // height and top margin stay as they were.
+            int count = ownerCtrl == null ? 0 : ownerCtrl.OverLineGain + ownerCtrl.UnderLineGain;
+            // With no parent graph or no gain lines there is nothing to divide by, so the previous
+            // division, scale height and top margin stay as they were.
             if (count <= 0)
                 return;
             // Keeps 8 decimal places by truncating rather than rounding. For example, a parent
