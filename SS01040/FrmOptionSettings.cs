@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
 using System.Linq;
 using System.Net;
@@ -134,14 +135,15 @@ namespace CalvaVik.SetupSystem.SS01040
                 DisplayName = Properties.Resources.OperationLevelAuthorityB,
                 Authority = AuthorityB,
                 Authenticated = asMgr.Authority == AuthorityB,
-                Password = "19161108"
+                // パスワードは権限ごとに App.config の設定から読む（設定が無ければどの入力も通らない）
+                Password = ConfigurationManager.AppSettings["MaintenancePasswordB"]
             });
             opLevelAuthorityItems.Add(new OperationLevelAuthorityItem()
             {
                 DisplayName = Properties.Resources.OperationLevelAuthorityC,
                 Authority = AuthorityC,
                 Authenticated = asMgr.Authority == AuthorityC,
-                Password = "19161108"
+                Password = ConfigurationManager.AppSettings["MaintenancePasswordC"]
             });
 
             // 操作レベル名称／操作レベル値一覧を作成（初期化）
