@@ -1471,10 +1471,6 @@ namespace CalvaVik.SetupSystem.SS00090
                     SupportFunctionReferenceService.SupportFunction.PointData,
                 };
             }
-            ampSupportStatus.SuppressFunctions = new SupportFunctionReferenceService.SupportFunction[]
-            {
-                SupportFunctionReferenceService.SupportFunction.Backup,
-            };
 
             // This runs for special amplifiers too. An invalid reply fails the whole connect with
             // MSG_W506.

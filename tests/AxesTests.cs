@@ -169,5 +169,31 @@ namespace CalvaVik.SetupSystem.Tests
             axis.AxisName = "Y";
             Assert.Equal(1, changes);
         }
+
+        /// <summary>
+        /// 接続：セーフティモジュールでは抑止一覧の機能が非対応、通常のアンプではバックアップもアンプの応答どおり対応
+        /// </summary>
+        [Fact]
+        public void ConnectSuppressesTheSafetyModuleListOnlyOnASafetyModule()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0, 1, AmpStandIn.StandInAmplifier.SafetyModuleAxis).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                AxisManager safety = TestHost.Connect(amp, "2");
+                try
+                {
+                    Assert.True(axis.SupportFunctionStatus.Backup);
+                    Assert.True(axis.SupportFunctionStatus.Recover);
+                    Assert.True(safety.IsSafetyModule);
+                    Assert.False(safety.SupportFunctionStatus.Recover);
+                    Assert.False(safety.SupportFunctionStatus.VelocityJog);
+                }
+                finally
+                {
+                    safety.DisConnect();
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
