@@ -1982,7 +1982,8 @@ namespace CalvaVik.SetupSystem.SS00090
             DSAmpInfo.TBL_500_SetupApplicationAddressRow addrRowUnit = appAddrTable.SelectRow("100", codeUnit);
 
             // Returns null, which the caller treats as "keep defaults", when either code row is
-            // missing or is not data type "02".
+            // missing, the decimal-place row is not data type "02" or the unit row is not data
+            // type "10" (code master, as in GetVariableUnit).
             if ((addrRowDecimalPlaces == null) || (addrRowUnit == null))
             {
                 return null;
@@ -1994,7 +1995,7 @@ namespace CalvaVik.SetupSystem.SS00090
                 return null;
             }
 
-            if (addrRowUnit.DataTypeCode != "02")
+            if (addrRowUnit.DataTypeCode != "10")
             {
                 LogManager.WriteErrorLog("Unit Data Type Invalid  " + addrRowUnit.DataTypeCode);
                 return null;

@@ -195,5 +195,35 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// 可変小数点の情報：小数点位置の行（数値 02）と単位の行（コード・マスタ数値 10）から小数点位置をアンプから読む
+        /// </summary>
+        [Fact]
+        public void VariableNumberInfoAcceptsAUnitRowOfTheCodeMasterType()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    var ds = new SS00080.DSAmpInfo();
+                    ds.LoadTBL_010_Amp("0096", "0001");
+                    var addr = ds.TBL_500_SetupApplicationAddress;
+                    addr.Rows.Add("0096", "0001", "100", "100", AmpStandIn.StandInAmplifier.AddrStatusHistoryCount, "1", "02");
+                    addr.Rows.Add("0096", "0001", "100", "110", AmpStandIn.StandInAmplifier.AddrStatusHistoryLast, "1", "10",
+                        null, null, null, null, null, null, "140");
+
+                    object info = typeof(AxisManager).GetMethod("GetVariableNumberInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(axis, new object[] { ds.TBL_010_Amp, addr, "100", "110" });
+                    Assert.NotNull(info);
+                    Assert.Equal((byte)AmpStandIn.StandInAmplifier.StatusHistoryRecords, info.GetType().GetField("DecimalPlaces").GetValue(info));
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
     }
 }
