@@ -166,13 +166,14 @@ namespace CalvaVik.SetupSystem.SS00020
                         break;
 				}
 
-                // UnderLen must be 0 or more here, because Math.Round rejects -1 and this call is
-                // outside the try.
-                decimal dec = Math.Round(value, UnderLen);
+                // With UnderLen at -1 the digit count is the one the hex text is read back with
+                // (the remembered count, else 0), because Math.Round rejects -1.
+                int len = UnderLen >= 0 ? UnderLen : Math.Max(iSaveUnderLen, 0);
+                decimal dec = Math.Round(value, len);
                 try
                 {
                     // Any failure in the conversion shows "(Over)" and leaves IsError unchanged.
-                    TextX = ConvertUtil.ToHex(dec, size, signed, (byte)UnderLen);
+                    TextX = ConvertUtil.ToHex(dec, size, signed, (byte)len);
                 }
                 catch (Exception)
                 {

@@ -97,6 +97,18 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        // 表示ラベル：小数桁が既定（-1）のままでも値を設定でき、小数桁 0 として丸めて表示する
+        [Fact]
+        public void DecimalHexaLabelShowsAValueWithTheDefaultUnderLen()
+        {
+            using (var label = new ExtDecimalHexaLabel())
+            {
+                label.Value = 7.6m;
+                Assert.False(label.IsError);
+                Assert.Equal("8", label.Text);
+            }
+        }
+
         // 16進表示で16進文字列を入れると、10進の値もその値になる（古い16進の値に戻らない）
         [Fact]
         public void DecimalHexaInputInHexDisplayTakesTheNewHexText()
