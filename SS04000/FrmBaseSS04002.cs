@@ -583,6 +583,13 @@ namespace CalvaVik.SetupSystem.SS04000
             // non-hex string throws here.
             uint content = uint.Parse(statusHex, NumberStyles.HexNumber); // モニタからランプの情報数値を取得
 
+            // When initStatusLampControls returned early (no lamp rows for this amplifier), there
+            // are no lamps to switch and they keep their designer look.
+            if (this.lampControls == null)
+            {
+                return;
+            }
+
             // 表示コントロールに対して表示切替を行う
             for (int i = 0; i < 8; i++)
             {
@@ -590,8 +597,7 @@ namespace CalvaVik.SetupSystem.SS04000
                 string imageKey;
                 if ((content & bit) == bit)
                 {
-                    // This needs initStatusLampControls to have filled lampActiveColors and
-                    // lampControls. When it returned early, both are still null.
+                    // lampActiveColors is filled together with lampControls.
                     imageKey = this.lampActiveColors[i].ToString();
                 }
                 else
@@ -705,7 +711,7 @@ namespace CalvaVik.SetupSystem.SS04000
             DSAmpInfo.TBL_500_SetupApplicationAddressDataTable setupAppAddressTable = this.Axis.TBL500SetupApplicationAddress;
             DSAmpInfo.TBL_500_SetupApplicationAddressRow sequenceRow = setupAppAddressTable.SelectRow("150", "050");
             // Without this row or the lamp table below, the lamp arrays stay null and
-            // SetStatusLamp cannot be used.
+            // SetStatusLamp leaves the lamps as they are.
             if (sequenceRow == null)
             {
                 return;

@@ -517,6 +517,33 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
+        /// <summary>位置決め動作: ステータスランプの表番号（150/050）の無いアンプでも画面は開き、ランプの更新で落ちない</summary>
+        [Fact]
+        public void PositioningOpensWithoutTheStatusLampRow()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    var table = axis.TBL500SetupApplicationAddress;
+                    table.Rows.Remove(table.SelectRow("150", "050"));
+                    using (AnswerDialogs())
+                    {
+                        var frm = Open(new SS04000.FrmSS04026_PositioningSequence(), axis);
+                        Assert.True(PumpUntil(() => frm.Visible || frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                        Assert.False(frm.IsDisposed, string.Join(" | ", dialogs.Take(4)));
+                        frm.Close();
+                        Assert.True(PumpUntil(() => frm.IsDisposed), string.Join(" | ", dialogs.Take(4)));
+                    }
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
         /// <summary>
         /// 位置決め一覧のファイル: 保存したファイルは読み戻せる。読み込みは条件をアンプの範囲（150/310 の -5000..5000、両端を含む）で
         /// 確かめ、範囲外の行（W715）や別機種のアンプのファイル（W502）を断って一覧を変えない
