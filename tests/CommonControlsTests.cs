@@ -265,5 +265,24 @@ namespace CalvaVik.SetupSystem.Tests
                 Assert.NotEqual(System.Drawing.Color.Red, box.SelectionColor);
             }
         }
+
+        // 年月選択：テンプレートのプロパティで変えた月ラベルの背景色が、表示される各年のセレクタの月ラベルに出る
+        [Fact]
+        public void YearMonthSelectorsShowTheTemplateLabelSettings()
+        {
+            using (var form = new Form())
+            {
+                var manager = new Welverix.Framework.Controls.Windows.ExtYearMonthRoleSelectorManager();
+                manager.RangeYearMonthFrom = new DateTime(2006, 4, 1);
+                manager.RangeYearMonthTo = new DateTime(2007, 3, 31);
+                manager.PropertyMonthLabel.BackColor = System.Drawing.Color.Red;
+                form.Controls.Add(manager);
+                form.Show();
+                Application.DoEvents();
+                var months = manager.Controls.Cast<Control>().SelectMany(s => s.Controls.Find("M04", true).Concat(s.Controls.Find("M03", true))).ToArray();
+                Assert.Equal(2, months.Length);
+                Assert.All(months, m => Assert.Equal(System.Drawing.Color.Red, m.BackColor));
+            }
+        }
     }
 }

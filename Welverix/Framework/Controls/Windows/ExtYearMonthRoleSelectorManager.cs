@@ -149,6 +149,16 @@ namespace Welverix.Framework.Controls.Windows
 			{
 				addSelector = new ExtYearMonthRoleSelector();
 				addSelector.Year = year;
+				// Each shown selector takes the label settings made through the template properties.
+				using (Label lblSetting = new Label())
+				{
+					this.extYMSelectorTemplate.PropertyYearLabel.LoadLabelProperty(lblSetting);
+					addSelector.PropertyYearLabel.SetLabelProperty(lblSetting);
+					this.extYMSelectorTemplate.PropertyMonthLabel.LoadLabelProperty(lblSetting);
+					addSelector.PropertyMonthLabel.SetLabelProperty(lblSetting);
+					this.extYMSelectorTemplate.PropertySelectionLabel.LoadLabelProperty(lblSetting);
+					addSelector.PropertySelectionLabel.SetLabelProperty(lblSetting);
+				}
 
 				if (dtYearMonthFrom.Year == year)
 				{
