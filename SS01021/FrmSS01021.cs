@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Windows.Forms;
 using CalvaVik.SetupSystem.SS00070;
 using CalvaVik.SetupSystem.SS00031;
@@ -30,9 +31,9 @@ namespace CalvaVik.SetupSystem.SS01021
 
         private void FrmSS01021_Load(object sender, EventArgs e)
         {
-            // パスワードセット
-            strPasswords[0] = "PASSWORD_PLACEHOLDER";
-            strPasswords[1] = "PASSWORD_PLACEHOLDER";
+            // パスワードセット（権限ごとに App.config の設定から読む）
+            strPasswords[0] = ConfigurationManager.AppSettings["ChangeLevelPasswordB"];
+            strPasswords[1] = ConfigurationManager.AppSettings["ChangeLevelPasswordC"];
 
             // 現在の権限により、ラジオボタンのチェックON/OFF
             byte bAuthority = ApplicationSettingsManager.Instance.Authority;
