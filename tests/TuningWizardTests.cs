@@ -317,6 +317,39 @@ namespace CalvaVik.SetupSystem.Tests
                 }
             }
         }
+        /// <summary>再起動ページの手動リセット: 続行で再接続し、アンプが通常（00）を返せば再起動済みとして完了する</summary>
+        [Fact]
+        public void HardwareResetPanelCompletesWhenTheRestartedAmplifierReportsNormal()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    bool completed = false;
+                    using (var frm = new Form())
+                    using (var panel = new SS01050.WizardPages.Reboot.HardwareResetPanel { Axis = axis })
+                    {
+                        frm.Controls.Add(panel);
+                        panel.RebootCompleted += (s, e) => completed = true;
+                        frm.Show();
+                        panel.BeginReboot();
+                        using (Drive(frm, () => { }))
+                        {
+                            Find<Button>(panel, "dTryContinue").PerformClick();
+                        }
+                    }
+                    Assert.True(completed, string.Join(" | ", dialogs));
+                    Assert.True(axis.IsConnected);
+                    Assert.Empty(dialogs);
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
 
         /// <summary>アンプステータスの表（TBL_121）に無い値は、名称でなく「実行できない」の汎用の理由になる</summary>
         [Fact]

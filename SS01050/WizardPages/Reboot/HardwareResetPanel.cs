@@ -70,13 +70,13 @@ namespace CalvaVik.SetupSystem.SS01050.WizardPages.Reboot
 				{
 					SoftResetService.StatusCode status = SoftResetService.ParseStatus(process.RecvService[0]);
 
-					if (status == SoftResetService.StatusCode.StatCodeDetect)
+					if (status == SoftResetService.StatusCode.Normal)
 					{
 						restarted = true;
 					}
 				}
 
-				// Only NoMemError counts as a restarted drive. This path shows its own message and
+				// Only Normal counts as a restarted drive. This path shows its own message and
 				// returns, so the second message is never shown with it.
 				if (!restarted)
 				{
