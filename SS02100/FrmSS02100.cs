@@ -173,7 +173,7 @@ namespace CalvaVik.SetupSystem.SS02100
 
                 FrmConversionResult.ConvertFileInfo info = new FrmConversionResult.ConvertFileInfo();
                 // Amplifier mode reads identification from Axis, and data file mode reads it from
-                // the still-open dstFileMng.
+                // the header values kept in dstFileMng.
                 info.Name = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AxisName : this.dstFileMng.Name;
                 info.Date = DateTime.MinValue;
                 info.AmpID = this.OpenKBN == OPEN_KBN.AMP ? this.Axis.AmpId : this.dstFileMng.AmpID;
@@ -196,9 +196,8 @@ namespace CalvaVik.SetupSystem.SS02100
                 frmConversionResult.IsLogSave = (this.dLogSave.Checked ? true : false);
 
 
-                // The destination file manager is kept open through the conversion and the
-                // building of the info, and is closed only here. The result dialog is shown after
-                // the file is closed.
+                // The destination file was already closed after it was read; closing it again
+                // does nothing. The result dialog is shown after the file is closed.
                 if (OpenKBN == OPEN_KBN.FILE)
                 {
                     this.dstFileMng.Close();
@@ -899,11 +898,13 @@ namespace CalvaVik.SetupSystem.SS02100
                                               this.dstFileMng.VariableDecimal2Point, this.dstFileMng.VariableDecimal2Unit);
 
                 // Initialization is suspended while the table loads and the file values are read
-                // in. Any failure closes the file and is rethrown as MSG_W700.
+                // in. The file is closed once read, as dstFileMng keeps the header values that the
+                // result info uses. Any failure closes the file and is rethrown as MSG_W700.
                 paramTbl.DSParameter.BeginInit();
                 paramTbl.Load();
                 this.dstFileMng.LoadParameter(bar, 3, paramTbl.DSParameter, headLen);
                 paramTbl.DSParameter.EndInit();
+                this.dstFileMng.Close();
             }
             catch
             {

@@ -152,15 +152,16 @@ namespace CalvaVik.SetupSystem.Tests
         /// <summary>
         /// FunctionManager.Exec_ParameterConversion / execFuncModal と同じ順（Axis, ProjectManager, Init, PrepareLoad, ShowDialog）で
         /// 変換画面を開き、変換元ファイルとモータファイルを選んで「変換」を押す。出た結果画面の結果表とメッセージを返す。
-        /// save があれば結果画面の保存と同じ処理でそこへ保存する。
+        /// save があれば結果画面の保存と同じ処理でそこへ保存する。dest があれば変換先はそのデータファイル（axis は null）。
         /// </summary>
-        private static DSConversion.TBL_ConversionResultDataTable ConvertInWindow(ProjectManager project, AxisManager axis, string src, string motor, List<string> messages, string save = null)
+        private static DSConversion.TBL_ConversionResultDataTable ConvertInWindow(ProjectManager project, AxisManager axis, string src, string motor, List<string> messages, string save = null, string dest = null)
         {
             DSConversion.TBL_ConversionResultDataTable result = null;
             var frm = new SS02100.FrmSS02100();
             frm.Axis = axis;
             frm.ProjectManager = project;
             bool clicked = false;
+            Exception error = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -188,9 +189,11 @@ namespace CalvaVik.SetupSystem.Tests
                     frm.BeginInvoke((Action)(() =>
                     {
                         Field<SS02100.ParameterConversionSrc>(frm, "ConversionSrcGroup").FilePath = src;
-                        Control dest = Field<Control>(frm, "ConversionDestGroup");
-                        ((SS02100.UIParts.MotorSelector)dest.Controls.Find("dOnMotSelector", true)[0]).MotorFile = new SS00095.MotorFileManager(motor);
-                        Field<Button>(frm, "dConvertBtn").PerformClick();
+                        Control group = Field<Control>(frm, "ConversionDestGroup");
+                        if (dest != null) ((SS00020.FileSelector)group.Controls.Find("dOffFIleSelector", true)[0]).FilePath = dest;
+                        ((SS02100.UIParts.MotorSelector)group.Controls.Find(dest == null ? "dOnMotSelector" : "dOffMotSelector", true)[0]).MotorFile = new SS00095.MotorFileManager(motor);
+                        try { Field<Button>(frm, "dConvertBtn").PerformClick(); }
+                        catch (Exception ex) { error = ex; }
                         frm.Close();
                     }));
                 };
@@ -201,6 +204,7 @@ namespace CalvaVik.SetupSystem.Tests
                 frm.Dispose();
             }
             Assert.True(clicked);
+            Assert.Null(error);
             return result;
         }
 
@@ -294,6 +298,38 @@ namespace CalvaVik.SetupSystem.Tests
                     axis.DisConnect();
                 }
             }
+        }
+
+        /// <summary>スタンドインの全パラメータを保存したファイルを 2 つ（変換元と変換先）作る</summary>
+        private static string[] SaveTwoParameterFiles()
+        {
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = TestHost.Connect(amp);
+                try
+                {
+                    return new[] { SaveAxisParameters(axis), SaveAxisParameters(axis) };
+                }
+                finally
+                {
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
+        public void AFailedConversionToADataFileLeavesThatFileFreeToSaveOver()
+        {
+            string[] files = SaveTwoParameterFiles();
+            string src = files[0], dest = files[1];
+            // 変換先はデータファイル。モータファイルが長すぎて変換は失敗する
+            var messages = new List<string>();
+            Assert.Null(ConvertInWindow(new ProjectManager(), null, src, MotorFile(Enumerable.Repeat("1234", 11).ToArray()), messages, null, dest));
+            Assert.Equal(new[] { SS00002.MessageManager.GetMessage("MSG_02000_W001") }, messages);
+            // 変換先のファイルは閉じられていて、上書き保存できる
+            var file = new ParameterFileManager();
+            file.Open(dest, false);
+            file.Close();
         }
 
         [Fact]
