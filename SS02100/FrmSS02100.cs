@@ -149,9 +149,18 @@ namespace CalvaVik.SetupSystem.SS02100
                 if (dsSrc == null) { return; }
 
                 // 変換先パラメータのアンプ情報およびアドレス構成を取得する
-                destParamtbl = this.OpenKBN == OPEN_KBN.AMP ?
-                                this.GetDestParameterTable() :
-                                this.GetDestParameterTableFromDataFile(this.bar);
+                try
+                {
+                    destParamtbl = this.OpenKBN == OPEN_KBN.AMP ?
+                                    this.GetDestParameterTable() :
+                                    this.GetDestParameterTableFromDataFile(this.bar);
+                }
+                catch (SetupApplicationException se)
+                {
+                    // 変換先ファイルが読めない場合(MSG_W700)は、メッセージを出して終了する
+                    MessageManager.Show(se.Message, this.Text, MessageManager.MessageType.Error);
+                    return;
+                }
 
                 // 変換に使用する各データテーブルを初期化する
                 this.ResultItemInitialize(destParamtbl.DSParameter, dsConversionMap.TBL_ConversionResult);

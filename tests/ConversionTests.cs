@@ -333,6 +333,18 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void ADestinationDataFileWithABrokenParameterLineStopsTheConversionWithItsMessage()
+        {
+            string[] files = SaveTwoParameterFiles();
+            string src = files[0], dest = files[1];
+            // 見出しは正しく、パラメータ行のデータ長が 16 進数でない変換先ファイル
+            File.WriteAllText(dest, File.ReadAllText(dest).Replace("0x000000,0x02,", "0x000000,0xZZ,"), System.Text.Encoding.Unicode);
+            var messages = new List<string>();
+            Assert.Null(ConvertInWindow(new ProjectManager(), null, src, MotorFile("1234"), messages, null, dest));
+            Assert.Equal(new[] { SS00002.MessageManager.GetMessage("MSG_W700") }, messages);
+        }
+
+        [Fact]
         public void AFileDroppedWhileTheConnectedAmplifierIsTheDestinationKeepsThatAmplifier()
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
