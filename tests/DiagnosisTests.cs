@@ -405,6 +405,33 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void MonitorIOOpensForAnAmplifierOnTheExtraList()
+        {
+            var extraAmps = (System.Collections.Generic.List<string>)typeof(ApplicationSettingsManager).GetField("setupConfExtraAmpList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ApplicationSettingsManager.Instance);
+            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
+            {
+                AxisManager axis = Connect(amp);
+                try
+                {
+                    // 追加アンプ一覧にある ID の特別アンプ: アンプ表は引かないが、データベースにあるアドレスで入力信号を出す
+                    extraAmps.Add(AmpStandIn.StandInAmplifier.AmpId);
+                    axis.IsSpecialAmp = true;
+                    var frm = new SS03050.FrmMonitorIO();
+                    frm.OpenKBN = FrmSS00101.OPEN_KBN.AMP;
+                    frm.Axis = axis;
+                    Open(frm);
+                    Assert.True(PumpUntil(() => All(frm).OfType<SS03050.UIParts.InputSignalStatus>().Any(i => i.StatusAddress == 0xF500)));
+                    frm.Close();
+                }
+                finally
+                {
+                    extraAmps.Remove(AmpStandIn.StandInAmplifier.AmpId);
+                    axis.DisConnect();
+                }
+            }
+        }
+
+        [Fact]
         public void SnapshotOfTheMonitorOpensOffline()
         {
             string folder = Path.Combine(Path.GetTempPath(), "diag-snapshot-" + Guid.NewGuid().ToString("N"));

@@ -118,8 +118,14 @@ namespace CalvaVik.SetupSystem.SS03050.Data
                 }
             }
             // Reads the pattern code from the first amplifier row. That code, with the model and
-            // capacity, selects which address records are loaded next.
-            string patternCode = ((DataRow)dsAmpInfo.TBL_010_Amp[0])[dsAmpInfo.TBL_010_Amp.PatternCodeColumn].ToString();
+            // capacity, selects which address records are loaded next. A special amplifier, whose
+            // table was not loaded, leaves it null, so the address load takes it from the
+            // amplifier table where the database has the amplifier, and loads nothing where not.
+            string patternCode = null;
+            if (!Axis.IsSpecialAmp)
+            {
+                patternCode = ((DataRow)dsAmpInfo.TBL_010_Amp[0])[dsAmpInfo.TBL_010_Amp.PatternCodeColumn].ToString();
+            }
                         
             // Loads every address record for this pattern, model and capacity in one query. The
             // create methods then filter it in memory by division and code.
