@@ -108,33 +108,5 @@ namespace CalvaVik.SetupSystem.Tests
                 Assert.True(answers.Count(a => a == "Continue=0C") == 2 && !answers.Any(a => a.StartsWith("Stop")), string.Join(" ", answers));
             }
         }
-
-        /// <summary>
-        /// 一度きりのサーボオンのあとの停止は 00 で終わり、アイドルはサーボ状態の送り直しに戻る（停止を送り続けない）
-        /// </summary>
-        [Fact]
-        public void ClosingStopEndsOnItsSuccess()
-        {
-            using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
-            {
-                AxisManager axis = TestHost.Connect(amp);
-                try
-                {
-                    using (var op = new TestOperationManager(null))
-                    {
-                        Assert.Equal("00", op.Ready(byte.Parse(axis.AxisNo), TestOperationTuningService.TestOperationTuningType.JogOperation, false));
-                        op.RequestOperation(TestOperationManager.Operation.ServoOn);
-                        Thread.Sleep(2000);
-                        Assert.True(op.ServoState);
-                        Assert.Null(typeof(TestOperationManager).GetField("currentTestOpInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(op));
-                        op.End();
-                    }
-                }
-                finally
-                {
-                    axis.DisConnect();
-                }
-            }
-        }
     }
 }

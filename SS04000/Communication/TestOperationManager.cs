@@ -528,7 +528,7 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
                     // updated under dataSync.
                     this.requireNotifyEvent.Set();
 
-                    postOperationResponse(requestCode, resultCode, operationResponse != null);
+                    postOperationResponse(requestCode, resultCode);
                 }
 
                 // Compared by reference. postOperationResponse always builds a new Stop request,
@@ -603,19 +603,17 @@ namespace CalvaVik.SetupSystem.SS04000.Communication
             return nextServoState;
         }
 
-        private void postOperationResponse(string requestCode, string resultCode, bool callerOperation)
+        private void postOperationResponse(string requestCode, string resultCode)
         {
-            // After Success or PositioningComplete of a caller's operation that has ended (a single
-            // shot, or a repeating one whose responder stopped it), a Stop is sent every 500 ms until
-            // the drive answers Success. The servo keep-alive and that Stop itself queue no Stop, so
-            // the idle loop goes back to the keep-alive. A repeating operation still going on
-            // (Continue while the drive answers 00) keeps running. Completion and error codes drop
-            // the operation.
+            // After Success or PositioningComplete of an operation that has ended (a single shot, or
+            // a repeating one whose responder stopped it), a Stop is sent every 500 ms until the
+            // drive answers Success. A repeating operation still going on (Continue while the
+            // drive answers 00) keeps running. Completion and error codes drop the operation.
             switch (resultCode)
             {
                 case ResultCode.Success:
                 case ResultCode.PositioningComplete:
-                    if (this.currentTestOpInfo == null && callerOperation)
+                    if (this.currentTestOpInfo == null)
                     {
                         this.currentTestOpInfo = this.closingStop = new TestOperationRequest(Operation.Stop, DefaultTestOperationKeepAlive,
                             delegate(string stopResult)
