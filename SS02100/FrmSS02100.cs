@@ -205,12 +205,6 @@ namespace CalvaVik.SetupSystem.SS02100
                 frmConversionResult.IsLogSave = (this.dLogSave.Checked ? true : false);
 
 
-                // The destination file was already closed after it was read; closing it again
-                // does nothing. The result dialog is shown after the file is closed.
-                if (OpenKBN == OPEN_KBN.FILE)
-                {
-                    this.dstFileMng.Close();
-                }
                 frmConversionResult.ShowDialog();
             }
         }
