@@ -283,8 +283,7 @@ namespace CalvaVik.SetupSystem.SS02100
                 DSAmpInfo dsamp = new DSAmpInfo();
                 
                 // Amplifiers in the extra list skip the database lookup, so dsamp stays empty.
-                // GetParameterDataSet reads TBL_010_Amp[0] whenever Axis is null or not a special
-                // amp.
+                // GetParameterDataSet reads TBL_010_Amp[0] only when it holds a row.
                 if (!ApplicationSettingsManager.Instance.IsExtraAmpList(mng.AmpID))
                 {
                     // The ID is padded with '0' to 8 characters and split into a 4-character main
@@ -349,7 +348,7 @@ namespace CalvaVik.SetupSystem.SS02100
             Int32 edadr = 0;
             
             // ファイルを読み込まれた場合
-            if (this.Axis == null || !this.Axis.IsSpecialAmp)
+            if ((this.Axis == null || !this.Axis.IsSpecialAmp) && 0 < dsamp.TBL_010_Amp.Count)
             {
                 DataRow row = dsamp.TBL_010_Amp[0];
                 pat = (String)row[dsamp.TBL_010_Amp.PatternCodeColumn];

@@ -345,6 +345,27 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void AFileOfAnAmplifierOnTheExtraListStopsWithTheNoConditionMessage()
+        {
+            string src = TempFile("ap1"), dest = SaveTwoParameterFiles()[1];
+            // 変換元は追加アンプ一覧にある型式表に無いアンプのファイル: パラメータはアドレスの続いたメモリの並び
+            File.WriteAllText(src, "FILE_KBN:Parameter\r\n[FileInfo]\r\nAmpID=EEEE0001\r\n[KeyParameter]\r\n[Parameter]\r\n0x000000,0x02,0x0032\r\n0x000002,0x02,0x0064\r\n", System.Text.Encoding.Unicode);
+            var extraAmps = Field<List<string>>(ApplicationSettingsManager.Instance, "setupConfExtraAmpList");
+            extraAmps.Add("EEEE0001");
+            try
+            {
+                var messages = new List<string>();
+                // 変換先はデータファイル。型式表に無いアンプからの変換マップは無い
+                Assert.Null(ConvertInWindow(new ProjectManager(), null, src, MotorFile("1234"), messages, null, dest));
+                Assert.Equal(new[] { SS00002.MessageManager.GetMessage("MSG_02100_E002") }, messages);
+            }
+            finally
+            {
+                extraAmps.Remove("EEEE0001");
+            }
+        }
+
+        [Fact]
         public void AFileDroppedWhileTheConnectedAmplifierIsTheDestinationKeepsThatAmplifier()
         {
             using (var amp = new AmpStandIn.StandInAmplifier(0).Start())
