@@ -386,9 +386,8 @@ namespace CalvaVik.SetupSystem.SS01002
         /// </summary>
         protected virtual void OnSaveAsProjectDataFile(string prjFilePath, string saveFilePath)
         {
-            // File.Copy without overwrite leaves an existing target as it is. It raises an
-            // exception instead, which is shown as the save error.
-            File.Copy(prjFilePath, saveFilePath);
+            // The save dialog has already asked before an existing file is overwritten.
+            File.Copy(prjFilePath, saveFilePath, true);
         }
 
         /// <summary>

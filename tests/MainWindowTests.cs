@@ -242,6 +242,19 @@ namespace CalvaVik.SetupSystem.Tests
             Assert.Equal(0, list.Rows.Count);
         }
 
+        /// <summary>サイドパネルの名前を付けて保存は、保存ダイアログで上書きを認めた既存のファイルをスナップショットの写しにする</summary>
+        [Fact]
+        public void SnapshotPanelSavesACopyOverAnExistingFile()
+        {
+            FunctionManager fm;
+            DataGridView list;
+            DataFilePanelBase panel = SnapshotPanelWithOneSnapshot(out fm, out list);
+            string snapshot = Path.Combine(fm.ProjectManager.GetTempFilePath(SystemConstant.FILE_KBN.SnapShot, "1"), "snap.snp");
+            string target = Path.GetTempFileName();
+            typeof(DataFilePanelBase).GetMethod("OnSaveAsProjectDataFile", Private).Invoke(panel, new object[] { snapshot, target });
+            Assert.Equal(File.ReadAllBytes(snapshot), File.ReadAllBytes(target));
+        }
+
         /// <summary>軸の列にカーソルがあっても、右クリック メニューの名前の変更は名前のセルを編集にする</summary>
         [Fact]
         public void SnapshotPanelRenameFromTheAxisCellEditsTheName()
