@@ -194,10 +194,10 @@ namespace CalvaVik.SetupSystem.SS00050
             mSendBuff.EntrySendRequest(request);
             mEntryBuff.Set();
             // Blocks the caller until the communication thread sets the request's event, with its
-            // Result filled in.
+            // Result filled in; a thread that never started or has stopped releases it at once.
             while (!request.AutoResetEv.WaitOne(NOP_POLL_INTERVAL, false))
             {
-                if ((mCommThread.ThreadState & ThreadState.Stopped) != 0)
+                if ((mCommThread.ThreadState & (ThreadState.Stopped | ThreadState.Unstarted)) != 0)
                 {
                     mSendBuff.ReleaseAllRequests();
                 }

@@ -128,6 +128,23 @@ namespace CalvaVik.SetupSystem.Tests
         }
 
         [Fact]
+        public void ARequestOverAUsbLinkWhoseThreadNeverStartedReturnsWithoutAResult()
+        {
+            // ArbitraryCommunicator goes on when its USB device does not open, so the link's thread never starts.
+            Type usb = typeof(CommunicationThreadManager).Assembly.GetType("CalvaVik.SetupSystem.SS00050.UsbThread");
+            using (var link = (IDisposable)Activator.CreateInstance(usb, @"\\?\usb#none", 1, 2))
+            {
+                usb.GetMethod("AddAxis").Invoke(link, new object[] { (byte)1 });
+                var request = new RequestProcess(1);
+                request.SendService.Add(SS00051.Service.MakeNopServiceString());
+                var caller = new Thread(() => usb.GetMethod("EntryRequestProcess").Invoke(link, new object[] { request })) { IsBackground = true };
+                caller.Start();
+                Assert.True(caller.Join(5000));
+                Assert.Equal(CommunicationResult.None, request.Result);
+            }
+        }
+
+        [Fact]
         public void SilentAxisTimesOutAndIsNotConnected()
         {
             // The amplifier holds axis 1 only and stays silent for axis 2.
