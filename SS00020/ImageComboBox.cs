@@ -50,9 +50,7 @@ namespace CalvaVik.SetupSystem.SS00020
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            // Item properties are looked up through the DataSource binding, so without one drawing
-            // falls back to the base.
-            if ((e.Index < 0) || (DataSource == null))
+            if (e.Index < 0)
             {
                 base.OnDrawItem(e);
                 return;
@@ -65,8 +63,9 @@ namespace CalvaVik.SetupSystem.SS00020
                 e.DrawBackground();
             }
 
-            BindingManagerBase manager = this.BindingContext[this.DataSource];
-            PropertyDescriptorCollection props = manager.GetItemProperties();
+            // Item properties come from the DataSource binding, or from the item itself when the
+            // items were added directly.
+            PropertyDescriptorCollection props = (this.DataSource != null) ? this.BindingContext[this.DataSource].GetItemProperties() : TypeDescriptor.GetProperties(item);
             // ImageMember must name a property of the bound item type, or no descriptor is found.
             PropertyDescriptor imageMemberProp = props[this.ImageMember];
 

@@ -284,5 +284,22 @@ namespace CalvaVik.SetupSystem.Tests
                 Assert.All(months, m => Assert.Equal(System.Drawing.Color.Red, m.BackColor));
             }
         }
+
+        // 画像コンボボックス：DataSource なしで直接追加した項目も、その文字列が描かれる
+        [Fact]
+        public void ImageComboBoxDrawsTheTextOfItemsAddedDirectly()
+        {
+            using (var combo = new ImageComboBox())
+            using (var bitmap = new System.Drawing.Bitmap(120, 20))
+            using (var g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                combo.ImageMember = "Length";
+                combo.Items.Add("MOTOR");
+                g.Clear(System.Drawing.Color.White);
+                var e = new DrawItemEventArgs(g, combo.Font, new System.Drawing.Rectangle(0, 0, 120, 20), 0, DrawItemState.None, System.Drawing.Color.Black, System.Drawing.Color.White);
+                typeof(ImageComboBox).GetMethod("OnDrawItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(combo, new object[] { e });
+                Assert.Contains(Enumerable.Range(20, 100).SelectMany(x => Enumerable.Range(0, 20).Select(y => bitmap.GetPixel(x, y))), c => c.R < 128);
+            }
+        }
     }
 }
