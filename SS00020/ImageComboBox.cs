@@ -66,8 +66,9 @@ namespace CalvaVik.SetupSystem.SS00020
             // Item properties come from the DataSource binding, or from the item itself when the
             // items were added directly.
             PropertyDescriptorCollection props = (this.DataSource != null) ? this.BindingContext[this.DataSource].GetItemProperties() : TypeDescriptor.GetProperties(item);
-            // ImageMember must name a property of the bound item type, or no descriptor is found.
-            PropertyDescriptor imageMemberProp = props[this.ImageMember];
+            // ImageMember must name a property of the item type, or no descriptor is found; when it
+            // is not set, no icon is drawn.
+            PropertyDescriptor imageMemberProp = (this.ImageMember != null) ? props[this.ImageMember] : null;
 
             // A value that is not an Image draws no icon, but the text is still drawn.
             Image image = (imageMemberProp != null) ? imageMemberProp.GetValue(item) as Image : null;

@@ -285,7 +285,7 @@ namespace CalvaVik.SetupSystem.Tests
             }
         }
 
-        // 画像コンボボックス：DataSource なしで直接追加した項目も、その文字列が描かれる
+        // 画像コンボボックス：DataSource なしで直接追加した項目も、ImageMember を決めていなくても、その文字列が描かれる
         [Fact]
         public void ImageComboBoxDrawsTheTextOfItemsAddedDirectly()
         {
@@ -293,7 +293,6 @@ namespace CalvaVik.SetupSystem.Tests
             using (var bitmap = new System.Drawing.Bitmap(120, 20))
             using (var g = System.Drawing.Graphics.FromImage(bitmap))
             {
-                combo.ImageMember = "Length";
                 combo.Items.Add("MOTOR");
                 g.Clear(System.Drawing.Color.White);
                 var e = new DrawItemEventArgs(g, combo.Font, new System.Drawing.Rectangle(0, 0, 120, 20), 0, DrawItemState.None, System.Drawing.Color.Black, System.Drawing.Color.White);
